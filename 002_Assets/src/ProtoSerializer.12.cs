@@ -1,0 +1,618 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+using ProtoBuf.Serializers;
+
+
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
+{
+	/// <summary>
+	/// Fields can arrive in any order; any field number besides 1 to 3 is skipped, so data written
+	/// with extra fields still loads.
+	/// </summary>
+	static PurchasedClothingDefinition Read(PurchasedClothingDefinition obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					// The object is created lazily on the first field and registered with
+					// NoteObject so reference tracking sees it before its members are filled.
+					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.category = source.ReadInt32();
+					break;
+				case 2:
+					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.id = source.ReadInt32();
+					break;
+				case 3:
+					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.amount = source.ReadInt32();
+					break;
+				default:
+					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		// An empty message has no fields, so this guarantees a non-null result even then.
+		if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	static void Write(MiniGameData obj, ProtoWriter dest)
+	{
+		// Exact-type check: a subclass instance is rejected rather than silently written with only
+		// the base fields.
+		if(obj.GetType() != typeof(MiniGameData)) ThrowUnexpectedSubtype(typeof(MiniGameData), obj.GetType());
+		{ int val = obj.mini_game_type;
+			// Zero is not written, so a stored 0 and a missing field both read back as the default
+			// 0.
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		// A null list writes nothing; an empty list also writes nothing, so both read back as a
+		// null list.
+		if(obj.boost_data != null)
+		{
+		List<MiniGameBoostData> tmp = obj.boost_data;
+			foreach(MiniGameBoostData subItem in tmp)
+			{
+				// Each element is a separate field-2 entry with its own length prefix; the
+				// reader's do/while loop expects exactly this repeated layout.
+				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
+				Write(subItem, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		
+	}
+	/// <summary>
+	/// Reads until the end of the current sub-item. If obj is passed in, fields are merged into it
+	/// rather than into a fresh instance.
+	/// </summary>
+	static MiniGameData Read(MiniGameData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.mini_game_type = source.ReadInt32();
+					break;
+				case 2:
+					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						// A non-null existing list is appended to, not replaced, so merging into a
+						// filled object keeps the old elements.
+						List<MiniGameBoostData> list = obj.boost_data;
+						List<MiniGameBoostData> oldList = list;
+						if(list == null) {list = new List<MiniGameBoostData>();}
+						// The field number is kept so the loop can take every consecutive entry
+						// with the same number in one pass.
+						int field = source.FieldNumber;
+						do
+						{
+							List<MiniGameBoostData> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							MiniGameBoostData tmpItem = Read((MiniGameBoostData)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						// Assign back only when a new list was created here; an existing list was
+						// already changed in place.
+						List<MiniGameBoostData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						if(finalListAssign != null) { obj.boost_data = finalListAssign; }
+					}
+					break;
+				default:
+					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	/// <summary>
+	/// Same zero-skipping rule as MiniGameData: a boost_type or cost of 0 is not written.
+	/// </summary>
+	static void Write(MiniGameBoostData obj, ProtoWriter dest)
+	{
+		if(obj.GetType() != typeof(MiniGameBoostData)) ThrowUnexpectedSubtype(typeof(MiniGameBoostData), obj.GetType());
+		{ int val = obj.boost_type;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		{ int val = obj.cost;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+	}
+	static MiniGameBoostData Read(MiniGameBoostData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.boost_type = source.ReadInt32();
+					break;
+				case 2:
+					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.cost = source.ReadInt32();
+					break;
+				default:
+					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	static void Write(InventorySizeData obj, ProtoWriter dest)
+	{
+		if(obj.GetType() != typeof(InventorySizeData)) ThrowUnexpectedSubtype(typeof(InventorySizeData), obj.GetType());
+		// Only null is skipped; an empty string is still written and reads back as empty, not
+		// null.
+		if(obj.title != null)
+		{
+			string val = obj.title;
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				ProtoWriter.WriteString(val, dest);
+			}
+		}
+		{ int val = obj.capacity;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		{ int val = obj.cost;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+	}
+	static InventorySizeData Read(InventorySizeData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+				{ string val = source.ReadString(); if(val != null) obj.title = val; }
+					break;
+				case 2:
+					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.capacity = source.ReadInt32();
+					break;
+				case 3:
+					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.cost = source.ReadInt32();
+					break;
+				default:
+					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	static void Write(IAPProductData obj, ProtoWriter dest)
+	{
+		if(obj.GetType() != typeof(IAPProductData)) ThrowUnexpectedSubtype(typeof(IAPProductData), obj.GetType());
+		if(obj.iap_product != null)
+		{
+			string val = obj.iap_product;
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				ProtoWriter.WriteString(val, dest);
+			}
+		}
+		{ int val = obj.amount;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		{ int val = obj.purchaseType;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		{ int val = obj.purchaseIndex;
+			if(val != 0)
+			{
+				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteInt32(val, dest);
+			}}
+		{ float val = obj.dollarValue;
+			// Since -0f == 0f, negative zero is skipped too and reads back as positive zero.
+			if(val != 0f)
+			{
+				// Fixed32 must match ReadSingle on the read side; a varint header here would make
+				// the value unreadable.
+				ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+				ProtoWriter.WriteSingle(val, dest);
+			}}
+	}
+	static IAPProductData Read(IAPProductData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+				{ string val = source.ReadString(); if(val != null) obj.iap_product = val; }
+					break;
+				case 2:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.amount = source.ReadInt32();
+					break;
+				case 3:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.purchaseType = source.ReadInt32();
+					break;
+				case 4:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.purchaseIndex = source.ReadInt32();
+					break;
+				case 5:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					obj.dollarValue = source.ReadSingle();
+					break;
+				default:
+					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	/// <summary>
+	/// Field numbers start at 2; nothing is written as field 1, and the reader skips field 1 as
+	/// unknown.
+	/// </summary>
+	static void Write(GlobalSettingsData obj, ProtoWriter dest)
+	{
+		if(obj.GetType() != typeof(GlobalSettingsData)) ThrowUnexpectedSubtype(typeof(GlobalSettingsData), obj.GetType());
+		if(obj.parameters != null)
+		{
+			Dictionary<string, float> lookup = obj.parameters;
+			foreach(KeyValuePair<string, float> entry in lookup)
+			{
+				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+				// Passed null because a KeyValuePair is a struct and takes no part in reference
+				// tracking.
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(null, dest);
+				Write(entry, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		if(obj.string_parameters != null)
+		{
+			Dictionary<string, string> lookup = obj.string_parameters;
+			foreach(KeyValuePair<string, string> entry in lookup)
+			{
+				ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(null, dest);
+				Write(entry, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		if(obj.iap_products != null)
+		{
+			IAPProductData[] arr = obj.iap_products;
+			foreach(IAPProductData item in arr)
+			{
+				// Null array slots are dropped, so an array with nulls reads back shorter and
+				// later items move to lower indexes.
+				if(item != null)
+				{
+					ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+					ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+					Write(item, dest);
+					ProtoWriter.EndSubItem(token, dest);
+				}
+			}
+		}
+		if(obj.inventory_size_data != null)
+		{
+		List<InventorySizeCollection> tmp = obj.inventory_size_data;
+			foreach(InventorySizeCollection subItem in tmp)
+			{
+				ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
+				Write(subItem, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		if(obj.minigame_data != null)
+		{
+		List<MiniGameData> tmp = obj.minigame_data;
+			foreach(MiniGameData subItem in tmp)
+			{
+				ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
+				Write(subItem, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		if(obj.iap_product_details != null)
+		{
+		List<IAPProductDetailsData> tmp = obj.iap_product_details;
+			foreach(IAPProductDetailsData subItem in tmp)
+			{
+				ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
+				Write(subItem, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		if(obj.featured_islands != null)
+		{
+		List<FeaturedIsland> tmp = obj.featured_islands;
+			foreach(FeaturedIsland subItem in tmp)
+			{
+				ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
+				Write(subItem, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+	}
+	/// <summary>
+	/// Read fields are merged into obj when one is given; collections are appended to, not cleared.
+	/// </summary>
+	static GlobalSettingsData Read(GlobalSettingsData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 2:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						// Each map entry is a sub-message holding a key and a value, read by the
+						// KeyValuePair overload.
+						Dictionary<string, float> lookup = obj.parameters;
+						Dictionary<string, float> oldLookup = lookup;
+						if(lookup == null) {lookup = new Dictionary<string, float>();}
+						int field = source.FieldNumber;
+						do
+						{
+							Dictionary<string, float> item = lookup;
+							// A fresh default pair is read for each entry, so a key or value
+							// missing from the entry stays null or 0.
+							KeyValuePair<string, float> entry = default(KeyValuePair<string, float>);
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							KeyValuePair<string, float> tmpEntry = Read(entry, source);
+							ProtoReader.EndSubItem(token, source);
+							((ICollection<KeyValuePair<string, float>>)item).Add(tmpEntry);
+						} while (source.TryReadFieldHeader(field));
+						// Skipped when the existing dictionary was filled in place.
+						Dictionary<string, float> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						if(finalLookupAssign != null) { obj.parameters = finalLookupAssign; }
+					}
+					break;
+				case 3:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						Dictionary<string, string> lookup = obj.string_parameters;
+						Dictionary<string, string> oldLookup = lookup;
+						if(lookup == null) {lookup = new Dictionary<string, string>();}
+						int field = source.FieldNumber;
+						do
+						{
+							Dictionary<string, string> item = lookup;
+							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							KeyValuePair<string, string> tmpEntry = Read(entry, source);
+							ProtoReader.EndSubItem(token, source);
+							((ICollection<KeyValuePair<string, string>>)item).Add(tmpEntry);
+						} while (source.TryReadFieldHeader(field));
+						Dictionary<string, string> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						if(finalLookupAssign != null) { obj.string_parameters = finalLookupAssign; }
+					}
+					break;
+				case 4:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						// Arrays cannot grow, so items are collected in a list first and copied
+						// into a new array afterwards.
+						IAPProductData[] old = obj.iap_products, tmp;
+						List<IAPProductData> list = new List<IAPProductData>();
+						int field = source.FieldNumber;
+						do
+						{
+							List<IAPProductData> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							IAPProductData tmpItem = Read((IAPProductData)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						// Existing items come first and new ones follow. Example: 2 existing and 3
+						// read gives a 5-slot array with the new items at 2 to 4.
+						int oldLen = old == null ? 0 : old.Length;
+						// field is reused as the start offset for the new items; the field number
+						// is no longer needed here.
+						field = oldLen;
+						tmp = new IAPProductData[oldLen + list.Count];
+						// Skipped when there is nothing old, which also avoids calling CopyTo on a
+						// null array.
+						if(field != 0) {old.CopyTo(tmp, 0);}
+						list.CopyTo(tmp, field);
+						IAPProductData[] finalArrayAssign = tmp;
+						if(finalArrayAssign != null) { obj.iap_products = finalArrayAssign; }
+					}
+					break;
+				case 5:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						List<InventorySizeCollection> list = obj.inventory_size_data;
+						List<InventorySizeCollection> oldList = list;
+						if(list == null) {list = new List<InventorySizeCollection>();}
+						int field = source.FieldNumber;
+						do
+						{
+							List<InventorySizeCollection> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							InventorySizeCollection tmpItem = Read((InventorySizeCollection)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						List<InventorySizeCollection> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						if(finalListAssign != null) { obj.inventory_size_data = finalListAssign; }
+					}
+					break;
+				case 6:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						List<MiniGameData> list = obj.minigame_data;
+						List<MiniGameData> oldList = list;
+						if(list == null) {list = new List<MiniGameData>();}
+						int field = source.FieldNumber;
+						do
+						{
+							List<MiniGameData> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							MiniGameData tmpItem = Read((MiniGameData)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						List<MiniGameData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						if(finalListAssign != null) { obj.minigame_data = finalListAssign; }
+					}
+					break;
+				case 7:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						List<IAPProductDetailsData> list = obj.iap_product_details;
+						List<IAPProductDetailsData> oldList = list;
+						if(list == null) {list = new List<IAPProductDetailsData>();}
+						int field = source.FieldNumber;
+						do
+						{
+							List<IAPProductDetailsData> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							IAPProductDetailsData tmpItem = Read((IAPProductDetailsData)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						List<IAPProductDetailsData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						if(finalListAssign != null) { obj.iap_product_details = finalListAssign; }
+					}
+					break;
+				case 8:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						List<FeaturedIsland> list = obj.featured_islands;
+						List<FeaturedIsland> oldList = list;
+						if(list == null) {list = new List<FeaturedIsland>();}
+						int field = source.FieldNumber;
+						do
+						{
+							List<FeaturedIsland> item = list;
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							FeaturedIsland tmpItem = Read((FeaturedIsland)null, source);
+							ProtoReader.EndSubItem(token, source);
+							item.Add(tmpItem);
+						} while (source.TryReadFieldHeader(field));
+						List<FeaturedIsland> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						if(finalListAssign != null) { obj.featured_islands = finalListAssign; }
+					}
+					break;
+				default:
+					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+	/// <summary>
+	/// Field 1 is a repeated map; a null dictionary writes nothing, and so does an empty one.
+	/// </summary>
+	static void Write(SecurityData obj, ProtoWriter dest)
+	{
+		if(obj.GetType() != typeof(SecurityData)) ThrowUnexpectedSubtype(typeof(SecurityData), obj.GetType());
+		if(obj.char1_hashes != null)
+		{
+			Dictionary<string, string> lookup = obj.char1_hashes;
+			foreach(KeyValuePair<string, string> entry in lookup)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(null, dest);
+				Write(entry, dest);
+				ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+	}
+	/// <summary>
+	/// Unknown fields are skipped; only field 1 is read.
+	/// </summary>
+	static SecurityData Read(SecurityData obj, ProtoReader source)
+	{
+		int num;
+		while((num = source.ReadFieldHeader()) > 0)
+			switch(num)
+			{
+				case 1:
+					if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					{
+						Dictionary<string, string> lookup = obj.char1_hashes;
+						Dictionary<string, string> oldLookup = lookup;
+						if(lookup == null) {lookup = new Dictionary<string, string>();}
+						int field = source.FieldNumber;
+						do
+						{
+							Dictionary<string, string> item = lookup;
+							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
+							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
+							KeyValuePair<string, string> tmpEntry = Read(entry, source);
+							ProtoReader.EndSubItem(token, source);
+							((ICollection<KeyValuePair<string, string>>)item).Add(tmpEntry);
+						} while (source.TryReadFieldHeader(field));
+						// The dictionary is assigned back only when it was created during this
+						// read.
+						Dictionary<string, string> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						if(finalLookupAssign != null) { obj.char1_hashes = finalLookupAssign; }
+					}
+					break;
+				default:
+					if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					source.SkipField();
+					break;
+			}
+		if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		return obj;
+
+	}
+
+}

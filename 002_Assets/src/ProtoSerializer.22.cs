@@ -1,0 +1,851 @@
+using ProtoBuf;
+using ProtoBuf.Meta;
+using System;
+using System.Collections.Generic;
+
+#pragma warning disable CS1591, CS0612, CS3021, IDE1006
+public sealed partial class ProtoSerializer : TypeModel
+{
+  /// <summary>
+  /// Fills the given instance when one is passed and creates it lazily otherwise; NoteObject
+  /// registers the new object with the reader before its fields are set, so references that point
+  /// back to it during reading resolve to the same instance.
+  /// </summary>
+  private static BuildingAvailabilityData Read(BuildingAvailabilityData instance, ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          instance.asset_id = source.ReadInt32();
+          continue;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          instance.cost = source.ReadInt32();
+          continue;
+        case 3:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          BuildingAvailabilityData availabilityData1 = instance;
+          List<DialogueCondition> source1 = availabilityData1.conditions;
+          List<DialogueCondition> conditions = source1;
+          // A null conditions list is replaced only after at least one element is read, so a
+          // record with no field 3 keeps conditions as null rather than empty.
+          if (source1 == null)
+            source1 = new List<DialogueCondition>();
+          int fieldNumber1 = source.FieldNumber;
+          do
+          {
+            List<DialogueCondition> dialogueConditionList = source1;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            DialogueCondition dialogueCondition = Read((DialogueCondition) null, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            dialogueConditionList.Add(dialogueCondition);
+          }
+          while (source.TryReadFieldHeader(fieldNumber1));
+          // Appends into the existing list when there is one; a new list is assigned back only
+          // when the field was null, so repeated field-3 runs keep adding to the same list.
+          List<DialogueCondition> list1 = (object) conditions == (object) source1 ? (List<DialogueCondition>) null : source1;
+          if (list1 == null)
+            continue;
+          availabilityData1.conditions = list1;
+          continue;
+        case 4:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          BuildingAvailabilityData availabilityData2 = instance;
+          List<int> list2 = availabilityData2.construction_materials;
+          List<int> materials = list2;
+          if (list2 == null)
+            list2 = new List<int>();
+          // Field 4 may arrive packed (one length-delimited block of varints) or as repeated
+          // single varints, and both forms are accepted; for example, packed bytes 0x22 0x02 0x05
+          // 0x07 and unpacked 0x20 0x05 0x20 0x07 both add 5 and 7.
+          if (source.WireType == WireType.String)
+          {
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            // Reads varints until the packed block's length is used up, so an empty packed block
+            // adds nothing but still makes a new list be assigned when the field was null.
+            while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
+              list2.Add(source.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+          }
+          else
+          {
+            int fieldNumber2 = source.FieldNumber;
+            // Keeps reading while the next header carries the same field number, so adjacent
+            // repeats are read as one run; a repeat that comes later, after other fields, starts a
+            // new run that appends to the same list.
+            do
+            {
+              list2.Add(source.ReadInt32());
+            }
+            while (source.TryReadFieldHeader(fieldNumber2));
+          }
+          List<int> list3 = (object) materials == (object) list2 ? (List<int>) null : list2;
+          if (list3 == null)
+            continue;
+          availabilityData2.construction_materials = list3;
+          continue;
+        case 5:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          instance.construction_time = source.ReadInt32();
+          continue;
+        case 6:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          instance.mission_only = source.ReadBoolean();
+          continue;
+        case 7:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          instance.source = source.ReadInt32();
+          continue;
+        // Unknown field numbers are skipped rather than rejected, so data written with newer
+        // fields still loads; the instance is still created so that a record made only of unknown
+        // fields is not null.
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+          source.SkipField();
+          continue;
+      }
+    }
+    // An empty message has no fields at all, and this still returns a fresh default instance
+    // instead of null.
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+    return instance;
+  }
+
+  /// <summary>
+  /// Field order is 1, 2, 3; readers do not depend on that order, but keeping it gives
+  /// byte-for-byte stable output for equal records.
+  /// </summary>
+  private static void Write(IslandAssetTargetSet instance, ProtoBuf.ProtoWriter dest)
+  {
+    // Only the exact type is accepted; a derived type would lose its extra fields in this layout,
+    // so it throws instead of writing partial data.
+    if ((object) instance.GetType() != (object) typeof (IslandAssetTargetSet))
+      TypeModel.ThrowUnexpectedSubtype(typeof (IslandAssetTargetSet), instance.GetType());
+    int id = instance.id;
+    // Zero values are left out, following the protobuf default rule; a reader that sees no field 1
+    // leaves id at its default, so 0 still round-trips.
+    if (id != 0)
+    {
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(id, dest);
+    }
+    string title = instance.title;
+    // A null title is left out entirely, while an empty string is written as a zero-length field,
+    // so null and empty stay distinct after a round trip.
+    if (title != null)
+    {
+      ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+      ProtoWriter.WriteString(title, dest);
+    }
+    // Targets are written unpacked, one header per element; the reader accepts this form as well
+    // as the packed form.
+    List<int> targets = instance.targets;
+    if (targets != null)
+    {
+      // The struct enumerator is used directly to avoid boxing, and it still throws if the list is
+      // changed during writing.
+      List<int>.Enumerator enumerator = targets.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          int current = enumerator.Current;
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+          ProtoWriter.WriteInt32(current, dest);
+        }
+      }
+      finally
+      {
+        enumerator.Dispose();
+      }
+    }
+  }
+
+  /// <summary>
+  /// Reads field by field until the end of the message; within a run, repeated targets are appended
+  /// in the order they appear on the wire.
+  /// </summary>
+  private static IslandAssetTargetSet Read(
+    IslandAssetTargetSet instance,
+    ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      int fieldNumber;
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+          instance.id = source.ReadInt32();
+          break;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+          IslandAssetTargetSet islandAssetTargetSet1 = instance;
+          string str = source.ReadString();
+          // The null check keeps the existing title when the reader yields no string.
+          if (str == null)
+            break;
+          islandAssetTargetSet1.title = str;
+          break;
+        case 3:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+          IslandAssetTargetSet islandAssetTargetSet2 = instance;
+          List<int> source1 = islandAssetTargetSet2.targets;
+          List<int> targets = source1;
+          if (source1 == null)
+            source1 = new List<int>();
+          if (source.WireType == WireType.String)
+          {
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
+              source1.Add(source.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+          }
+          else
+          {
+            fieldNumber = source.FieldNumber;
+            do
+            {
+              source1.Add(source.ReadInt32());
+            }
+            while (source.TryReadFieldHeader(fieldNumber));
+          }
+          // If the list already existed it has been filled in place, so no assignment is needed;
+          // assignment only happens for a newly created list.
+          List<int> list = (object) targets == (object) source1 ? (List<int>) null : source1;
+          if (list == null)
+            break;
+          islandAssetTargetSet2.targets = list;
+          break;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+          source.SkipField();
+          break;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+    return instance;
+  }
+
+  /// <summary>
+  /// Writes ten optional fields; null references and zero numbers are left out, so a record with
+  /// all defaults is written as zero bytes.
+  /// </summary>
+  private static void Write(IAPProductDetailsData instance, ProtoBuf.ProtoWriter dest)
+  {
+    if ((object) instance.GetType() != (object) typeof (IAPProductDetailsData))
+      TypeModel.ThrowUnexpectedSubtype(typeof (IAPProductDetailsData), instance.GetType());
+    int id = instance.id;
+    if (id != 0)
+    {
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(id, dest);
+    }
+    string iapProduct = instance.iap_product;
+    if (iapProduct != null)
+    {
+      ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+      ProtoWriter.WriteString(iapProduct, dest);
+    }
+    List<int> currencyAmounts = instance.currency_amounts;
+    if (currencyAmounts != null)
+    {
+      List<int>.Enumerator enumerator = currencyAmounts.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          int current = enumerator.Current;
+          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+          ProtoWriter.WriteInt32(current, dest);
+        }
+      }
+      finally
+      {
+        enumerator.Dispose();
+      }
+    }
+    List<InventoryItem> items = instance.items;
+    if (items != null)
+    {
+      List<InventoryItem>.Enumerator enumerator = items.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          InventoryItem current = enumerator.Current;
+          ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+          // Each item is written length-prefixed as a nested message; the token closes the length
+          // after the nested Write, so StartSubItem and EndSubItem must stay paired around it.
+          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          Write(current, dest);
+          ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+      finally
+      {
+        enumerator.Dispose();
+      }
+    }
+    float dollarValue = instance.dollar_value;
+    // The comparison is exact, so 0.0 and -0.0 are both left out, and -0.0 comes back as 0.0; NaN
+    // is not equal to zero and is written.
+    if ((double) dollarValue != 0.0)
+    {
+      // The value is stored as a 4-byte little-endian float, matching ReadSingle on the other
+      // side; for example, 0.99 would be kept as the nearest single-precision value.
+      ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
+      ProtoWriter.WriteSingle(dollarValue, dest);
+    }
+    string title = instance.title;
+    if (title != null)
+    {
+      ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
+      ProtoWriter.WriteString(title, dest);
+    }
+    string description = instance.description;
+    if (description != null)
+    {
+      ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
+      ProtoWriter.WriteString(description, dest);
+    }
+    string asset = instance.asset;
+    if (asset != null)
+    {
+      ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
+      ProtoWriter.WriteString(asset, dest);
+    }
+    int flags = instance.flags;
+    if (flags != 0)
+    {
+      ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(flags, dest);
+    }
+    int productType = instance.product_type;
+    if (productType != 0)
+    {
+      ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(productType, dest);
+    }
+  }
+
+  /// <summary>
+  /// Mirrors the writer's field numbers 1 to 10; a field that appears twice keeps the last value,
+  /// except lists, which append.
+  /// </summary>
+  private static IAPProductDetailsData Read(
+    IAPProductDetailsData instance,
+    ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      int fieldNumber;
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          instance.id = source.ReadInt32();
+          break;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData1 = instance;
+          string str1 = source.ReadString();
+          if (str1 == null)
+            break;
+          productDetailsData1.iap_product = str1;
+          break;
+        case 3:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData2 = instance;
+          List<int> source1 = productDetailsData2.currency_amounts;
+          List<int> amounts = source1;
+          if (source1 == null)
+            source1 = new List<int>();
+          if (source.WireType == WireType.String)
+          {
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
+              source1.Add(source.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+          }
+          else
+          {
+            fieldNumber = source.FieldNumber;
+            do
+            {
+              source1.Add(source.ReadInt32());
+            }
+            while (source.TryReadFieldHeader(fieldNumber));
+          }
+          List<int> list1 = (object) amounts == (object) source1 ? (List<int>) null : source1;
+          if (list1 == null)
+            break;
+          productDetailsData2.currency_amounts = list1;
+          break;
+        case 4:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData3 = instance;
+          List<InventoryItem> list2 = productDetailsData3.items;
+          List<InventoryItem> items = list2;
+          if (list2 == null)
+            list2 = new List<InventoryItem>();
+          // Items are only read as length-prefixed sub-messages, one per header, and are never
+          // read in packed form.
+          fieldNumber = source.FieldNumber;
+          do
+          {
+            List<InventoryItem> inventoryItemList = list2;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            // Passing null makes each item a new object, so list elements never share an instance
+            // with earlier ones.
+            InventoryItem inventoryItem = Read((InventoryItem) null, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            inventoryItemList.Add(inventoryItem);
+          }
+          while (source.TryReadFieldHeader(fieldNumber));
+          List<InventoryItem> list3 = (object) items == (object) list2 ? (List<InventoryItem>) null : list2;
+          if (list3 == null)
+            break;
+          productDetailsData3.items = list3;
+          break;
+        case 5:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          instance.dollar_value = source.ReadSingle();
+          break;
+        case 6:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData4 = instance;
+          string str2 = source.ReadString();
+          if (str2 == null)
+            break;
+          productDetailsData4.title = str2;
+          break;
+        case 7:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData5 = instance;
+          string str3 = source.ReadString();
+          if (str3 == null)
+            break;
+          productDetailsData5.description = str3;
+          break;
+        case 8:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          IAPProductDetailsData productDetailsData6 = instance;
+          string str4 = source.ReadString();
+          if (str4 == null)
+            break;
+          productDetailsData6.asset = str4;
+          break;
+        case 9:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          instance.flags = source.ReadInt32();
+          break;
+        case 10:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          instance.product_type = source.ReadInt32();
+          break;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+          source.SkipField();
+          break;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+    return instance;
+  }
+
+  /// <summary>
+  /// id is a 64-bit varint, so large island ids fit; a negative id would take ten bytes on the
+  /// wire.
+  /// </summary>
+  private static void Write(FeaturedIsland instance, ProtoBuf.ProtoWriter dest)
+  {
+    if ((object) instance.GetType() != (object) typeof (FeaturedIsland))
+      TypeModel.ThrowUnexpectedSubtype(typeof (FeaturedIsland), instance.GetType());
+    long id = instance.id;
+    if (id != 0L)
+    {
+      ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+      ProtoWriter.WriteInt64(id, dest);
+    }
+    string name = instance.name;
+    // The early return leaves out a null name; there are no further fields after it.
+    if (name == null)
+      return;
+    ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+    ProtoWriter.WriteString(name, dest);
+  }
+
+  private static FeaturedIsland Read(FeaturedIsland instance, ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+          // Reads with ReadInt64 to match WriteInt64; reading it as Int32 would cut off ids above
+          // int.MaxValue.
+          instance.id = source.ReadInt64();
+          continue;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+          FeaturedIsland featuredIsland = instance;
+          string str = source.ReadString();
+          if (str == null)
+            continue;
+          featuredIsland.name = str;
+          continue;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+          source.SkipField();
+          continue;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+    return instance;
+  }
+
+  /// <summary>
+  /// days is written as repeated sub-messages in list order, followed by the dictionary as repeated
+  /// key/value entry messages.
+  /// </summary>
+  private static void Write(DailyRewardData instance, ProtoBuf.ProtoWriter dest)
+  {
+    if ((object) instance.GetType() != (object) typeof (DailyRewardData))
+      TypeModel.ThrowUnexpectedSubtype(typeof (DailyRewardData), instance.GetType());
+    List<DailyRewardSingleDayReward> days = instance.days;
+    if (days != null)
+    {
+      List<DailyRewardSingleDayReward>.Enumerator enumerator = days.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          DailyRewardSingleDayReward current = enumerator.Current;
+          ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          Write(current, dest);
+          ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+      finally
+      {
+        enumerator.Dispose();
+      }
+    }
+    Dictionary<string, RewardDataSet> rewardDataSets = instance.reward_data_sets;
+    if (rewardDataSets == null)
+      return;
+    // Entries are written in the dictionary's enumeration order, which is not guaranteed, so the
+    // byte output may differ between equal dictionaries.
+    foreach (KeyValuePair<string, RewardDataSet> keyValuePair in rewardDataSets)
+    {
+      ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+      // No object is passed for the entry, since a KeyValuePair is a value type and has no
+      // reference identity to track.
+      SubItemToken token = ProtoWriter.StartSubItem((object) null, dest);
+      Write(keyValuePair, dest);
+      ProtoWriter.EndSubItem(token, dest);
+    }
+  }
+
+  /// <summary>
+  /// Field 1 builds the day list and field 2 builds the named sets; both are appended to whatever
+  /// the instance already holds.
+  /// </summary>
+  private static DailyRewardData Read(DailyRewardData instance, ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      int fieldNumber;
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+          DailyRewardData dailyRewardData1 = instance;
+          List<DailyRewardSingleDayReward> source1 = dailyRewardData1.days;
+          List<DailyRewardSingleDayReward> days = source1;
+          if (source1 == null)
+            source1 = new List<DailyRewardSingleDayReward>();
+          fieldNumber = source.FieldNumber;
+          do
+          {
+            List<DailyRewardSingleDayReward> rewardSingleDayRewardList = source1;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            rewardSingleDayRewardList.Add(dayRewardSingleDayReward);
+          }
+          while (source.TryReadFieldHeader(fieldNumber));
+          List<DailyRewardSingleDayReward> list1 = (object) days == (object) source1 ? (List<DailyRewardSingleDayReward>) null : source1;
+          if (list1 == null)
+            break;
+          dailyRewardData1.days = list1;
+          break;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+          DailyRewardData dailyRewardData2 = instance;
+          Dictionary<string, RewardDataSet> dictionary1 = dailyRewardData2.reward_data_sets;
+          Dictionary<string, RewardDataSet> dataSets = dictionary1;
+          if (dictionary1 == null)
+            dictionary1 = new Dictionary<string, RewardDataSet>();
+          fieldNumber = source.FieldNumber;
+          do
+          {
+            Dictionary<string, RewardDataSet> dictionary2 = dictionary1;
+            // A fresh default pair is passed in for each entry so that no values carry over from
+            // the previous entry.
+            KeyValuePair<string, RewardDataSet> keyValuePair = new KeyValuePair<string, RewardDataSet>();
+            KeyValuePair<string, RewardDataSet> instance1 = keyValuePair;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            KeyValuePair<string, RewardDataSet> source2 = Read(instance1, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            ((ICollection<KeyValuePair<string, RewardDataSet>>) dictionary2).Add(source2);
+          }
+          while (source.TryReadFieldHeader(fieldNumber));
+          Dictionary<string, RewardDataSet> dictionary3 = (object) dataSets == (object) dictionary1 ? (Dictionary<string, RewardDataSet>) null : dictionary1;
+          if (dictionary3 == null)
+            break;
+          dailyRewardData2.reward_data_sets = dictionary3;
+          break;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+          source.SkipField();
+          break;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+    return instance;
+  }
+
+  private static void Write(DailyRewardSingleDayReward instance, ProtoBuf.ProtoWriter dest)
+  {
+    if ((object) instance.GetType() != (object) typeof (DailyRewardSingleDayReward))
+      TypeModel.ThrowUnexpectedSubtype(typeof (DailyRewardSingleDayReward), instance.GetType());
+    List<AchievementReward> rewardChoices = instance.reward_choices;
+    if (rewardChoices != null)
+    {
+      List<AchievementReward>.Enumerator enumerator = rewardChoices.GetEnumerator();
+      try
+      {
+        while (enumerator.MoveNext())
+        {
+          AchievementReward current = enumerator.Current;
+          ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          Write(current, dest);
+          ProtoWriter.EndSubItem(token, dest);
+        }
+      }
+      finally
+      {
+        enumerator.Dispose();
+      }
+    }
+    // A buy-back cost of zero is left out and reads back as zero, so "free" and "not set" cannot
+    // be told apart on the wire.
+    int buyBackCost = instance.cost_to_buy_back;
+    if (buyBackCost != 0)
+    {
+      ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(buyBackCost, dest);
+    }
+    int purchaseProductType = instance.purchase_product_type;
+    if (purchaseProductType != 0)
+    {
+      ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+      ProtoWriter.WriteInt32(purchaseProductType, dest);
+    }
+    // The last field uses an early return for zero, which is the same as the skip-if-zero blocks
+    // above.
+    int currencyBuyBack = instance.currency_to_buy_back;
+    if (currencyBuyBack == 0)
+      return;
+    ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+    ProtoWriter.WriteInt32(currencyBuyBack, dest);
+  }
+
+  /// <summary>
+  /// Reward choices keep their wire order, which is the order the writer enumerated them in.
+  /// </summary>
+  private static DailyRewardSingleDayReward Read(
+    DailyRewardSingleDayReward instance,
+    ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+          DailyRewardSingleDayReward dayRewardSingleDayReward1 = instance;
+          List<AchievementReward> source1 = dayRewardSingleDayReward1.reward_choices;
+          List<AchievementReward> rewardChoices = source1;
+          if (source1 == null)
+            source1 = new List<AchievementReward>();
+          int fieldNumber = source.FieldNumber;
+          do
+          {
+            List<AchievementReward> achievementRewardList = source1;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            AchievementReward achievementReward = Read((AchievementReward) null, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            achievementRewardList.Add(achievementReward);
+          }
+          while (source.TryReadFieldHeader(fieldNumber));
+          List<AchievementReward> list1 = (object) rewardChoices == (object) source1 ? (List<AchievementReward>) null : source1;
+          if (list1 == null)
+            continue;
+          dayRewardSingleDayReward1.reward_choices = list1;
+          continue;
+        case 2:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+          instance.cost_to_buy_back = source.ReadInt32();
+          continue;
+        case 3:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+          instance.purchase_product_type = source.ReadInt32();
+          continue;
+        case 4:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+          instance.currency_to_buy_back = source.ReadInt32();
+          continue;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+          source.SkipField();
+          continue;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+    return instance;
+  }
+
+  /// <summary>
+  /// A set holds only a day list, written with field number 1, the same layout DailyRewardData uses
+  /// for its own days.
+  /// </summary>
+  private static void Write(RewardDataSet instance, ProtoBuf.ProtoWriter dest)
+  {
+    if ((object) instance.GetType() != (object) typeof (RewardDataSet))
+      TypeModel.ThrowUnexpectedSubtype(typeof (RewardDataSet), instance.GetType());
+    List<DailyRewardSingleDayReward> days = instance.days;
+    if (days == null)
+      return;
+    List<DailyRewardSingleDayReward>.Enumerator enumerator = days.GetEnumerator();
+    try
+    {
+      while (enumerator.MoveNext())
+      {
+        DailyRewardSingleDayReward current = enumerator.Current;
+        ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+        SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+        Write(current, dest);
+        ProtoWriter.EndSubItem(token, dest);
+      }
+    }
+    finally
+    {
+      enumerator.Dispose();
+    }
+  }
+
+  /// <summary>
+  /// Any field other than 1 is skipped, so extra data in a set is ignored instead of causing an
+  /// error.
+  /// </summary>
+  private static RewardDataSet Read(RewardDataSet instance, ProtoBuf.ProtoReader source)
+  {
+    int num;
+    while ((num = source.ReadFieldHeader()) > 0)
+    {
+      int fieldNumber;
+      switch (num)
+      {
+        case 1:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+          RewardDataSet rewardDataSet1 = instance;
+          List<DailyRewardSingleDayReward> source1 = rewardDataSet1.days;
+          List<DailyRewardSingleDayReward> days = source1;
+          if (source1 == null)
+            source1 = new List<DailyRewardSingleDayReward>();
+          fieldNumber = source.FieldNumber;
+          do
+          {
+            List<DailyRewardSingleDayReward> rewardSingleDayRewardList = source1;
+            SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+            DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
+            ProtoBuf.ProtoReader.EndSubItem(token, source);
+            rewardSingleDayRewardList.Add(dayRewardSingleDayReward);
+          }
+          while (source.TryReadFieldHeader(fieldNumber));
+          // A newly built list is assigned only when the instance had none; an existing list has
+          // already been extended in place.
+          List<DailyRewardSingleDayReward> list = (object) days == (object) source1 ? (List<DailyRewardSingleDayReward>) null : source1;
+          if (list == null)
+            continue;
+          rewardDataSet1.days = list;
+          continue;
+        default:
+          if (instance == null)
+            ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+          source.SkipField();
+          continue;
+      }
+    }
+    if (instance == null)
+      ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+    return instance;
+  }
+}
+#pragma warning restore CS1591, CS0612, CS3021, IDE1006

@@ -1,0 +1,1033 @@
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
+{
+    private static void Write(AllPrizeData obj, ProtoBuf.ProtoWriter writer)
+    {
+        // Only the exact type is accepted. A subclass instance throws here rather than silently
+        // losing fields this method does not know about.
+        if (obj.GetType() != typeof (AllPrizeData))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (AllPrizeData), obj.GetType());
+        // Pools are written before groups. A null list writes nothing, and an empty one does the
+        // same, so both read back as null unless the target already had a list.
+        System.Collections.Generic.List<PrizePool> prizePools = obj.prize_pools;
+        if (prizePools != null)
+        {
+            System.Collections.Generic.List<PrizePool>.Enumerator enumerator = prizePools.GetEnumerator();
+            // The enumerator throws if the list is changed while writing. The finally block
+            // disposes it on that path as well.
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    PrizePool current = enumerator.Current;
+                    // Each pool is written as its own length-delimited sub-message under field 1.
+                    // The number must match the case in Read, or saved data will not load back.
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+                    // The token from StartSubItem must reach the matching EndSubItem on the same
+                    // writer, and nested items must close in reverse order for the length prefix
+                    // to be correct.
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
+                    ProtoSerializer.Write(current, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            finally
+            {
+                // List enumerators own no resources. Disposing here only keeps the pattern of a
+                // foreach loop.
+                enumerator.Dispose();
+            }
+        }
+        System.Collections.Generic.List<PrizeGroup> prizeGroups = obj.prize_groups;
+        if (prizeGroups != null)
+        {
+            System.Collections.Generic.List<PrizeGroup>.Enumerator enumerator = prizeGroups.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    PrizeGroup current = enumerator.Current;
+                    // Groups follow all pools. Read handles either order, since it dispatches on
+                    // the field number.
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
+                    ProtoSerializer.Write(current, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            finally
+            {
+                enumerator.Dispose();
+            }
+        }
+    }
+
+    private static AllPrizeData Read(AllPrizeData obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
+        // loop.
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        AllPrizeData instance = new AllPrizeData();
+                        // The new instance is registered with the reader before its fields are
+                        // read, so reference tracking can resolve to this object.
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    AllPrizeData allPrizeData1 = obj;
+                    System.Collections.Generic.List<PrizePool> list1 = allPrizeData1.prize_pools;
+                    // The existing list is reused when present, so repeated occurrences of field
+                    // 1, split by other fields, all land in one list.
+                    System.Collections.Generic.List<PrizePool> list2 = list1 ?? new System.Collections.Generic.List<PrizePool>();
+                    int fieldNumber1 = reader.FieldNumber;
+                    do
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        // A null target makes each element a fresh PrizePool, so list entries
+                        // never share an instance.
+                        PrizePool item = Read((PrizePool) null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list2.Add(item);
+                    }
+                    while (reader.TryReadFieldHeader(fieldNumber1));
+                    // If an existing list was found, items were appended to it in place and no
+                    // assignment is needed. A new list is assigned only when the field was null
+                    // before.
+                    System.Collections.Generic.List<PrizePool> prizePools = list1 == list2 ? null : list2;
+                    if (prizePools == null)
+                        break;
+                    allPrizeData1.prize_pools = prizePools;
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        AllPrizeData instance = new AllPrizeData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    AllPrizeData allPrizeData2 = obj;
+                    System.Collections.Generic.List<PrizeGroup> list3 = allPrizeData2.prize_groups;
+                    System.Collections.Generic.List<PrizeGroup> list4 = list3 ?? new System.Collections.Generic.List<PrizeGroup>();
+                    int fieldNumber2 = reader.FieldNumber;
+                    do
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        PrizeGroup item = Read((PrizeGroup) null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list4.Add(item);
+                    }
+                    while (reader.TryReadFieldHeader(fieldNumber2));
+                    System.Collections.Generic.List<PrizeGroup> prizeGroups = list3 == list4 ? null : list4;
+                    if (prizeGroups == null)
+                        break;
+                    allPrizeData2.prize_groups = prizeGroups;
+                    break;
+                // Unknown field numbers are skipped, not rejected. Data written with extra fields
+                // still loads, but those fields are lost on the next Write.
+                default:
+                    if (obj == null)
+                    {
+                        AllPrizeData instance = new AllPrizeData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    // The object is created before skipping so that a message holding only unknown
+                    // fields still produces a registered instance.
+                    reader.SkipField();
+                    break;
+            }
+        // An empty message still yields an instance, so Read never returns null, even when the
+        // caller passed null.
+        if (obj == null)
+        {
+            AllPrizeData instance = new AllPrizeData();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(PrizePool obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (PrizePool))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (PrizePool), obj.GetType());
+        string id = obj.id;
+        if (id != null)
+        {
+            // Null strings are left out entirely. An empty string is written as a zero-length
+            // value, so the two stay distinct on read.
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(id, writer);
+        }
+        float[] relative = obj.relative;
+        if (relative != null)
+        {
+            // Each float goes out with its own Fixed32 header (unpacked). Read accepts this form
+            // and the packed form alike.
+            foreach (float num in relative)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+            }
+        }
+        // A null increment array writes no entries, while a zero-length array writes none as well.
+        // Both read back as the target's existing value.
+        float[] increment = obj.increment;
+        if (increment != null)
+        {
+            foreach (float num in increment)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+            }
+        }
+    }
+
+    /// <summary>
+    /// A PrizePool read only changes fields whose numbers appear in the stream. Fields 2 and 3
+    /// append to any arrays already on the object, so reading into a filled instance extends those
+    /// arrays instead of replacing them.
+    /// </summary>
+    private static PrizePool Read(PrizePool obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        PrizePool instance = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizePool prizePool1 = obj;
+                    string str1 = reader.ReadString();
+                    // The string is assigned only when the read gives a value, so a null result
+                    // leaves any existing id in place.
+                    if (str1 == null)
+                        break;
+                    prizePool1.id = str1;
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        PrizePool instance = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizePool prizePool2 = obj;
+                    float[] relative = prizePool2.relative;
+                    System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
+                    // Two encodings are accepted for the same repeated float field. A
+                    // length-delimited (String) wire type means a packed block of Fixed32 values.
+                    // Any other wire type means one value per header, the form the matching Write
+                    // produces.
+                    if (reader.WireType != ProtoBuf.WireType.String)
+                    {
+                        int fieldNumber = reader.FieldNumber;
+                        do
+                        {
+                            list.Add(reader.ReadSingle());
+                        }
+                        while (reader.TryReadFieldHeader(fieldNumber));
+                    }
+                    else
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        // Inside a packed block, values are read until the sub-item's length is
+                        // used up, so an empty block adds nothing.
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
+                            list.Add(reader.ReadSingle());
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                    }
+                    float[] all = relative;
+                    // Repeated occurrences of field 2 are joined rather than overwritten. If
+                    // relative already holds 2 values and this occurrence yields 3, a new array of
+                    // 5 is built: old values at indexes 0 and 1, new values at 2 to 4.
+                    int num2 = all == null ? 0 : all.Length;
+                    int length = num2;
+                    // The new array is always allocated, even when list is empty. An empty packed
+                    // block therefore still replaces the field with a same-length copy.
+                    float[] floatArray = new float[num2 + list.Count];
+                    if (length != 0)
+                        relative.CopyTo(floatArray, 0);
+                    list.CopyTo(floatArray, length);
+                    float[] allUpdated1 = floatArray;
+                    if (floatArray == null)
+                        break;
+                    prizePool2.relative = allUpdated1;
+                    break;
+                case 3:
+                    if (obj == null)
+                    {
+                        PrizePool instance = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizePool prizePool3 = obj;
+                    float[] all1 = prizePool3.increment;
+                    System.Collections.Generic.List<float> list1 = new System.Collections.Generic.List<float>();
+                    if (reader.WireType != ProtoBuf.WireType.String)
+                    {
+                        int fieldNumber = reader.FieldNumber;
+                        do
+                        {
+                            list1.Add(reader.ReadSingle());
+                        }
+                        while (reader.TryReadFieldHeader(fieldNumber));
+                    }
+                    else
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
+                            list1.Add(reader.ReadSingle());
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                    }
+                    float[] allUpdated2 = all1;
+                    int num3 = allUpdated2 == null ? 0 : allUpdated2.Length;
+                    int length1 = num3;
+                    float[] floatArray1 = new float[num3 + list1.Count];
+                    // Previous increment values are copied first, so the values from this
+                    // occurrence follow them.
+                    if (length1 != 0)
+                        all1.CopyTo(floatArray1, 0);
+                    list1.CopyTo(floatArray1, length1);
+                    float[] allUpdated3 = floatArray1;
+                    if (floatArray1 == null)
+                        break;
+                    prizePool3.increment = allUpdated3;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        PrizePool instance = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            PrizePool instance = new PrizePool();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(PrizeGroup obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (PrizeGroup))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (PrizeGroup), obj.GetType());
+        string id = obj.id;
+        if (id != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(id, writer);
+        }
+        // Prize sets nest under field 2 as length-delimited sub-messages. Their order in the list
+        // is kept on the wire and restored by Read.
+        System.Collections.Generic.List<PrizeSet> prizeSets = obj.prize_sets;
+        if (prizeSets != null)
+        {
+            System.Collections.Generic.List<PrizeSet>.Enumerator enumerator = prizeSets.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    PrizeSet current = enumerator.Current;
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
+                    ProtoSerializer.Write(current, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            finally
+            {
+                enumerator.Dispose();
+            }
+        }
+    }
+
+    private static PrizeGroup Read(PrizeGroup obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        PrizeGroup instance = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizeGroup prizeGroup1 = obj;
+                    string str1 = reader.ReadString();
+                    if (str1 == null)
+                        break;
+                    prizeGroup1.id = str1;
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        PrizeGroup instance = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizeGroup prizeGroup2 = obj;
+                    System.Collections.Generic.List<PrizeSet> list1 = prizeGroup2.prize_sets;
+                    System.Collections.Generic.List<PrizeSet> list2 = list1 ?? new System.Collections.Generic.List<PrizeSet>();
+                    int fieldNumber = reader.FieldNumber;
+                    do
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        // A fresh PrizeSet per element, so entries never alias each other or
+                        // existing data.
+                        PrizeSet item = Read((PrizeSet) null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list2.Add(item);
+                    }
+                    while (reader.TryReadFieldHeader(fieldNumber));
+                    System.Collections.Generic.List<PrizeSet> prizeSets = list1 == list2 ? null : list2;
+                    if (prizeSets == null)
+                        break;
+                    prizeGroup2.prize_sets = prizeSets;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        PrizeGroup instance = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            PrizeGroup instance = new PrizeGroup();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(PrizeSet obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (PrizeSet))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (PrizeSet), obj.GetType());
+        string id = obj.id;
+        if (id != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(id, writer);
+        }
+        int modulus = obj.modulus;
+        // Zero modulus values are skipped. A reader relying on an initializer other than 0 would
+        // not get 0 back.
+        if (modulus != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(modulus, writer);
+        }
+        int modulusIncrement = obj.modulus_increment;
+        if (modulusIncrement != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(modulusIncrement, writer);
+        }
+        System.Collections.Generic.List<PrizeDefinition> prizes = obj.prizes;
+        if (prizes != null)
+        {
+            System.Collections.Generic.List<PrizeDefinition>.Enumerator enumerator = prizes.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    PrizeDefinition current = enumerator.Current;
+                    // Prize definitions use field 4, after the two modulus fields (2 and 3). The
+                    // numbers are fixed by the wire format and must not be reused.
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
+                    ProtoSerializer.Write(current, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            finally
+            {
+                enumerator.Dispose();
+            }
+        }
+    }
+
+    private static PrizeSet Read(PrizeSet obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        PrizeSet instance = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizeSet prizeSet1 = obj;
+                    string str1 = reader.ReadString();
+                    if (str1 == null)
+                        break;
+                    prizeSet1.id = str1;
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        PrizeSet instance = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    // Scalar fields overwrite. If field 2 appears twice, the last value wins.
+                    obj.modulus = reader.ReadInt32();
+                    break;
+                case 3:
+                    if (obj == null)
+                    {
+                        PrizeSet instance = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.modulus_increment = reader.ReadInt32();
+                    break;
+                case 4:
+                    if (obj == null)
+                    {
+                        PrizeSet instance = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizeSet prizeSet2 = obj;
+                    System.Collections.Generic.List<PrizeDefinition> list1 = prizeSet2.prizes;
+                    System.Collections.Generic.List<PrizeDefinition> list2 = list1 ?? new System.Collections.Generic.List<PrizeDefinition>();
+                    int fieldNumber = reader.FieldNumber;
+                    do
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        PrizeDefinition item = Read((PrizeDefinition) null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list2.Add(item);
+                    }
+                    while (reader.TryReadFieldHeader(fieldNumber));
+                    System.Collections.Generic.List<PrizeDefinition> prizes = list1 == list2 ? null : list2;
+                    if (prizes == null)
+                        break;
+                    prizeSet2.prizes = prizes;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        PrizeSet instance = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            PrizeSet instance = new PrizeSet();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(PrizeDefinition obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (PrizeDefinition))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (PrizeDefinition), obj.GetType());
+        int prizetype = obj.prizetype;
+        // Zero is omitted on write. Because Read leaves an absent field at its default, this
+        // round-trips only if the default for prizetype is 0.
+        if (prizetype != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(prizetype, writer);
+        }
+        float num1 = obj.value;
+        // The test runs on a double widened from the float. Negative zero compares equal to 0.0
+        // and is not written, so it reads back as positive zero. NaN compares unequal and is
+        // written.
+        if ((double) num1 != 0.0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(num1, writer);
+        }
+        float minvalue = obj.minvalue;
+        if ((double) minvalue != 0.0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(minvalue, writer);
+        }
+        float maxvalue = obj.maxvalue;
+        if ((double) maxvalue != 0.0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(maxvalue, writer);
+        }
+        float num2 = obj.probability;
+        if ((double) num2 != 0.0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(num2, writer);
+        }
+        string source = obj.source;
+        // Source is the last field. A null source simply ends the method with nothing written for
+        // field 6.
+        if (source == null)
+            return;
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(source, writer);
+    }
+
+    private static PrizeDefinition Read(PrizeDefinition obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.prizetype = reader.ReadInt32();
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    // Fixed32 floats keep their exact bits, so a non-zero value round-trips
+                    // unchanged.
+                    obj.value = reader.ReadSingle();
+                    break;
+                case 3:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.minvalue = reader.ReadSingle();
+                    break;
+                case 4:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.maxvalue = reader.ReadSingle();
+                    break;
+                case 5:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.probability = reader.ReadSingle();
+                    break;
+                case 6:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    PrizeDefinition prizeDefinition = obj;
+                    string str = reader.ReadString();
+                    if (str == null)
+                        break;
+                    prizeDefinition.source = str;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        PrizeDefinition instance = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            PrizeDefinition instance = new PrizeDefinition();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(MandateData obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (MandateData))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (MandateData), obj.GetType());
+        int id = obj.id;
+        // An id of 0 produces no bytes, so it is indistinguishable from a missing id on read.
+        if (id != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(id, writer);
+        }
+        string title = obj.title;
+        if (title != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(title, writer);
+        }
+        string description = obj.description;
+        if (description != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(description, writer);
+        }
+        int uiAmount = obj.ui_amount;
+        if (uiAmount != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(uiAmount, writer);
+        }
+        // Field 5 uses the same one-value-per-header Fixed32 form as the prize pool arrays.
+        float[] tuningData = obj.tuning_data;
+        if (tuningData != null)
+        {
+            foreach (float num in tuningData)
+            {
+                ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+            }
+        }
+        int iconIndex = obj.icon_index;
+        if (iconIndex != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(iconIndex, writer);
+        }
+        int iconType = obj.icon_type;
+        if (iconType != 0)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(iconType, writer);
+        }
+        System.Collections.Generic.List<int> costs = obj.costs;
+        // A null costs list writes nothing, and an empty list also writes nothing. Both read back
+        // as whatever costs held before, not necessarily an empty list.
+        if (costs == null)
+            return;
+        // Costs are Variant-encoded. Negative values take ten bytes each, because WriteInt32
+        // sign-extends them to 64 bits.
+        foreach (int num in costs)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        }
+    }
+
+    private static MandateData Read(MandateData obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    // The ids read here are plain int32 varints, matching the Variant header used
+                    // in Write.
+                    obj.id = reader.ReadInt32();
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateData mandateData1 = obj;
+                    string str1 = reader.ReadString();
+                    if (str1 == null)
+                        break;
+                    mandateData1.title = str1;
+                    break;
+                case 3:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateData mandateData2 = obj;
+                    string str2 = reader.ReadString();
+                    if (str2 == null)
+                        break;
+                    mandateData2.description = str2;
+                    break;
+                case 4:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.ui_amount = reader.ReadInt32();
+                    break;
+                case 5:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateData mandateData3 = obj;
+                    float[] tuningData = mandateData3.tuning_data;
+                    System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
+                    if (reader.WireType != ProtoBuf.WireType.String)
+                    {
+                        int fieldNumber = reader.FieldNumber;
+                        do
+                        {
+                            list.Add(reader.ReadSingle());
+                        }
+                        while (reader.TryReadFieldHeader(fieldNumber));
+                    }
+                    else
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
+                            list.Add(reader.ReadSingle());
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                    }
+                    float[] all = tuningData;
+                    int num2 = all == null ? 0 : all.Length;
+                    int length = num2;
+                    // Tuning data from every occurrence of field 5 is concatenated onto what the
+                    // object already held, in stream order.
+                    float[] floatArray = new float[num2 + list.Count];
+                    if (length != 0)
+                        tuningData.CopyTo(floatArray, 0);
+                    list.CopyTo(floatArray, length);
+                    float[] allUpdated = floatArray;
+                    if (floatArray == null)
+                        break;
+                    mandateData3.tuning_data = allUpdated;
+                    break;
+                case 6:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.icon_index = reader.ReadInt32();
+                    break;
+                case 7:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    obj.icon_type = reader.ReadInt32();
+                    break;
+                case 8:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateData mandateData4 = obj;
+                    System.Collections.Generic.List<int> list1 = mandateData4.costs;
+                    System.Collections.Generic.List<int> list2 = list1 ?? new System.Collections.Generic.List<int>();
+                    // Costs accept both packed Variant blocks and one header per value. Write
+                    // always emits the unpacked form.
+                    if (reader.WireType != ProtoBuf.WireType.String)
+                    {
+                        int fieldNumber = reader.FieldNumber;
+                        do
+                        {
+                            list2.Add(reader.ReadInt32());
+                        }
+                        while (reader.TryReadFieldHeader(fieldNumber));
+                    }
+                    else
+                    {
+                        // The packed costs block is bounded by its length prefix. EndSubItem
+                        // checks that the reader ended exactly at that boundary.
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
+                            list2.Add(reader.ReadInt32());
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                    }
+                    // Same rule as the other lists: assign only when a new list had to be created,
+                    // because an existing one was filled in place.
+                    System.Collections.Generic.List<int> costs = list1 == list2 ? null : list2;
+                    if (costs == null)
+                        break;
+                    mandateData4.costs = costs;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        MandateData instance = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            MandateData instance = new MandateData();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(MandateCollection obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (MandateCollection))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (MandateCollection), obj.GetType());
+        string id = obj.id;
+        if (id != null)
+        {
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.ProtoWriter.WriteString(id, writer);
+        }
+        System.Collections.Generic.List<MandateData> mandates = obj.mandates;
+        if (mandates != null)
+        {
+            System.Collections.Generic.List<MandateData>.Enumerator enumerator = mandates.GetEnumerator();
+            try
+            {
+                while (enumerator.MoveNext())
+                {
+                    MandateData current = enumerator.Current;
+                    // Mandates nest under field 2 of a collection. Field 1 is the string id.
+                    ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, writer);
+                    ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(current, writer);
+                    ProtoSerializer.Write(current, writer);
+                    ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+                }
+            }
+            finally
+            {
+                enumerator.Dispose();
+            }
+        }
+    }
+
+    private static MandateCollection Read(MandateCollection obj, ProtoBuf.ProtoReader reader)
+    {
+        int num;
+        while ((num = reader.ReadFieldHeader()) > 0)
+            switch (num)
+            {
+                case 1:
+                    if (obj == null)
+                    {
+                        MandateCollection instance = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateCollection mandateCollection1 = obj;
+                    string str1 = reader.ReadString();
+                    if (str1 == null)
+                        break;
+                    mandateCollection1.id = str1;
+                    break;
+                case 2:
+                    if (obj == null)
+                    {
+                        MandateCollection instance = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    MandateCollection mandateCollection2 = obj;
+                    System.Collections.Generic.List<MandateData> list1 = mandateCollection2.mandates;
+                    System.Collections.Generic.List<MandateData> list2 = list1 ?? new System.Collections.Generic.List<MandateData>();
+                    int fieldNumber = reader.FieldNumber;
+                    do
+                    {
+                        ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+                        // Each mandate is read into a new MandateData, bounded by its sub-item
+                        // token.
+                        MandateData item = Read((MandateData) null, reader);
+                        ProtoBuf.ProtoReader.EndSubItem(token, reader);
+                        list2.Add(item);
+                    }
+                    while (reader.TryReadFieldHeader(fieldNumber));
+                    System.Collections.Generic.List<MandateData> mandates = list1 == list2 ? null : list2;
+                    if (mandates == null)
+                        break;
+                    mandateCollection2.mandates = mandates;
+                    break;
+                default:
+                    if (obj == null)
+                    {
+                        MandateCollection instance = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
+                        obj = instance;
+                    }
+                    reader.SkipField();
+                    break;
+            }
+        if (obj == null)
+        {
+            MandateCollection instance = new MandateCollection();
+            ProtoBuf.ProtoReader.NoteObject(instance, reader);
+            obj = instance;
+        }
+        return obj;
+    }
+
+    private static void Write(AllMandatesData obj, ProtoBuf.ProtoWriter writer)
+    {
+        if (obj.GetType() != typeof (AllMandatesData))
+            ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (AllMandatesData), obj.GetType());
+        System.Collections.Generic.List<MandateCollection> mandateCollections = obj.mandate_collections;
+        // A null collection list ends the write with no fields, which reads back as an instance
+        // with no collections added.
+        if (mandateCollections == null)
+            return;
+        foreach (MandateCollection mandateCollection in mandateCollections)
+        {
+            // Collections sit under field 1 of the top-level message, each as a length-delimited
+            // sub-message.
+            ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(mandateCollection, writer);
+            // This calls the MandateCollection overload, which in turn writes its MandateData
+            // children under field 2.
+            Write(mandateCollection, writer);
+            ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+    }
+}

@@ -1,0 +1,770 @@
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
+	/// <summary>
+	/// Reads an AllMandatesData message. Field 1 holds repeated MandateCollection sub-messages, and
+	/// all other fields are skipped. Passing null starts a fresh object; passing an instance merges
+	/// into it.
+	/// </summary>
+	private static AllMandatesData Read(AllMandatesData value, ProtoBuf.ProtoReader source) {
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			if (num != 1) {
+				if (value == null) {
+					AllMandatesData obj = new AllMandatesData();
+					// The object is created lazily, on the first field of any kind, and registered
+					// with the reader before it is filled in. Unknown fields still cause an
+					// instance to exist.
+					ProtoBuf.ProtoReader.NoteObject(obj, source);
+					value = obj;
+				}
+				source.SkipField();
+			} else {
+				if (value == null) {
+					AllMandatesData obj2 = new AllMandatesData();
+					ProtoBuf.ProtoReader.NoteObject(obj2, source);
+					value = obj2;
+				}
+				AllMandatesData allMandatesData = value;
+				// The existing list is kept and appended to. Reading into an object that already
+				// has collections merges the entries instead of replacing them.
+				System.Collections.Generic.List<MandateCollection> list = allMandatesData.mandate_collections;
+				System.Collections.Generic.List<MandateCollection> list2 = list;
+				if (list == null) {
+					list = new System.Collections.Generic.List<MandateCollection>();
+				}
+				int fieldNumber = source.FieldNumber;
+				// The first field header has already been consumed by the outer loop.
+				// TryReadFieldHeader then pulls every directly following record with the same
+				// field number into this list before control returns to the outer loop.
+				do {
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					// Each element is read starting from null, so it is always a new
+					// MandateCollection.
+					MandateCollection item = Read((MandateCollection)null, source);
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+					list.Add(item);
+				} while (source.TryReadFieldHeader(fieldNumber));
+				// The list is only stored back when it was created here. An existing list was
+				// filled in place.
+				if ((object)list2 != list) {
+					allMandatesData.mandate_collections = list;
+				}
+			}
+		}
+		// An empty message still yields a new, registered instance, so callers never get null back
+		// from this method.
+		if (value == null) {
+			AllMandatesData obj3 = new AllMandatesData();
+			ProtoBuf.ProtoReader.NoteObject(obj3, source);
+			return obj3;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Writes one dictionary entry as a two-field message: key as field 1 and value as field 2. A
+	/// null key or null value is left out entirely rather than written empty.
+	/// </summary>
+	private static void Write(System.Collections.Generic.KeyValuePair<string, PlatformAssetBundleData> kvp, ProtoBuf.ProtoWriter dest) {
+		string key = kvp.Key;
+		if (key != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(key, dest);
+		}
+		PlatformAssetBundleData value = kvp.Value;
+		if (value != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+			ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value, dest);
+			Write(value, dest);
+			ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+		}
+	}
+
+	/// <summary>
+	/// Fields missing from the stream keep the key and value of the passed-in pair. Reading into
+	/// default(KeyValuePair) with field 1 absent therefore leaves a null key.
+	/// </summary>
+	private static System.Collections.Generic.KeyValuePair<string , PlatformAssetBundleData> Read(System.Collections.Generic.KeyValuePair<string , PlatformAssetBundleData> kvp, ProtoBuf.ProtoReader source) {
+		string key = kvp.Key;
+		PlatformAssetBundleData value = kvp.Value;
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			switch (num) {
+			case 1:
+				// read string
+				string text = source.ReadString();
+				// A null string from the reader does not overwrite the key already held.
+				if (text != null) {
+					key = text;
+				}
+				break;
+			case 2:
+				// read object
+				PlatformAssetBundleData cur = value;
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+				// The current value is passed in, so a repeated field 2 merges into the same
+				// PlatformAssetBundleData instead of starting over.
+				PlatformAssetBundleData obj = Read(cur, source);
+				ProtoBuf.ProtoReader.EndSubItem(token, source);
+				if (obj != null) {
+					value = obj;
+				}
+				break;
+			default:
+				source.SkipField();
+				break;
+			}
+		}
+		kvp = new System.Collections.Generic.KeyValuePair<string, PlatformAssetBundleData>(key, value);
+		return kvp;
+	}
+
+	/// <summary>
+	/// The wire numbers 0, 1 and 2 are fixed for stored data. Reordering or renumbering the enum
+	/// members must not change them. Any value outside the three members throws instead of being
+	/// written.
+	/// </summary>
+	private static void Write(InventoryItemDefinition.ItemBehaviour enumValue, ProtoBuf.ProtoWriter dest) {
+		// write field header
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		// write value
+		if (enumValue == InventoryItemDefinition.ItemBehaviour.Basic) {
+			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.Burnable) {
+			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.RenderedOnOwner) {
+			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+		} else {
+			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
+		}
+	}
+
+	/// <summary>
+	/// The incoming value is ignored; the result comes only from the number on the wire. Numbers
+	/// other than 0 to 2 throw.
+	/// </summary>
+	private static InventoryItemDefinition.ItemBehaviour Read(InventoryItemDefinition.ItemBehaviour value, ProtoBuf.ProtoReader source) {
+		int num = source.ReadInt32();
+		InventoryItemDefinition.ItemBehaviour result;
+		if (num == 0) {
+			result = InventoryItemDefinition.ItemBehaviour.Basic;
+		} else if (num == 1) {
+			result = InventoryItemDefinition.ItemBehaviour.Burnable;
+		} else if (num == 2) {
+			result = InventoryItemDefinition.ItemBehaviour.RenderedOnOwner;
+		} else {
+			source.ThrowEnumException(typeof(InventoryItemDefinition.ItemBehaviour), num);
+			// This assignment only satisfies definite assignment, because the compiler cannot see
+			// that the call above throws.
+			result = default(InventoryItemDefinition.ItemBehaviour);
+		}
+		return result;
+	}
+
+	private static void Write(System.Collections.Generic.KeyValuePair<string, string> kvp, ProtoBuf.ProtoWriter dest) {
+		string key = kvp.Key;
+		if (key != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(key, dest);
+		}
+		string value = kvp.Value;
+		if (value != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(value, dest);
+		}
+	}
+
+	private static System.Collections.Generic.KeyValuePair<string , string> Read(System.Collections.Generic.KeyValuePair<string , string> kvp, ProtoBuf.ProtoReader source) {
+		string key = kvp.Key;
+		string value = kvp.Value;
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			switch (num) {
+			case 1:
+				// read string
+				string text = source.ReadString();
+				if (text != null) {
+					key = text;
+				}
+				break;
+			case 2:
+				// read string
+				string text2 = source.ReadString();
+				if (text2 != null) {
+					value = text2;
+				}
+				break;
+			default:
+				source.SkipField();
+				break;
+			}
+		}
+		kvp = new System.Collections.Generic.KeyValuePair<string, string>(key, value);
+		return kvp;
+	}
+
+	private static void Write(WorldFloorSetsData value, ProtoBuf.ProtoWriter dest) {
+		// Only the exact type is written. A derived instance throws, because its extra members
+		// would be lost on the way back.
+		if (value.GetType() != typeof(WorldFloorSetsData)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(WorldFloorSetsData), value.GetType());
+		}
+		// write int32
+		int worldId = value.worldId;
+		// A worldId of 0 is not written. On reading, an absent field leaves the default, so 0 and
+		// absent mean the same thing.
+		if (worldId != 0) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+			ProtoBuf.ProtoWriter.WriteInt32(worldId, dest);
+		}
+		// write repeated
+		System.Collections.Generic.List<FloorTileSetData> indoorFloorSets = value.indoorFloorSets;
+		if (indoorFloorSets != null) {
+			System.Collections.Generic.List<FloorTileSetData> list = indoorFloorSets;
+			foreach (FloorTileSetData item in list) {
+				// Each tile set is its own length-delimited record under field 2, and outdoor sets
+				// use field 3. Indoor and outdoor sets stay separate only through these numbers.
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		// write repeated
+		System.Collections.Generic.List<FloorTileSetData> outdoorFloorSets = value.outdoorFloorSets;
+		if (outdoorFloorSets != null) {
+			System.Collections.Generic.List<FloorTileSetData> list = outdoorFloorSets;
+			foreach (FloorTileSetData item2 in list) {
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
+				Write(item2, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+			}
+		}
+	}
+
+	private static WorldFloorSetsData Read(WorldFloorSetsData value, ProtoBuf.ProtoReader source) {
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			if (num != 1) {
+				if (num != 2) {
+					if (num != 3) {
+						if (value == null) {
+							WorldFloorSetsData obj = new WorldFloorSetsData();
+							ProtoBuf.ProtoReader.NoteObject(obj, source);
+							value = obj;
+						}
+						source.SkipField();
+					} else {
+						if (value == null) {
+							WorldFloorSetsData obj2 = new WorldFloorSetsData();
+							ProtoBuf.ProtoReader.NoteObject(obj2, source);
+							value = obj2;
+						}
+						WorldFloorSetsData worldFloorSetsData = value;
+						System.Collections.Generic.List<FloorTileSetData> list = worldFloorSetsData.outdoorFloorSets;
+						System.Collections.Generic.List<FloorTileSetData> list2 = list;
+						if (list == null) {
+							list = new System.Collections.Generic.List<FloorTileSetData>();
+						}
+						int fieldNumber = source.FieldNumber;
+						do {
+							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+							FloorTileSetData item = Read((FloorTileSetData)null, source);
+							ProtoBuf.ProtoReader.EndSubItem(token, source);
+							list.Add(item);
+						} while (source.TryReadFieldHeader(fieldNumber));
+						if ((object)list2 != list) {
+							worldFloorSetsData.outdoorFloorSets = list;
+						}
+					}
+				} else {
+					if (value == null) {
+						WorldFloorSetsData obj3 = new WorldFloorSetsData();
+						ProtoBuf.ProtoReader.NoteObject(obj3, source);
+						value = obj3;
+					}
+					WorldFloorSetsData worldFloorSetsData2 = value;
+					System.Collections.Generic.List<FloorTileSetData> list3 = worldFloorSetsData2.indoorFloorSets;
+					System.Collections.Generic.List<FloorTileSetData> list4 = list3;
+					if (list3 == null) {
+						list3 = new System.Collections.Generic.List<FloorTileSetData>();
+					}
+					int fieldNumber2 = source.FieldNumber;
+					do {
+						ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
+						FloorTileSetData item2 = Read((FloorTileSetData)null, source);
+						ProtoBuf.ProtoReader.EndSubItem(token2, source);
+						list3.Add(item2);
+					} while (source.TryReadFieldHeader(fieldNumber2));
+					if ((object)list4 != list3) {
+						worldFloorSetsData2.indoorFloorSets = list3;
+					}
+				}
+			} else {
+				if (value == null) {
+					WorldFloorSetsData obj4 = new WorldFloorSetsData();
+					ProtoBuf.ProtoReader.NoteObject(obj4, source);
+					value = obj4;
+				}
+				// A repeated field 1 overwrites earlier values; the last one read wins.
+				value.worldId = source.ReadInt32();
+			}
+		}
+		if (value == null) {
+			WorldFloorSetsData obj5 = new WorldFloorSetsData();
+			ProtoBuf.ProtoReader.NoteObject(obj5, source);
+			return obj5;
+		}
+		return value;
+	}
+
+	private static void Write(SeaData value, ProtoBuf.ProtoWriter dest) {
+		if (value.GetType() != typeof(SeaData)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(SeaData), value.GetType());
+		}
+		// write int32
+		int[] active_regions = value.active_regions;
+		// Each region is written unpacked, with its own field-1 header. The reader accepts this as
+		// well as the packed form, so the layout could change without breaking old data.
+		if (active_regions != null) {
+			int[] array = active_regions;
+			foreach (int value2 in array) {
+				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
+			}
+		}
+		// write repeated
+		System.Collections.Generic.List<VisitedSeaObjectData> visited_sea_objects = value.visited_sea_objects;
+		if (visited_sea_objects != null) {
+			System.Collections.Generic.List<VisitedSeaObjectData> list = visited_sea_objects;
+			foreach (VisitedSeaObjectData item in list) {
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+		// write repeated
+		System.Collections.Generic.List<SocialIslandFriendData> social_island_friends = value.social_island_friends;
+		if (social_island_friends != null) {
+			foreach (SocialIslandFriendData item2 in social_island_friends) {
+				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
+				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
+				Write(item2, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+			}
+		}
+	}
+
+	private static SeaData Read(SeaData value, ProtoBuf.ProtoReader source) {
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			if (num != 1) {
+				if (num != 2) {
+					if (num != 3) {
+						if (value == null) {
+							SeaData obj = new SeaData();
+							ProtoBuf.ProtoReader.NoteObject(obj, source);
+							value = obj;
+						}
+						source.SkipField();
+					} else {
+						if (value == null) {
+							SeaData obj2 = new SeaData();
+							ProtoBuf.ProtoReader.NoteObject(obj2, source);
+							value = obj2;
+						}
+						SeaData seaData = value;
+						System.Collections.Generic.List<SocialIslandFriendData> list = seaData.social_island_friends;
+						System.Collections.Generic.List<SocialIslandFriendData> list2 = list;
+						if (list == null) {
+							list = new System.Collections.Generic.List<SocialIslandFriendData>();
+						}
+						int fieldNumber = source.FieldNumber;
+						do {
+							ProtoBuf.SubItemToken friendToken = ProtoBuf.ProtoReader.StartSubItem(source);
+							SocialIslandFriendData friend = Read((SocialIslandFriendData)null, source);
+							ProtoBuf.ProtoReader.EndSubItem(friendToken, source);
+							list.Add(friend);
+						} while (source.TryReadFieldHeader(fieldNumber));
+						if ((object)list2 != list) {
+							seaData.social_island_friends = list;
+						}
+					}
+				} else {
+					if (value == null) {
+						SeaData obj3 = new SeaData();
+						ProtoBuf.ProtoReader.NoteObject(obj3, source);
+						value = obj3;
+					}
+					SeaData seaData2 = value;
+					System.Collections.Generic.List<VisitedSeaObjectData> list3 = seaData2.visited_sea_objects;
+					System.Collections.Generic.List<VisitedSeaObjectData> list4 = list3;
+					if (list3 == null) {
+						list3 = new System.Collections.Generic.List<VisitedSeaObjectData>();
+					}
+					int fieldNumber2 = source.FieldNumber;
+					do {
+						ProtoBuf.SubItemToken visitedToken = ProtoBuf.ProtoReader.StartSubItem(source);
+						VisitedSeaObjectData visited = Read((VisitedSeaObjectData)null, source);
+						ProtoBuf.ProtoReader.EndSubItem(visitedToken, source);
+						list3.Add(visited);
+					} while (source.TryReadFieldHeader(fieldNumber2));
+					if ((object)list4 != list3) {
+						seaData2.visited_sea_objects = list3;
+					}
+				}
+			} else {
+				if (value == null) {
+					SeaData obj4 = new SeaData();
+					ProtoBuf.ProtoReader.NoteObject(obj4, source);
+					value = obj4;
+				}
+				SeaData seaData3 = value;
+				int[] active_regions_current = seaData3.active_regions;
+				int[] array2;
+				// read array
+				System.Collections.Generic.List<int> list5 = new System.Collections.Generic.List<int>();
+				// Both encodings of the repeated int field are accepted: unpacked, with one
+				// Variant header per element, and packed, with one length-delimited block of
+				// Variants. The writer above only produces the unpacked form, but the reader must
+				// still take packed data.
+				if (source.WireType != ProtoBuf.WireType.String) {
+					int fieldNumber3 = source.FieldNumber;
+					do {
+						list5.Add(source.ReadInt32());
+					} while (source.TryReadFieldHeader(fieldNumber3));
+				} else {
+					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
+						list5.Add(source.ReadInt32());
+					}
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+				}
+				// New elements are appended after any array already on the object. For example,
+				// existing [3, 7] plus a read of [9] gives [3, 7, 9]. A second occurrence of field
+				// 1 later in the same message also appends rather than replaces.
+				int num2 = active_regions_current == null ? 0 : active_regions_current.Length;
+				if (num2 == 0) {
+					// Nothing to keep, so the read list becomes the array as is. An empty read
+					// gives an empty array, not null.
+					array2 = list5.ToArray();
+				} else {
+					int num3;
+					array2 = new int[num2 + (num3 = list5.Count)];
+					active_regions_current.CopyTo(array2, 0);
+					list5.CopyTo(array2, num2);
+				}
+				if (array2 != null) {
+					seaData3.active_regions = array2;
+				}
+			}
+		}
+		if (value == null) {
+			SeaData obj5 = new SeaData();
+			ProtoBuf.ProtoReader.NoteObject(obj5, source);
+			return obj5;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Unlike the string key, the int value is always written, even when it is 0.
+	/// </summary>
+	private static void Write(System.Collections.Generic.KeyValuePair<string, int> kvp, ProtoBuf.ProtoWriter dest) {
+		string key = kvp.Key;
+		if (key != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(key, dest);
+		}
+		int value = kvp.Value;
+		// write int32
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, dest);
+		ProtoBuf.ProtoWriter.WriteInt32(value, dest);
+	}
+
+	private static System.Collections.Generic.KeyValuePair<string , int> Read(System.Collections.Generic.KeyValuePair<string , int> kvp, ProtoBuf.ProtoReader source) {
+		string key = kvp.Key;
+		int value = kvp.Value;
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			switch (num) {
+			case 1:
+				// read string
+				string text = source.ReadString();
+				if (text != null) {
+					key = text;
+				}
+				break;
+			case 2:
+				// read int32
+				value = source.ReadInt32();
+				break;
+			default:
+				source.SkipField();
+				break;
+			}
+		}
+		kvp = new System.Collections.Generic.KeyValuePair<string, int>(key, value);
+		return kvp;
+	}
+
+	/// <summary>
+	/// Wire numbers 0 to 5 are fixed for stored data. A new member needs a new number here and in
+	/// the matching Read, or writing it throws.
+	/// </summary>
+	private static void Write(SeaObjectType enumValue, ProtoBuf.ProtoWriter dest) {
+		// write field header
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		// write value
+		if (enumValue == SeaObjectType.SeaObjectTypeUnknown) {
+			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+		} else if (enumValue == SeaObjectType.SeaObjectTypeWindCraft) {
+			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+		} else if (enumValue == SeaObjectType.SeaObjectTypeAncientCache) {
+			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+		} else if (enumValue == SeaObjectType.SeaObjectTypePuffleBreeding) {
+			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+		} else if (enumValue == SeaObjectType.SeaObjectTypeCollectibleBird) {
+			ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+		} else if (enumValue == SeaObjectType.SeaObjectTypeDrop) {
+			ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+		} else {
+			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
+		}
+	}
+
+	/// <summary>
+	/// Numbers outside 0 to 5 throw, so data written with a newer set of members cannot be read by
+	/// this method.
+	/// </summary>
+	private static SeaObjectType Read(SeaObjectType value, ProtoBuf.ProtoReader source) {
+		int num = source.ReadInt32();
+		SeaObjectType result;
+		if (num == 0) {
+			result = SeaObjectType.SeaObjectTypeUnknown;
+		} else if (num == 1) {
+			result = SeaObjectType.SeaObjectTypeWindCraft;
+		} else if (num == 2) {
+			result = SeaObjectType.SeaObjectTypeAncientCache;
+		} else if (num == 3) {
+			result = SeaObjectType.SeaObjectTypePuffleBreeding;
+		} else if (num == 4) {
+			result = SeaObjectType.SeaObjectTypeCollectibleBird;
+		} else if (num == 5) {
+			result = SeaObjectType.SeaObjectTypeDrop;
+		} else {
+			source.ThrowEnumException(typeof(SeaObjectType), num);
+			result = default(SeaObjectType);
+		}
+		return result;
+	}
+
+	private static void Write(System.Collections.Generic.KeyValuePair<string, float> kvp, ProtoBuf.ProtoWriter dest) {
+		string key = kvp.Key;
+		if (key != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(key, dest);
+		}
+		float value = kvp.Value;
+		// write float
+		ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, dest);
+		ProtoBuf.ProtoWriter.WriteSingle(value, dest);
+	}
+
+	private static System.Collections.Generic.KeyValuePair<string , float> Read(System.Collections.Generic.KeyValuePair<string , float> kvp, ProtoBuf.ProtoReader source) {
+		string key = kvp.Key;
+		float value = kvp.Value;
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			switch (num) {
+			case 1:
+				// read string
+				string text = source.ReadString();
+				if (text != null) {
+					key = text;
+				}
+				break;
+			case 2:
+				// read float
+				value = source.ReadSingle();
+				break;
+			default:
+				source.SkipField();
+				break;
+			}
+		}
+		kvp = new System.Collections.Generic.KeyValuePair<string, float>(key, value);
+		return kvp;
+	}
+
+	private static void Write(InventorySizeCollection value, ProtoBuf.ProtoWriter dest) {
+		// Only the exact InventorySizeCollection type is accepted. Subtypes throw.
+		if (value.GetType() != typeof(InventorySizeCollection)) {
+			ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(InventorySizeCollection), value.GetType());
+		}
+		// write string
+		string id = value.id;
+		// A null id is left out. On reading, an absent or null id leaves the existing id
+		// untouched.
+		if (id != null) {
+			ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, dest);
+			ProtoBuf.ProtoWriter.WriteString(id, dest);
+		}
+		// write repeated
+		System.Collections.Generic.List<InventorySizeData> inventory_data = value.inventory_data;
+		if (inventory_data != null) {
+			System.Collections.Generic.List<InventorySizeData> list = inventory_data;
+			foreach (InventorySizeData item in list) {
+				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
+			}
+		}
+	}
+
+	private static InventorySizeCollection Read(InventorySizeCollection value, ProtoBuf.ProtoReader source) {
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0) {
+			if (num != 1) {
+				if (num != 2) {
+					if (value == null) {
+						InventorySizeCollection obj = new InventorySizeCollection();
+						ProtoBuf.ProtoReader.NoteObject(obj, source);
+						value = obj;
+					}
+					source.SkipField();
+				} else {
+					if (value == null) {
+						InventorySizeCollection obj2 = new InventorySizeCollection();
+						ProtoBuf.ProtoReader.NoteObject(obj2, source);
+						value = obj2;
+					}
+					InventorySizeCollection inventorySizeCollection = value;
+					// Inventory entries are appended to any list already on the object.
+					System.Collections.Generic.List<InventorySizeData> list = inventorySizeCollection.inventory_data;
+					System.Collections.Generic.List<InventorySizeData> list2 = list;
+					if (list == null) {
+						list = new System.Collections.Generic.List<InventorySizeData>();
+					}
+					int fieldNumber = source.FieldNumber;
+					do {
+						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+						InventorySizeData item = Read((InventorySizeData)null, source);
+						ProtoBuf.ProtoReader.EndSubItem(token, source);
+						list.Add(item);
+					} while (source.TryReadFieldHeader(fieldNumber));
+					if ((object)list2 != list) {
+						inventorySizeCollection.inventory_data = list;
+					}
+				}
+			} else {
+				if (value == null) {
+					InventorySizeCollection obj3 = new InventorySizeCollection();
+					ProtoBuf.ProtoReader.NoteObject(obj3, source);
+					value = obj3;
+				}
+				InventorySizeCollection inventorySizeCollection2 = value;
+				// read string
+				string text = source.ReadString();
+				if (text != null) {
+					inventorySizeCollection2.id = text;
+				}
+			}
+		}
+		if (value == null) {
+			InventorySizeCollection obj4 = new InventorySizeCollection();
+			ProtoBuf.ProtoReader.NoteObject(obj4, source);
+			return obj4;
+		}
+		return value;
+	}
+
+	/// <summary>
+	/// Wire values are 0 for Normal and 1 for Rare. Any other value throws on write.
+	/// </summary>
+	private static void Write(DialogueSet.DialogueSetType enumValue, ProtoBuf.ProtoWriter dest) {
+		// write field header
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		// write value
+		if (enumValue == DialogueSet.DialogueSetType.Normal) {
+			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+		} else if (enumValue == DialogueSet.DialogueSetType.Rare) {
+			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+		} else {
+			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
+		}
+	}
+
+	/// <summary>
+	/// Only 0 and 1 are accepted; any other number throws.
+	/// </summary>
+	private static DialogueSet.DialogueSetType Read(DialogueSet.DialogueSetType value, ProtoBuf.ProtoReader source) {
+		int num = source.ReadInt32();
+		DialogueSet.DialogueSetType result;
+		if (num == 0) {
+			result = DialogueSet.DialogueSetType.Normal;
+		} else if (num == 1) {
+			result = DialogueSet.DialogueSetType.Rare;
+		} else {
+			source.ThrowEnumException(typeof(DialogueSet.DialogueSetType), num);
+			result = default(DialogueSet.DialogueSetType);
+		}
+		return result;
+	}
+
+	/// <summary>
+	/// Wire numbers 0 to 6 are fixed for stored notices. Changing the order here or in the matching
+	/// Read would swap notice categories in existing data.
+	/// </summary>
+	private static void Write(NoticeData.NoticeType enumValue, ProtoBuf.ProtoWriter dest) {
+		// write field header
+		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
+		// write value
+		if (enumValue == NoticeData.NoticeType.MAILBOX) {
+			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
+		} else if (enumValue == NoticeData.NoticeType.TRADES) {
+			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
+		} else if (enumValue == NoticeData.NoticeType.COMPANION) {
+			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
+		} else if (enumValue == NoticeData.NoticeType.JOURNAL) {
+			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
+		} else if (enumValue == NoticeData.NoticeType.PARTICIPATION) {
+			ProtoBuf.ProtoWriter.WriteInt32(4, dest);
+		} else if (enumValue == NoticeData.NoticeType.TOKENPASS) {
+			ProtoBuf.ProtoWriter.WriteInt32(5, dest);
+		} else if (enumValue == NoticeData.NoticeType.JOURNEY) {
+			ProtoBuf.ProtoWriter.WriteInt32(6, dest);
+		} else {
+			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
+		}
+	}
+
+	/// <summary>
+	/// Numbers outside 0 to 6 throw instead of falling back to a default category.
+	/// </summary>
+	private static NoticeData.NoticeType Read(NoticeData.NoticeType value, ProtoBuf.ProtoReader source) {
+		int num = source.ReadInt32();
+		NoticeData.NoticeType result;
+		if (num == 0) {
+			result = NoticeData.NoticeType.MAILBOX;
+		} else if (num == 1) {
+			result = NoticeData.NoticeType.TRADES;
+		} else if (num == 2) {
+			result = NoticeData.NoticeType.COMPANION;
+		} else if (num == 3) {
+			result = NoticeData.NoticeType.JOURNAL;
+		} else if (num == 4) {
+			result = NoticeData.NoticeType.PARTICIPATION;
+		} else if (num == 5) {
+			result = NoticeData.NoticeType.TOKENPASS;
+		} else if (num == 6) {
+			result = NoticeData.NoticeType.JOURNEY;
+		} else {
+			source.ThrowEnumException(typeof(NoticeData.NoticeType), num);
+			result = default(NoticeData.NoticeType);
+		}
+		return result;
+	}
+}

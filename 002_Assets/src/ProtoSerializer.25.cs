@@ -1,0 +1,1073 @@
+using Proto;
+using Map;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class ProtoSerializer : TypeModel
+{
+    /// <summary>
+    /// Each enum member is mapped explicitly to its wire number, so the numbers, not the C#
+    /// declaration order or underlying values, define the stored format. Renumbering any branch
+    /// makes existing save data decode as a different action. New members need a new number here
+    /// and a matching branch in Read, or writing them throws.
+    /// </summary>
+    private static void Write(SaveTransactionType instance, ProtoWriter dest)
+    {
+        // The header is written before the value is checked, so a member with no branch fails
+        // after the header has already gone out.
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+
+        // UNKNOWN still writes a 0 rather than being omitted, so it is always present on the wire.
+        if(instance == SaveTransactionType.UNKNOWN)
+        {
+            ProtoWriter.WriteInt32((int) 0, dest);
+        }
+
+        else if(instance == SaveTransactionType.BUILD)
+        {
+            ProtoWriter.WriteInt32((int) 1, dest);
+        }
+
+        else if(instance == SaveTransactionType.DEMOLISH)
+        {
+            ProtoWriter.WriteInt32((int) 2, dest);
+        }
+
+        else if(instance == SaveTransactionType.MOVE_BUILDING)
+        {
+            ProtoWriter.WriteInt32((int) 3, dest);
+        }
+
+        else if(instance == SaveTransactionType.MOVE_CONNECTOR)
+        {
+            ProtoWriter.WriteInt32((int) 4, dest);
+        }
+
+        else if(instance == SaveTransactionType.CONFIGURE_CONNECTOR_CONNECTION)
+        {
+            ProtoWriter.WriteInt32((int) 5, dest);
+        }
+
+        else if(instance == SaveTransactionType.REASSIGN_BUILDING_PURPOSE)
+        {
+            ProtoWriter.WriteInt32((int) 6, dest);
+        }
+
+        else if(instance == SaveTransactionType.TOGGLE_BUILDING_POWERED)
+        {
+            ProtoWriter.WriteInt32((int) 7, dest);
+        }
+
+        else if(instance == SaveTransactionType.CONVERT_BUILDABLE)
+        {
+            ProtoWriter.WriteInt32((int) 8, dest);
+        }
+
+        else if(instance == SaveTransactionType.TOGGLE_KIDNAPPED_KIN_STASIS)
+        {
+            ProtoWriter.WriteInt32((int) 9, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_BUILDING_DELIVERY_PRIORITY)
+        {
+            ProtoWriter.WriteInt32((int) 10, dest);
+        }
+
+        else if(instance == SaveTransactionType.INSTALL_AUTOMATOR)
+        {
+            ProtoWriter.WriteInt32((int) 11, dest);
+        }
+
+        else if(instance == SaveTransactionType.UNINSTALL_AUTOMATOR)
+        {
+            ProtoWriter.WriteInt32((int) 12, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_AUTOMATOR_OUTPUT)
+        {
+            ProtoWriter.WriteInt32((int) 13, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_AUTOMATOR_TRIGGER)
+        {
+            ProtoWriter.WriteInt32((int) 14, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_AUTOMATOR_TARGET_VALUE)
+        {
+            ProtoWriter.WriteInt32((int) 15, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_PIPE_LOCK)
+        {
+            ProtoWriter.WriteInt32((int) 16, dest);
+        }
+
+        else if(instance == SaveTransactionType.SCRUB_PIPE_CONNECTION)
+        {
+            ProtoWriter.WriteInt32((int) 17, dest);
+        }
+
+        else if(instance == SaveTransactionType.HIRE_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 18, dest);
+        }
+
+        else if(instance == SaveTransactionType.FIRE_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 19, dest);
+        }
+
+        else if(instance == SaveTransactionType.FILL_ROLE)
+        {
+            ProtoWriter.WriteInt32((int) 20, dest);
+        }
+
+        else if(instance == SaveTransactionType.UNFILL_ROLE)
+        {
+            ProtoWriter.WriteInt32((int) 21, dest);
+        }
+
+        else if(instance == SaveTransactionType.REASSIGN_ROLE)
+        {
+            ProtoWriter.WriteInt32((int) 22, dest);
+        }
+
+        else if(instance == SaveTransactionType.ENABLE_KIN_AUTOCRAFT)
+        {
+            ProtoWriter.WriteInt32((int) 23, dest);
+        }
+
+        else if(instance == SaveTransactionType.DISABLE_KIN_AUTOCRAFT)
+        {
+            ProtoWriter.WriteInt32((int) 24, dest);
+        }
+
+        else if(instance == SaveTransactionType.CHANGE_BUILDING_ASSET)
+        {
+            ProtoWriter.WriteInt32((int) 25, dest);
+        }
+
+        else if(instance == SaveTransactionType.ROTATE_BUILDING)
+        {
+            ProtoWriter.WriteInt32((int) 26, dest);
+        }
+
+        else if(instance == SaveTransactionType.TOGGLE_DEBUG_PIPE_SINK)
+        {
+            ProtoWriter.WriteInt32((int) 27, dest);
+        }
+
+        else if(instance == SaveTransactionType.DIG_SALVAGE)
+        {
+            ProtoWriter.WriteInt32((int) 28, dest);
+        }
+
+        else if(instance == SaveTransactionType.DIG_LOOT)
+        {
+            ProtoWriter.WriteInt32((int) 29, dest);
+        }
+
+        else if(instance == SaveTransactionType.REDEEM_GIFT_CODE)
+        {
+            ProtoWriter.WriteInt32((int) 30, dest);
+        }
+
+        else if(instance == SaveTransactionType.WANT_MATERIAL_MARKET)
+        {
+            ProtoWriter.WriteInt32((int) 31, dest);
+        }
+
+        else if(instance == SaveTransactionType.BUY_MATERIAL_MARKET)
+        {
+            ProtoWriter.WriteInt32((int) 32, dest);
+        }
+
+        else if(instance == SaveTransactionType.CELEBRATE_LEVEL_UP)
+        {
+            ProtoWriter.WriteInt32((int) 33, dest);
+        }
+
+        else if(instance == SaveTransactionType.PLANT_FARM)
+        {
+            ProtoWriter.WriteInt32((int) 34, dest);
+        }
+
+        else if(instance == SaveTransactionType.CHANGE_FARM_CROP)
+        {
+            ProtoWriter.WriteInt32((int) 35, dest);
+        }
+
+        else if(instance == SaveTransactionType.HARVEST_FARM)
+        {
+            ProtoWriter.WriteInt32((int) 36, dest);
+        }
+
+        else if(instance == SaveTransactionType.CHANGE_CUSTOM_NAME)
+        {
+            ProtoWriter.WriteInt32((int) 37, dest);
+        }
+
+        else if(instance == SaveTransactionType.CHANGE_MAIN_QUEST)
+        {
+            ProtoWriter.WriteInt32((int) 38, dest);
+        }
+
+        else if(instance == SaveTransactionType.UNKNOWN_MARKET_UNLOCK)
+        {
+            ProtoWriter.WriteInt32((int) 39, dest);
+        }
+
+        else if(instance == SaveTransactionType.DIRECT_MARKET_PURCHASE)
+        {
+            ProtoWriter.WriteInt32((int) 40, dest);
+        }
+
+        else if(instance == SaveTransactionType.CLAIM_MARKET_PURCHASE)
+        {
+            ProtoWriter.WriteInt32((int) 41, dest);
+        }
+
+        else if(instance == SaveTransactionType.MOVE_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 42, dest);
+        }
+
+        else if(instance == SaveTransactionType.START_KIDNAP_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 43, dest);
+        }
+
+        else if(instance == SaveTransactionType.START_RESCUE_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 44, dest);
+        }
+
+        else if(instance == SaveTransactionType.START_RESCUE_ALL_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 45, dest);
+        }
+
+        else if(instance == SaveTransactionType.START_PRESERVED_RESCUE_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 46, dest);
+        }
+
+        else if(instance == SaveTransactionType.RELOAD_KIN_FROM_CLONE)
+        {
+            ProtoWriter.WriteInt32((int) 47, dest);
+        }
+
+        else if(instance == SaveTransactionType.MARK_RESERVING_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 48, dest);
+        }
+
+        else if(instance == SaveTransactionType.MARK_GROUP_RESERVING_KIN)
+        {
+            ProtoWriter.WriteInt32((int) 49, dest);
+        }
+
+        else if(instance == SaveTransactionType.REMOVE_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 50, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_FAVORITE_PURSUIT_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 51, dest);
+        }
+
+        else if(instance == SaveTransactionType.CLEAR_FAVORITE_TARGET_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 52, dest);
+        }
+
+        else if(instance == SaveTransactionType.ARM_KIN_GROUP_FOR_PURSUIT)
+        {
+            ProtoWriter.WriteInt32((int) 53, dest);
+        }
+
+        else if(instance == SaveTransactionType.START_PURSUIT_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 54, dest);
+        }
+
+        else if(instance == SaveTransactionType.CARRY_PERCH_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 55, dest);
+        }
+
+        else if(instance == SaveTransactionType.FRAME_KIN_GROUP)
+        {
+            ProtoWriter.WriteInt32((int) 56, dest);
+        }
+
+        else if(instance == SaveTransactionType.KIDNAP_ALL_COORDINATE)
+        {
+            ProtoWriter.WriteInt32((int) 57, dest);
+        }
+
+        else if(instance == SaveTransactionType.RESCUE_ALL_COORDINATE)
+        {
+            ProtoWriter.WriteInt32((int) 58, dest);
+        }
+
+        else if(instance == SaveTransactionType.SET_KIN_SORT)
+        {
+            ProtoWriter.WriteInt32((int) 59, dest);
+        }
+
+        else if(instance == SaveTransactionType.ENTER_PURSUIT)
+        {
+            ProtoWriter.WriteInt32((int) 60, dest);
+        }
+
+        else if(instance == SaveTransactionType.USE_ENERGY_BERRY)
+        {
+            ProtoWriter.WriteInt32((int) 61, dest);
+        }
+
+        else if(instance == SaveTransactionType.USE_SPEED_BERRY)
+        {
+            ProtoWriter.WriteInt32((int) 62, dest);
+        }
+
+        else if(instance == SaveTransactionType.USE_EXPECTED_OUTPUT_BERRY)
+        {
+            ProtoWriter.WriteInt32((int) 63, dest);
+        }
+
+        else
+        {
+            // Any value without a mapping, such as an out-of-range cast integer, throws instead of
+            // writing a number the reader could not map back.
+            ProtoWriter.ThrowEnumException(dest, instance);
+        }
+
+
+    }
+
+    /// <summary>
+    /// The incoming value is ignored. The result depends only on the number read. Numbers above 63
+    /// or below 0 throw, so data from a writer with more members cannot be loaded here.
+    /// </summary>
+    private static SaveTransactionType Read(SaveTransactionType enumValueName, ProtoReader source)
+    {
+        SaveTransactionType result = default(SaveTransactionType);
+        int num = source.ReadInt32();
+        if(num == 0)
+        {
+            return SaveTransactionType.UNKNOWN;
+        }
+        if(num == 1)
+        {
+            return SaveTransactionType.BUILD;
+        }
+        if(num == 2)
+        {
+            return SaveTransactionType.DEMOLISH;
+        }
+        if(num == 3)
+        {
+            return SaveTransactionType.MOVE_BUILDING;
+        }
+        if(num == 4)
+        {
+            return SaveTransactionType.MOVE_CONNECTOR;
+        }
+        if(num == 5)
+        {
+            return SaveTransactionType.CONFIGURE_CONNECTOR_CONNECTION;
+        }
+        if(num == 6)
+        {
+            return SaveTransactionType.REASSIGN_BUILDING_PURPOSE;
+        }
+        if(num == 7)
+        {
+            return SaveTransactionType.TOGGLE_BUILDING_POWERED;
+        }
+        if(num == 8)
+        {
+            return SaveTransactionType.CONVERT_BUILDABLE;
+        }
+        if(num == 9)
+        {
+            return SaveTransactionType.TOGGLE_KIDNAPPED_KIN_STASIS;
+        }
+        if(num == 10)
+        {
+            return SaveTransactionType.SET_BUILDING_DELIVERY_PRIORITY;
+        }
+        if(num == 11)
+        {
+            return SaveTransactionType.INSTALL_AUTOMATOR;
+        }
+        if(num == 12)
+        {
+            return SaveTransactionType.UNINSTALL_AUTOMATOR;
+        }
+        if(num == 13)
+        {
+            return SaveTransactionType.SET_AUTOMATOR_OUTPUT;
+        }
+        if(num == 14)
+        {
+            return SaveTransactionType.SET_AUTOMATOR_TRIGGER;
+        }
+        if(num == 15)
+        {
+            return SaveTransactionType.SET_AUTOMATOR_TARGET_VALUE;
+        }
+        if(num == 16)
+        {
+            return SaveTransactionType.SET_PIPE_LOCK;
+        }
+        if(num == 17)
+        {
+            return SaveTransactionType.SCRUB_PIPE_CONNECTION;
+        }
+        if(num == 18)
+        {
+            return SaveTransactionType.HIRE_KIN;
+        }
+        if(num == 19)
+        {
+            return SaveTransactionType.FIRE_KIN;
+        }
+        if(num == 20)
+        {
+            return SaveTransactionType.FILL_ROLE;
+        }
+        if(num == 21)
+        {
+            return SaveTransactionType.UNFILL_ROLE;
+        }
+        if(num == 22)
+        {
+            return SaveTransactionType.REASSIGN_ROLE;
+        }
+        if(num == 23)
+        {
+            return SaveTransactionType.ENABLE_KIN_AUTOCRAFT;
+        }
+        if(num == 24)
+        {
+            return SaveTransactionType.DISABLE_KIN_AUTOCRAFT;
+        }
+        if(num == 25)
+        {
+            return SaveTransactionType.CHANGE_BUILDING_ASSET;
+        }
+        if(num == 26)
+        {
+            return SaveTransactionType.ROTATE_BUILDING;
+        }
+        if(num == 27)
+        {
+            return SaveTransactionType.TOGGLE_DEBUG_PIPE_SINK;
+        }
+        if(num == 28)
+        {
+            return SaveTransactionType.DIG_SALVAGE;
+        }
+        if(num == 29)
+        {
+            return SaveTransactionType.DIG_LOOT;
+        }
+        if(num == 30)
+        {
+            return SaveTransactionType.REDEEM_GIFT_CODE;
+        }
+        if(num == 31)
+        {
+            return SaveTransactionType.WANT_MATERIAL_MARKET;
+        }
+        if(num == 32)
+        {
+            return SaveTransactionType.BUY_MATERIAL_MARKET;
+        }
+        if(num == 33)
+        {
+            return SaveTransactionType.CELEBRATE_LEVEL_UP;
+        }
+        if(num == 34)
+        {
+            return SaveTransactionType.PLANT_FARM;
+        }
+        if(num == 35)
+        {
+            return SaveTransactionType.CHANGE_FARM_CROP;
+        }
+        if(num == 36)
+        {
+            return SaveTransactionType.HARVEST_FARM;
+        }
+        if(num == 37)
+        {
+            return SaveTransactionType.CHANGE_CUSTOM_NAME;
+        }
+        if(num == 38)
+        {
+            return SaveTransactionType.CHANGE_MAIN_QUEST;
+        }
+        if(num == 39)
+        {
+            return SaveTransactionType.UNKNOWN_MARKET_UNLOCK;
+        }
+        if(num == 40)
+        {
+            return SaveTransactionType.DIRECT_MARKET_PURCHASE;
+        }
+        if(num == 41)
+        {
+            return SaveTransactionType.CLAIM_MARKET_PURCHASE;
+        }
+        if(num == 42)
+        {
+            return SaveTransactionType.MOVE_KIN_GROUP;
+        }
+        if(num == 43)
+        {
+            return SaveTransactionType.START_KIDNAP_KIN;
+        }
+        if(num == 44)
+        {
+            return SaveTransactionType.START_RESCUE_KIN;
+        }
+        if(num == 45)
+        {
+            return SaveTransactionType.START_RESCUE_ALL_KIN;
+        }
+        if(num == 46)
+        {
+            return SaveTransactionType.START_PRESERVED_RESCUE_KIN;
+        }
+        if(num == 47)
+        {
+            return SaveTransactionType.RELOAD_KIN_FROM_CLONE;
+        }
+        if(num == 48)
+        {
+            return SaveTransactionType.MARK_RESERVING_KIN;
+        }
+        if(num == 49)
+        {
+            return SaveTransactionType.MARK_GROUP_RESERVING_KIN;
+        }
+        if(num == 50)
+        {
+            return SaveTransactionType.REMOVE_KIN_GROUP;
+        }
+        if(num == 51)
+        {
+            return SaveTransactionType.SET_FAVORITE_PURSUIT_KIN_GROUP;
+        }
+        if(num == 52)
+        {
+            return SaveTransactionType.CLEAR_FAVORITE_TARGET_KIN_GROUP;
+        }
+        if(num == 53)
+        {
+            return SaveTransactionType.ARM_KIN_GROUP_FOR_PURSUIT;
+        }
+        if(num == 54)
+        {
+            return SaveTransactionType.START_PURSUIT_KIN_GROUP;
+        }
+        if(num == 55)
+        {
+            return SaveTransactionType.CARRY_PERCH_KIN_GROUP;
+        }
+        if(num == 56)
+        {
+            return SaveTransactionType.FRAME_KIN_GROUP;
+        }
+        if(num == 57)
+        {
+            return SaveTransactionType.KIDNAP_ALL_COORDINATE;
+        }
+        if(num == 58)
+        {
+            return SaveTransactionType.RESCUE_ALL_COORDINATE;
+        }
+        if(num == 59)
+        {
+            return SaveTransactionType.SET_KIN_SORT;
+        }
+        if(num == 60)
+        {
+            return SaveTransactionType.ENTER_PURSUIT;
+        }
+        if(num == 61)
+        {
+            return SaveTransactionType.USE_ENERGY_BERRY;
+        }
+        if(num == 62)
+        {
+            return SaveTransactionType.USE_SPEED_BERRY;
+        }
+        if(num == 63)
+        {
+            return SaveTransactionType.USE_EXPECTED_OUTPUT_BERRY;
+        }
+        source.ThrowEnumException(typeof(SaveTransactionType), num);
+        // Reached only if ThrowEnumException returns. That branch yields the enum's default.
+        return result;
+    }
+
+    /// <summary>
+    /// The wire numbers 0 to 2 must stay in step with the Read overload below. Any other value
+    /// throws.
+    /// </summary>
+    private static void Write(TransactionPacketSendStatus instance, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+
+        if(instance == TransactionPacketSendStatus.EMPTY)
+        {
+            ProtoWriter.WriteInt32((int) 0, dest);
+        }
+
+        else if(instance == TransactionPacketSendStatus.READY)
+        {
+            ProtoWriter.WriteInt32((int) 1, dest);
+        }
+
+        else if(instance == TransactionPacketSendStatus.SENT)
+        {
+            ProtoWriter.WriteInt32((int) 2, dest);
+        }
+
+        else
+        {
+            ProtoWriter.ThrowEnumException(dest, instance);
+        }
+
+
+    }
+
+    /// <summary>
+    /// Values outside 0 to 2 throw rather than falling back to EMPTY.
+    /// </summary>
+    private static TransactionPacketSendStatus Read(TransactionPacketSendStatus enumValueName, ProtoReader source)
+    {
+        TransactionPacketSendStatus result = default(TransactionPacketSendStatus);
+        int num = source.ReadInt32();
+        if(num == 0)
+        {
+            return TransactionPacketSendStatus.EMPTY;
+        }
+        if(num == 1)
+        {
+            return TransactionPacketSendStatus.READY;
+        }
+        if(num == 2)
+        {
+            return TransactionPacketSendStatus.SENT;
+        }
+        source.ThrowEnumException(typeof(TransactionPacketSendStatus), num);
+        return result;
+    }
+
+    /// <summary>
+    /// Same fixed 0 to 2 mapping as the send status, but for a separate enum. The two must not be
+    /// merged if either one gains members.
+    /// </summary>
+    private static void Write(CachedPhotoData.Status instance, ProtoWriter dest)
+    {
+        ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+
+        if(instance == CachedPhotoData.Status.EMPTY)
+        {
+            ProtoWriter.WriteInt32((int) 0, dest);
+        }
+
+        else if(instance == CachedPhotoData.Status.IN_FLIGHT)
+        {
+            ProtoWriter.WriteInt32((int) 1, dest);
+        }
+
+        else if(instance == CachedPhotoData.Status.COMPLETE)
+        {
+            ProtoWriter.WriteInt32((int) 2, dest);
+        }
+
+        else
+        {
+            ProtoWriter.ThrowEnumException(dest, instance);
+        }
+
+
+    }
+
+    /// <summary>
+    /// The incoming value is ignored. Only the wire number decides the result.
+    /// </summary>
+    private static CachedPhotoData.Status Read(CachedPhotoData.Status enumValueName, ProtoReader source)
+    {
+        CachedPhotoData.Status result = default(CachedPhotoData.Status);
+        int num = source.ReadInt32();
+        if(num == 0)
+        {
+            return CachedPhotoData.Status.EMPTY;
+        }
+        if(num == 1)
+        {
+            return CachedPhotoData.Status.IN_FLIGHT;
+        }
+        if(num == 2)
+        {
+            return CachedPhotoData.Status.COMPLETE;
+        }
+        source.ThrowEnumException(typeof(CachedPhotoData.Status), num);
+        return result;
+    }
+
+    /// <summary>
+    /// Writes only fields that differ from their default: zero for ints and floats, null for
+    /// strings and lists. A reader therefore sees a missing field as that default. On a fresh
+    /// instance the value stays as whatever the constructor sets, so a constructor that sets
+    /// non-zero defaults would not get them cleared back to zero on a round trip.
+    /// </summary>
+    private static void Write(MapZoneData instance, ProtoWriter dest)
+    {
+        // Only the exact type is written. A subclass would lose its extra members, so it is
+        // rejected here instead of being truncated silently.
+        if(((object) instance).GetType() != typeof(MapZoneData))
+        {
+            TypeModel.ThrowUnexpectedSubtype(typeof(MapZoneData), ((object) instance).GetType());
+        }
+
+        int _id = instance.id;
+        if(_id != 0)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_id, dest);
+        }
+
+        string _title_key = instance.title_key;
+        if(_title_key != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            ProtoWriter.WriteString(_title_key, dest);
+        }
+
+        int _grid_x_min = instance.grid_x_min;
+        if(_grid_x_min != 0)
+        {
+            ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_grid_x_min, dest);
+        }
+
+        int _grid_y_min = instance.grid_y_min;
+        if(_grid_y_min != 0)
+        {
+            ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_grid_y_min, dest);
+        }
+
+        int _grid_x_max = instance.grid_x_max;
+        if(_grid_x_max != 0)
+        {
+            ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_grid_x_max, dest);
+        }
+
+        int _grid_y_max = instance.grid_y_max;
+        if(_grid_y_max != 0)
+        {
+            ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_grid_y_max, dest);
+        }
+
+        int _focal_grid_x = instance.focal_grid_x;
+        if(_focal_grid_x != 0)
+        {
+            ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_focal_grid_x, dest);
+        }
+
+        int _focal_grid_y = instance.focal_grid_y;
+        if(_focal_grid_y != 0)
+        {
+            ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
+            ProtoWriter.WriteInt32(_focal_grid_y, dest);
+        }
+
+        List<int> _extra_zone_tiles = instance.extra_zone_tiles;
+        if(_extra_zone_tiles != null)
+        {
+            List<int> list = (_extra_zone_tiles);
+            // Each element gets its own header with field 9, which is the unpacked encoding. An
+            // empty list writes nothing, so after a read it comes back as null, not as an empty
+            // list.
+            foreach(int current in list)
+            {
+                ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
+                ProtoWriter.WriteInt32(current, dest);
+            }
+        }
+
+        float _focal_camera_offset_x = instance.focal_camera_offset_x;
+        // A value of -0f compares equal to 0f, so it is not written and reads back as +0. A NaN is
+        // not equal to zero, so it is written.
+        if(_focal_camera_offset_x != 0f)
+        {
+            ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, dest);
+            ProtoWriter.WriteSingle(_focal_camera_offset_x, dest);
+        }
+
+        float _focal_camera_offset_y = instance.focal_camera_offset_y;
+        if(_focal_camera_offset_y != 0f)
+        {
+            ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
+            ProtoWriter.WriteSingle(_focal_camera_offset_y, dest);
+        }
+
+        float _focal_camera_offset_z = instance.focal_camera_offset_z;
+        if(_focal_camera_offset_z != 0f)
+        {
+            ProtoWriter.WriteFieldHeader(12, WireType.Fixed32, dest);
+            ProtoWriter.WriteSingle(_focal_camera_offset_z, dest);
+        }
+
+        List<float> _preview_camera_positions = instance.preview_camera_positions;
+        // Floats use the Fixed32 wire type, 4 bytes each. A list of 6 positions costs 6 × (1
+        // header byte + 4) = 30 bytes.
+        if(_preview_camera_positions != null)
+        {
+            List<float> list = (_preview_camera_positions);
+            foreach(float current in list)
+            {
+                ProtoWriter.WriteFieldHeader(13, WireType.Fixed32, dest);
+                ProtoWriter.WriteSingle(current, dest);
+            }
+        }
+
+        List<DialogueCondition> _conditions = instance.conditions;
+        if(_conditions != null)
+        {
+            List<DialogueCondition> list = (_conditions);
+            foreach(DialogueCondition current in list)
+            {
+                ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
+                // Each sub-message is length-prefixed through the token, which must be closed by
+                // EndSubItem before the next field is written.
+                SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+                ProtoSerializer.Write(current, dest);
+                ProtoWriter.EndSubItem(token, dest);
+            }
+        }
+
+    }
+
+    /// <summary>
+    /// Merges into the given instance when one is passed, otherwise creates one lazily on the first
+    /// field. A message with no fields still yields a new empty MapZoneData instead of null, which
+    /// is why the same creation step appears again after the loop.
+    /// </summary>
+    private static MapZoneData Read(MapZoneData instance, ProtoReader source)
+    {
+        int fieldNumber;
+        while((fieldNumber = source.ReadFieldHeader()) > 0)
+        {
+            if(instance == null)
+            {
+                MapZoneData created = new MapZoneData();
+                ProtoReader.NoteObject(created, source);
+                instance = created;
+            }
+
+            switch(fieldNumber)
+            {
+                case 1:
+                    instance.id = source.ReadInt32();
+                    break;
+
+                case 2:
+                {
+                    string _title_key = source.ReadString();
+                    if(_title_key != null)
+                    {
+                        instance.title_key = _title_key;
+                    }
+                    break;
+                }
+
+                case 3:
+                    instance.grid_x_min = source.ReadInt32();
+                    break;
+
+                case 4:
+                    instance.grid_y_min = source.ReadInt32();
+                    break;
+
+                case 5:
+                    instance.grid_x_max = source.ReadInt32();
+                    break;
+
+                case 6:
+                    instance.grid_y_max = source.ReadInt32();
+                    break;
+
+                case 7:
+                    instance.focal_grid_x = source.ReadInt32();
+                    break;
+
+                case 8:
+                    instance.focal_grid_y = source.ReadInt32();
+                    break;
+
+                case 9:
+                {
+                    List<int> _extra_zone_tiles = instance.extra_zone_tiles;
+                    List<int> list = _extra_zone_tiles ?? new List<int>();
+                    // Repeated ints may arrive either packed, as one length-delimited block, or
+                    // unpacked, as one tagged value per element. Both forms are accepted so that
+                    // data written either way can be read back. The writer above always emits the
+                    // unpacked form.
+                    if(source.WireType != WireType.String)
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            list.Add(source.ReadInt32());
+                        }
+                        while(source.TryReadFieldHeader(field));
+                    }
+                    else
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        // Inside a packed block every element is a varint, so the loop ends
+                        // exactly at the block's length boundary.
+                        while(ProtoReader.HasSubValue(WireType.Variant, source))
+                        {
+                            list.Add(source.ReadInt32());
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                    }
+                    // Assigns only when a new list was made. An existing list is appended to in
+                    // place, so values read earlier, or list contents already on a passed-in
+                    // instance, are kept rather than replaced.
+                    if(list != _extra_zone_tiles)
+                    {
+                        instance.extra_zone_tiles = list;
+                    }
+                    break;
+                }
+
+                case 10:
+                    instance.focal_camera_offset_x = source.ReadSingle();
+                    break;
+
+                case 11:
+                    instance.focal_camera_offset_y = source.ReadSingle();
+                    break;
+
+                case 12:
+                    instance.focal_camera_offset_z = source.ReadSingle();
+                    break;
+
+                case 13:
+                {
+                    List<float> _preview_camera_positions = instance.preview_camera_positions;
+                    List<float> list = _preview_camera_positions ?? new List<float>();
+                    // Same packed or unpacked handling as field 9. Packed floats are fixed 4-byte
+                    // values, so a block of 12 bytes gives 3 entries.
+                    if(source.WireType != WireType.String)
+                    {
+                        int field = source.FieldNumber;
+                        do
+                        {
+                            list.Add(source.ReadSingle());
+                        }
+                        while(source.TryReadFieldHeader(field));
+                    }
+                    else
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        while(ProtoReader.HasSubValue(WireType.Fixed32, source))
+                        {
+                            list.Add(source.ReadSingle());
+                        }
+                        ProtoReader.EndSubItem(token, source);
+                    }
+                    if(list != _preview_camera_positions)
+                    {
+                        instance.preview_camera_positions = list;
+                    }
+                    break;
+                }
+
+                // Conditions are always length-delimited sub-messages, so there is no packed form.
+                // Each element is read through its own sub-item token so the nested reader cannot
+                // run past its length.
+                case 14:
+                {
+                    List<DialogueCondition> _conditions = instance.conditions;
+                    List<DialogueCondition> list = _conditions ?? new List<DialogueCondition>();
+                    int field = source.FieldNumber;
+                    do
+                    {
+                        SubItemToken token = ProtoReader.StartSubItem(source);
+                        // A null instance is passed so that each condition is built fresh and is
+                        // never merged into an earlier element.
+                        DialogueCondition item = ProtoSerializer.Read((DialogueCondition) null, source);
+                        ProtoReader.EndSubItem(token, source);
+                        list.Add(item);
+                    }
+                    while(source.TryReadFieldHeader(field));
+                    if(list != _conditions)
+                    {
+                        instance.conditions = list;
+                    }
+                    break;
+                }
+
+                // Unknown field numbers are skipped rather than rejected, so data that carries
+                // extra fields still loads and those fields are dropped.
+                default:
+                    source.SkipField();
+                    break;
+            }
+        }
+
+        if(instance == null)
+        {
+            MapZoneData created = new MapZoneData();
+            ProtoReader.NoteObject(created, source);
+            instance = created;
+        }
+
+        return instance;
+    }
+
+    /// <summary>
+    /// Writes a dictionary entry as a two-field message, key as field 1 and value as field 2. A
+    /// null key or null value is left out entirely, so the reader gets the default for that side.
+    /// </summary>
+    private static void Write(KeyValuePair<string, RewardDataSet> instance, ProtoWriter dest)
+    {
+        string key = instance.Key;
+        if(key != null)
+        {
+            ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+            ProtoWriter.WriteString(key, dest);
+        }
+
+        RewardDataSet value = instance.Value;
+        if(value != null)
+        {
+            ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
+            // The value is nested as a length-prefixed sub-message. RewardDataSet is written
+            // through its own Write overload.
+            SubItemToken token = ProtoWriter.StartSubItem((object) value, dest);
+            ProtoSerializer.Write(value, dest);
+            ProtoWriter.EndSubItem(token, dest);
+        }
+
+    }
+}

@@ -1,0 +1,1135 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf;
+using ProtoBuf.Meta;
+
+public sealed partial class ProtoSerializer : TypeModel
+{
+	/// <summary>
+	/// Reads one GameSaveData message from the reader, merging into the given instance when one is
+	/// passed. Each field number is bound to one property, so renumbering a field stops saves
+	/// already written from loading into it. Fields 1 to 16 are handled in the else branches of the
+	/// nested checks, from field 1 at the outermost branch to 16 at the innermost; 17 to 36 are
+	/// handled in the flat chain further down.
+	/// </summary>
+	private static GameSaveData Read(GameSaveData instance, ProtoReader source)
+	{
+		int num;
+		// The loop ends when ReadFieldHeader returns 0, at the end of the stream or of the
+		// enclosing sub-item, so a field can appear any number of times and in any order. Each
+		// later scalar overwrites the earlier one, and each later repeated entry appends.
+		while ((num = source.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (num != 6)
+								{
+									if (num != 7)
+									{
+										if (num != 8)
+										{
+											if (num != 9)
+											{
+												if (num != 10)
+												{
+													if (num != 11)
+													{
+														if (num != 12)
+														{
+															if (num != 13)
+															{
+																if (num != 14)
+																{
+																	if (num != 15)
+																	{
+																		if (num != 16)
+																		{
+																			if (num == 17)
+																			{
+																				// The instance is only built once a field arrives,
+																				// and it is noted with the reader straight after it
+																				// is built, before any value is read into it. Every
+																				// branch repeats this guard because any field may be
+																				// the first one.
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.IslandId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 18)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.DropRotation = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 19)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.LastRegeneration = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 20)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.SaveTimestamp = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 21)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData = instance;
+																				// An existing dictionary is filled in place. A new
+																				// one is made only when the property is null, and
+																				// only that new one is assigned back.
+																				Dictionary<string, int> dictionary = gameSaveData.EventKeyDictionary;
+																				Dictionary<string, int> dictionary2 = dictionary;
+																				if (dictionary == null)
+																				{
+																					dictionary = new Dictionary<string, int>();
+																				}
+																				int fieldNumber = source.FieldNumber;
+																				Dictionary<string, int> obj;
+																				do
+																				{
+																					// Each entry is its own length-prefixed sub-message
+																					// holding a key and a value. Entries are added
+																					// through ICollection.Add, so a key that is already
+																					// present, from this read or from an earlier one
+																					// into the same instance, makes Dictionary throw
+																					// instead of overwriting.
+																					Dictionary<string, int> target = dictionary;
+																					KeyValuePair<string, int> item = default(KeyValuePair<string, int>);
+																					SubItemToken token = ProtoReader.StartSubItem(source);
+																					KeyValuePair<string, int> item2 = Read(item, source);
+																					ProtoReader.EndSubItem(token, source);
+																					((ICollection<KeyValuePair<string, int>>)target).Add(item2);
+																				}
+																				while (source.TryReadFieldHeader(fieldNumber));
+																				// Reference comparison: a new collection is written
+																				// back only when it was created above. When the
+																				// existing one was filled, it is already attached
+																				// and stays attached.
+																				obj = ((dictionary2 != dictionary) ? dictionary : null);
+																				if (obj != null)
+																				{
+																					gameSaveData.EventKeyDictionary = obj;
+																				}
+																				continue;
+																			}
+																			if (num == 22)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.ActiveJourneyState = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 23)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.MaxModificationId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 24)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.MaxDialogueId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 25)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.MaxItemId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 26)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.MaxCrewId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 27)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData2 = instance;
+																				string text = source.ReadString();
+																				if (text != null)
+																				{
+																					gameSaveData2.HomeIslandTitle = text;
+																				}
+																				continue;
+																			}
+																			if (num == 28)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.GameStartTimestamp = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 29)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData3 = instance;
+																				List<int> list = gameSaveData3.SocialFriends;
+																				List<int> list2 = list;
+																				if (list == null)
+																				{
+																					list = new List<int>();
+																				}
+																				// Both encodings of a repeated int field are
+																				// accepted. A length-delimited field
+																				// (WireType.String) is a packed block of varints.
+																				// Any other wire type is one value per field header.
+																				WireType wireType = source.WireType;
+																				List<int> obj2;
+																				if (wireType != WireType.String)
+																				{
+																					int fieldNumber2 = source.FieldNumber;
+																					do
+																					{
+																						list.Add(source.ReadInt32());
+																					}
+																					while (source.TryReadFieldHeader(fieldNumber2));
+																				}
+																				else
+																				{
+																					SubItemToken token2 = ProtoReader.StartSubItem(source);
+																					// Inside a packed block, values are read until the
+																					// sub-item's length is used up, so an empty block
+																					// adds nothing.
+																					while (ProtoReader.HasSubValue(WireType.Variant, source))
+																					{
+																						list.Add(source.ReadInt32());
+																					}
+																					ProtoReader.EndSubItem(token2, source);
+																				}
+																				obj2 = (((object)list2 != (object)list) ? list : null);
+																				if (obj2 != null)
+																				{
+																					gameSaveData3.SocialFriends = obj2;
+																				}
+																				continue;
+																			}
+																			if (num == 30)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData4 = instance;
+																				List<ObjectModification> sailingModifications = gameSaveData4.SailingModifications;
+																				List<ObjectModification> list3 = sailingModifications;
+																				if (sailingModifications == null)
+																				{
+																					sailingModifications = new List<ObjectModification>();
+																				}
+																				// Object lists never use packing: each element is
+																				// its own length-prefixed sub-message, read with a
+																				// null instance so a new element is created for each
+																				// one. Elements are appended after any already in
+																				// the list; they are not matched against them.
+																				int fieldNumber3 = source.FieldNumber;
+																				List<ObjectModification> obj3;
+																				do
+																				{
+																					List<ObjectModification> target = sailingModifications;
+																					SubItemToken token3 = ProtoReader.StartSubItem(source);
+																					ObjectModification item3 = Read((ObjectModification)null, source);
+																					ProtoReader.EndSubItem(token3, source);
+																					target.Add(item3);
+																				}
+																				while (source.TryReadFieldHeader(fieldNumber3));
+																				obj3 = ((list3 != sailingModifications) ? sailingModifications : null);
+																				if (obj3 != null)
+																				{
+																					gameSaveData4.SailingModifications = obj3;
+																				}
+																				continue;
+																			}
+																			if (num == 31)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.MaxSailingModificationId = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 32)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				// Read as a 32-bit float, so this field is expected
+																				// with a fixed-32 wire type, as is Fuel.
+																				instance.PhotoEnergy = source.ReadSingle();
+																				continue;
+																			}
+																			if (num == 33)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData5 = instance;
+																				List<AchievementCollectedStatus> achievementsCollected = gameSaveData5.AchievementsCollected;
+																				List<AchievementCollectedStatus> list4 = achievementsCollected;
+																				if (achievementsCollected == null)
+																				{
+																					achievementsCollected = new List<AchievementCollectedStatus>();
+																				}
+																				int fieldNumber4 = source.FieldNumber;
+																				List<AchievementCollectedStatus> obj4;
+																				do
+																				{
+																					List<AchievementCollectedStatus> target = achievementsCollected;
+																					SubItemToken token4 = ProtoReader.StartSubItem(source);
+																					AchievementCollectedStatus item4 = Read((AchievementCollectedStatus)null, source);
+																					ProtoReader.EndSubItem(token4, source);
+																					target.Add(item4);
+																				}
+																				while (source.TryReadFieldHeader(fieldNumber4));
+																				obj4 = ((list4 != achievementsCollected) ? achievementsCollected : null);
+																				if (obj4 != null)
+																				{
+																					gameSaveData5.AchievementsCollected = obj4;
+																				}
+																				continue;
+																			}
+																			if (num == 34)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData6 = instance;
+																				List<CollectionCount> collectedCreatures = gameSaveData6.CollectedCreatures;
+																				List<CollectionCount> list5 = collectedCreatures;
+																				if (collectedCreatures == null)
+																				{
+																					collectedCreatures = new List<CollectionCount>();
+																				}
+																				int fieldNumber5 = source.FieldNumber;
+																				List<CollectionCount> obj5;
+																				do
+																				{
+																					List<CollectionCount> target = collectedCreatures;
+																					SubItemToken token5 = ProtoReader.StartSubItem(source);
+																					CollectionCount item5 = Read((CollectionCount)null, source);
+																					ProtoReader.EndSubItem(token5, source);
+																					target.Add(item5);
+																				}
+																				while (source.TryReadFieldHeader(fieldNumber5));
+																				obj5 = ((list5 != collectedCreatures) ? collectedCreatures : null);
+																				if (obj5 != null)
+																				{
+																					gameSaveData6.CollectedCreatures = obj5;
+																				}
+																				continue;
+																			}
+																			if (num == 35)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				instance.Reputation = source.ReadInt32();
+																				continue;
+																			}
+																			if (num == 36)
+																			{
+																				if (instance == null)
+																				{
+																					instance = new GameSaveData();
+																					ProtoReader.NoteObject(instance, source);
+																				}
+																				GameSaveData gameSaveData7 = instance;
+																				// The current map diff is passed in so that the
+																				// incoming fields merge into it instead of replacing
+																				// it. The property is set only if the read returns
+																				// an object, so an existing value is never cleared
+																				// here. The other single sub-message fields of this
+																				// method follow the same pattern.
+																				MasterMapDiffData masterMapDiffData = gameSaveData7.HomeIslandMapDiff;
+																				SubItemToken token6 = ProtoReader.StartSubItem(source);
+																				MasterMapDiffData masterMapDiffData2 = ProtoSerializer.Read(masterMapDiffData, source);
+																				ProtoReader.EndSubItem(token6, source);
+																				if (masterMapDiffData2 != null)
+																				{
+																					gameSaveData7.HomeIslandMapDiff = masterMapDiffData2;
+																				}
+																				continue;
+																			}
+																			// Field numbers this method does not know are
+																			// skipped, not rejected, so data carrying extra
+																			// fields still loads. The instance is still created
+																			// in that case, so a message with only unknown
+																			// fields yields an empty object.
+																			if (instance == null)
+																			{
+																				instance = new GameSaveData();
+																				ProtoReader.NoteObject(instance, source);
+																			}
+																			source.SkipField();
+																		}
+																		else
+																		{
+																			if (instance == null)
+																			{
+																				instance = new GameSaveData();
+																				ProtoReader.NoteObject(instance, source);
+																			}
+																			instance.XPLevel = source.ReadInt32();
+																		}
+																	}
+																	else
+																	{
+																		if (instance == null)
+																		{
+																			instance = new GameSaveData();
+																			ProtoReader.NoteObject(instance, source);
+																		}
+																		instance.RegularXP = source.ReadInt32();
+																	}
+																}
+																else
+																{
+																	if (instance == null)
+																	{
+																		instance = new GameSaveData();
+																		ProtoReader.NoteObject(instance, source);
+																	}
+																	instance.Fuel = source.ReadSingle();
+																}
+															}
+															else
+															{
+																if (instance == null)
+																{
+																	instance = new GameSaveData();
+																	ProtoReader.NoteObject(instance, source);
+																}
+																GameSaveData gameSaveData8 = instance;
+																// Arrays cannot grow, so incoming values are
+																// collected first and then appended after the
+																// existing currencies in a new array. For example,
+																// existing [5, 7] plus incoming [1] gives [5, 7, 1],
+																// with length 2 + 1 = 3. Reading into an instance
+																// that already holds currencies therefore lengthens
+																// the array; it does not replace it.
+																int[] currencies = gameSaveData8.Currencies;
+																List<int> list6 = new List<int>();
+																WireType wireType2 = source.WireType;
+																if (wireType2 != WireType.String)
+																{
+																	int fieldNumber6 = source.FieldNumber;
+																	do
+																	{
+																		list6.Add(source.ReadInt32());
+																	}
+																	while (source.TryReadFieldHeader(fieldNumber6));
+																}
+																else
+																{
+																	SubItemToken token7 = ProtoReader.StartSubItem(source);
+																	while (ProtoReader.HasSubValue(WireType.Variant, source))
+																	{
+																		list6.Add(source.ReadInt32());
+																	}
+																	ProtoReader.EndSubItem(token7, source);
+																}
+																int num2;
+																// A null array counts as length 0, so the result
+																// holds only the incoming values.
+																if (currencies == null)
+																{
+																	num2 = 0;
+																}
+																else
+																{
+																	num2 = currencies.Length;
+																}
+																int[] array2 = new int[num2 + list6.Count];
+																if (num2 != 0)
+																{
+																	currencies.CopyTo(array2, 0);
+																}
+																list6.CopyTo(array2, num2);
+																int[] array3 = array2;
+																if (array3 != null)
+																{
+																	gameSaveData8.Currencies = array3;
+																}
+															}
+														}
+														else
+														{
+															if (instance == null)
+															{
+																instance = new GameSaveData();
+																ProtoReader.NoteObject(instance, source);
+															}
+															GameSaveData gameSaveData9 = instance;
+															UnlockedCraftingRecipesData unlockedCraftingRecipesData = gameSaveData9.UnlockedCraftingRecipes;
+															SubItemToken token8 = ProtoReader.StartSubItem(source);
+															UnlockedCraftingRecipesData unlockedCraftingRecipesData2 = ProtoSerializer.Read(unlockedCraftingRecipesData, source);
+															ProtoReader.EndSubItem(token8, source);
+															if (unlockedCraftingRecipesData2 != null)
+															{
+																gameSaveData9.UnlockedCraftingRecipes = unlockedCraftingRecipesData2;
+															}
+														}
+													}
+													else
+													{
+														if (instance == null)
+														{
+															instance = new GameSaveData();
+															ProtoReader.NoteObject(instance, source);
+														}
+														GameSaveData gameSaveData10 = instance;
+														List<PurchasedClothingDefinition> list7;
+														List<PurchasedClothingDefinition> purchasedBoatAccessories = list7 = gameSaveData10.PurchasedBoatAccessories;
+														List<PurchasedClothingDefinition> list8 = purchasedBoatAccessories;
+														if ((purchasedBoatAccessories = list7) == null)
+														{
+															purchasedBoatAccessories = new List<PurchasedClothingDefinition>();
+														}
+														int fieldNumber7 = source.FieldNumber;
+														List<PurchasedClothingDefinition> obj6;
+														do
+														{
+															List<PurchasedClothingDefinition> target = purchasedBoatAccessories;
+															SubItemToken token9 = ProtoReader.StartSubItem(source);
+															PurchasedClothingDefinition item6 = Read((PurchasedClothingDefinition)null, source);
+															ProtoReader.EndSubItem(token9, source);
+															target.Add(item6);
+														}
+														while (source.TryReadFieldHeader(fieldNumber7));
+														obj6 = ((list8 != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
+														if (obj6 != null)
+														{
+															gameSaveData10.PurchasedBoatAccessories = obj6;
+														}
+													}
+												}
+												else
+												{
+													if (instance == null)
+													{
+														instance = new GameSaveData();
+														ProtoReader.NoteObject(instance, source);
+													}
+													GameSaveData gameSaveData11 = instance;
+													PlayerDialogueData playerDialogueData = gameSaveData11.ActiveDialogueData;
+													SubItemToken token10 = ProtoReader.StartSubItem(source);
+													PlayerDialogueData playerDialogueData2 = ProtoSerializer.Read(playerDialogueData, source);
+													ProtoReader.EndSubItem(token10, source);
+													if (playerDialogueData2 != null)
+													{
+														gameSaveData11.ActiveDialogueData = playerDialogueData2;
+													}
+												}
+											}
+											else
+											{
+												if (instance == null)
+												{
+													instance = new GameSaveData();
+													ProtoReader.NoteObject(instance, source);
+												}
+												GameSaveData gameSaveData12 = instance;
+												MasterMapData masterMapData = gameSaveData12.HomeIsland;
+												SubItemToken token11 = ProtoReader.StartSubItem(source);
+												MasterMapData masterMapData2 = ProtoSerializer.Read(masterMapData, source);
+												ProtoReader.EndSubItem(token11, source);
+												if (masterMapData2 != null)
+												{
+													gameSaveData12.HomeIsland = masterMapData2;
+												}
+											}
+										}
+										else
+										{
+											if (instance == null)
+											{
+												instance = new GameSaveData();
+												ProtoReader.NoteObject(instance, source);
+											}
+											GameSaveData gameSaveData13 = instance;
+											List<PurchasedClothingDefinition> list9;
+											List<PurchasedClothingDefinition> purchasedClothing = list9 = gameSaveData13.PurchasedClothing;
+											List<PurchasedClothingDefinition> list10 = purchasedClothing;
+											if ((purchasedClothing = list9) == null)
+											{
+												purchasedClothing = new List<PurchasedClothingDefinition>();
+											}
+											int fieldNumber8 = source.FieldNumber;
+											List<PurchasedClothingDefinition> obj7;
+											do
+											{
+												List<PurchasedClothingDefinition> target = purchasedClothing;
+												SubItemToken token12 = ProtoReader.StartSubItem(source);
+												PurchasedClothingDefinition item7 = Read((PurchasedClothingDefinition)null, source);
+												ProtoReader.EndSubItem(token12, source);
+												target.Add(item7);
+											}
+											while (source.TryReadFieldHeader(fieldNumber8));
+											obj7 = ((list10 != purchasedClothing) ? purchasedClothing : null);
+											if (obj7 != null)
+											{
+												gameSaveData13.PurchasedClothing = obj7;
+											}
+										}
+									}
+									else
+									{
+										if (instance == null)
+										{
+											instance = new GameSaveData();
+											ProtoReader.NoteObject(instance, source);
+										}
+										GameSaveData gameSaveData14 = instance;
+										SeaData seaData = gameSaveData14.SeaData;
+										SubItemToken token13 = ProtoReader.StartSubItem(source);
+										SeaData seaData2 = ProtoSerializer.Read(seaData, source);
+										ProtoReader.EndSubItem(token13, source);
+										if (seaData2 != null)
+										{
+											gameSaveData14.SeaData = seaData2;
+										}
+									}
+								}
+								else
+								{
+									if (instance == null)
+									{
+										instance = new GameSaveData();
+										ProtoReader.NoteObject(instance, source);
+									}
+									GameSaveData gameSaveData15 = instance;
+									BoatData boatData = gameSaveData15.BoatData;
+									SubItemToken token14 = ProtoReader.StartSubItem(source);
+									BoatData boatData2 = ProtoSerializer.Read(boatData, source);
+									ProtoReader.EndSubItem(token14, source);
+									if (boatData2 != null)
+									{
+										gameSaveData15.BoatData = boatData2;
+									}
+								}
+							}
+							else
+							{
+								if (instance == null)
+								{
+									instance = new GameSaveData();
+									ProtoReader.NoteObject(instance, source);
+								}
+								GameSaveData gameSaveData16 = instance;
+								SerializedMapData serializedMapData = gameSaveData16.BoatMapData;
+								SubItemToken token15 = ProtoReader.StartSubItem(source);
+								SerializedMapData serializedMapData2 = ProtoSerializer.Read(serializedMapData, source);
+								ProtoReader.EndSubItem(token15, source);
+								if (serializedMapData2 != null)
+								{
+									gameSaveData16.BoatMapData = serializedMapData2;
+								}
+							}
+						}
+						else
+						{
+							if (instance == null)
+							{
+								instance = new GameSaveData();
+								ProtoReader.NoteObject(instance, source);
+							}
+							GameSaveData gameSaveData17 = instance;
+							// This branch reads PhotoData through instance and assigns through
+							// gameSaveData17; both refer to the same object.
+							PhotoSetDataSaveState photoSetDataSaveState = instance.PhotoData;
+							SubItemToken token16 = ProtoReader.StartSubItem(source);
+							PhotoSetDataSaveState photoSetDataSaveState2 = ProtoSerializer.Read(photoSetDataSaveState, source);
+							ProtoReader.EndSubItem(token16, source);
+							if (photoSetDataSaveState2 != null)
+							{
+								gameSaveData17.PhotoData = photoSetDataSaveState2;
+							}
+						}
+					}
+					else
+					{
+						if (instance == null)
+						{
+							instance = new GameSaveData();
+							ProtoReader.NoteObject(instance, source);
+						}
+						GameSaveData gameSaveData18 = instance;
+						List<CharacterData> list11;
+						List<CharacterData> crewData = list11 = gameSaveData18.CrewData;
+						List<CharacterData> list12 = crewData;
+						if ((crewData = list11) == null)
+						{
+							crewData = new List<CharacterData>();
+						}
+						int fieldNumber9 = source.FieldNumber;
+						List<CharacterData> obj8;
+						do
+						{
+							List<CharacterData> target = crewData;
+							SubItemToken token17 = ProtoReader.StartSubItem(source);
+							CharacterData item8 = Read((CharacterData)null, source);
+							ProtoReader.EndSubItem(token17, source);
+							target.Add(item8);
+						}
+						while (source.TryReadFieldHeader(fieldNumber9));
+						obj8 = ((list12 != crewData) ? crewData : null);
+						if (obj8 != null)
+						{
+							gameSaveData18.CrewData = obj8;
+						}
+					}
+				}
+				else
+				{
+					if (instance == null)
+					{
+						instance = new GameSaveData();
+						ProtoReader.NoteObject(instance, source);
+					}
+					GameSaveData gameSaveData19 = instance;
+					List<ObjectModification> list13;
+					List<ObjectModification> islandModifications = list13 = gameSaveData19.IslandModifications;
+					List<ObjectModification> list14 = islandModifications;
+					if ((islandModifications = list13) == null)
+					{
+						islandModifications = new List<ObjectModification>();
+					}
+					int fieldNumber10 = source.FieldNumber;
+					List<ObjectModification> obj9;
+					do
+					{
+						List<ObjectModification> target = islandModifications;
+						SubItemToken token18 = ProtoReader.StartSubItem(source);
+						ObjectModification item9 = Read((ObjectModification)null, source);
+						ProtoReader.EndSubItem(token18, source);
+						target.Add(item9);
+					}
+					while (source.TryReadFieldHeader(fieldNumber10));
+					obj9 = ((list14 != islandModifications) ? islandModifications : null);
+					if (obj9 != null)
+					{
+						gameSaveData19.IslandModifications = obj9;
+					}
+				}
+			}
+			else
+			{
+				if (instance == null)
+				{
+					instance = new GameSaveData();
+					ProtoReader.NoteObject(instance, source);
+				}
+				GameSaveData gameSaveData20 = instance;
+				List<InventoryCollection> list15;
+				List<InventoryCollection> inventoryData = list15 = gameSaveData20.InventoryData;
+				List<InventoryCollection> list16 = inventoryData;
+				if ((inventoryData = list15) == null)
+				{
+					inventoryData = new List<InventoryCollection>();
+				}
+				int fieldNumber11 = source.FieldNumber;
+				List<InventoryCollection> obj10;
+				do
+				{
+					List<InventoryCollection> target = inventoryData;
+					SubItemToken token19 = ProtoReader.StartSubItem(source);
+					InventoryCollection item10 = Read((InventoryCollection)null, source);
+					ProtoReader.EndSubItem(token19, source);
+					target.Add(item10);
+				}
+				while (source.TryReadFieldHeader(fieldNumber11));
+				obj10 = ((list16 != inventoryData) ? inventoryData : null);
+				if (obj10 != null)
+				{
+					gameSaveData20.InventoryData = obj10;
+				}
+			}
+		}
+		// Empty input, or a sub-item with no fields, still returns a new, non-null GameSaveData.
+		// Callers never receive null from this method.
+		if (instance == null)
+		{
+			instance = new GameSaveData();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Writes a ServerGameState as fields 1 to 4. A null string, a zero save_version or a null
+	/// score_json is left out completely, so a reader sees no field and keeps whatever value its
+	/// instance already has.
+	/// </summary>
+	private static void Write(ServerGameState instance, ProtoWriter dest)
+	{
+		// Only the exact type is accepted. A derived instance throws here, before anything is
+		// written, instead of losing its extra members without notice.
+		Type type = ((object)instance).GetType();
+		if (type != typeof(ServerGameState))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(ServerGameState), type);
+		}
+		string gameCenterId = instance.game_center_id;
+		if (gameCenterId != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
+			ProtoWriter.WriteString(gameCenterId, dest);
+		}
+		int saveVersion = instance.save_version;
+		if (saveVersion != 0)
+		{
+			// Values are written as plain varints with WriteInt32, so a negative save_version
+			// takes ten bytes on the wire.
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(saveVersion, dest);
+		}
+		string userName = instance.user_name;
+		if (userName != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
+			ProtoWriter.WriteString(userName, dest);
+		}
+		GameSaveData scoreJson = instance.score_json;
+		if (scoreJson != null)
+		{
+			// The nested save is written as a length-delimited sub-message. StartSubItem and
+			// EndSubItem must stay paired around the inner Write so that the length prefix covers
+			// exactly the nested fields.
+			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
+			SubItemToken token = ProtoWriter.StartSubItem(scoreJson, dest);
+			ProtoSerializer.Write(scoreJson, dest);
+			ProtoWriter.EndSubItem(token, dest);
+		}
+	}
+
+	/// <summary>
+	/// Reads a ServerGameState using the same merge rules as GameSaveData: later scalars win, null
+	/// strings never overwrite, and unknown fields are skipped. A non-null object is always
+	/// returned.
+	/// </summary>
+	private static ServerGameState Read(ServerGameState instance, ProtoReader source)
+	{
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (instance == null)
+							{
+								instance = new ServerGameState();
+								ProtoReader.NoteObject(instance, source);
+							}
+							source.SkipField();
+						}
+						else
+						{
+							if (instance == null)
+							{
+								instance = new ServerGameState();
+								ProtoReader.NoteObject(instance, source);
+							}
+							ServerGameState serverGameState = instance;
+							// The existing score_json, if any, is passed in, so a second field 4
+							// merges into the first instead of replacing it. Its currency array
+							// and lists grow as described in the GameSaveData reader.
+							GameSaveData scoreJson = instance.score_json;
+							SubItemToken token = ProtoReader.StartSubItem(source);
+							GameSaveData gameSaveData = ProtoSerializer.Read(scoreJson, source);
+							ProtoReader.EndSubItem(token, source);
+							GameSaveData gameSaveData2 = gameSaveData;
+							if (gameSaveData2 != null)
+							{
+								serverGameState.score_json = gameSaveData2;
+							}
+						}
+					}
+					else
+					{
+						if (instance == null)
+						{
+							instance = new ServerGameState();
+							ProtoReader.NoteObject(instance, source);
+						}
+						ServerGameState serverGameState2 = instance;
+						string text = source.ReadString();
+						if (text != null)
+						{
+							serverGameState2.user_name = text;
+						}
+					}
+				}
+				else
+				{
+					if (instance == null)
+					{
+						instance = new ServerGameState();
+						ProtoReader.NoteObject(instance, source);
+					}
+					instance.save_version = source.ReadInt32();
+				}
+			}
+			else
+			{
+				if (instance == null)
+				{
+					instance = new ServerGameState();
+					ProtoReader.NoteObject(instance, source);
+				}
+				ServerGameState serverGameState3 = instance;
+				string text2 = source.ReadString();
+				if (text2 != null)
+				{
+					serverGameState3.game_center_id = text2;
+				}
+			}
+		}
+		if (instance == null)
+		{
+			instance = new ServerGameState();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Writes an InventoryItem. Any of id, item_type or flags that is 0 is not written, and a
+	/// reader then keeps the value its instance already has.
+	/// </summary>
+	private static void Write(InventoryItem instance, ProtoWriter dest)
+	{
+		Type type = ((object)instance).GetType();
+		if (type != typeof(InventoryItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(InventoryItem), type);
+		}
+		int id = instance.id;
+		if (id != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(id, dest);
+		}
+		int itemType = instance.item_type;
+		if (itemType != 0)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(itemType, dest);
+		}
+		int[] itemData = instance.item_data;
+		// Each element of item_data gets its own field-3 header (unpacked). The reader accepts
+		// this form as well as the packed form. A null array and an empty array both write
+		// nothing, so the two cannot be told apart after a round trip.
+		if (itemData != null)
+		{
+			int[] array = itemData;
+			for (int i = 0; i < array.Length; i++)
+			{
+				int value = array[i];
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
+				ProtoWriter.WriteInt32(value, dest);
+			}
+		}
+		int flags = instance.flags;
+		if (flags != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
+			ProtoWriter.WriteInt32(flags, dest);
+		}
+	}
+
+	/// <summary>
+	/// Reads an InventoryItem. Fields 1, 2 and 4 overwrite on each occurrence. Field 3 appends to
+	/// item_data, and unknown fields are skipped.
+	/// </summary>
+	private static InventoryItem Read(InventoryItem instance, ProtoReader source)
+	{
+		int num;
+		while ((num = source.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (instance == null)
+							{
+								instance = new InventoryItem();
+								ProtoReader.NoteObject(instance, source);
+							}
+							source.SkipField();
+						}
+						else
+						{
+							if (instance == null)
+							{
+								instance = new InventoryItem();
+								ProtoReader.NoteObject(instance, source);
+							}
+							instance.flags = source.ReadInt32();
+						}
+					}
+					else
+					{
+						if (instance == null)
+						{
+							instance = new InventoryItem();
+							ProtoReader.NoteObject(instance, source);
+						}
+						InventoryItem inventoryItem = instance;
+						// The current item_data is kept, and incoming values are appended after it
+						// in a new array, the same way as Currencies. For example, an item holding
+						// [3] that reads packed [4, 9] ends with [3, 4, 9]. Reading into a reused
+						// instance therefore does not reset item_data.
+						int[] itemData = inventoryItem.item_data;
+						List<int> list = new List<int>();
+						WireType wireType = source.WireType;
+						if (wireType != WireType.String)
+						{
+							int fieldNumber = source.FieldNumber;
+							do
+							{
+								list.Add(source.ReadInt32());
+							}
+							while (source.TryReadFieldHeader(fieldNumber));
+						}
+						else
+						{
+							SubItemToken token = ProtoReader.StartSubItem(source);
+							while (ProtoReader.HasSubValue(WireType.Variant, source))
+							{
+								list.Add(source.ReadInt32());
+							}
+							ProtoReader.EndSubItem(token, source);
+						}
+						int num2;
+						if (itemData == null)
+						{
+							num2 = 0;
+						}
+						else
+						{
+							num2 = itemData.Length;
+						}
+						int[] array2 = new int[num2 + list.Count];
+						if (num2 != 0)
+						{
+							itemData.CopyTo(array2, 0);
+						}
+						list.CopyTo(array2, num2);
+						int[] array3 = array2;
+						if (array3 != null)
+						{
+							inventoryItem.item_data = array3;
+						}
+					}
+				}
+				else
+				{
+					if (instance == null)
+					{
+						instance = new InventoryItem();
+						ProtoReader.NoteObject(instance, source);
+					}
+					instance.item_type = source.ReadInt32();
+				}
+			}
+			else
+			{
+				if (instance == null)
+				{
+					instance = new InventoryItem();
+					ProtoReader.NoteObject(instance, source);
+				}
+				instance.id = source.ReadInt32();
+			}
+		}
+		// An empty message still produces a new item with no fields set, never null.
+		if (instance == null)
+		{
+			instance = new InventoryItem();
+			ProtoReader.NoteObject(instance, source);
+		}
+		return instance;
+	}
+}

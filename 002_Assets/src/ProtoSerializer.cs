@@ -1,0 +1,985 @@
+using ProtoBuf.Meta;
+using ProtoBuf;
+using System;
+using System.Collections.Generic;
+public sealed partial class ProtoSerializer : TypeModel
+{
+	/// <summary>
+	/// The types this model serializes, in a fixed order that lookups by position depend on.
+	/// Reordering changes which type each position refers to.
+	/// </summary>
+	private readonly Type[] knownTypes;
+	public ProtoSerializer()
+	{
+		// Nested enums and the KeyValuePair instantiations are listed too, because map entries and
+		// enum fields are handled as types of their own.
+		knownTypes = new Type[]
+		{
+			typeof(TrinityInstalledApp),
+			typeof(TrinityInstalledAppList),
+			typeof(AssetBundleData),
+			typeof(PlatformAssetBundleData),
+			typeof(AssetBundleDataItem),
+			typeof(RaceAccessorySet),
+			typeof(AccessoryVariation),
+			typeof(AccessoryDefinition),
+			typeof(AccessoryAssetDefinition),
+			typeof(AccessoryAsset),
+			typeof(RaceAccessoryDefinition),
+			typeof(InventoryItemDefinition),
+			typeof(InventoryItemDefinitions),
+			typeof(ItemTagDefinition),
+			typeof(IslandObjectData),
+			typeof(WorldObjectVariationsData),
+			typeof(TranslationData),
+			typeof(DropItemDefinition),
+			typeof(ItemDropSetWorldVariation),
+			typeof(ItemDropSet),
+			typeof(ItemDropSets),
+			typeof(WallpaperData),
+			typeof(DecorationsData),
+			typeof(CreatureProbabilityDefinition),
+			typeof(CreatureSetWorldVariation),
+			typeof(CreatureSet),
+			typeof(CreatureData),
+			typeof(CreatureDefinition),
+			typeof(CraftingCombination),
+			typeof(CraftingSet),
+			typeof(CraftingCombinationData),
+			typeof(CombinationSourceData),
+			typeof(CraftingSourceGroup),
+			typeof(IslandDataMap),
+			typeof(ExperienceLevelData),
+			typeof(GameSaveData),
+			typeof(ServerGameState),
+			typeof(InventoryItem),
+			typeof(InventoryCollection),
+			typeof(ObjectModification),
+			typeof(CharacterSkill),
+			typeof(CharacterData),
+			typeof(PhotoDataSaveState),
+			typeof(PhotoObjectData),
+			typeof(PhotoSetDataSaveState),
+			typeof(SerializedMapData),
+			typeof(MasterMapData),
+			typeof(GridItemPropertyList),
+			typeof(GridItemProperty),
+			typeof(CharacterDefinition),
+			typeof(CharacterAccessoryDefinition),
+			typeof(BoatData),
+			typeof(BoatAccessoriesData),
+			typeof(BoatAssetCategoryDefinition),
+			typeof(BoatAssetDefinition),
+			typeof(BoatDefinition),
+			typeof(BoatAccessoryDefinition),
+			typeof(SeaRegionData),
+			typeof(SeaObjectData),
+			typeof(VisitedSeaObjectData),
+			typeof(PurchasedClothingDefinition),
+			typeof(MiniGameData),
+			typeof(MiniGameBoostData),
+			typeof(InventorySizeData),
+			typeof(IAPProductData),
+			typeof(GlobalSettingsData),
+			typeof(SecurityData),
+			typeof(DialogueData),
+			typeof(DialogueTarget),
+			typeof(DialogueCondition),
+			typeof(DialogueSet),
+			typeof(ProceduralDialogueTemplate),
+			typeof(ProceduralDialoguePool),
+			typeof(AllDialogueData),
+			typeof(DialoguePropertyList),
+			typeof(PlayerDialogueData),
+			typeof(ConditionsPropertyList),
+			typeof(AccessoryTag),
+			typeof(ServerHandShakeData),
+			typeof(IslandAssetData),
+			typeof(IslandAssetList),
+			typeof(UnlockedCraftingRecipesData),
+			typeof(UnlockedCraftingCategoryData),
+			typeof(NoticeData),
+			typeof(NoticeboardDataSet),
+			typeof(SailingPathAsset),
+			typeof(Vec3Data),
+			typeof(SailingPath),
+			typeof(AllSailingPathData),
+			typeof(SmallSeaObject),
+			typeof(SocialIslandFriendData),
+			typeof(SaveTransaction),
+			typeof(SaveTransactionQueue),
+			typeof(SaveTransactionData),
+			typeof(TransactionPacketStatus),
+			typeof(TransactionPacketStatusList),
+			typeof(AllTransactionProto),
+			typeof(BehaviourDefinitionList),
+			typeof(BehaviourDefinition),
+			typeof(CachedFriendData),
+			typeof(CachedFriendDataList),
+			typeof(CourseObjectItem),
+			typeof(CourseObjectBlock),
+			typeof(CourseDifficulty),
+			typeof(CourseDefinition),
+			typeof(AllCourseDefinitions),
+			typeof(CachedPhotoData),
+			typeof(CachedPhotoDataSet),
+			typeof(IslandVisitorData),
+			typeof(IslandVisitorDataContainer),
+			typeof(AchievementsDataSet),
+			typeof(AchievementReward),
+			typeof(AchievementData),
+			typeof(AchievementCollectedStatus),
+			typeof(ThemesData),
+			typeof(ThemeData),
+			typeof(ThemeBuilding),
+			typeof(ThemeZoneData),
+			typeof(FloorTileSetData),
+			typeof(ForSaleItemDefinitions),
+			typeof(ForSaleObjectDefinitionSource),
+			typeof(ForSaleObjectCategoryDefinition),
+			typeof(ForSaleDefinition),
+			typeof(CollectionCount),
+			typeof(MasterMapDiffData),
+			typeof(MapSubsectionDiffData),
+			typeof(MapTileDiff),
+			typeof(AddedSubsectionDiffData),
+			typeof(MapTileTerrainDiff),
+			typeof(TemplateData),
+			typeof(BuildingAvailabilityData),
+			typeof(IslandAssetTargetSet),
+			typeof(IAPProductDetailsData),
+			typeof(FeaturedIsland),
+			typeof(DailyRewardData),
+			typeof(DailyRewardSingleDayReward),
+			typeof(RewardDataSet),
+			typeof(AllPrizeData),
+			typeof(PrizePool),
+			typeof(PrizeGroup),
+			typeof(PrizeSet),
+			typeof(PrizeDefinition),
+			typeof(MandateData),
+			typeof(MandateCollection),
+			typeof(AllMandatesData),
+			typeof(KeyValuePair<string, PlatformAssetBundleData>),
+			typeof(InventoryItemDefinition.ItemBehaviour),
+			typeof(KeyValuePair<string, string>),
+			typeof(WorldFloorSetsData),
+			typeof(SeaData),
+			typeof(KeyValuePair<string, int>),
+			typeof(SeaObjectType),
+			typeof(KeyValuePair<string, float>),
+			typeof(InventorySizeCollection),
+			typeof(DialogueSet.DialogueSetType),
+			typeof(NoticeData.NoticeType),
+			typeof(SaveTransactionType),
+			typeof(TransactionPacketSendStatus),
+			typeof(CachedPhotoData.Status),
+			typeof(MapZoneData),
+			typeof(KeyValuePair<string, RewardDataSet>)
+		};
+	}
+	/// <summary>
+	/// Field layout: 1 URL scheme, 2 app code, 3 installed flag.
+	/// </summary>
+	private static void Write(TrinityInstalledApp obj, ProtoWriter writer)
+	{
+		// Only the exact type is accepted. A subclass would lose its extra members on the wire, so
+		// it throws instead.
+		if (obj.GetType() != typeof(TrinityInstalledApp))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(TrinityInstalledApp), obj.GetType());
+		}
+		// Null strings are not written, so on read they stay at whatever the constructor set
+		// rather than becoming empty.
+		if (obj.urlScheme != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(obj.urlScheme, writer);
+		}
+		if (obj.appCode != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(obj.appCode, writer);
+		}
+		// False is the wire default and is omitted, so reading never sets isInstalled to false. A
+		// fresh instance keeps its constructed value.
+		bool flag = obj.isInstalled;
+		if (flag)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteBoolean(flag, writer);
+		}
+	}
+	/// <summary>
+	/// A null obj means "create one". It is created on the first field of any kind, or at the end
+	/// for an empty message, so a non-null instance is always returned.
+	/// </summary>
+	private static TrinityInstalledApp Read(TrinityInstalledApp obj, ProtoReader reader)
+	{
+		int num;
+		// A field number of 0 or less means the end of this message or sub-item, which ends the
+		// loop.
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					TrinityInstalledApp tmp;
+					// The new object is registered with the reader before its fields are filled
+					// in, as protobuf-net requires when it tracks objects by reference.
+					ProtoReader.NoteObject(tmp = new TrinityInstalledApp(), reader);
+					obj = tmp;
+				}
+				TrinityInstalledApp tmp2 = obj;
+				string text = reader.ReadString();
+				// The null check keeps the previous value when the reader yields no string.
+				if (text != null)
+				{
+					tmp2.urlScheme = text;
+				}
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					TrinityInstalledApp tmp3;
+					ProtoReader.NoteObject(tmp3 = new TrinityInstalledApp(), reader);
+					obj = tmp3;
+				}
+				TrinityInstalledApp tmp4 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp4.appCode = text;
+				}
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					TrinityInstalledApp tmp5;
+					ProtoReader.NoteObject(tmp5 = new TrinityInstalledApp(), reader);
+					obj = tmp5;
+				}
+				obj.isInstalled = reader.ReadBoolean();
+			}
+			else
+			{
+				if (obj == null)
+				{
+					TrinityInstalledApp tmp6;
+					ProtoReader.NoteObject(tmp6 = new TrinityInstalledApp(), reader);
+					obj = tmp6;
+				}
+				// Unknown field numbers are skipped, so data written with extra fields can still
+				// be read here. Those values are then lost on re-write.
+				reader.SkipField();
+			}
+		}
+		// An empty message still produces an instance rather than returning null.
+		if (obj == null)
+		{
+			TrinityInstalledApp tmp7;
+			ProtoReader.NoteObject(tmp7 = new TrinityInstalledApp(), reader);
+			obj = tmp7;
+		}
+		return obj;
+	}
+	private static void Write(TrinityInstalledAppList obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(TrinityInstalledAppList))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(TrinityInstalledAppList), obj.GetType());
+		}
+		if (obj.installedApps != null)
+		{
+			foreach (TrinityInstalledApp current in obj.installedApps)
+			{
+				// Each list element is its own length-prefixed sub-message under field 1. An empty
+				// list writes nothing, which reads back the same as a null list.
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(current, writer);
+				Write(current, writer);
+				ProtoWriter.EndSubItem(subItemToken, writer);
+			}
+		}
+	}
+	private static TrinityInstalledAppList Read(TrinityInstalledAppList obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					TrinityInstalledAppList tmp;
+					ProtoReader.NoteObject(tmp = new TrinityInstalledAppList(), reader);
+					obj = tmp;
+				}
+				TrinityInstalledAppList tmp2 = obj;
+				List<TrinityInstalledApp> list = tmp2.installedApps;
+				List<TrinityInstalledApp> list2 = list;
+				if (list == null)
+				{
+					list = new List<TrinityInstalledApp>();
+				}
+				// Packed or repeated runs are consumed in one go: the loop continues while the
+				// next header carries the same field number.
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<TrinityInstalledApp> target = list;
+					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
+					// Passing null makes each element a fresh instance, never one reused from the
+					// list.
+					TrinityInstalledApp tmp3 = Read(null, reader);
+					ProtoReader.EndSubItem(subItemToken, reader);
+					// Elements are appended, so reading into an object that already holds apps
+					// adds to them rather than replacing them.
+					target.Add(tmp3);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				// If the list already existed, it was filled in place and needs no reassignment.
+				// Only a newly created list is stored back, so an absent field leaves the property
+				// untouched.
+				List<TrinityInstalledApp> tmp4 = (list2 == list) ? null : list;
+				if (tmp4 != null)
+				{
+					tmp2.installedApps = tmp4;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					TrinityInstalledAppList tmp5;
+					ProtoReader.NoteObject(tmp5 = new TrinityInstalledAppList(), reader);
+					obj = tmp5;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			TrinityInstalledAppList tmp6;
+			ProtoReader.NoteObject(tmp6 = new TrinityInstalledAppList(), reader);
+			obj = tmp6;
+		}
+		return obj;
+	}
+	private static void Write(AssetBundleData obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(AssetBundleData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(AssetBundleData), obj.GetType());
+		}
+		if (obj.platform_asset_bundle_data != null)
+		{
+			foreach (KeyValuePair<string, PlatformAssetBundleData> current in obj.platform_asset_bundle_data)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				// The pair is a struct, so no object is passed for reference tracking when the
+				// sub-item is opened.
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(null, writer);
+				Write(current, writer);
+				ProtoWriter.EndSubItem(subItemToken, writer);
+			}
+		}
+	}
+	private static AssetBundleData Read(AssetBundleData obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					AssetBundleData tmp;
+					ProtoReader.NoteObject(tmp = new AssetBundleData(), reader);
+					obj = tmp;
+				}
+				AssetBundleData tmp2 = obj;
+				Dictionary<string, PlatformAssetBundleData> dictionary = tmp2.platform_asset_bundle_data;
+				Dictionary<string, PlatformAssetBundleData> dictionary2 = dictionary;
+				if (dictionary == null)
+				{
+					dictionary = new Dictionary<string, PlatformAssetBundleData>();
+				}
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					Dictionary<string, PlatformAssetBundleData> target = dictionary;
+					// Each entry starts as an empty pair. The key and value come only from the
+					// pair's own Read overload.
+					KeyValuePair<string, PlatformAssetBundleData> keyValuePair = new KeyValuePair<string, PlatformAssetBundleData>(null, default(PlatformAssetBundleData));
+					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
+					KeyValuePair<string, PlatformAssetBundleData> value = Read(keyValuePair, reader);
+					ProtoReader.EndSubItem(subItemToken, reader);
+					((ICollection<KeyValuePair<string, PlatformAssetBundleData>>)target).Add(value);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				// Same rule as the lists: an existing dictionary is filled in place, and only a
+				// freshly created one is assigned.
+				Dictionary<string, PlatformAssetBundleData> tmp3 = (dictionary2 == dictionary) ? null : dictionary;
+				if (tmp3 != null)
+				{
+					tmp2.platform_asset_bundle_data = tmp3;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					AssetBundleData tmp4;
+					ProtoReader.NoteObject(tmp4 = new AssetBundleData(), reader);
+					obj = tmp4;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			AssetBundleData tmp5;
+			ProtoReader.NoteObject(tmp5 = new AssetBundleData(), reader);
+			obj = tmp5;
+		}
+		return obj;
+	}
+	private static void Write(PlatformAssetBundleData obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(PlatformAssetBundleData))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(PlatformAssetBundleData), obj.GetType());
+		}
+		if (obj.bundle_data_items != null)
+		{
+			// Items are written in list order under field 1, and reading restores that order.
+			foreach (AssetBundleDataItem current in obj.bundle_data_items)
+			{
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(current, writer);
+				Write(current, writer);
+				ProtoWriter.EndSubItem(subItemToken, writer);
+			}
+		}
+	}
+	private static PlatformAssetBundleData Read(PlatformAssetBundleData obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					PlatformAssetBundleData tmp;
+					ProtoReader.NoteObject(tmp = new PlatformAssetBundleData(), reader);
+					obj = tmp;
+				}
+				PlatformAssetBundleData tmp2 = obj;
+				List<AssetBundleDataItem> list = tmp2.bundle_data_items;
+				List<AssetBundleDataItem> list2 = list;
+				if (list == null)
+				{
+					list = new List<AssetBundleDataItem>();
+				}
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<AssetBundleDataItem> target = list;
+					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
+					AssetBundleDataItem tmp3 = Read(null, reader);
+					ProtoReader.EndSubItem(subItemToken, reader);
+					target.Add(tmp3);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				List<AssetBundleDataItem> tmp4 = (list2 == list) ? null : list;
+				if (tmp4 != null)
+				{
+					tmp2.bundle_data_items = tmp4;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					PlatformAssetBundleData tmp5;
+					ProtoReader.NoteObject(tmp5 = new PlatformAssetBundleData(), reader);
+					obj = tmp5;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			PlatformAssetBundleData tmp6;
+			ProtoReader.NoteObject(tmp6 = new PlatformAssetBundleData(), reader);
+			obj = tmp6;
+		}
+		return obj;
+	}
+	/// <summary>
+	/// Field layout: 1 bundle name, 2 hash string, 3 repeated resource paths.
+	/// </summary>
+	private static void Write(AssetBundleDataItem obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(AssetBundleDataItem))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(AssetBundleDataItem), obj.GetType());
+		}
+		if (obj.bundle_name != null)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+			ProtoWriter.WriteString(obj.bundle_name, writer);
+		}
+		if (obj.char1_hash != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(obj.char1_hash, writer);
+		}
+		if (obj.resource_full_paths != null)
+		{
+			// Each path is written as its own field 3 entry. A null string inside the list is
+			// handed to WriteString unchanged.
+			foreach (string current in obj.resource_full_paths)
+			{
+				ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+				ProtoWriter.WriteString(current, writer);
+			}
+		}
+	}
+	private static AssetBundleDataItem Read(AssetBundleDataItem obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					AssetBundleDataItem tmp;
+					ProtoReader.NoteObject(tmp = new AssetBundleDataItem(), reader);
+					obj = tmp;
+				}
+				AssetBundleDataItem tmp2 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp2.bundle_name = text;
+				}
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					AssetBundleDataItem tmp3;
+					ProtoReader.NoteObject(tmp3 = new AssetBundleDataItem(), reader);
+					obj = tmp3;
+				}
+				AssetBundleDataItem tmp4 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp4.char1_hash = text;
+				}
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					AssetBundleDataItem tmp5;
+					ProtoReader.NoteObject(tmp5 = new AssetBundleDataItem(), reader);
+					obj = tmp5;
+				}
+				AssetBundleDataItem tmp6 = obj;
+				List<string> list = tmp6.resource_full_paths;
+				List<string> list2 = list;
+				if (list == null)
+				{
+					list = new List<string>();
+				}
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					// Strings are appended in wire order, after any paths already in the list.
+					list.Add(reader.ReadString());
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				// A new list is assigned only when the property was null. Otherwise the strings
+				// were appended to the existing list.
+				List<string> tmp7 = (list2 == list) ? null : list;
+				if (tmp7 != null)
+				{
+					tmp6.resource_full_paths = tmp7;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					AssetBundleDataItem tmp8;
+					ProtoReader.NoteObject(tmp8 = new AssetBundleDataItem(), reader);
+					obj = tmp8;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			AssetBundleDataItem tmp9;
+			ProtoReader.NoteObject(tmp9 = new AssetBundleDataItem(), reader);
+			obj = tmp9;
+		}
+		return obj;
+	}
+	/// <summary>
+	/// Field layout: 1 race, 2 repeated accessories, 3 path suffix, 4 name.
+	/// </summary>
+	private static void Write(RaceAccessorySet obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(RaceAccessorySet))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(RaceAccessorySet), obj.GetType());
+		}
+		// Zero is omitted as the wire default. A missing field 1 leaves race at its constructed
+		// value when read.
+		int num = obj.race;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		if (obj.accessories != null)
+		{
+			AccessoryVariation[] accessories = obj.accessories;
+			for (int i = 0; i < accessories.Length; i++)
+			{
+				AccessoryVariation accessoryVariation = accessories[i];
+				// Null entries are dropped from the output, so an array with gaps reads back
+				// shorter and its later indices shift down.
+				if (accessoryVariation != null)
+				{
+					ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+					SubItemToken subItemToken = ProtoWriter.StartSubItem(accessoryVariation, writer);
+					Write(accessoryVariation, writer);
+					ProtoWriter.EndSubItem(subItemToken, writer);
+				}
+			}
+		}
+		if (obj.path_suffix != null)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
+			ProtoWriter.WriteString(obj.path_suffix, writer);
+		}
+		if (obj.name != null)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
+			ProtoWriter.WriteString(obj.name, writer);
+		}
+	}
+	private static RaceAccessorySet Read(RaceAccessorySet obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					RaceAccessorySet tmp;
+					ProtoReader.NoteObject(tmp = new RaceAccessorySet(), reader);
+					obj = tmp;
+				}
+				// Varint int32. Negative values are allowed but take ten bytes on the wire.
+				obj.race = reader.ReadInt32();
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					RaceAccessorySet tmp2;
+					ProtoReader.NoteObject(tmp2 = new RaceAccessorySet(), reader);
+					obj = tmp2;
+				}
+				RaceAccessorySet tmp3 = obj;
+				AccessoryVariation[] array = tmp3.accessories;
+				AccessoryVariation[] array2;
+				// Items are gathered in a list first because the array length is only known once
+				// the run of repeated fields ends.
+				List<AccessoryVariation> list = new List<AccessoryVariation>();
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<AccessoryVariation> target = list;
+					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
+					AccessoryVariation item = Read(null, reader);
+					ProtoReader.EndSubItem(subItemToken, reader);
+					target.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				// The field number local is reused here as the copy offset, so after this line it
+				// no longer holds the field number.
+				int num2 = (array != null) ? array.Length : 0;
+				fieldNumber = num2;
+				// Repeated array fields append rather than replace: with 2 existing accessories
+				// and 3 read items the new array has 5 slots, the old ones at 0..1 and the read
+				// ones at 2..4.
+				array2 = new AccessoryVariation[num2 + list.Count];
+				// Skipped when the existing array is null or empty, so CopyTo is never called on a
+				// null array.
+				if (fieldNumber != 0)
+				{
+					array.CopyTo(array2, 0);
+				}
+				list.CopyTo(array2, fieldNumber);
+				AccessoryVariation[] tmp4 = array2;
+				if (array2 != null)
+				{
+					tmp3.accessories = tmp4;
+				}
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					RaceAccessorySet tmp5;
+					ProtoReader.NoteObject(tmp5 = new RaceAccessorySet(), reader);
+					obj = tmp5;
+				}
+				RaceAccessorySet tmp6 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp6.path_suffix = text;
+				}
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					RaceAccessorySet tmp7;
+					ProtoReader.NoteObject(tmp7 = new RaceAccessorySet(), reader);
+					obj = tmp7;
+				}
+				RaceAccessorySet tmp8 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp8.name = text;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					RaceAccessorySet tmp9;
+					ProtoReader.NoteObject(tmp9 = new RaceAccessorySet(), reader);
+					obj = tmp9;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			RaceAccessorySet tmp10;
+			ProtoReader.NoteObject(tmp10 = new RaceAccessorySet(), reader);
+			obj = tmp10;
+		}
+		return obj;
+	}
+	/// <summary>
+	/// Field layout: 1 index, 2 title key, 3 sex filter, 4 age filter, 5 probability, 6 category, 7
+	/// repeated accessory definitions.
+	/// </summary>
+	private static void Write(AccessoryVariation obj, ProtoWriter writer)
+	{
+		if (obj.GetType() != typeof(AccessoryVariation))
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(AccessoryVariation), obj.GetType());
+		}
+		// Each int field is written only when it is non-zero, so zero values and absent fields
+		// read back the same way.
+		int num = obj.index;
+		if (num != 0)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num, writer);
+		}
+		if (obj.title_key != null)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
+			ProtoWriter.WriteString(obj.title_key, writer);
+		}
+		int num2 = obj.only_for_sex;
+		if (num2 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num2, writer);
+		}
+		int num3 = obj.only_for_age;
+		if (num3 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num3, writer);
+		}
+		int num4 = obj.probability;
+		if (num4 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num4, writer);
+		}
+		int num5 = obj.category;
+		if (num5 != 0)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(num5, writer);
+		}
+		if (obj.accessories != null)
+		{
+			AccessoryDefinition[] accessories = obj.accessories;
+			for (int i = 0; i < accessories.Length; i++)
+			{
+				AccessoryDefinition accessoryDefinition = accessories[i];
+				// As with race accessories, null definitions are not written, so positions after a
+				// null move down by one on read.
+				if (accessoryDefinition != null)
+				{
+					ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+					SubItemToken subItemToken = ProtoWriter.StartSubItem(accessoryDefinition, writer);
+					Write(accessoryDefinition, writer);
+					ProtoWriter.EndSubItem(subItemToken, writer);
+				}
+			}
+		}
+	}
+	private static AccessoryVariation Read(AccessoryVariation obj, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num == 1)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp;
+					ProtoReader.NoteObject(tmp = new AccessoryVariation(), reader);
+					obj = tmp;
+				}
+				obj.index = reader.ReadInt32();
+			}
+			else if (num == 2)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp2;
+					ProtoReader.NoteObject(tmp2 = new AccessoryVariation(), reader);
+					obj = tmp2;
+				}
+				AccessoryVariation tmp3 = obj;
+				string text = reader.ReadString();
+				if (text != null)
+				{
+					tmp3.title_key = text;
+				}
+			}
+			else if (num == 3)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp4;
+					ProtoReader.NoteObject(tmp4 = new AccessoryVariation(), reader);
+					obj = tmp4;
+				}
+				obj.only_for_sex = reader.ReadInt32();
+			}
+			else if (num == 4)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp5;
+					ProtoReader.NoteObject(tmp5 = new AccessoryVariation(), reader);
+					obj = tmp5;
+				}
+				obj.only_for_age = reader.ReadInt32();
+			}
+			else if (num == 5)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp6;
+					ProtoReader.NoteObject(tmp6 = new AccessoryVariation(), reader);
+					obj = tmp6;
+				}
+				obj.probability = reader.ReadInt32();
+			}
+			else if (num == 6)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp7;
+					ProtoReader.NoteObject(tmp7 = new AccessoryVariation(), reader);
+					obj = tmp7;
+				}
+				obj.category = reader.ReadInt32();
+			}
+			else if (num == 7)
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp8;
+					ProtoReader.NoteObject(tmp8 = new AccessoryVariation(), reader);
+					obj = tmp8;
+				}
+				AccessoryVariation tmp9 = obj;
+				AccessoryDefinition[] array = tmp9.accessories;
+				AccessoryDefinition[] array2;
+				List<AccessoryDefinition> list = new List<AccessoryDefinition>();
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<AccessoryDefinition> target = list;
+					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
+					AccessoryDefinition item = Read(null, reader);
+					ProtoReader.EndSubItem(subItemToken, reader);
+					target.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				int num2 = (array != null) ? array.Length : 0;
+				fieldNumber = num2;
+				// Same append rule as the race accessory array: 1 existing definition plus 4 read
+				// ones gives a 5-slot array in that order.
+				array2 = new AccessoryDefinition[num2 + list.Count];
+				if (fieldNumber != 0)
+				{
+					array.CopyTo(array2, 0);
+				}
+				list.CopyTo(array2, fieldNumber);
+				AccessoryDefinition[] tmp10 = array2;
+				if (array2 != null)
+				{
+					tmp9.accessories = tmp10;
+				}
+			}
+			else
+			{
+				if (obj == null)
+				{
+					AccessoryVariation tmp11;
+					ProtoReader.NoteObject(tmp11 = new AccessoryVariation(), reader);
+					obj = tmp11;
+				}
+				reader.SkipField();
+			}
+		}
+		if (obj == null)
+		{
+			AccessoryVariation tmp12;
+			ProtoReader.NoteObject(tmp12 = new AccessoryVariation(), reader);
+			obj = tmp12;
+		}
+		return obj;
+	}
+}

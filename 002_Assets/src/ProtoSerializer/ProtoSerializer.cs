@@ -1,0 +1,592 @@
+namespace ProtoSerializer {
+  public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
+  /// <summary>
+  /// CollectionCount is written as id in field 1 and count in field 2, both as varints. Field
+  /// numbers are the wire contract with Read, so they must stay in step.
+  /// </summary>
+  private static void Write(global::ProtoSerializer.CollectionCount value, global::ProtoBuf.ProtoWriter writer){
+    // Only the exact type is written. A subclass instance throws, because its extra members would
+    // have no field numbers here.
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.CollectionCount), ((object)(value)).GetType());{
+      int num = value.id;
+      // Zero is omitted from the output. A reader that finds the field absent leaves the default,
+      // so 0 round-trips as 0 without costing bytes.
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.count;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+  }
+
+  /// <summary>
+  /// value is null when called for a list item; otherwise fields are read into the given instance.
+  /// A field seen twice keeps its last value.
+  /// </summary>
+  private static global::ProtoSerializer.CollectionCount Read(global::ProtoSerializer.CollectionCount value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        // Every branch creates the object on first use and registers it with NoteObject before
+        // reading into it. That way an empty message still yields a non-null instance with default
+        // fields.
+        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.id = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.count = reader.ReadInt32();
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        // Unknown field numbers are skipped rather than rejected, so data carrying extra fields
+        // still loads. Those fields are dropped, though, and a later Write will not emit them
+        // again.
+        reader.SkipField();
+        break;
+      }
+      }
+    // This is reached when the message has no fields at all, so Read never returns null. For
+    // example, a CollectionCount with id 0 and count 0 writes zero bytes and reads back as new
+    // CollectionCount().
+    if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  /// <summary>
+  /// MasterMapDiffData is written with fields 1–3 as repeated sub-messages, and version and max_uid
+  /// as varints in fields 4 and 5.
+  /// </summary>
+  private static void Write(global::ProtoSerializer.MasterMapDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MasterMapDiffData), ((object)(value)).GetType());{
+      global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> list = value.map_diff_data;
+      // A null list writes nothing, and so does an empty one; both read back as an untouched
+      // field. A list absent before reading stays null.
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
+          // StartSubItem and EndSubItem bracket each element so its length prefix is known. Every
+          // Start must be paired with its End, or the writer's nesting state is left unbalanced.
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+    {
+      global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> list = value.added_subsections;
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+    {
+      global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> list = value.properties;
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+    {
+      int num = value.version;
+      if(num != default(int)) {
+        // A negative version or max_uid is written by WriteInt32 as a ten-byte varint, because of
+        // sign extension to 64 bits.
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.max_uid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.MasterMapDiffData Read(global::ProtoSerializer.MasterMapDiffData value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        // The existing list is kept in nfValue0 so that a fresh list is assigned back only when
+        // the object had none. When a list is already present, items are appended to it rather
+        // than replacing it.
+        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> nfValue = nf.map_diff_data, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapSubsectionDiffData nfSubValue = Read((global::ProtoSerializer.MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        // A null here means the items went into the object's own list, so no assignment is needed.
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.map_diff_data = nfIsSame; };
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.AddedSubsectionDiffData nfSubValue = Read((global::ProtoSerializer.AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.added_subsections = nfIsSame; };
+        break;
+      }
+      case 3: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.GridItemPropertyList nfSubValue = Read((global::ProtoSerializer.GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.properties = nfIsSame; };
+        break;
+      }
+      case 4: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.version = reader.ReadInt32();
+        break;
+      }
+      case 5: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.max_uid = reader.ReadInt32();
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  /// <summary>
+  /// MapSubsectionDiffData carries tiles in field 2 and terrain tiles in field 4. Those two lists
+  /// are written after refuid and wallpaper_id respectively, but the reader accepts the fields in
+  /// any order.
+  /// </summary>
+  private static void Write(global::ProtoSerializer.MapSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapSubsectionDiffData), ((object)(value)).GetType());{
+      int num = value.refuid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> list = value.map_tiles;
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+    {
+      int num = value.wallpaper_id;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> list = value.map_terrain_tiles;
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.MapSubsectionDiffData Read(global::ProtoSerializer.MapSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.refuid = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapTileDiff nfSubValue = Read((global::ProtoSerializer.MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.map_tiles = nfIsSame; };
+        break;
+      }
+      case 3: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.wallpaper_id = reader.ReadInt32();
+        break;
+      }
+      case 4: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapTileTerrainDiff nfSubValue = Read((global::ProtoSerializer.MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.map_terrain_tiles = nfIsSame; };
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  /// <summary>
+  /// MapTileDiff holds coordinates, asset and uid as int varints, and rotation as a single byte in
+  /// field 6.
+  /// </summary>
+  private static void Write(global::ProtoSerializer.MapTileDiff value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapTileDiff), ((object)(value)).GetType());{
+      int num = value.x;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.y;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.assetid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.uid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.variation;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      // rotation is a byte, compared against int 0 after widening, so values 1 through 255 are
+      // written.
+      byte num = value.rotation;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteByte(num, writer);
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.MapTileDiff Read(global::ProtoSerializer.MapTileDiff value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        // Tiles at x 0 and y 0 omit both coordinate fields entirely, and read back as 0.
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.x = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.y = reader.ReadInt32();
+        break;
+      }
+      case 3: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.assetid = reader.ReadInt32();
+        break;
+      }
+      case 4: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.uid = reader.ReadInt32();
+        break;
+      }
+      case 5: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.variation = reader.ReadInt32();
+        break;
+      }
+      case 6: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        // ReadByte takes a varint. A stored value above 255 does not fit a byte, so only values
+        // written by this type's Write are expected.
+        value.rotation = reader.ReadByte();
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  private static void Write(global::ProtoSerializer.AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.AddedSubsectionDiffData), ((object)(value)).GetType());{
+      int num = value.refuid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.assetid;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.AddedSubsectionDiffData Read(global::ProtoSerializer.AddedSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.refuid = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.assetid = reader.ReadInt32();
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  private static void Write(global::ProtoSerializer.MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapTileTerrainDiff), ((object)(value)).GetType());{
+      int num = value.x;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.y;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      // Each terrain value gets its own field-3 header, with no packing. For example, three values
+      // cost three headers plus three varints.
+      global::System.Collections.Generic.List<int> list = value.terrainData;
+      if(list != null) {
+        global::System.Collections.Generic.List<int>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          // Negative terrain values take ten bytes each, as with any Int32 varint.
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
+          global::ProtoBuf.ProtoWriter.WriteInt32(obj, writer);
+        }
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.MapTileTerrainDiff Read(global::ProtoSerializer.MapTileTerrainDiff value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.x = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.y = reader.ReadInt32();
+        break;
+      }
+      case 3: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<int>(); };
+        // terrainData accepts both encodings: a length-delimited packed block of varints, or one
+        // unpacked varint per field-3 header. The writer always emits the unpacked form, so the
+        // packed branch only handles data written by other producers.
+        if(reader.WireType == ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { nfValue.Add(reader.ReadInt32()); } global::ProtoBuf.ProtoReader.EndSubItem(subToken, reader); }else { int argFieldNumber = reader.FieldNumber; do { nfValue.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<int> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(nfIsSame != null) { nf.terrainData = nfIsSame; };
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  private static void Write(global::ProtoSerializer.TemplateData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.TemplateData), ((object)(value)).GetType());{
+      int num = value.id;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      string text = value.template;
+      if(text != null) {
+        // A null template is omitted, while an empty string is written as a zero-length field. The
+        // reader therefore keeps these apart only by whether the field was present.
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(text, writer);
+      }
+    }
+  }
+
+  private static global::ProtoSerializer.TemplateData Read(global::ProtoSerializer.TemplateData value, global::ProtoBuf.ProtoReader reader){
+    int num;
+    while((num = reader.ReadFieldHeader()) > 0)
+      switch(num){
+      case 1: {
+        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        value.id = reader.ReadInt32();
+        break;
+      }
+      case 2: {
+        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::ProtoSerializer.TemplateData nf = value;
+        string nfValue = reader.ReadString();
+        // ReadString returns the decoded text. The null check keeps the existing template if
+        // nothing was produced.
+        if(nfValue != null) { nf.template = nfValue; };
+        break;
+      }
+      default: {
+        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        reader.SkipField();
+        break;
+      }
+      }
+    if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    return value;
+  }
+  /// <summary>
+  /// BuildingAvailabilityData nests conditions as sub-messages in field 3 and construction
+  /// materials as unpacked varints in field 4.
+  /// </summary>
+  private static void Write(global::ProtoSerializer.BuildingAvailabilityData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.BuildingAvailabilityData), ((object)(value)).GetType());{
+      int num = value.asset_id;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      int num = value.cost;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      global::System.Collections.Generic.List<global::ProtoSerializer.DialogueCondition> list = value.conditions;
+      if(list != null) {
+        global::System.Collections.Generic.List<global::ProtoSerializer.DialogueCondition>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
+          global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(obj, writer);
+          Write(obj, writer);
+          global::ProtoBuf.ProtoWriter.EndSubItem(token, writer);
+        }
+      }
+    }
+    {
+      // Each material id is written under its own header, in list order. A reader appending in
+      // order therefore restores the same sequence, including any duplicates.
+      global::System.Collections.Generic.List<int> list = value.construction_materials;
+      if(list != null) {
+        global::System.Collections.Generic.List<int>.Enumerator en = list.GetEnumerator();
+        while (en.MoveNext()) {
+          var obj = en.Current;
+          global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
+          global::ProtoBuf.ProtoWriter.WriteInt32(obj, writer);
+        }
+      }
+    }
+    {
+      int num = value.construction_time;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+    {
+      // false is the default and is not written, so only mission_only being true appears in the
+      // output.
+      bool flag = value.mission_only;
+      if(flag != default(bool)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+      }
+    }
+    {
+      int num = value.source;
+      if(num != default(int)) {
+        global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+      }
+    }
+  }
+  }
+}

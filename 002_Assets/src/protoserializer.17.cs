@@ -1,0 +1,612 @@
+using System;
+using System.Collections.Generic;
+using ProtoBuf.Meta;
+using ProtoBuf;
+
+public sealed class ProtoSerializer : TypeModel
+{
+	/// <summary>
+	/// Encodes one SaveTransaction as protobuf fields 1-10. Default values (Invalid type, zero
+	/// timestamp, zero checksum, null arrays and null sub-objects) are omitted entirely, so on read
+	/// they keep whatever the constructor set.
+	/// </summary>
+	private static void Write(SaveTransaction instance, ProtoWriter writer)
+	{
+		// Only the exact type is supported; a derived instance would lose its extra fields, so it
+		// is rejected instead of silently truncated.
+		bool flag = instance.GetType() != typeof(SaveTransaction);
+		if (flag)
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransaction), instance.GetType());
+		}
+		SaveTransactionType transactionType = instance.TransactionType;
+		bool flag2 = transactionType != SaveTransactionType.Invalid;
+		if (flag2)
+		{
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
+			int typeValue = (int)transactionType;
+			// Only enum values 0 through 63 are accepted; anything outside that range throws
+			// rather than writing a number the reader would refuse.
+			if (typeValue >= 0 && typeValue <= 63)
+			{
+				ProtoWriter.WriteInt32(typeValue, writer);
+			}
+			else
+			{
+				ProtoWriter.ThrowEnumException(writer, transactionType);
+			}
+		}
+		int timestamp = instance.timestamp;
+		bool flag3 = timestamp != 0;
+		if (flag3)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(timestamp, writer);
+		}
+		int[] intArgs = instance.IntArgs;
+		bool flag4 = intArgs != null;
+		if (flag4)
+		{
+			// Each element gets its own field header (unpacked repeated field), e.g. {5, 7}
+			// becomes two field-3 entries. The reader also accepts the packed form.
+			int[] array = intArgs;
+			for (int i = 0; i < array.Length; i++)
+			{
+				int num = array[i];
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
+				ProtoWriter.WriteInt32(num, writer);
+			}
+		}
+		float[] floatArgs = instance.FloatArgs;
+		bool flag5 = floatArgs != null;
+		if (flag5)
+		{
+			float[] array2 = floatArgs;
+			for (int i = 0; i < array2.Length; i++)
+			{
+				float num2 = array2[i];
+				// Floats go out as fixed 4-byte values, so every element costs 5 bytes including
+				// its header regardless of magnitude.
+				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
+				ProtoWriter.WriteSingle(num2, writer);
+			}
+		}
+		string[] stringArgs = instance.StringArgs;
+		bool flag6 = stringArgs != null;
+		if (flag6)
+		{
+			string[] array3 = stringArgs;
+			for (int i = 0; i < array3.Length; i++)
+			{
+				string text = array3[i];
+				// Null entries are dropped, so an array like {"a", null, "b"} reads back as {"a",
+				// "b"}, which is shorter and shifts the indexes.
+				bool flag7 = text != null;
+				if (flag7)
+				{
+					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
+					ProtoWriter.WriteString(text, writer);
+				}
+			}
+		}
+		CharacterData charDataArg = instance.CharDataArg;
+		bool flag8 = charDataArg != null;
+		if (flag8)
+		{
+			ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
+			// Nested objects are length-delimited; the start/end token pair must bracket exactly
+			// one nested Write so the length prefix matches the bytes written.
+			SubItemToken token = ProtoWriter.StartSubItem(charDataArg, writer);
+			ProtoSerializer.Write(charDataArg, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		DialogueData dialogueDataArg = instance.DialogueDataArg;
+		bool flag9 = dialogueDataArg != null;
+		if (flag9)
+		{
+			ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
+			SubItemToken token = ProtoWriter.StartSubItem(dialogueDataArg, writer);
+			ProtoSerializer.Write(dialogueDataArg, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		PhotoDataSaveState photoDataSaveStateArg = instance.PhotoDataSaveStateArg;
+		bool flag10 = photoDataSaveStateArg != null;
+		if (flag10)
+		{
+			ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
+			SubItemToken token = ProtoWriter.StartSubItem(photoDataSaveStateArg, writer);
+			ProtoSerializer.Write(photoDataSaveStateArg, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		SerializedMapData serializedMapDataArg = instance.SerializedMapDataArg;
+		bool flag11 = serializedMapDataArg != null;
+		if (flag11)
+		{
+			ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
+			SubItemToken token = ProtoWriter.StartSubItem(serializedMapDataArg, writer);
+			ProtoSerializer.Write(serializedMapDataArg, writer);
+			ProtoWriter.EndSubItem(token, writer);
+		}
+		// The checksum is written last but is only an ordinary field here; nothing in this method
+		// computes or verifies it.
+		int checksum = instance.checksum;
+		bool flag12 = checksum != 0;
+		if (flag12)
+		{
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(checksum, writer);
+		}
+	}
+
+	/// <summary>
+	/// Decodes fields in any order and skips unknown field numbers, so data with extra fields still
+	/// loads. The instance is created lazily on the first field and always exists on return, even
+	/// for empty input.
+	/// </summary>
+	private static SaveTransaction Read(SaveTransaction instance, ProtoReader reader)
+	{
+		// Shared across all field-1 occurrences; if the field repeats, the last valid value wins.
+		SaveTransactionType saveTransactionType = SaveTransactionType.Invalid;
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				if (num != 2)
+				{
+					if (num != 3)
+					{
+						if (num != 4)
+						{
+							if (num != 5)
+							{
+								if (num != 6)
+								{
+									if (num != 7)
+									{
+										if (num != 8)
+										{
+											if (num != 9)
+											{
+												if (num != 10)
+												{
+													bool flag = instance == null;
+													if (flag)
+													{
+														instance = new SaveTransaction();
+														// Registers the new object with the reader before
+														// any nested reads, so reference tracking sees it at
+														// the same point as in the built-in protobuf-net
+														// path.
+														ProtoReader.NoteObject(instance, reader);
+													}
+													reader.SkipField();
+												}
+												else
+												{
+													bool flag2 = instance == null;
+													if (flag2)
+													{
+														instance = new SaveTransaction();
+														ProtoReader.NoteObject(instance, reader);
+													}
+													instance.checksum = reader.ReadInt32();
+												}
+											}
+											else
+											{
+												bool flag3 = instance == null;
+												if (flag3)
+												{
+													instance = new SaveTransaction();
+													ProtoReader.NoteObject(instance, reader);
+												}
+												SaveTransaction saveTransaction = instance;
+												// Passing the existing value lets the nested Read
+												// merge into it instead of replacing it when the
+												// same field appears more than once.
+												SerializedMapData arg = instance.SerializedMapDataArg;
+												SubItemToken token = ProtoReader.StartSubItem(reader);
+												SerializedMapData serializedMapData = ProtoSerializer.Read(arg, reader);
+												ProtoReader.EndSubItem(token, reader);
+												bool flag4 = serializedMapData != null;
+												if (flag4)
+												{
+													saveTransaction.SerializedMapDataArg = serializedMapData;
+												}
+											}
+										}
+										else
+										{
+											bool flag5 = instance == null;
+											if (flag5)
+											{
+												instance = new SaveTransaction();
+												ProtoReader.NoteObject(instance, reader);
+											}
+											SaveTransaction saveTransaction2 = instance;
+											PhotoDataSaveState arg2 = instance.PhotoDataSaveStateArg;
+											SubItemToken token = ProtoReader.StartSubItem(reader);
+											PhotoDataSaveState photoDataSaveState = ProtoSerializer.Read(arg2, reader);
+											ProtoReader.EndSubItem(token, reader);
+											bool flag6 = photoDataSaveState != null;
+											if (flag6)
+											{
+												saveTransaction2.PhotoDataSaveStateArg = photoDataSaveState;
+											}
+										}
+									}
+									else
+									{
+										bool flag7 = instance == null;
+										if (flag7)
+										{
+											instance = new SaveTransaction();
+											ProtoReader.NoteObject(instance, reader);
+										}
+										SaveTransaction saveTransaction3 = instance;
+										DialogueData arg3 = instance.DialogueDataArg;
+										SubItemToken token = ProtoReader.StartSubItem(reader);
+										DialogueData dialogueData = ProtoSerializer.Read(arg3, reader);
+										ProtoReader.EndSubItem(token, reader);
+										bool flag8 = dialogueData != null;
+										if (flag8)
+										{
+											saveTransaction3.DialogueDataArg = dialogueData;
+										}
+									}
+								}
+								else
+								{
+									bool flag9 = instance == null;
+									if (flag9)
+									{
+										instance = new SaveTransaction();
+										ProtoReader.NoteObject(instance, reader);
+									}
+									SaveTransaction saveTransaction4 = instance;
+									CharacterData arg4 = instance.CharDataArg;
+									SubItemToken token = ProtoReader.StartSubItem(reader);
+									CharacterData characterData = ProtoSerializer.Read(arg4, reader);
+									ProtoReader.EndSubItem(token, reader);
+									bool flag10 = characterData != null;
+									if (flag10)
+									{
+										saveTransaction4.CharDataArg = characterData;
+									}
+								}
+							}
+							else
+							{
+								bool flag11 = instance == null;
+								if (flag11)
+								{
+									instance = new SaveTransaction();
+									ProtoReader.NoteObject(instance, reader);
+								}
+								SaveTransaction saveTransaction5 = instance;
+								string[] stringArgs = saveTransaction5.StringArgs;
+								List<string> list = new List<string>();
+								int fieldNumber = reader.FieldNumber;
+								// Consumes consecutive field-5 entries in one pass.
+								// TryReadFieldHeader stops at the first different field number,
+								// leaving that header for the outer loop.
+								do
+								{
+									list.Add(reader.ReadString());
+								}
+								while (reader.TryReadFieldHeader(fieldNumber));
+								string[] array = stringArgs;
+								int num2;
+								if (stringArgs == null)
+								{
+									num2 = 0;
+								}
+								else
+								{
+									num2 = array.Length;
+								}
+								fieldNumber = num2;
+								// Appends to any existing array rather than replacing it, e.g. 2
+								// existing strings plus 3 read gives a 5-element array with the
+								// old values first. This keeps repeated-field merge semantics when
+								// field 5 entries are separated by other fields.
+								string[] array2 = new string[fieldNumber + list.Count];
+								if (fieldNumber != 0)
+								{
+									stringArgs.CopyTo(array2, 0);
+								}
+								list.CopyTo(array2, fieldNumber);
+								string[] value = array2;
+								bool flag12 = array2 != null;
+								if (flag12)
+								{
+									saveTransaction5.StringArgs = value;
+								}
+							}
+						}
+						else
+						{
+							bool flag13 = instance == null;
+							if (flag13)
+							{
+								instance = new SaveTransaction();
+								ProtoReader.NoteObject(instance, reader);
+							}
+							SaveTransaction saveTransaction6 = instance;
+							float[] floatArgs = saveTransaction6.FloatArgs;
+							List<float> list2 = new List<float>();
+							int fieldNumber2;
+							// Accepts both encodings: a packed block (length-delimited, wire type
+							// String) holding raw fixed32 floats, or individually tagged values as
+							// Write produces.
+							bool flag14 = reader.WireType == WireType.String;
+							if (flag14)
+							{
+								SubItemToken token = ProtoReader.StartSubItem(reader);
+								while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
+								{
+									list2.Add(reader.ReadSingle());
+								}
+								ProtoReader.EndSubItem(token, reader);
+							}
+							else
+							{
+								fieldNumber2 = reader.FieldNumber;
+								do
+								{
+									list2.Add(reader.ReadSingle());
+								}
+								while (reader.TryReadFieldHeader(fieldNumber2));
+							}
+							float[] array3 = floatArgs;
+							int num3;
+							if (floatArgs == null)
+							{
+								num3 = 0;
+							}
+							else
+							{
+								num3 = array3.Length;
+							}
+							fieldNumber2 = num3;
+							float[] array4 = new float[fieldNumber2 + list2.Count];
+							if (fieldNumber2 != 0)
+							{
+								floatArgs.CopyTo(array4, 0);
+							}
+							list2.CopyTo(array4, fieldNumber2);
+							float[] value2 = array4;
+							bool flag15 = array4 != null;
+							if (flag15)
+							{
+								saveTransaction6.FloatArgs = value2;
+							}
+						}
+					}
+					else
+					{
+						bool flag16 = instance == null;
+						if (flag16)
+						{
+							instance = new SaveTransaction();
+							ProtoReader.NoteObject(instance, reader);
+						}
+						SaveTransaction saveTransaction7 = instance;
+						int[] intArgs = saveTransaction7.IntArgs;
+						List<int> list3 = new List<int>();
+						int fieldNumber3;
+						// Same dual handling for ints. Packed varints are read until the
+						// sub-item's length is exhausted.
+						bool flag17 = reader.WireType == WireType.String;
+						if (flag17)
+						{
+							SubItemToken token = ProtoReader.StartSubItem(reader);
+							while (ProtoReader.HasSubValue(WireType.Variant, reader))
+							{
+								list3.Add(reader.ReadInt32());
+							}
+							ProtoReader.EndSubItem(token, reader);
+						}
+						else
+						{
+							fieldNumber3 = reader.FieldNumber;
+							do
+							{
+								list3.Add(reader.ReadInt32());
+							}
+							while (reader.TryReadFieldHeader(fieldNumber3));
+						}
+						int[] array5 = intArgs;
+						int num4;
+						if (intArgs == null)
+						{
+							num4 = 0;
+						}
+						else
+						{
+							num4 = array5.Length;
+						}
+						fieldNumber3 = num4;
+						int[] array6 = new int[fieldNumber3 + list3.Count];
+						if (fieldNumber3 != 0)
+						{
+							intArgs.CopyTo(array6, 0);
+						}
+						list3.CopyTo(array6, fieldNumber3);
+						int[] value3 = array6;
+						bool flag18 = array6 != null;
+						if (flag18)
+						{
+							saveTransaction7.IntArgs = value3;
+						}
+					}
+				}
+				else
+				{
+					bool flag19 = instance == null;
+					if (flag19)
+					{
+						instance = new SaveTransaction();
+						ProtoReader.NoteObject(instance, reader);
+					}
+					instance.timestamp = reader.ReadInt32();
+				}
+			}
+			else
+			{
+				bool flag20 = instance == null;
+				if (flag20)
+				{
+					instance = new SaveTransaction();
+					ProtoReader.NoteObject(instance, reader);
+				}
+				SaveTransaction saveTransaction8 = instance;
+				int rawType = reader.ReadInt32();
+				// Out-of-range enum values throw instead of being cast, so corrupt data never
+				// yields an undefined SaveTransactionType.
+				if (rawType >= 0 && rawType <= 63)
+				{
+					saveTransactionType = (SaveTransactionType)rawType;
+				}
+				else
+				{
+					reader.ThrowEnumException(typeof(SaveTransactionType), rawType);
+				}
+				saveTransaction8.TransactionType = saveTransactionType;
+			}
+		}
+		bool flag21 = instance == null;
+		if (flag21)
+		{
+			instance = new SaveTransaction();
+			ProtoReader.NoteObject(instance, reader);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Writes a queue as repeated field 1. An empty or null list produces zero bytes, which reads
+	/// back as a queue with the list left as the constructor made it.
+	/// </summary>
+	private static void Write(SaveTransactionQueue instance, ProtoWriter writer)
+	{
+		bool flag = instance.GetType() != typeof(SaveTransactionQueue);
+		if (flag)
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransactionQueue), instance.GetType());
+		}
+		List<SaveTransaction> saveTransactions = instance.SaveTransactions;
+		bool flag2 = saveTransactions != null;
+		if (flag2)
+		{
+			List<SaveTransaction> list = saveTransactions;
+			for (int i = 0; i < list.Count; i++)
+			{
+				SaveTransaction saveTransaction = list[i];
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(saveTransaction, writer);
+				// Each element is dereferenced for GetType inside the nested Write, so a null
+				// entry in the list fails here rather than being skipped.
+				ProtoSerializer.Write(saveTransaction, writer);
+				ProtoWriter.EndSubItem(token, writer);
+			}
+		}
+	}
+
+	private static SaveTransactionQueue Read(SaveTransactionQueue instance, ProtoReader reader)
+	{
+		int num;
+		while ((num = reader.ReadFieldHeader()) > 0)
+		{
+			if (num != 1)
+			{
+				bool flag = instance == null;
+				if (flag)
+				{
+					instance = new SaveTransactionQueue();
+					ProtoReader.NoteObject(instance, reader);
+				}
+				reader.SkipField();
+			}
+			else
+			{
+				bool flag2 = instance == null;
+				if (flag2)
+				{
+					instance = new SaveTransactionQueue();
+					ProtoReader.NoteObject(instance, reader);
+				}
+				SaveTransactionQueue saveTransactionQueue = instance;
+				List<SaveTransaction> list = saveTransactionQueue.SaveTransactions;
+				// Keeps the original reference so the property is only reassigned when a new list
+				// had to be created. Otherwise items are added in place to the existing list.
+				List<SaveTransaction> list2 = list;
+				bool flag3 = list == null;
+				if (flag3)
+				{
+					list = new List<SaveTransaction>();
+				}
+				int fieldNumber = reader.FieldNumber;
+				do
+				{
+					List<SaveTransaction> list3 = list;
+					SubItemToken token = ProtoReader.StartSubItem(reader);
+					// Always passes null so each element is a fresh object, never merged into an
+					// earlier element.
+					SaveTransaction item = ProtoSerializer.Read((SaveTransaction)null, reader);
+					ProtoReader.EndSubItem(token, reader);
+					list3.Add(item);
+				}
+				while (reader.TryReadFieldHeader(fieldNumber));
+				List<SaveTransaction> value = (list2 != list) ? list : null;
+				bool flag4 = value != null;
+				if (flag4)
+				{
+					saveTransactionQueue.SaveTransactions = value;
+				}
+			}
+		}
+		bool flag5 = instance == null;
+		if (flag5)
+		{
+			instance = new SaveTransactionQueue();
+			ProtoReader.NoteObject(instance, reader);
+		}
+		return instance;
+	}
+
+	/// <summary>
+	/// Same layout as the queue in field 1, plus the packet id in field 2, which is omitted when
+	/// zero.
+	/// </summary>
+	private static void Write(SaveTransactionData instance, ProtoWriter writer)
+	{
+		bool flag = instance.GetType() != typeof(SaveTransactionData);
+		if (flag)
+		{
+			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransactionData), instance.GetType());
+		}
+		List<SaveTransaction> saveTransactions = instance.SaveTransactions;
+		bool flag2 = saveTransactions != null;
+		if (flag2)
+		{
+			List<SaveTransaction> list = saveTransactions;
+			for (int i = 0; i < list.Count; i++)
+			{
+				SaveTransaction saveTransaction = list[i];
+				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
+				SubItemToken token = ProtoWriter.StartSubItem(saveTransaction, writer);
+				ProtoSerializer.Write(saveTransaction, writer);
+				ProtoWriter.EndSubItem(token, writer);
+			}
+		}
+		int transactionPacketId = instance.TransactionPacketId;
+		bool flag3 = transactionPacketId != 0;
+		if (flag3)
+		{
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
+			ProtoWriter.WriteInt32(transactionPacketId, writer);
+		}
+	}
+}
