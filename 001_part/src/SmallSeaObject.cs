@@ -1,4 +1,3 @@
-using DirectoryIndex;
 using ProtoBuf;
 
 [ProtoContract]

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using Assets.Scripts.Boat;
-using Assets.Scripts.Crew;
-using Assets.Scripts.Knowledge;
-using Assets.Scripts.Tribe;
 using ProtoBuf;
 using ProtoBuf.Meta;
 using SeaOfThieves.SaveGame;

@@ -52,7 +52,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			// 0.
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		// A null list writes nothing; an empty list also writes nothing, so both read back as a
@@ -130,13 +130,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		{ int val = obj.boost_type;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(1, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		{ int val = obj.cost;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 	}
@@ -180,13 +180,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		{ int val = obj.capacity;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		{ int val = obj.cost;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 	}
@@ -232,19 +232,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		{ int val = obj.amount;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(2, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		{ int val = obj.purchaseType;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(3, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		{ int val = obj.purchaseIndex;
 			if(val != 0)
 			{
-				ProtoWriter.WriteFieldHeader(4, WireType.Varint, dest);
+				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(val, dest);
 			}}
 		{ float val = obj.dollarValue;

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 /// Hand-written serialization for the dialogue types. Field numbers here must stay in step between
 /// each Write and its matching Read, or stored data will decode into the wrong members.
 /// </summary>
-public sealed class ProtoSerializer : ProtoBuf.Meta.TypeModel
+public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
   private static void Write(DialogueData a, ProtoBuf.ProtoWriter b)
   {

@@ -94,21 +94,21 @@ message ServerHandShakeData {
       }
     }
     DialogueSet.DialogueSetType SetType = obj.SetType;
-    // Growing is the zero value and is never written, so a reader that sees no field 4 falls back
-    // to Growing. The Growing case in the switch below can therefore never run.
-    if (SetType != DialogueSet.DialogueSetType.Growing)
+    // RandomPool is the zero value and is never written, so a reader that sees no field 4 falls back
+    // to RandomPool. The RandomPool case in the switch below can therefore never run.
+    if (SetType != DialogueSet.DialogueSetType.RandomPool)
     {
       ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
       switch (SetType)
       {
-        case DialogueSet.DialogueSetType.Growing:
+        case DialogueSet.DialogueSetType.RandomPool:
           ProtoWriter.WriteInt32(0, writer);
           break;
-        case DialogueSet.DialogueSetType.Popup:
+        case DialogueSet.DialogueSetType.ConsumableSequence:
           ProtoWriter.WriteInt32(1, writer);
           break;
         default:
-          // Any value other than Growing or Popup throws here rather than writing a number the
+          // Any value other than RandomPool or ConsumableSequence throws here rather than writing a number the
           // reader would reject.
           ProtoWriter.ThrowEnumException(writer, SetType);
           break;
@@ -126,9 +126,9 @@ message ServerHandShakeData {
 
   private static DialogueSet Read(DialogueSet obj, ProtoReader reader)
   {
-    // This starts at Growing so that a message without field 4 leaves SetType at the zero value.
+    // This starts at RandomPool so that a message without field 4 leaves SetType at the zero value.
     // Only field 4 assigns SetType to the target.
-    DialogueSet.DialogueSetType SetType = DialogueSet.DialogueSetType.Growing;
+    DialogueSet.DialogueSetType SetType = DialogueSet.DialogueSetType.RandomPool;
     int fieldNumber;
     while ((fieldNumber = reader.ReadFieldHeader()) > 0)
     {
@@ -217,7 +217,7 @@ message ServerHandShakeData {
               int enumValue = reader.ReadInt32();
               if (enumValue == 0)
               {
-                SetType = DialogueSet.DialogueSetType.Growing;
+                SetType = DialogueSet.DialogueSetType.RandomPool;
               }
               else
               {
@@ -229,7 +229,7 @@ message ServerHandShakeData {
                 }
                 else
                 {
-                  SetType = DialogueSet.DialogueSetType.Popup;
+                  SetType = DialogueSet.DialogueSetType.ConsumableSequence;
                 }
               }
               target.SetType = SetType;

@@ -35,9 +35,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoSerializer.Write(obj.dialogue_data, writer);
 			ProtoWriter.EndSubItem(token, writer);
 		}
-		// Alert is the zero value on the wire and is never written. When field 5 is absent, the
+		// TextOnly is the zero value on the wire and is never written. When field 5 is absent, the
 		// reader leaves noticeType as the freshly constructed object holds it.
-		if (obj.noticeType != NoticeData.NoticeType.Alert)
+		if (obj.noticeType != NoticeData.NoticeType.TextOnly)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			// Wire numbers are fixed by this switch and not by the enum's underlying values, so
@@ -45,25 +45,25 @@ public sealed partial class ProtoSerializer : TypeModel
 			// here and in Read, otherwise writing it throws.
 			switch (obj.noticeType)
 			{
-			case NoticeData.NoticeType.Alert:
+			case NoticeData.NoticeType.TextOnly:
 				ProtoWriter.WriteInt32(0, writer);
 				break;
-			case NoticeData.NoticeType.Announcement:
+			case NoticeData.NoticeType.ImageOnly:
 				ProtoWriter.WriteInt32(1, writer);
 				break;
-			case NoticeData.NoticeType.Survey:
+			case NoticeData.NoticeType.ImageWithCaption:
 				ProtoWriter.WriteInt32(2, writer);
 				break;
-			case NoticeData.NoticeType.Event:
+			case NoticeData.NoticeType.ItemWithCaption:
 				ProtoWriter.WriteInt32(3, writer);
 				break;
-			case NoticeData.NoticeType.Maintenance:
+			case NoticeData.NoticeType.TextOnlyWithQuest:
 				ProtoWriter.WriteInt32(4, writer);
 				break;
-			case NoticeData.NoticeType.Request:
+			case NoticeData.NoticeType.ImageOnlyWithQuest:
 				ProtoWriter.WriteInt32(5, writer);
 				break;
-			case NoticeData.NoticeType.Facebook:
+			case NoticeData.NoticeType.ImageWithCaptionWithQuest:
 				ProtoWriter.WriteInt32(6, writer);
 				break;
 			default:
@@ -173,25 +173,25 @@ public sealed partial class ProtoSerializer : TypeModel
 					switch (value)
 					{
 					case 0:
-						noticeType = NoticeData.NoticeType.Alert;
+						noticeType = NoticeData.NoticeType.TextOnly;
 						break;
 					case 1:
-						noticeType = NoticeData.NoticeType.Announcement;
+						noticeType = NoticeData.NoticeType.ImageOnly;
 						break;
 					case 2:
-						noticeType = NoticeData.NoticeType.Survey;
+						noticeType = NoticeData.NoticeType.ImageWithCaption;
 						break;
 					case 3:
-						noticeType = NoticeData.NoticeType.Event;
+						noticeType = NoticeData.NoticeType.ItemWithCaption;
 						break;
 					case 4:
-						noticeType = NoticeData.NoticeType.Maintenance;
+						noticeType = NoticeData.NoticeType.TextOnlyWithQuest;
 						break;
 					case 5:
-						noticeType = NoticeData.NoticeType.Request;
+						noticeType = NoticeData.NoticeType.ImageOnlyWithQuest;
 						break;
 					case 6:
-						noticeType = NoticeData.NoticeType.Facebook;
+						noticeType = NoticeData.NoticeType.ImageWithCaptionWithQuest;
 						break;
 					default:
 						reader.ThrowEnumException(typeof(NoticeData.NoticeType), value);

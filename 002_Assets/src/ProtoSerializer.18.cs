@@ -119,21 +119,21 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.EndSubItem(token, dest);
         }
         TransactionPacketSendStatus tmp0 = value.ActiveSendStatus;
-        // None is 0 and is left out. Reading into a fresh object gives None back, but reading into
+        // Sending is 0 and is left out. Reading into a fresh object gives Sending back, but reading into
         // an existing object keeps its previous status.
-        if(tmp0 != TransactionPacketSendStatus.None)
+        if(tmp0 != TransactionPacketSendStatus.Sending)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             switch(tmp0)
             {
-                case TransactionPacketSendStatus.None:
-                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.None, dest);
+                case TransactionPacketSendStatus.Sending:
+                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.Sending, dest);
                 break;
-                case TransactionPacketSendStatus.TransactionCreated:
-                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.TransactionCreated, dest);
+                case TransactionPacketSendStatus.Sent:
+                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.Sent, dest);
                 break;
-                case TransactionPacketSendStatus.TransactionSent:
-                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.TransactionSent, dest);
+                case TransactionPacketSendStatus.Failed:
+                    ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.Failed, dest);
                 break;
                 default:
                     // Any value that is not one of the three named members throws instead of
@@ -198,13 +198,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     switch(enumValue)
                     {
                         case 0:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.None;
+                            obj.ActiveSendStatus = TransactionPacketSendStatus.Sending;
                         break;
                         case 1:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.TransactionCreated;
+                            obj.ActiveSendStatus = TransactionPacketSendStatus.Sent;
                         break;
                         case 2:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.TransactionSent;
+                            obj.ActiveSendStatus = TransactionPacketSendStatus.Failed;
                         break;
                         default:
                             source.ThrowEnumException(typeof(TransactionPacketSendStatus), enumValue);

@@ -127,11 +127,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write field header
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		// write value
-		if (enumValue == InventoryItemDefinition.ItemBehaviour.Basic) {
+		if (enumValue == InventoryItemDefinition.ItemBehaviour.Standard) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.Burnable) {
+		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.Insect) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.RenderedOnOwner) {
+		} else if (enumValue == InventoryItemDefinition.ItemBehaviour.SmallAnimal) {
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
 		} else {
 			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
@@ -146,11 +146,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		InventoryItemDefinition.ItemBehaviour result;
 		if (num == 0) {
-			result = InventoryItemDefinition.ItemBehaviour.Basic;
+			result = InventoryItemDefinition.ItemBehaviour.Standard;
 		} else if (num == 1) {
-			result = InventoryItemDefinition.ItemBehaviour.Burnable;
+			result = InventoryItemDefinition.ItemBehaviour.Insect;
 		} else if (num == 2) {
-			result = InventoryItemDefinition.ItemBehaviour.RenderedOnOwner;
+			result = InventoryItemDefinition.ItemBehaviour.SmallAnimal;
 		} else {
 			source.ThrowEnumException(typeof(InventoryItemDefinition.ItemBehaviour), num);
 			// This assignment only satisfies definite assignment, because the compiler cannot see
@@ -517,17 +517,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write field header
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		// write value
-		if (enumValue == SeaObjectType.SeaObjectTypeUnknown) {
+		if (enumValue == SeaObjectType.SeaObjectIsland) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-		} else if (enumValue == SeaObjectType.SeaObjectTypeWindCraft) {
+		} else if (enumValue == SeaObjectType.SeaObjectMonster) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-		} else if (enumValue == SeaObjectType.SeaObjectTypeAncientCache) {
+		} else if (enumValue == SeaObjectType.SeaObjectShip) {
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-		} else if (enumValue == SeaObjectType.SeaObjectTypePuffleBreeding) {
+		} else if (enumValue == SeaObjectType.SeaObjectBirds) {
 			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-		} else if (enumValue == SeaObjectType.SeaObjectTypeCollectibleBird) {
+		} else if (enumValue == SeaObjectType.SeaObjectSocialIsland) {
 			ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-		} else if (enumValue == SeaObjectType.SeaObjectTypeDrop) {
+		} else if (enumValue == SeaObjectType.SeaObjectObstacle) {
 			ProtoBuf.ProtoWriter.WriteInt32(5, dest);
 		} else {
 			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
@@ -542,17 +542,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		SeaObjectType result;
 		if (num == 0) {
-			result = SeaObjectType.SeaObjectTypeUnknown;
+			result = SeaObjectType.SeaObjectIsland;
 		} else if (num == 1) {
-			result = SeaObjectType.SeaObjectTypeWindCraft;
+			result = SeaObjectType.SeaObjectMonster;
 		} else if (num == 2) {
-			result = SeaObjectType.SeaObjectTypeAncientCache;
+			result = SeaObjectType.SeaObjectShip;
 		} else if (num == 3) {
-			result = SeaObjectType.SeaObjectTypePuffleBreeding;
+			result = SeaObjectType.SeaObjectBirds;
 		} else if (num == 4) {
-			result = SeaObjectType.SeaObjectTypeCollectibleBird;
+			result = SeaObjectType.SeaObjectSocialIsland;
 		} else if (num == 5) {
-			result = SeaObjectType.SeaObjectTypeDrop;
+			result = SeaObjectType.SeaObjectObstacle;
 		} else {
 			source.ThrowEnumException(typeof(SeaObjectType), num);
 			result = default(SeaObjectType);
@@ -682,15 +682,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	}
 
 	/// <summary>
-	/// Wire values are 0 for Normal and 1 for Rare. Any other value throws on write.
+	/// Wire values are 0 for RandomPool and 1 for ConsumableSequence. Any other value throws on write.
 	/// </summary>
 	private static void Write(DialogueSet.DialogueSetType enumValue, ProtoBuf.ProtoWriter dest) {
 		// write field header
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		// write value
-		if (enumValue == DialogueSet.DialogueSetType.Normal) {
+		if (enumValue == DialogueSet.DialogueSetType.RandomPool) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-		} else if (enumValue == DialogueSet.DialogueSetType.Rare) {
+		} else if (enumValue == DialogueSet.DialogueSetType.ConsumableSequence) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
 		} else {
 			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
@@ -704,9 +704,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		DialogueSet.DialogueSetType result;
 		if (num == 0) {
-			result = DialogueSet.DialogueSetType.Normal;
+			result = DialogueSet.DialogueSetType.RandomPool;
 		} else if (num == 1) {
-			result = DialogueSet.DialogueSetType.Rare;
+			result = DialogueSet.DialogueSetType.ConsumableSequence;
 		} else {
 			source.ThrowEnumException(typeof(DialogueSet.DialogueSetType), num);
 			result = default(DialogueSet.DialogueSetType);
@@ -722,19 +722,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write field header
 		ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 		// write value
-		if (enumValue == NoticeData.NoticeType.MAILBOX) {
+		if (enumValue == NoticeData.NoticeType.TextOnly) {
 			ProtoBuf.ProtoWriter.WriteInt32(0, dest);
-		} else if (enumValue == NoticeData.NoticeType.TRADES) {
+		} else if (enumValue == NoticeData.NoticeType.ImageOnly) {
 			ProtoBuf.ProtoWriter.WriteInt32(1, dest);
-		} else if (enumValue == NoticeData.NoticeType.COMPANION) {
+		} else if (enumValue == NoticeData.NoticeType.ImageWithCaption) {
 			ProtoBuf.ProtoWriter.WriteInt32(2, dest);
-		} else if (enumValue == NoticeData.NoticeType.JOURNAL) {
+		} else if (enumValue == NoticeData.NoticeType.ItemWithCaption) {
 			ProtoBuf.ProtoWriter.WriteInt32(3, dest);
-		} else if (enumValue == NoticeData.NoticeType.PARTICIPATION) {
+		} else if (enumValue == NoticeData.NoticeType.TextOnlyWithQuest) {
 			ProtoBuf.ProtoWriter.WriteInt32(4, dest);
-		} else if (enumValue == NoticeData.NoticeType.TOKENPASS) {
+		} else if (enumValue == NoticeData.NoticeType.ImageOnlyWithQuest) {
 			ProtoBuf.ProtoWriter.WriteInt32(5, dest);
-		} else if (enumValue == NoticeData.NoticeType.JOURNEY) {
+		} else if (enumValue == NoticeData.NoticeType.ImageWithCaptionWithQuest) {
 			ProtoBuf.ProtoWriter.WriteInt32(6, dest);
 		} else {
 			ProtoBuf.ProtoWriter.ThrowEnumException(dest, enumValue);
@@ -748,19 +748,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		int num = source.ReadInt32();
 		NoticeData.NoticeType result;
 		if (num == 0) {
-			result = NoticeData.NoticeType.MAILBOX;
+			result = NoticeData.NoticeType.TextOnly;
 		} else if (num == 1) {
-			result = NoticeData.NoticeType.TRADES;
+			result = NoticeData.NoticeType.ImageOnly;
 		} else if (num == 2) {
-			result = NoticeData.NoticeType.COMPANION;
+			result = NoticeData.NoticeType.ImageWithCaption;
 		} else if (num == 3) {
-			result = NoticeData.NoticeType.JOURNAL;
+			result = NoticeData.NoticeType.ItemWithCaption;
 		} else if (num == 4) {
-			result = NoticeData.NoticeType.PARTICIPATION;
+			result = NoticeData.NoticeType.TextOnlyWithQuest;
 		} else if (num == 5) {
-			result = NoticeData.NoticeType.TOKENPASS;
+			result = NoticeData.NoticeType.ImageOnlyWithQuest;
 		} else if (num == 6) {
-			result = NoticeData.NoticeType.JOURNEY;
+			result = NoticeData.NoticeType.ImageWithCaptionWithQuest;
 		} else {
 			source.ThrowEnumException(typeof(NoticeData.NoticeType), num);
 			result = default(NoticeData.NoticeType);

@@ -1,5 +1,3 @@
-using Proto;
-using Map;
 using System.Collections.Generic;
 using ProtoBuf;
 using ProtoBuf.Meta;
@@ -18,323 +16,323 @@ public sealed partial class ProtoSerializer : TypeModel
         // after the header has already gone out.
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 
-        // UNKNOWN still writes a 0 rather than being omitted, so it is always present on the wire.
-        if(instance == SaveTransactionType.UNKNOWN)
+        // AddInventoryItem still writes a 0 rather than being omitted, so it is always present on the wire.
+        if(instance == SaveTransactionType.AddInventoryItem)
         {
             ProtoWriter.WriteInt32((int) 0, dest);
         }
 
-        else if(instance == SaveTransactionType.BUILD)
+        else if(instance == SaveTransactionType.RemoveInventoryItem)
         {
             ProtoWriter.WriteInt32((int) 1, dest);
         }
 
-        else if(instance == SaveTransactionType.DEMOLISH)
+        else if(instance == SaveTransactionType.ModifyCurrency)
         {
             ProtoWriter.WriteInt32((int) 2, dest);
         }
 
-        else if(instance == SaveTransactionType.MOVE_BUILDING)
+        else if(instance == SaveTransactionType.SetFuelLevel)
         {
             ProtoWriter.WriteInt32((int) 3, dest);
         }
 
-        else if(instance == SaveTransactionType.MOVE_CONNECTOR)
+        else if(instance == SaveTransactionType.ModifyXp)
         {
             ProtoWriter.WriteInt32((int) 4, dest);
         }
 
-        else if(instance == SaveTransactionType.CONFIGURE_CONNECTOR_CONNECTION)
+        else if(instance == SaveTransactionType.SetXpLevel)
         {
             ProtoWriter.WriteInt32((int) 5, dest);
         }
 
-        else if(instance == SaveTransactionType.REASSIGN_BUILDING_PURPOSE)
+        else if(instance == SaveTransactionType.SetEventKey)
         {
             ProtoWriter.WriteInt32((int) 6, dest);
         }
 
-        else if(instance == SaveTransactionType.TOGGLE_BUILDING_POWERED)
+        else if(instance == SaveTransactionType.AddModification)
         {
             ProtoWriter.WriteInt32((int) 7, dest);
         }
 
-        else if(instance == SaveTransactionType.CONVERT_BUILDABLE)
+        else if(instance == SaveTransactionType.RemoveModification)
         {
             ProtoWriter.WriteInt32((int) 8, dest);
         }
 
-        else if(instance == SaveTransactionType.TOGGLE_KIDNAPPED_KIN_STASIS)
+        else if(instance == SaveTransactionType.ModifyModification)
         {
             ProtoWriter.WriteInt32((int) 9, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_BUILDING_DELIVERY_PRIORITY)
+        else if(instance == SaveTransactionType.SetActiveSeaObject)
         {
             ProtoWriter.WriteInt32((int) 10, dest);
         }
 
-        else if(instance == SaveTransactionType.INSTALL_AUTOMATOR)
+        else if(instance == SaveTransactionType.SetActiveJourneyState)
         {
             ProtoWriter.WriteInt32((int) 11, dest);
         }
 
-        else if(instance == SaveTransactionType.UNINSTALL_AUTOMATOR)
+        else if(instance == SaveTransactionType.UnlockSeaRegion)
         {
             ProtoWriter.WriteInt32((int) 12, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_AUTOMATOR_OUTPUT)
+        else if(instance == SaveTransactionType.VisitSeaObject)
         {
             ProtoWriter.WriteInt32((int) 13, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_AUTOMATOR_TRIGGER)
+        else if(instance == SaveTransactionType.SetSocialIslandFriend)
         {
             ProtoWriter.WriteInt32((int) 14, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_AUTOMATOR_TARGET_VALUE)
+        else if(instance == SaveTransactionType.UnlockCraftingRecipe)
         {
             ProtoWriter.WriteInt32((int) 15, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_PIPE_LOCK)
+        else if(instance == SaveTransactionType.ModifyPurchasedClothingCount)
         {
             ProtoWriter.WriteInt32((int) 16, dest);
         }
 
-        else if(instance == SaveTransactionType.SCRUB_PIPE_CONNECTION)
+        else if(instance == SaveTransactionType.ModifyPurchasedBoatAccessory)
         {
             ProtoWriter.WriteInt32((int) 17, dest);
         }
 
-        else if(instance == SaveTransactionType.HIRE_KIN)
+        else if(instance == SaveTransactionType.SetBoatType)
         {
             ProtoWriter.WriteInt32((int) 18, dest);
         }
 
-        else if(instance == SaveTransactionType.FIRE_KIN)
+        else if(instance == SaveTransactionType.SetCharName)
         {
             ProtoWriter.WriteInt32((int) 19, dest);
         }
 
-        else if(instance == SaveTransactionType.FILL_ROLE)
+        else if(instance == SaveTransactionType.SetCharAccessory)
         {
             ProtoWriter.WriteInt32((int) 20, dest);
         }
 
-        else if(instance == SaveTransactionType.UNFILL_ROLE)
+        else if(instance == SaveTransactionType.AddChar)
         {
             ProtoWriter.WriteInt32((int) 21, dest);
         }
 
-        else if(instance == SaveTransactionType.REASSIGN_ROLE)
+        else if(instance == SaveTransactionType.RemoveChar)
         {
             ProtoWriter.WriteInt32((int) 22, dest);
         }
 
-        else if(instance == SaveTransactionType.ENABLE_KIN_AUTOCRAFT)
+        else if(instance == SaveTransactionType.SetRetired)
         {
             ProtoWriter.WriteInt32((int) 23, dest);
         }
 
-        else if(instance == SaveTransactionType.DISABLE_KIN_AUTOCRAFT)
+        else if(instance == SaveTransactionType.AddPhoto)
         {
             ProtoWriter.WriteInt32((int) 24, dest);
         }
 
-        else if(instance == SaveTransactionType.CHANGE_BUILDING_ASSET)
+        else if(instance == SaveTransactionType.RemovePhoto)
         {
             ProtoWriter.WriteInt32((int) 25, dest);
         }
 
-        else if(instance == SaveTransactionType.ROTATE_BUILDING)
+        else if(instance == SaveTransactionType.AddDialogue)
         {
             ProtoWriter.WriteInt32((int) 26, dest);
         }
 
-        else if(instance == SaveTransactionType.TOGGLE_DEBUG_PIPE_SINK)
+        else if(instance == SaveTransactionType.RemoveDialogue)
         {
             ProtoWriter.WriteInt32((int) 27, dest);
         }
 
-        else if(instance == SaveTransactionType.DIG_SALVAGE)
+        else if(instance == SaveTransactionType.SetDialogueTargetCompleted)
         {
             ProtoWriter.WriteInt32((int) 28, dest);
         }
 
-        else if(instance == SaveTransactionType.DIG_LOOT)
+        else if(instance == SaveTransactionType.SetAccepted)
         {
             ProtoWriter.WriteInt32((int) 29, dest);
         }
 
-        else if(instance == SaveTransactionType.REDEEM_GIFT_CODE)
+        else if(instance == SaveTransactionType.SetRewardGiven)
         {
             ProtoWriter.WriteInt32((int) 30, dest);
         }
 
-        else if(instance == SaveTransactionType.WANT_MATERIAL_MARKET)
+        else if(instance == SaveTransactionType.AddGridItem)
         {
             ProtoWriter.WriteInt32((int) 31, dest);
         }
 
-        else if(instance == SaveTransactionType.BUY_MATERIAL_MARKET)
+        else if(instance == SaveTransactionType.RemoveGridItem)
         {
             ProtoWriter.WriteInt32((int) 32, dest);
         }
 
-        else if(instance == SaveTransactionType.CELEBRATE_LEVEL_UP)
+        else if(instance == SaveTransactionType.MoveGridItem)
         {
             ProtoWriter.WriteInt32((int) 33, dest);
         }
 
-        else if(instance == SaveTransactionType.PLANT_FARM)
+        else if(instance == SaveTransactionType.SetWallpaper)
         {
             ProtoWriter.WriteInt32((int) 34, dest);
         }
 
-        else if(instance == SaveTransactionType.CHANGE_FARM_CROP)
+        else if(instance == SaveTransactionType.SetGridHeight)
         {
             ProtoWriter.WriteInt32((int) 35, dest);
         }
 
-        else if(instance == SaveTransactionType.HARVEST_FARM)
+        else if(instance == SaveTransactionType.SetGridTerrain)
         {
             ProtoWriter.WriteInt32((int) 36, dest);
         }
 
-        else if(instance == SaveTransactionType.CHANGE_CUSTOM_NAME)
+        else if(instance == SaveTransactionType.SetObjectProperty)
         {
             ProtoWriter.WriteInt32((int) 37, dest);
         }
 
-        else if(instance == SaveTransactionType.CHANGE_MAIN_QUEST)
+        else if(instance == SaveTransactionType.AddSubsection)
         {
             ProtoWriter.WriteInt32((int) 38, dest);
         }
 
-        else if(instance == SaveTransactionType.UNKNOWN_MARKET_UNLOCK)
+        else if(instance == SaveTransactionType.SetHomeIslandName)
         {
             ProtoWriter.WriteInt32((int) 39, dest);
         }
 
-        else if(instance == SaveTransactionType.DIRECT_MARKET_PURCHASE)
+        else if(instance == SaveTransactionType.ReplaceChar)
         {
             ProtoWriter.WriteInt32((int) 40, dest);
         }
 
-        else if(instance == SaveTransactionType.CLAIM_MARKET_PURCHASE)
+        else if(instance == SaveTransactionType.SetDialogueSourceCompleted)
         {
             ProtoWriter.WriteInt32((int) 41, dest);
         }
 
-        else if(instance == SaveTransactionType.MOVE_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetActiveMissionId)
         {
             ProtoWriter.WriteInt32((int) 42, dest);
         }
 
-        else if(instance == SaveTransactionType.START_KIDNAP_KIN)
+        else if(instance == SaveTransactionType.AddSailingObjectModification)
         {
             ProtoWriter.WriteInt32((int) 43, dest);
         }
 
-        else if(instance == SaveTransactionType.START_RESCUE_KIN)
+        else if(instance == SaveTransactionType.RemoveSailingObjectModification)
         {
             ProtoWriter.WriteInt32((int) 44, dest);
         }
 
-        else if(instance == SaveTransactionType.START_RESCUE_ALL_KIN)
+        else if(instance == SaveTransactionType.SetCharacterHitPoints)
         {
             ProtoWriter.WriteInt32((int) 45, dest);
         }
 
-        else if(instance == SaveTransactionType.START_PRESERVED_RESCUE_KIN)
+        else if(instance == SaveTransactionType.SetBoatHitPoints)
         {
             ProtoWriter.WriteInt32((int) 46, dest);
         }
 
-        else if(instance == SaveTransactionType.RELOAD_KIN_FROM_CLONE)
+        else if(instance == SaveTransactionType.SetRegenerationTime)
         {
             ProtoWriter.WriteInt32((int) 47, dest);
         }
 
-        else if(instance == SaveTransactionType.MARK_RESERVING_KIN)
+        else if(instance == SaveTransactionType.SetBoatAccessory)
         {
             ProtoWriter.WriteInt32((int) 48, dest);
         }
 
-        else if(instance == SaveTransactionType.MARK_GROUP_RESERVING_KIN)
+        else if(instance == SaveTransactionType.SetCharacterSkillExperience)
         {
             ProtoWriter.WriteInt32((int) 49, dest);
         }
 
-        else if(instance == SaveTransactionType.REMOVE_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetCharacterSkillLevel)
         {
             ProtoWriter.WriteInt32((int) 50, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_FAVORITE_PURSUIT_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetPhotoEnergy)
         {
             ProtoWriter.WriteInt32((int) 51, dest);
         }
 
-        else if(instance == SaveTransactionType.CLEAR_FAVORITE_TARGET_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetCharacterStatus)
         {
             ProtoWriter.WriteInt32((int) 52, dest);
         }
 
-        else if(instance == SaveTransactionType.ARM_KIN_GROUP_FOR_PURSUIT)
+        else if(instance == SaveTransactionType.SetAchievementCollectionStatus)
         {
             ProtoWriter.WriteInt32((int) 53, dest);
         }
 
-        else if(instance == SaveTransactionType.START_PURSUIT_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetCreatureCollected)
         {
             ProtoWriter.WriteInt32((int) 54, dest);
         }
 
-        else if(instance == SaveTransactionType.CARRY_PERCH_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetReputation)
         {
             ProtoWriter.WriteInt32((int) 55, dest);
         }
 
-        else if(instance == SaveTransactionType.FRAME_KIN_GROUP)
+        else if(instance == SaveTransactionType.SetGridItemDiff)
         {
             ProtoWriter.WriteInt32((int) 56, dest);
         }
 
-        else if(instance == SaveTransactionType.KIDNAP_ALL_COORDINATE)
+        else if(instance == SaveTransactionType.RemoveGridItemDiff)
         {
             ProtoWriter.WriteInt32((int) 57, dest);
         }
 
-        else if(instance == SaveTransactionType.RESCUE_ALL_COORDINATE)
+        else if(instance == SaveTransactionType.SetPropertyDiff)
         {
             ProtoWriter.WriteInt32((int) 58, dest);
         }
 
-        else if(instance == SaveTransactionType.SET_KIN_SORT)
+        else if(instance == SaveTransactionType.AddSubsectionDiff)
         {
             ProtoWriter.WriteInt32((int) 59, dest);
         }
 
-        else if(instance == SaveTransactionType.ENTER_PURSUIT)
+        else if(instance == SaveTransactionType.SetWallpaperDiff)
         {
             ProtoWriter.WriteInt32((int) 60, dest);
         }
 
-        else if(instance == SaveTransactionType.USE_ENERGY_BERRY)
+        else if(instance == SaveTransactionType.SetGridTerrainDiff)
         {
             ProtoWriter.WriteInt32((int) 61, dest);
         }
 
-        else if(instance == SaveTransactionType.USE_SPEED_BERRY)
+        else if(instance == SaveTransactionType.AddInventoryCollection)
         {
             ProtoWriter.WriteInt32((int) 62, dest);
         }
 
-        else if(instance == SaveTransactionType.USE_EXPECTED_OUTPUT_BERRY)
+        else if(instance == SaveTransactionType.ModifyInventoryCollection)
         {
             ProtoWriter.WriteInt32((int) 63, dest);
         }
@@ -359,259 +357,259 @@ public sealed partial class ProtoSerializer : TypeModel
         int num = source.ReadInt32();
         if(num == 0)
         {
-            return SaveTransactionType.UNKNOWN;
+            return SaveTransactionType.AddInventoryItem;
         }
         if(num == 1)
         {
-            return SaveTransactionType.BUILD;
+            return SaveTransactionType.RemoveInventoryItem;
         }
         if(num == 2)
         {
-            return SaveTransactionType.DEMOLISH;
+            return SaveTransactionType.ModifyCurrency;
         }
         if(num == 3)
         {
-            return SaveTransactionType.MOVE_BUILDING;
+            return SaveTransactionType.SetFuelLevel;
         }
         if(num == 4)
         {
-            return SaveTransactionType.MOVE_CONNECTOR;
+            return SaveTransactionType.ModifyXp;
         }
         if(num == 5)
         {
-            return SaveTransactionType.CONFIGURE_CONNECTOR_CONNECTION;
+            return SaveTransactionType.SetXpLevel;
         }
         if(num == 6)
         {
-            return SaveTransactionType.REASSIGN_BUILDING_PURPOSE;
+            return SaveTransactionType.SetEventKey;
         }
         if(num == 7)
         {
-            return SaveTransactionType.TOGGLE_BUILDING_POWERED;
+            return SaveTransactionType.AddModification;
         }
         if(num == 8)
         {
-            return SaveTransactionType.CONVERT_BUILDABLE;
+            return SaveTransactionType.RemoveModification;
         }
         if(num == 9)
         {
-            return SaveTransactionType.TOGGLE_KIDNAPPED_KIN_STASIS;
+            return SaveTransactionType.ModifyModification;
         }
         if(num == 10)
         {
-            return SaveTransactionType.SET_BUILDING_DELIVERY_PRIORITY;
+            return SaveTransactionType.SetActiveSeaObject;
         }
         if(num == 11)
         {
-            return SaveTransactionType.INSTALL_AUTOMATOR;
+            return SaveTransactionType.SetActiveJourneyState;
         }
         if(num == 12)
         {
-            return SaveTransactionType.UNINSTALL_AUTOMATOR;
+            return SaveTransactionType.UnlockSeaRegion;
         }
         if(num == 13)
         {
-            return SaveTransactionType.SET_AUTOMATOR_OUTPUT;
+            return SaveTransactionType.VisitSeaObject;
         }
         if(num == 14)
         {
-            return SaveTransactionType.SET_AUTOMATOR_TRIGGER;
+            return SaveTransactionType.SetSocialIslandFriend;
         }
         if(num == 15)
         {
-            return SaveTransactionType.SET_AUTOMATOR_TARGET_VALUE;
+            return SaveTransactionType.UnlockCraftingRecipe;
         }
         if(num == 16)
         {
-            return SaveTransactionType.SET_PIPE_LOCK;
+            return SaveTransactionType.ModifyPurchasedClothingCount;
         }
         if(num == 17)
         {
-            return SaveTransactionType.SCRUB_PIPE_CONNECTION;
+            return SaveTransactionType.ModifyPurchasedBoatAccessory;
         }
         if(num == 18)
         {
-            return SaveTransactionType.HIRE_KIN;
+            return SaveTransactionType.SetBoatType;
         }
         if(num == 19)
         {
-            return SaveTransactionType.FIRE_KIN;
+            return SaveTransactionType.SetCharName;
         }
         if(num == 20)
         {
-            return SaveTransactionType.FILL_ROLE;
+            return SaveTransactionType.SetCharAccessory;
         }
         if(num == 21)
         {
-            return SaveTransactionType.UNFILL_ROLE;
+            return SaveTransactionType.AddChar;
         }
         if(num == 22)
         {
-            return SaveTransactionType.REASSIGN_ROLE;
+            return SaveTransactionType.RemoveChar;
         }
         if(num == 23)
         {
-            return SaveTransactionType.ENABLE_KIN_AUTOCRAFT;
+            return SaveTransactionType.SetRetired;
         }
         if(num == 24)
         {
-            return SaveTransactionType.DISABLE_KIN_AUTOCRAFT;
+            return SaveTransactionType.AddPhoto;
         }
         if(num == 25)
         {
-            return SaveTransactionType.CHANGE_BUILDING_ASSET;
+            return SaveTransactionType.RemovePhoto;
         }
         if(num == 26)
         {
-            return SaveTransactionType.ROTATE_BUILDING;
+            return SaveTransactionType.AddDialogue;
         }
         if(num == 27)
         {
-            return SaveTransactionType.TOGGLE_DEBUG_PIPE_SINK;
+            return SaveTransactionType.RemoveDialogue;
         }
         if(num == 28)
         {
-            return SaveTransactionType.DIG_SALVAGE;
+            return SaveTransactionType.SetDialogueTargetCompleted;
         }
         if(num == 29)
         {
-            return SaveTransactionType.DIG_LOOT;
+            return SaveTransactionType.SetAccepted;
         }
         if(num == 30)
         {
-            return SaveTransactionType.REDEEM_GIFT_CODE;
+            return SaveTransactionType.SetRewardGiven;
         }
         if(num == 31)
         {
-            return SaveTransactionType.WANT_MATERIAL_MARKET;
+            return SaveTransactionType.AddGridItem;
         }
         if(num == 32)
         {
-            return SaveTransactionType.BUY_MATERIAL_MARKET;
+            return SaveTransactionType.RemoveGridItem;
         }
         if(num == 33)
         {
-            return SaveTransactionType.CELEBRATE_LEVEL_UP;
+            return SaveTransactionType.MoveGridItem;
         }
         if(num == 34)
         {
-            return SaveTransactionType.PLANT_FARM;
+            return SaveTransactionType.SetWallpaper;
         }
         if(num == 35)
         {
-            return SaveTransactionType.CHANGE_FARM_CROP;
+            return SaveTransactionType.SetGridHeight;
         }
         if(num == 36)
         {
-            return SaveTransactionType.HARVEST_FARM;
+            return SaveTransactionType.SetGridTerrain;
         }
         if(num == 37)
         {
-            return SaveTransactionType.CHANGE_CUSTOM_NAME;
+            return SaveTransactionType.SetObjectProperty;
         }
         if(num == 38)
         {
-            return SaveTransactionType.CHANGE_MAIN_QUEST;
+            return SaveTransactionType.AddSubsection;
         }
         if(num == 39)
         {
-            return SaveTransactionType.UNKNOWN_MARKET_UNLOCK;
+            return SaveTransactionType.SetHomeIslandName;
         }
         if(num == 40)
         {
-            return SaveTransactionType.DIRECT_MARKET_PURCHASE;
+            return SaveTransactionType.ReplaceChar;
         }
         if(num == 41)
         {
-            return SaveTransactionType.CLAIM_MARKET_PURCHASE;
+            return SaveTransactionType.SetDialogueSourceCompleted;
         }
         if(num == 42)
         {
-            return SaveTransactionType.MOVE_KIN_GROUP;
+            return SaveTransactionType.SetActiveMissionId;
         }
         if(num == 43)
         {
-            return SaveTransactionType.START_KIDNAP_KIN;
+            return SaveTransactionType.AddSailingObjectModification;
         }
         if(num == 44)
         {
-            return SaveTransactionType.START_RESCUE_KIN;
+            return SaveTransactionType.RemoveSailingObjectModification;
         }
         if(num == 45)
         {
-            return SaveTransactionType.START_RESCUE_ALL_KIN;
+            return SaveTransactionType.SetCharacterHitPoints;
         }
         if(num == 46)
         {
-            return SaveTransactionType.START_PRESERVED_RESCUE_KIN;
+            return SaveTransactionType.SetBoatHitPoints;
         }
         if(num == 47)
         {
-            return SaveTransactionType.RELOAD_KIN_FROM_CLONE;
+            return SaveTransactionType.SetRegenerationTime;
         }
         if(num == 48)
         {
-            return SaveTransactionType.MARK_RESERVING_KIN;
+            return SaveTransactionType.SetBoatAccessory;
         }
         if(num == 49)
         {
-            return SaveTransactionType.MARK_GROUP_RESERVING_KIN;
+            return SaveTransactionType.SetCharacterSkillExperience;
         }
         if(num == 50)
         {
-            return SaveTransactionType.REMOVE_KIN_GROUP;
+            return SaveTransactionType.SetCharacterSkillLevel;
         }
         if(num == 51)
         {
-            return SaveTransactionType.SET_FAVORITE_PURSUIT_KIN_GROUP;
+            return SaveTransactionType.SetPhotoEnergy;
         }
         if(num == 52)
         {
-            return SaveTransactionType.CLEAR_FAVORITE_TARGET_KIN_GROUP;
+            return SaveTransactionType.SetCharacterStatus;
         }
         if(num == 53)
         {
-            return SaveTransactionType.ARM_KIN_GROUP_FOR_PURSUIT;
+            return SaveTransactionType.SetAchievementCollectionStatus;
         }
         if(num == 54)
         {
-            return SaveTransactionType.START_PURSUIT_KIN_GROUP;
+            return SaveTransactionType.SetCreatureCollected;
         }
         if(num == 55)
         {
-            return SaveTransactionType.CARRY_PERCH_KIN_GROUP;
+            return SaveTransactionType.SetReputation;
         }
         if(num == 56)
         {
-            return SaveTransactionType.FRAME_KIN_GROUP;
+            return SaveTransactionType.SetGridItemDiff;
         }
         if(num == 57)
         {
-            return SaveTransactionType.KIDNAP_ALL_COORDINATE;
+            return SaveTransactionType.RemoveGridItemDiff;
         }
         if(num == 58)
         {
-            return SaveTransactionType.RESCUE_ALL_COORDINATE;
+            return SaveTransactionType.SetPropertyDiff;
         }
         if(num == 59)
         {
-            return SaveTransactionType.SET_KIN_SORT;
+            return SaveTransactionType.AddSubsectionDiff;
         }
         if(num == 60)
         {
-            return SaveTransactionType.ENTER_PURSUIT;
+            return SaveTransactionType.SetWallpaperDiff;
         }
         if(num == 61)
         {
-            return SaveTransactionType.USE_ENERGY_BERRY;
+            return SaveTransactionType.SetGridTerrainDiff;
         }
         if(num == 62)
         {
-            return SaveTransactionType.USE_SPEED_BERRY;
+            return SaveTransactionType.AddInventoryCollection;
         }
         if(num == 63)
         {
-            return SaveTransactionType.USE_EXPECTED_OUTPUT_BERRY;
+            return SaveTransactionType.ModifyInventoryCollection;
         }
         source.ThrowEnumException(typeof(SaveTransactionType), num);
         // Reached only if ThrowEnumException returns. That branch yields the enum's default.
@@ -626,17 +624,17 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 
-        if(instance == TransactionPacketSendStatus.EMPTY)
+        if(instance == TransactionPacketSendStatus.Sending)
         {
             ProtoWriter.WriteInt32((int) 0, dest);
         }
 
-        else if(instance == TransactionPacketSendStatus.READY)
+        else if(instance == TransactionPacketSendStatus.Sent)
         {
             ProtoWriter.WriteInt32((int) 1, dest);
         }
 
-        else if(instance == TransactionPacketSendStatus.SENT)
+        else if(instance == TransactionPacketSendStatus.Failed)
         {
             ProtoWriter.WriteInt32((int) 2, dest);
         }
@@ -650,7 +648,7 @@ public sealed partial class ProtoSerializer : TypeModel
     }
 
     /// <summary>
-    /// Values outside 0 to 2 throw rather than falling back to EMPTY.
+    /// Values outside 0 to 2 throw rather than falling back to Sending.
     /// </summary>
     private static TransactionPacketSendStatus Read(TransactionPacketSendStatus enumValueName, ProtoReader source)
     {
@@ -658,15 +656,15 @@ public sealed partial class ProtoSerializer : TypeModel
         int num = source.ReadInt32();
         if(num == 0)
         {
-            return TransactionPacketSendStatus.EMPTY;
+            return TransactionPacketSendStatus.Sending;
         }
         if(num == 1)
         {
-            return TransactionPacketSendStatus.READY;
+            return TransactionPacketSendStatus.Sent;
         }
         if(num == 2)
         {
-            return TransactionPacketSendStatus.SENT;
+            return TransactionPacketSendStatus.Failed;
         }
         source.ThrowEnumException(typeof(TransactionPacketSendStatus), num);
         return result;
@@ -680,17 +678,17 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
 
-        if(instance == CachedPhotoData.Status.EMPTY)
+        if(instance == CachedPhotoData.Status.Idle)
         {
             ProtoWriter.WriteInt32((int) 0, dest);
         }
 
-        else if(instance == CachedPhotoData.Status.IN_FLIGHT)
+        else if(instance == CachedPhotoData.Status.NeedsUpload)
         {
             ProtoWriter.WriteInt32((int) 1, dest);
         }
 
-        else if(instance == CachedPhotoData.Status.COMPLETE)
+        else if(instance == CachedPhotoData.Status.NeedsDownload)
         {
             ProtoWriter.WriteInt32((int) 2, dest);
         }
@@ -712,15 +710,15 @@ public sealed partial class ProtoSerializer : TypeModel
         int num = source.ReadInt32();
         if(num == 0)
         {
-            return CachedPhotoData.Status.EMPTY;
+            return CachedPhotoData.Status.Idle;
         }
         if(num == 1)
         {
-            return CachedPhotoData.Status.IN_FLIGHT;
+            return CachedPhotoData.Status.NeedsUpload;
         }
         if(num == 2)
         {
-            return CachedPhotoData.Status.COMPLETE;
+            return CachedPhotoData.Status.NeedsDownload;
         }
         source.ThrowEnumException(typeof(CachedPhotoData.Status), num);
         return result;

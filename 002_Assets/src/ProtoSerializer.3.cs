@@ -10,7 +10,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int id = item.id;
 		// Zero is never written, so Read leaves the field at whatever value the object already
 		// holds.
-		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(id, writer); }
+		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(id, writer); }
 		string titleKey = item.title_key;
 		// Only null is skipped; an empty string is still written and reads back as empty.
 		if(titleKey != null) {
@@ -21,37 +21,37 @@ public sealed partial class ProtoSerializer : TypeModel {
 			ProtoWriter.WriteFieldHeader(3, WireType.String, writer); ProtoWriter.WriteString(descriptionKey, writer);
 		}
 		int textureIndex = item.texture_index;
-		if(textureIndex != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer); ProtoWriter.WriteInt32(textureIndex, writer); }
+		if(textureIndex != default(int)) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer); ProtoWriter.WriteInt32(textureIndex, writer); }
 		float yOffset = item.yoffset;
 		// The comparison treats -0.0 as zero, so it is not written, while NaN compares unequal and
 		// is written.
 		if(yOffset != default(float)) { ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer); ProtoWriter.WriteSingle(yOffset, writer); }
 		int cost = item.cost;
-		if(cost != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer); ProtoWriter.WriteInt32(cost, writer); }
+		if(cost != default(int)) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer); ProtoWriter.WriteInt32(cost, writer); }
 		float scale = item.scale;
 		if(scale != default(float)) { ProtoWriter.WriteFieldHeader(7, WireType.Fixed32, writer); ProtoWriter.WriteSingle(scale, writer); }
 		List<int> tags = item.tags;
 		if(tags != null) {
 			// Tags are written unpacked, one header per value; three tags produce three headers.
-			foreach(int tag in tags) { ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer); ProtoWriter.WriteInt32(tag, writer); }
+			foreach(int tag in tags) { ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer); ProtoWriter.WriteInt32(tag, writer); }
 		}
 		InventoryItemDefinition.ItemBehaviour behaviour = item.behaviour;
 		if(behaviour != default(InventoryItemDefinition.ItemBehaviour)) {
 			// Only the default value and the two named members map to wire values; any other value
 			// throws instead of writing a number Read would reject.
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			if(behaviour == default(InventoryItemDefinition.ItemBehaviour)) { ProtoWriter.WriteInt32(0, writer); }
-			else if(behaviour == InventoryItemDefinition.ItemBehaviour.Preferred) { ProtoWriter.WriteInt32(1, writer); }
-			else if(behaviour == InventoryItemDefinition.ItemBehaviour.Disliked) { ProtoWriter.WriteInt32(2, writer); }
+			else if(behaviour == InventoryItemDefinition.ItemBehaviour.Insect) { ProtoWriter.WriteInt32(1, writer); }
+			else if(behaviour == InventoryItemDefinition.ItemBehaviour.SmallAnimal) { ProtoWriter.WriteInt32(2, writer); }
 			else { ProtoWriter.ThrowEnumException(writer, behaviour); }
 		}
 		int currency = item.currency;
-		if(currency != default(int)) { ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer); ProtoWriter.WriteInt32(currency, writer); }
+		if(currency != default(int)) { ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer); ProtoWriter.WriteInt32(currency, writer); }
 		bool trade = item.trade;
 		// Only true is written; false is carried by the field's absence.
-		if(trade) { ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer); ProtoWriter.WriteBoolean(trade, writer); }
+		if(trade) { ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer); ProtoWriter.WriteBoolean(trade, writer); }
 		int sellTime = item.sell_time;
-		if(sellTime != default(int)) { ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer); ProtoWriter.WriteInt32(sellTime, writer); }
+		if(sellTime != default(int)) { ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer); ProtoWriter.WriteInt32(sellTime, writer); }
 	}
 	private static InventoryItemDefinition Read(InventoryItemDefinition item, ProtoReader reader) {
 		int field;
@@ -112,7 +112,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 					} while(reader.TryReadFieldHeader(fieldNumber));
 				} else {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while(ProtoReader.HasSubValue(WireType.Varint, reader)) { tags.Add(reader.ReadInt32()); }
+					while(ProtoReader.HasSubValue(WireType.Variant, reader)) { tags.Add(reader.ReadInt32()); }
 					ProtoReader.EndSubItem(token, reader);
 				}
 				// An existing list was filled in place; the property is set only when a new list
@@ -128,8 +128,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 				int raw = reader.ReadInt32();
 				InventoryItemDefinition.ItemBehaviour behaviour = default(InventoryItemDefinition.ItemBehaviour);
 				if(raw == 0) { behaviour = default(InventoryItemDefinition.ItemBehaviour); }
-				else if(raw == 1) { behaviour = InventoryItemDefinition.ItemBehaviour.Preferred; }
-				else if(raw == 2) { behaviour = InventoryItemDefinition.ItemBehaviour.Disliked; }
+				else if(raw == 1) { behaviour = InventoryItemDefinition.ItemBehaviour.Insect; }
+				else if(raw == 2) { behaviour = InventoryItemDefinition.ItemBehaviour.SmallAnimal; }
 				else { reader.ThrowEnumException(typeof(InventoryItemDefinition.ItemBehaviour), raw); }
 				item.behaviour = behaviour;
 				continue;
@@ -239,13 +239,13 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(ItemTagDefinition tag, ProtoWriter writer) {
 		if(tag.GetType() != typeof(ItemTagDefinition)) { TypeModel.ThrowUnexpectedSubtype(typeof(ItemTagDefinition), tag.GetType()); }
 		int id = tag.id;
-		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(id, writer); }
+		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(id, writer); }
 		string titleKey = tag.title_key;
 		if(titleKey != null) {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer); ProtoWriter.WriteString(titleKey, writer);
 		}
 		bool adjective = tag.adjective;
-		if(adjective) { ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer); ProtoWriter.WriteBoolean(adjective, writer); }
+		if(adjective) { ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer); ProtoWriter.WriteBoolean(adjective, writer); }
 	}
 	private static ItemTagDefinition Read(ItemTagDefinition tag, ProtoReader reader) {
 		int field;
@@ -280,29 +280,29 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(IslandObjectData data, ProtoWriter writer) {
 		if(data.GetType() != typeof(IslandObjectData)) { TypeModel.ThrowUnexpectedSubtype(typeof(IslandObjectData), data.GetType()); }
 		int id = data.id;
-		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(id, writer); }
+		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(id, writer); }
 		float defaultRotation = data.default_rotation;
 		if(defaultRotation != default(float)) { ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer); ProtoWriter.WriteSingle(defaultRotation, writer); }
 		float yOffset = data.y_offset;
 		if(yOffset != default(float)) { ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, writer); ProtoWriter.WriteSingle(yOffset, writer); }
 		bool walkable = data.walkable;
-		if(walkable) { ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer); ProtoWriter.WriteBoolean(walkable, writer); }
+		if(walkable) { ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer); ProtoWriter.WriteBoolean(walkable, writer); }
 		bool shadow = data.shadow;
-		if(shadow) { ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer); ProtoWriter.WriteBoolean(shadow, writer); }
+		if(shadow) { ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer); ProtoWriter.WriteBoolean(shadow, writer); }
 		int[] dimensions = data.additional_dimensions;
 		if(dimensions != null) {
-			foreach(int dimension in dimensions) { ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer); ProtoWriter.WriteInt32(dimension, writer); }
+			foreach(int dimension in dimensions) { ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer); ProtoWriter.WriteInt32(dimension, writer); }
 		}
 		int[] blockPositions = data.additional_block_positions;
 		if(blockPositions != null) {
-			foreach(int position in blockPositions) { ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer); ProtoWriter.WriteInt32(position, writer); }
+			foreach(int position in blockPositions) { ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer); ProtoWriter.WriteInt32(position, writer); }
 		}
 		string functionalName = data.functional_name;
 		if(functionalName != null) {
 			ProtoWriter.WriteFieldHeader(8, WireType.String, writer); ProtoWriter.WriteString(functionalName, writer);
 		}
 		bool joinedUp = data.joined_up;
-		if(joinedUp) { ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer); ProtoWriter.WriteBoolean(joinedUp, writer); }
+		if(joinedUp) { ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer); ProtoWriter.WriteBoolean(joinedUp, writer); }
 	}
 	private static IslandObjectData Read(IslandObjectData data, ProtoReader reader) {
 		int field;
@@ -371,7 +371,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 			} while(reader.TryReadFieldHeader(fieldNumber));
 		} else {
 			SubItemToken token = ProtoReader.StartSubItem(reader);
-			while(ProtoReader.HasSubValue(WireType.Varint, reader)) { list.Add(reader.ReadInt32()); }
+			while(ProtoReader.HasSubValue(WireType.Variant, reader)) { list.Add(reader.ReadInt32()); }
 			ProtoReader.EndSubItem(token, reader);
 		}
 		int offset = existing == null ? 0 : existing.Length;
@@ -476,7 +476,7 @@ public sealed partial class ProtoSerializer : TypeModel {
 	private static void Write(DropItemDefinition drop, ProtoWriter writer) {
 		if(drop.GetType() != typeof(DropItemDefinition)) { TypeModel.ThrowUnexpectedSubtype(typeof(DropItemDefinition), drop.GetType()); }
 		int id = drop.id;
-		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer); ProtoWriter.WriteInt32(id, writer); }
+		if(id != default(int)) { ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer); ProtoWriter.WriteInt32(id, writer); }
 		float[] probabilities = drop.p;
 		if(probabilities != null) {
 			// Every element is written, zeros included, as a header plus four bytes, so the array

@@ -14,17 +14,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		// value the target object already had, which equals zero only for a freshly constructed
 		// object.
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 		field = obj.capacity_do_not_use;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 		field = obj.storage_type;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 		// Each item is written as its own length-prefixed field-4 entry. A null list and an empty
@@ -43,7 +43,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		}
 		field = obj.size_index;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 	}
@@ -119,19 +119,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 	private static void Write(global::ObjectModification obj, ProtoWriter writer) {
 		if((object)obj.GetType() != (object)typeof(global::ObjectModification)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ObjectModification), obj.GetType());
 		int field = obj.id;
-		ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 		field = obj.island_id;
-		ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 		field = obj.uid;
-		ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 		field = obj.time_created;
-		ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 		field = obj.time_expire;
-		ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 		// Each element gets its own field-6 header (unpacked). An empty array and a null array
 		// both write nothing, so a reader cannot tell them apart.
@@ -139,12 +139,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		if(array != null) {
 			foreach (int value in array)
 			{
-				ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
 			}
 		}
 		field = obj.modification_type;
-		ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+		ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
 	}
 	private static global::ObjectModification Read(global::ObjectModification obj, ProtoReader reader) {
@@ -192,7 +192,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 					} while(reader.TryReadFieldHeader(index));
 				} else {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
-					while(ProtoReader.HasSubValue(WireType.Varint, reader)) {
+					while(ProtoReader.HasSubValue(WireType.Variant, reader)) {
 						values.Add(reader.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, reader);
@@ -233,17 +233,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		if((object)obj.GetType() != (object)typeof(global::CharacterSkill)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterSkill), obj.GetType());
 		int field = obj.type;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 		field = obj.level;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(2, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 		field = obj.experience;
 		if(field != 0) {
-			ProtoWriter.WriteFieldHeader(3, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(field, writer);
 		}
 	}
@@ -282,7 +282,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		if((object)obj.GetType() != (object)typeof(global::CharacterData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterData), obj.GetType());
 		int intField = obj.id;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(1, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		string text = obj.name;
@@ -310,17 +310,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		}
 		intField = obj.island;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.uid;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		bool boolField = obj.captain;
 		if(boolField) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(boolField, writer);
 		}
 		float floatField = obj.hitpoints;
@@ -332,32 +332,32 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		}
 		intField = obj.max_hitpoints;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		boolField = obj.temporary;
 		if(boolField) {
-			ProtoWriter.WriteFieldHeader(10, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(boolField, writer);
 		}
 		boolField = obj.retired;
 		if(boolField) {
-			ProtoWriter.WriteFieldHeader(11, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(11, WireType.Variant, writer);
 			ProtoWriter.WriteBoolean(boolField, writer);
 		}
 		intField = obj.expire_timestamp;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(12, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(12, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.status;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(13, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(13, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.home_uid;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(14, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(14, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 	}
@@ -494,34 +494,34 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		}
 		int intField = obj.island_id;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(4, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.grid_x;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(5, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.grid_y;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(6, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		intField = obj.timestamp;
 		if(intField != 0) {
-			ProtoWriter.WriteFieldHeader(7, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(7, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
 		// id and userid are 64-bit and written with WriteInt64. Reading them with a 32-bit reader
 		// would truncate or fail for large values.
 		long longField = obj.id;
 		if(longField != 0L) {
-			ProtoWriter.WriteFieldHeader(8, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(8, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(longField, writer);
 		}
 		longField = obj.userid;
 		if(longField != 0L) {
-			ProtoWriter.WriteFieldHeader(9, WireType.Varint, writer);
+			ProtoWriter.WriteFieldHeader(9, WireType.Variant, writer);
 			ProtoWriter.WriteInt64(longField, writer);
 		}
 	}

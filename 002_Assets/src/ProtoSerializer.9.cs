@@ -733,7 +733,7 @@ public sealed partial class ProtoSerializer : TypeModel
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Passing null makes every element a new instance, so no two elements
                             // share an object.
-                            SerializedMapData item = Read(null, source);
+                            SerializedMapData item = Read((SerializedMapData)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -775,7 +775,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             List<GridItemPropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            GridItemPropertyList item = Read(null, source);
+                            GridItemPropertyList item = Read((GridItemPropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -806,7 +806,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             List<DialoguePropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            DialoguePropertyList item = Read(null, source);
+                            DialoguePropertyList item = Read((DialoguePropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -837,7 +837,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             List<ConditionsPropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            ConditionsPropertyList item = Read(null, source);
+                            ConditionsPropertyList item = Read((ConditionsPropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -868,7 +868,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             List<BehaviourDefinitionList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
-                            BehaviourDefinitionList item = Read(null, source);
+                            BehaviourDefinitionList item = Read((BehaviourDefinitionList)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }
@@ -981,7 +981,7 @@ public sealed partial class ProtoSerializer : TypeModel
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Each property is read into a new instance, so elements never share
                             // an object.
-                            GridItemProperty item = Read(null, source);
+                            GridItemProperty item = Read((GridItemProperty)null, source);
                             ProtoReader.EndSubItem(token, source);
                             list.Add(item);
                         }

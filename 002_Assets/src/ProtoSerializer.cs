@@ -334,7 +334,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					// Passing null makes each element a fresh instance, never one reused from the
 					// list.
-					TrinityInstalledApp tmp3 = Read(null, reader);
+					TrinityInstalledApp tmp3 = Read((TrinityInstalledApp)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
 					// Elements are appended, so reading into an object that already holds apps
 					// adds to them rather than replacing them.
@@ -491,7 +491,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					List<AssetBundleDataItem> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-					AssetBundleDataItem tmp3 = Read(null, reader);
+					AssetBundleDataItem tmp3 = Read((AssetBundleDataItem)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
 					target.Add(tmp3);
 				}
@@ -715,7 +715,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					List<AccessoryVariation> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-					AccessoryVariation item = Read(null, reader);
+					AccessoryVariation item = Read((AccessoryVariation)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
 					target.Add(item);
 				}
@@ -942,7 +942,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					List<AccessoryDefinition> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-					AccessoryDefinition item = Read(null, reader);
+					AccessoryDefinition item = Read((AccessoryDefinition)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
 					target.Add(item);
 				}

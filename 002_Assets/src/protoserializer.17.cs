@@ -3,10 +3,10 @@ using System.Collections.Generic;
 using ProtoBuf.Meta;
 using ProtoBuf;
 
-public sealed class ProtoSerializer : TypeModel
+public sealed partial class ProtoSerializer : TypeModel
 {
 	/// <summary>
-	/// Encodes one SaveTransaction as protobuf fields 1-10. Default values (Invalid type, zero
+	/// Encodes one SaveTransaction as protobuf fields 1-10. Default values (AddInventoryItem type, zero
 	/// timestamp, zero checksum, null arrays and null sub-objects) are omitted entirely, so on read
 	/// they keep whatever the constructor set.
 	/// </summary>
@@ -20,7 +20,7 @@ public sealed class ProtoSerializer : TypeModel
 			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransaction), instance.GetType());
 		}
 		SaveTransactionType transactionType = instance.TransactionType;
-		bool flag2 = transactionType != SaveTransactionType.Invalid;
+		bool flag2 = transactionType != SaveTransactionType.AddInventoryItem;
 		if (flag2)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -146,7 +146,7 @@ public sealed class ProtoSerializer : TypeModel
 	private static SaveTransaction Read(SaveTransaction instance, ProtoReader reader)
 	{
 		// Shared across all field-1 occurrences; if the field repeats, the last valid value wins.
-		SaveTransactionType saveTransactionType = SaveTransactionType.Invalid;
+		SaveTransactionType saveTransactionType = SaveTransactionType.AddInventoryItem;
 		int num;
 		while ((num = reader.ReadFieldHeader()) > 0)
 		{

@@ -1,13 +1,12 @@
-namespace ProtoSerializer {
   public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
   /// <summary>
   /// CollectionCount is written as id in field 1 and count in field 2, both as varints. Field
   /// numbers are the wire contract with Read, so they must stay in step.
   /// </summary>
-  private static void Write(global::ProtoSerializer.CollectionCount value, global::ProtoBuf.ProtoWriter writer){
+  private static void Write(global::CollectionCount value, global::ProtoBuf.ProtoWriter writer){
     // Only the exact type is written. A subclass instance throws, because its extra members would
     // have no field numbers here.
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.CollectionCount), ((object)(value)).GetType());{
+    if(((object)(value)).GetType() != typeof(global::CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CollectionCount), ((object)(value)).GetType());{
       int num = value.id;
       // Zero is omitted from the output. A reader that finds the field absent leaves the default,
       // so 0 round-trips as 0 without costing bytes.
@@ -29,7 +28,7 @@ namespace ProtoSerializer {
   /// value is null when called for a list item; otherwise fields are read into the given instance.
   /// A field seen twice keeps its last value.
   /// </summary>
-  private static global::ProtoSerializer.CollectionCount Read(global::ProtoSerializer.CollectionCount value, global::ProtoBuf.ProtoReader reader){
+  private static global::CollectionCount Read(global::CollectionCount value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
@@ -37,17 +36,17 @@ namespace ProtoSerializer {
         // Every branch creates the object on first use and registers it with NoteObject before
         // reading into it. That way an empty message still yields a non-null instance with default
         // fields.
-        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.count = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // Unknown field numbers are skipped rather than rejected, so data carrying extra fields
         // still loads. Those fields are dropped, though, and a later Write will not emit them
         // again.
@@ -58,20 +57,20 @@ namespace ProtoSerializer {
     // This is reached when the message has no fields at all, so Read never returns null. For
     // example, a CollectionCount with id 0 and count 0 writes zero bytes and reads back as new
     // CollectionCount().
-    if(((object)(value)) == null) { global::ProtoSerializer.CollectionCount newObj = new global::ProtoSerializer.CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
   /// MasterMapDiffData is written with fields 1–3 as repeated sub-messages, and version and max_uid
   /// as varints in fields 4 and 5.
   /// </summary>
-  private static void Write(global::ProtoSerializer.MasterMapDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MasterMapDiffData), ((object)(value)).GetType());{
-      global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> list = value.map_diff_data;
+  private static void Write(global::MasterMapDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MasterMapDiffData), ((object)(value)).GetType());{
+      global::System.Collections.Generic.List<global::MapSubsectionDiffData> list = value.map_diff_data;
       // A null list writes nothing, and so does an empty one; both read back as an untouched
       // field. A list absent before reading stays null.
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::MapSubsectionDiffData>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
@@ -84,9 +83,9 @@ namespace ProtoSerializer {
       }
     }
     {
-      global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> list = value.added_subsections;
+      global::System.Collections.Generic.List<global::AddedSubsectionDiffData> list = value.added_subsections;
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::AddedSubsectionDiffData>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
@@ -97,9 +96,9 @@ namespace ProtoSerializer {
       }
     }
     {
-      global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> list = value.properties;
+      global::System.Collections.Generic.List<global::GridItemPropertyList> list = value.properties;
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::GridItemPropertyList>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -127,58 +126,58 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.MasterMapDiffData Read(global::ProtoSerializer.MasterMapDiffData value, global::ProtoBuf.ProtoReader reader){
+  private static global::MasterMapDiffData Read(global::MasterMapDiffData value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // The existing list is kept in nfValue0 so that a fresh list is assigned back only when
         // the object had none. When a list is already present, items are appended to it rather
         // than replacing it.
-        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> nfValue = nf.map_diff_data, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapSubsectionDiffData nfSubValue = Read((global::ProtoSerializer.MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::MapSubsectionDiffData> nfValue = nf.map_diff_data, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapSubsectionDiffData>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapSubsectionDiffData nfSubValue = Read((global::MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
         // A null here means the items went into the object's own list, so no assignment is needed.
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        global::System.Collections.Generic.List<global::MapSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
         if(nfIsSame != null) { nf.map_diff_data = nfIsSame; };
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.AddedSubsectionDiffData nfSubValue = Read((global::ProtoSerializer.AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::ProtoSerializer.AddedSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData nfSubValue = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
         if(nfIsSame != null) { nf.added_subsections = nfIsSame; };
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.GridItemPropertyList nfSubValue = Read((global::ProtoSerializer.GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::ProtoSerializer.GridItemPropertyList> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList nfSubValue = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::GridItemPropertyList> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
         if(nfIsSame != null) { nf.properties = nfIsSame; };
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.version = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.max_uid = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.MasterMapDiffData newObj = new global::ProtoSerializer.MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
@@ -186,8 +185,8 @@ namespace ProtoSerializer {
   /// are written after refuid and wallpaper_id respectively, but the reader accepts the fields in
   /// any order.
   /// </summary>
-  private static void Write(global::ProtoSerializer.MapSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapSubsectionDiffData), ((object)(value)).GetType());{
+  private static void Write(global::MapSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapSubsectionDiffData), ((object)(value)).GetType());{
       int num = value.refuid;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -195,9 +194,9 @@ namespace ProtoSerializer {
       }
     }
     {
-      global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> list = value.map_tiles;
+      global::System.Collections.Generic.List<global::MapTileDiff> list = value.map_tiles;
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::MapTileDiff>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
@@ -215,9 +214,9 @@ namespace ProtoSerializer {
       }
     }
     {
-      global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> list = value.map_terrain_tiles;
+      global::System.Collections.Generic.List<global::MapTileTerrainDiff> list = value.map_terrain_tiles;
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::MapTileTerrainDiff>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
@@ -229,53 +228,53 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.MapSubsectionDiffData Read(global::ProtoSerializer.MapSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
+  private static global::MapSubsectionDiffData Read(global::MapSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapTileDiff nfSubValue = Read((global::ProtoSerializer.MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff nfSubValue = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::MapTileDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
         if(nfIsSame != null) { nf.map_tiles = nfIsSame; };
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.wallpaper_id = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::ProtoSerializer.MapTileTerrainDiff nfSubValue = Read((global::ProtoSerializer.MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::ProtoSerializer.MapTileTerrainDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
+        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
+        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
+        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff nfSubValue = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
         if(nfIsSame != null) { nf.map_terrain_tiles = nfIsSame; };
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.MapSubsectionDiffData newObj = new global::ProtoSerializer.MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
   /// MapTileDiff holds coordinates, asset and uid as int varints, and rotation as a single byte in
   /// field 6.
   /// </summary>
-  private static void Write(global::ProtoSerializer.MapTileDiff value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapTileDiff), ((object)(value)).GetType());{
+  private static void Write(global::MapTileDiff value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileDiff), ((object)(value)).GetType());{
       int num = value.x;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -321,54 +320,54 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.MapTileDiff Read(global::ProtoSerializer.MapTileDiff value, global::ProtoBuf.ProtoReader reader){
+  private static global::MapTileDiff Read(global::MapTileDiff value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
         // Tiles at x 0 and y 0 omit both coordinate fields entirely, and read back as 0.
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.assetid = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.uid = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.variation = reader.ReadInt32();
         break;
       }
       case 6: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // ReadByte takes a varint. A stored value above 255 does not fit a byte, so only values
         // written by this type's Write are expected.
         value.rotation = reader.ReadByte();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.MapTileDiff newObj = new global::ProtoSerializer.MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
-  private static void Write(global::ProtoSerializer.AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.AddedSubsectionDiffData), ((object)(value)).GetType());{
+  private static void Write(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::AddedSubsectionDiffData), ((object)(value)).GetType());{
       int num = value.refuid;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -384,31 +383,31 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.AddedSubsectionDiffData Read(global::ProtoSerializer.AddedSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
+  private static global::AddedSubsectionDiffData Read(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.assetid = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.AddedSubsectionDiffData newObj = new global::ProtoSerializer.AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
-  private static void Write(global::ProtoSerializer.MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.MapTileTerrainDiff), ((object)(value)).GetType());{
+  private static void Write(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileTerrainDiff), ((object)(value)).GetType());{
       int num = value.x;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -438,23 +437,23 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.MapTileTerrainDiff Read(global::ProtoSerializer.MapTileTerrainDiff value, global::ProtoBuf.ProtoReader reader){
+  private static global::MapTileTerrainDiff Read(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
+        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<int>(); };
         // terrainData accepts both encodings: a length-delimited packed block of varints, or one
         // unpacked varint per field-3 header. The writer always emits the unpacked form, so the
@@ -465,16 +464,16 @@ namespace ProtoSerializer {
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.MapTileTerrainDiff newObj = new global::ProtoSerializer.MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
-  private static void Write(global::ProtoSerializer.TemplateData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.TemplateData), ((object)(value)).GetType());{
+  private static void Write(global::TemplateData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::TemplateData), ((object)(value)).GetType());{
       int num = value.id;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -492,18 +491,18 @@ namespace ProtoSerializer {
     }
   }
 
-  private static global::ProtoSerializer.TemplateData Read(global::ProtoSerializer.TemplateData value, global::ProtoBuf.ProtoReader reader){
+  private static global::TemplateData Read(global::TemplateData value, global::ProtoBuf.ProtoReader reader){
     int num;
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
-        global::ProtoSerializer.TemplateData nf = value;
+        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        global::TemplateData nf = value;
         string nfValue = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
         // nothing was produced.
@@ -511,20 +510,20 @@ namespace ProtoSerializer {
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::ProtoSerializer.TemplateData newObj = new global::ProtoSerializer.TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
   /// BuildingAvailabilityData nests conditions as sub-messages in field 3 and construction
   /// materials as unpacked varints in field 4.
   /// </summary>
-  private static void Write(global::ProtoSerializer.BuildingAvailabilityData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::ProtoSerializer.BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::ProtoSerializer.BuildingAvailabilityData), ((object)(value)).GetType());{
+  private static void Write(global::BuildingAvailabilityData value, global::ProtoBuf.ProtoWriter writer){
+    if(((object)(value)).GetType() != typeof(global::BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BuildingAvailabilityData), ((object)(value)).GetType());{
       int num = value.asset_id;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -539,9 +538,9 @@ namespace ProtoSerializer {
       }
     }
     {
-      global::System.Collections.Generic.List<global::ProtoSerializer.DialogueCondition> list = value.conditions;
+      global::System.Collections.Generic.List<global::DialogueCondition> list = value.conditions;
       if(list != null) {
-        global::System.Collections.Generic.List<global::ProtoSerializer.DialogueCondition>.Enumerator en = list.GetEnumerator();
+        global::System.Collections.Generic.List<global::DialogueCondition>.Enumerator en = list.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -589,4 +588,3 @@ namespace ProtoSerializer {
     }
   }
   }
-}

@@ -1,9 +1,6 @@
 using System.Collections.Generic;
 using Assets.Scripts.Boat;
 using ProtoBuf;
-using Assets.Scripts.Crew;
-using Assets.Scripts.Knowledge;
-using Assets.Scripts.Tribe;
 
 namespace SeaOfThieves.SaveGame
 {

@@ -1,4 +1,3 @@
-using Assets.Scripts.Crew;
 using ProtoBuf;
 
 namespace Assets.Scripts.Boat

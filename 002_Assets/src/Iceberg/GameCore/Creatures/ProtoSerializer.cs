@@ -4,8 +4,6 @@ using System;
 using System.Collections.Generic;
 
 #pragma warning disable CS1591, CS0612, CS3021, IDE1006
-namespace Iceberg.GameCore.Creatures
-{
     public sealed partial class ProtoSerializer : TypeModel
     {
         #region CreatureSet
@@ -1115,4 +1113,3 @@ namespace Iceberg.GameCore.Creatures
         }
         #endregion
     }
-}
