@@ -12,7 +12,7 @@ static class Fill
 
 	public static object Make(Type type, int depth)
 	{
-		int n = ++counter;
+		int n = System.Threading.Interlocked.Increment(ref counter);
 		if (type == typeof(int)) return n;
 		if (type == typeof(long)) return (long)n * 1000000007L;
 		if (type == typeof(float)) return n + 0.5f;
