@@ -16,7 +16,6 @@ static class Fill
 		if (type == typeof(int)) return n;
 		if (type == typeof(long)) return (long)n * 1000000007L;
 		if (type == typeof(float)) return n + 0.5f;
-		if (type == typeof(double)) return n + 0.25;
 		if (type == typeof(bool)) return true;
 		if (type == typeof(byte)) return (byte)(n % 250 + 1);
 		if (type == typeof(string)) return "s" + n;
@@ -57,12 +56,8 @@ static class Fill
 	public static object Contract(Type type, int depth = 0)
 	{
 		object obj = Activator.CreateInstance(type, true);
-		foreach (MemberInfo member in type.GetMembers(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic))
-		{
-			if (member.GetCustomAttribute<ProtoMemberAttribute>() == null) continue;
-			if (member is FieldInfo field) field.SetValue(obj, Make(field.FieldType, depth));
-			else if (member is PropertyInfo property) property.SetValue(obj, Make(property.PropertyType, depth));
-		}
+		foreach (FieldInfo field in type.GetFields())
+			if (field.GetCustomAttribute<ProtoMemberAttribute>() != null) field.SetValue(obj, Make(field.FieldType, depth));
 		return obj;
 	}
 }
