@@ -69,4 +69,10 @@ public class GameSaveTests
 		Assert.Equal(2, back.HomeIslandMapDiff.map_diff_data[0].map_tiles[0].rotation);
 		Assert.Equal((12.5f, 4, "Home", 20, 8), (back.Fuel, back.IslandId, back.HomeIslandTitle, back.MaxItemId, back.Reputation));
 	}
+
+	[Fact]
+	public void FuelAtZeroLoadsAsZero()
+	{
+		Assert.Equal(0f, Wire.RoundTrip(new GameSaveData { Fuel = 0f }).Fuel);
+	}
 }

@@ -20,10 +20,10 @@ public class GameSaveData
 	public List<InventoryCollection> InventoryData;
 
 	/// <summary>
-	/// protobuf-net skips writing a value equal to its default, so 25 is what loads when the field
-	/// is absent.
+	/// IsRequired writes the value even at zero, which protobuf-net would otherwise skip as its
+	/// default, so a saved zero loads as zero and not as the initializer's 25.
 	/// </summary>
-	[ProtoMember(14)]
+	[ProtoMember(14, IsRequired = true)]
 	public float Fuel = 25f;
 
 	[ProtoMember(15)]

@@ -453,16 +453,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				ProtoWriter.WriteInt32(num, dest);
 			}
 		}
-		// Scalars equal to their default of zero are omitted. A reader therefore has to treat an
-		// absent field as zero, not as unknown. A Fuel value of -0f compares equal to 0f and is
-		// dropped as well.
+		// Fuel is required, so it is written even at zero. The other scalars equal to their default
+		// of zero are omitted. A reader therefore has to treat an absent field as zero, not as unknown.
 		float fuel = instance.Fuel;
-		if (fuel != 0f)
-		{
-			// Floats use Fixed32, always four bytes, whatever the value.
-			ProtoWriter.WriteFieldHeader(14, WireType.Fixed32, dest);
-			ProtoWriter.WriteSingle(fuel, dest);
-		}
+		// Floats use Fixed32, always four bytes, whatever the value.
+		ProtoWriter.WriteFieldHeader(14, WireType.Fixed32, dest);
+		ProtoWriter.WriteSingle(fuel, dest);
 		int regularXP = instance.RegularXP;
 		if (regularXP != 0)
 		{
