@@ -33,7 +33,7 @@ public class InventoryItemDefinition
 	[ProtoMember(8)]
 	public List<int> tags;
 	[ProtoMember(9)]
-	public InventoryItemDefinition.ItemBehaviour behaviour;
+	public ItemBehaviour behaviour;
 	[ProtoMember(10)]
 	public int currency;
 	[ProtoMember(11)]

@@ -31,7 +31,7 @@ public class NoticeData
 	/// TextOnly is member zero, so an absent field also reads as TextOnly.
 	/// </summary>
 	[ProtoMember(5)]
-	public NoticeData.NoticeType noticeType = NoticeData.NoticeType.TextOnly;
+	public NoticeType noticeType = NoticeType.TextOnly;
 	[ProtoMember(6)]
 	public string thumbnail_url;
 	[ProtoMember(7)]
