@@ -20,17 +20,17 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           instance.asset_id = source.ReadInt32();
           continue;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           instance.cost = source.ReadInt32();
           continue;
         case 3:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           BuildingAvailabilityData availabilityData1 = instance;
           List<DialogueCondition> source1 = availabilityData1.conditions;
           List<DialogueCondition> conditions = source1;
@@ -50,14 +50,14 @@ public sealed partial class ProtoSerializer : TypeModel
           while (source.TryReadFieldHeader(fieldNumber1));
           // Appends into the existing list when there is one; a new list is assigned back only
           // when the field was null, so repeated field-3 runs keep adding to the same list.
-          List<DialogueCondition> list1 = (object) conditions == (object) source1 ? (List<DialogueCondition>) null : source1;
+          List<DialogueCondition> list1 = conditions == source1 ? null : source1;
           if (list1 == null)
             continue;
           availabilityData1.conditions = list1;
           continue;
         case 4:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           BuildingAvailabilityData availabilityData2 = instance;
           List<int> list2 = availabilityData2.construction_materials;
           List<int> materials = list2;
@@ -87,24 +87,24 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             while (source.TryReadFieldHeader(fieldNumber2));
           }
-          List<int> list3 = (object) materials == (object) list2 ? (List<int>) null : list2;
+          List<int> list3 = materials == list2 ? null : list2;
           if (list3 == null)
             continue;
           availabilityData2.construction_materials = list3;
           continue;
         case 5:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           instance.construction_time = source.ReadInt32();
           continue;
         case 6:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           instance.mission_only = source.ReadBoolean();
           continue;
         case 7:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           instance.source = source.ReadInt32();
           continue;
         // Unknown field numbers are skipped rather than rejected, so data written with newer
@@ -112,7 +112,7 @@ public sealed partial class ProtoSerializer : TypeModel
         // fields is not null.
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
           source.SkipField();
           continue;
       }
@@ -120,7 +120,7 @@ public sealed partial class ProtoSerializer : TypeModel
     // An empty message has no fields at all, and this still returns a fresh default instance
     // instead of null.
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new BuildingAvailabilityData()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
     return instance;
   }
 
@@ -132,7 +132,7 @@ public sealed partial class ProtoSerializer : TypeModel
   {
     // Only the exact type is accepted; a derived type would lose its extra fields in this layout,
     // so it throws instead of writing partial data.
-    if ((object) instance.GetType() != (object) typeof (IslandAssetTargetSet))
+    if (instance.GetType() != typeof (IslandAssetTargetSet))
       TypeModel.ThrowUnexpectedSubtype(typeof (IslandAssetTargetSet), instance.GetType());
     int id = instance.id;
     // Zero values are left out, following the protobuf default rule; a reader that sees no field 1
@@ -190,12 +190,12 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
           instance.id = source.ReadInt32();
           break;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
           IslandAssetTargetSet islandAssetTargetSet1 = instance;
           string str = source.ReadString();
           // The null check keeps the existing title when the reader yields no string.
@@ -205,7 +205,7 @@ public sealed partial class ProtoSerializer : TypeModel
           break;
         case 3:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
           IslandAssetTargetSet islandAssetTargetSet2 = instance;
           List<int> source1 = islandAssetTargetSet2.targets;
           List<int> targets = source1;
@@ -229,20 +229,20 @@ public sealed partial class ProtoSerializer : TypeModel
           }
           // If the list already existed it has been filled in place, so no assignment is needed;
           // assignment only happens for a newly created list.
-          List<int> list = (object) targets == (object) source1 ? (List<int>) null : source1;
+          List<int> list = targets == source1 ? null : source1;
           if (list == null)
             break;
           islandAssetTargetSet2.targets = list;
           break;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
           source.SkipField();
           break;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new IslandAssetTargetSet()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
     return instance;
   }
 
@@ -252,7 +252,7 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static void Write(IAPProductDetailsData instance, ProtoBuf.ProtoWriter dest)
   {
-    if ((object) instance.GetType() != (object) typeof (IAPProductDetailsData))
+    if (instance.GetType() != typeof (IAPProductDetailsData))
       TypeModel.ThrowUnexpectedSubtype(typeof (IAPProductDetailsData), instance.GetType());
     int id = instance.id;
     if (id != 0)
@@ -296,7 +296,7 @@ public sealed partial class ProtoSerializer : TypeModel
           ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
           // Each item is written length-prefixed as a nested message; the token closes the length
           // after the nested Write, so StartSubItem and EndSubItem must stay paired around it.
-          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(current, dest);
           Write(current, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -309,7 +309,7 @@ public sealed partial class ProtoSerializer : TypeModel
     float dollarValue = instance.dollar_value;
     // The comparison is exact, so 0.0 and -0.0 are both left out, and -0.0 comes back as 0.0; NaN
     // is not equal to zero and is written.
-    if ((double) dollarValue != 0.0)
+    if (dollarValue != 0f)
     {
       // The value is stored as a 4-byte little-endian float, matching ReadSingle on the other
       // side; for example, 0.99 would be kept as the nearest single-precision value.
@@ -364,12 +364,12 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           instance.id = source.ReadInt32();
           break;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData1 = instance;
           string str1 = source.ReadString();
           if (str1 == null)
@@ -378,7 +378,7 @@ public sealed partial class ProtoSerializer : TypeModel
           break;
         case 3:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData2 = instance;
           List<int> source1 = productDetailsData2.currency_amounts;
           List<int> amounts = source1;
@@ -400,14 +400,14 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             while (source.TryReadFieldHeader(fieldNumber));
           }
-          List<int> list1 = (object) amounts == (object) source1 ? (List<int>) null : source1;
+          List<int> list1 = amounts == source1 ? null : source1;
           if (list1 == null)
             break;
           productDetailsData2.currency_amounts = list1;
           break;
         case 4:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData3 = instance;
           List<InventoryItem> list2 = productDetailsData3.items;
           List<InventoryItem> items = list2;
@@ -427,19 +427,19 @@ public sealed partial class ProtoSerializer : TypeModel
             inventoryItemList.Add(inventoryItem);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<InventoryItem> list3 = (object) items == (object) list2 ? (List<InventoryItem>) null : list2;
+          List<InventoryItem> list3 = items == list2 ? null : list2;
           if (list3 == null)
             break;
           productDetailsData3.items = list3;
           break;
         case 5:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           instance.dollar_value = source.ReadSingle();
           break;
         case 6:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData4 = instance;
           string str2 = source.ReadString();
           if (str2 == null)
@@ -448,7 +448,7 @@ public sealed partial class ProtoSerializer : TypeModel
           break;
         case 7:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData5 = instance;
           string str3 = source.ReadString();
           if (str3 == null)
@@ -457,7 +457,7 @@ public sealed partial class ProtoSerializer : TypeModel
           break;
         case 8:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           IAPProductDetailsData productDetailsData6 = instance;
           string str4 = source.ReadString();
           if (str4 == null)
@@ -466,23 +466,23 @@ public sealed partial class ProtoSerializer : TypeModel
           break;
         case 9:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           instance.flags = source.ReadInt32();
           break;
         case 10:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           instance.product_type = source.ReadInt32();
           break;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
           source.SkipField();
           break;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new IAPProductDetailsData()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
     return instance;
   }
 
@@ -492,7 +492,7 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static void Write(FeaturedIsland instance, ProtoBuf.ProtoWriter dest)
   {
-    if ((object) instance.GetType() != (object) typeof (FeaturedIsland))
+    if (instance.GetType() != typeof (FeaturedIsland))
       TypeModel.ThrowUnexpectedSubtype(typeof (FeaturedIsland), instance.GetType());
     long id = instance.id;
     if (id != 0L)
@@ -517,14 +517,14 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
           // Reads with ReadInt64 to match WriteInt64; reading it as Int32 would cut off ids above
           // int.MaxValue.
           instance.id = source.ReadInt64();
           continue;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
           FeaturedIsland featuredIsland = instance;
           string str = source.ReadString();
           if (str == null)
@@ -533,13 +533,13 @@ public sealed partial class ProtoSerializer : TypeModel
           continue;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
           source.SkipField();
           continue;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new FeaturedIsland()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
     return instance;
   }
 
@@ -549,7 +549,7 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static void Write(DailyRewardData instance, ProtoBuf.ProtoWriter dest)
   {
-    if ((object) instance.GetType() != (object) typeof (DailyRewardData))
+    if (instance.GetType() != typeof (DailyRewardData))
       TypeModel.ThrowUnexpectedSubtype(typeof (DailyRewardData), instance.GetType());
     List<DailyRewardSingleDayReward> days = instance.days;
     if (days != null)
@@ -561,7 +561,7 @@ public sealed partial class ProtoSerializer : TypeModel
         {
           DailyRewardSingleDayReward current = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(current, dest);
           Write(current, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -581,7 +581,7 @@ public sealed partial class ProtoSerializer : TypeModel
       ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
       // No object is passed for the entry, since a KeyValuePair is a value type and has no
       // reference identity to track.
-      SubItemToken token = ProtoWriter.StartSubItem((object) null, dest);
+      SubItemToken token = ProtoWriter.StartSubItem(null, dest);
       Write(keyValuePair, dest);
       ProtoWriter.EndSubItem(token, dest);
     }
@@ -601,7 +601,7 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
           DailyRewardData dailyRewardData1 = instance;
           List<DailyRewardSingleDayReward> source1 = dailyRewardData1.days;
           List<DailyRewardSingleDayReward> days = source1;
@@ -617,14 +617,14 @@ public sealed partial class ProtoSerializer : TypeModel
             rewardSingleDayRewardList.Add(dayRewardSingleDayReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<DailyRewardSingleDayReward> list1 = (object) days == (object) source1 ? (List<DailyRewardSingleDayReward>) null : source1;
+          List<DailyRewardSingleDayReward> list1 = days == source1 ? null : source1;
           if (list1 == null)
             break;
           dailyRewardData1.days = list1;
           break;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
           DailyRewardData dailyRewardData2 = instance;
           Dictionary<string, RewardDataSet> dictionary1 = dailyRewardData2.reward_data_sets;
           Dictionary<string, RewardDataSet> dataSets = dictionary1;
@@ -644,26 +644,26 @@ public sealed partial class ProtoSerializer : TypeModel
             ((ICollection<KeyValuePair<string, RewardDataSet>>) dictionary2).Add(source2);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          Dictionary<string, RewardDataSet> dictionary3 = (object) dataSets == (object) dictionary1 ? (Dictionary<string, RewardDataSet>) null : dictionary1;
+          Dictionary<string, RewardDataSet> dictionary3 = dataSets == dictionary1 ? null : dictionary1;
           if (dictionary3 == null)
             break;
           dailyRewardData2.reward_data_sets = dictionary3;
           break;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
           source.SkipField();
           break;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardData()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
     return instance;
   }
 
   private static void Write(DailyRewardSingleDayReward instance, ProtoBuf.ProtoWriter dest)
   {
-    if ((object) instance.GetType() != (object) typeof (DailyRewardSingleDayReward))
+    if (instance.GetType() != typeof (DailyRewardSingleDayReward))
       TypeModel.ThrowUnexpectedSubtype(typeof (DailyRewardSingleDayReward), instance.GetType());
     List<AchievementReward> rewardChoices = instance.reward_choices;
     if (rewardChoices != null)
@@ -675,7 +675,7 @@ public sealed partial class ProtoSerializer : TypeModel
         {
           AchievementReward current = enumerator.Current;
           ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-          SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+          SubItemToken token = ProtoWriter.StartSubItem(current, dest);
           Write(current, dest);
           ProtoWriter.EndSubItem(token, dest);
         }
@@ -722,7 +722,7 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
           DailyRewardSingleDayReward dayRewardSingleDayReward1 = instance;
           List<AchievementReward> source1 = dayRewardSingleDayReward1.reward_choices;
           List<AchievementReward> rewardChoices = source1;
@@ -738,35 +738,35 @@ public sealed partial class ProtoSerializer : TypeModel
             achievementRewardList.Add(achievementReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<AchievementReward> list1 = (object) rewardChoices == (object) source1 ? (List<AchievementReward>) null : source1;
+          List<AchievementReward> list1 = rewardChoices == source1 ? null : source1;
           if (list1 == null)
             continue;
           dayRewardSingleDayReward1.reward_choices = list1;
           continue;
         case 2:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
           instance.cost_to_buy_back = source.ReadInt32();
           continue;
         case 3:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
           instance.purchase_product_type = source.ReadInt32();
           continue;
         case 4:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
           instance.currency_to_buy_back = source.ReadInt32();
           continue;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
           source.SkipField();
           continue;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new DailyRewardSingleDayReward()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
     return instance;
   }
 
@@ -776,7 +776,7 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static void Write(RewardDataSet instance, ProtoBuf.ProtoWriter dest)
   {
-    if ((object) instance.GetType() != (object) typeof (RewardDataSet))
+    if (instance.GetType() != typeof (RewardDataSet))
       TypeModel.ThrowUnexpectedSubtype(typeof (RewardDataSet), instance.GetType());
     List<DailyRewardSingleDayReward> days = instance.days;
     if (days == null)
@@ -788,7 +788,7 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         DailyRewardSingleDayReward current = enumerator.Current;
         ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-        SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+        SubItemToken token = ProtoWriter.StartSubItem(current, dest);
         Write(current, dest);
         ProtoWriter.EndSubItem(token, dest);
       }
@@ -813,7 +813,7 @@ public sealed partial class ProtoSerializer : TypeModel
       {
         case 1:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new RewardDataSet(), source);
           RewardDataSet rewardDataSet1 = instance;
           List<DailyRewardSingleDayReward> source1 = rewardDataSet1.days;
           List<DailyRewardSingleDayReward> days = source1;
@@ -831,20 +831,20 @@ public sealed partial class ProtoSerializer : TypeModel
           while (source.TryReadFieldHeader(fieldNumber));
           // A newly built list is assigned only when the instance had none; an existing list has
           // already been extended in place.
-          List<DailyRewardSingleDayReward> list = (object) days == (object) source1 ? (List<DailyRewardSingleDayReward>) null : source1;
+          List<DailyRewardSingleDayReward> list = days == source1 ? null : source1;
           if (list == null)
             continue;
           rewardDataSet1.days = list;
           continue;
         default:
           if (instance == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+            ProtoBuf.ProtoReader.NoteObject(instance = new RewardDataSet(), source);
           source.SkipField();
           continue;
       }
     }
     if (instance == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (instance = new RewardDataSet()), source);
+      ProtoBuf.ProtoReader.NoteObject(instance = new RewardDataSet(), source);
     return instance;
   }
 }

@@ -22,7 +22,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
         // StartSubItem reserves room for the length prefix, and EndSubItem fills it in once the
         // nested bytes are known. The two calls must always be paired around the nested Write.
-        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object) condition, b);
+        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(condition, b);
         Write(condition, b);
         ProtoBuf.ProtoWriter.EndSubItem(token, b);
       }
@@ -140,7 +140,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
       // SourceObject is an optional single sub-message. When it is null the field is omitted, and
       // on read SourceObject keeps whatever value it already had.
       ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, b);
-      ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object) a.SourceObject, b);
+      ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(a.SourceObject, b);
       Write(a.SourceObject, b);
       ProtoBuf.ProtoWriter.EndSubItem(token, b);
     }
@@ -149,7 +149,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
       foreach (DialogueTarget targetObject in a.TargetObjects)
       {
         ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, b);
-        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem((object) targetObject, b);
+        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(targetObject, b);
         Write(targetObject, b);
         ProtoBuf.ProtoWriter.EndSubItem(token, b);
       }
@@ -208,7 +208,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
       {
         case 1:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData1 = a;
           List<DialogueCondition> dialogueConditionList1;
           List<DialogueCondition> dialogueConditionList2 = dialogueConditionList1 = dialogueData1.Conditions;
@@ -232,19 +232,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           // A list that was already on the object has been filled in place and needs no
           // reassignment. Only a list created here is stored back, so an existing instance keeps
           // its identity across the read.
-          List<DialogueCondition> dialogueConditionList4 = (object) dialogueConditionList1 == (object) dialogueConditionList2 ? (List<DialogueCondition>) null : dialogueConditionList2;
+          List<DialogueCondition> dialogueConditionList4 = dialogueConditionList1 == dialogueConditionList2 ? null : dialogueConditionList2;
           if (dialogueConditionList4 == null)
             continue;
           dialogueData1.Conditions = dialogueConditionList4;
           continue;
         case 2:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.DialogueRequirement = b.ReadInt32();
           continue;
         case 3:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData2 = a;
           List<int> intList1;
           List<int> intList2 = intList1 = dialogueData2.DialogueRequirementData;
@@ -269,14 +269,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
               intList1.Add(b.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, b);
           }
-          List<int> intList3 = (object) intList2 == (object) intList1 ? (List<int>) null : intList1;
+          List<int> intList3 = intList2 == intList1 ? null : intList1;
           if (intList3 == null)
             continue;
           dialogueData2.DialogueRequirementData = intList3;
           continue;
         case 4:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData3 = a;
           List<string> stringList1;
           List<string> stringList2 = stringList1 = dialogueData3.DialogueRequirementStringData;
@@ -288,19 +288,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList1.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num4));
-          List<string> stringList3 = (object) stringList2 == (object) stringList1 ? (List<string>) null : stringList1;
+          List<string> stringList3 = stringList2 == stringList1 ? null : stringList1;
           if (stringList3 == null)
             continue;
           dialogueData3.DialogueRequirementStringData = stringList3;
           continue;
         case 5:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.DialogueResult = b.ReadInt32();
           continue;
         case 6:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData4 = a;
           List<int> intList4;
           List<int> intList5 = intList4 = dialogueData4.DialogueResultData;
@@ -324,14 +324,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
               intList4.Add(b.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, b);
           }
-          List<int> intList6 = (object) intList5 == (object) intList4 ? (List<int>) null : intList4;
+          List<int> intList6 = intList5 == intList4 ? null : intList4;
           if (intList6 == null)
             continue;
           dialogueData4.DialogueResultData = intList6;
           continue;
         case 7:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData5 = a;
           List<string> stringList4;
           List<string> stringList5 = stringList4 = dialogueData5.DialogueResultStringData;
@@ -343,19 +343,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList4.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num5));
-          List<string> stringList6 = (object) stringList5 == (object) stringList4 ? (List<string>) null : stringList4;
+          List<string> stringList6 = stringList5 == stringList4 ? null : stringList4;
           if (stringList6 == null)
             continue;
           dialogueData5.DialogueResultStringData = stringList6;
           continue;
         case 8:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.MissionClass = b.ReadInt32();
           continue;
         case 9:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData6 = a;
           List<string> stringList7;
           List<string> stringList8 = stringList7 = dialogueData6.IntroText;
@@ -367,14 +367,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList7.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num6));
-          List<string> stringList9 = (object) stringList8 == (object) stringList7 ? (List<string>) null : stringList7;
+          List<string> stringList9 = stringList8 == stringList7 ? null : stringList7;
           if (stringList9 == null)
             continue;
           dialogueData6.IntroText = stringList9;
           continue;
         case 10:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData7 = a;
           List<string> stringList10;
           List<string> stringList11 = stringList10 = dialogueData7.RepeatIntroText;
@@ -386,14 +386,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList10.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num7));
-          List<string> stringList12 = (object) stringList11 == (object) stringList10 ? (List<string>) null : stringList10;
+          List<string> stringList12 = stringList11 == stringList10 ? null : stringList10;
           if (stringList12 == null)
             continue;
           dialogueData7.RepeatIntroText = stringList12;
           continue;
         case 11:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData8 = a;
           List<string> stringList13;
           List<string> stringList14 = stringList13 = dialogueData8.SuccessText;
@@ -405,14 +405,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList13.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num8));
-          List<string> stringList15 = (object) stringList14 == (object) stringList13 ? (List<string>) null : stringList13;
+          List<string> stringList15 = stringList14 == stringList13 ? null : stringList13;
           if (stringList15 == null)
             continue;
           dialogueData8.SuccessText = stringList15;
           continue;
         case 12:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData9 = a;
           List<string> stringList16;
           List<string> stringList17 = stringList16 = dialogueData9.RepeatSuccessText;
@@ -424,14 +424,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList16.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num9));
-          List<string> stringList18 = (object) stringList17 == (object) stringList16 ? (List<string>) null : stringList16;
+          List<string> stringList18 = stringList17 == stringList16 ? null : stringList16;
           if (stringList18 == null)
             continue;
           dialogueData9.RepeatSuccessText = stringList18;
           continue;
         case 13:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData10 = a;
           List<string> stringList19;
           List<string> stringList20 = stringList19 = dialogueData10.RequestRejectedText;
@@ -443,14 +443,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList19.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num10));
-          List<string> stringList21 = (object) stringList20 == (object) stringList19 ? (List<string>) null : stringList19;
+          List<string> stringList21 = stringList20 == stringList19 ? null : stringList19;
           if (stringList21 == null)
             continue;
           dialogueData10.RequestRejectedText = stringList21;
           continue;
         case 14:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData11 = a;
           List<string> stringList22;
           List<string> stringList23 = stringList22 = dialogueData11.RequestNotMetText;
@@ -462,19 +462,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             stringList22.Add(b.ReadString());
           }
           while (b.TryReadFieldHeader(num11));
-          List<string> stringList24 = (object) stringList23 == (object) stringList22 ? (List<string>) null : stringList22;
+          List<string> stringList24 = stringList23 == stringList22 ? null : stringList22;
           if (stringList24 == null)
             continue;
           dialogueData11.RequestNotMetText = stringList24;
           continue;
         case 15:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.time_expire = b.ReadInt32();
           continue;
         case 16:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData12 = a;
           DialogueTarget sourceObject = a.SourceObject;
           // Nested messages are length-delimited. StartSubItem and EndSubItem bound the inner read
@@ -493,7 +493,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           continue;
         case 17:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData13 = a;
           List<DialogueTarget> dialogueTargetList1;
           List<DialogueTarget> dialogueTargetList2 = dialogueTargetList1 = dialogueData13.TargetObjects;
@@ -509,49 +509,49 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             dialogueTargetList3.Add(dialogueTarget2);
           }
           while (b.TryReadFieldHeader(num12));
-          List<DialogueTarget> dialogueTargetList4 = (object) dialogueTargetList1 == (object) dialogueTargetList2 ? (List<DialogueTarget>) null : dialogueTargetList2;
+          List<DialogueTarget> dialogueTargetList4 = dialogueTargetList1 == dialogueTargetList2 ? null : dialogueTargetList2;
           if (dialogueTargetList4 == null)
             continue;
           dialogueData13.TargetObjects = dialogueTargetList4;
           continue;
         case 18:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.xp = b.ReadInt32();
           continue;
         case 19:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.Emotion = b.ReadInt32();
           continue;
         case 20:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.RewardGiven = b.ReadBoolean();
           continue;
         case 21:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.Accepted = b.ReadBoolean();
           continue;
         case 22:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.id = b.ReadInt32();
           continue;
         case 23:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.time_added = b.ReadInt32();
           continue;
         case 24:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           a.priority = b.ReadInt32();
           continue;
         case 25:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           DialogueData dialogueData14 = a;
           // A string field that is present is stored. When it is absent, any existing CharName is
           // left unchanged.
@@ -564,7 +564,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           // An instance is created even for unknown fields, so input made up only of unknown
           // fields still returns an object. SkipField discards the value whatever its wire type.
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
           b.SkipField();
           continue;
       }
@@ -572,7 +572,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     // A message with no fields, or one made only of unknown fields, still yields a non-null
     // default instance.
     if (a == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueData()), b);
+      ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
     return a;
   }
 
@@ -617,28 +617,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
       {
         case 1:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueTarget()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
           a.IslandId = b.ReadInt32();
           continue;
         case 2:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueTarget()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
           a.completed = b.ReadBoolean();
           continue;
         case 3:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueTarget()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
           a.uid = b.ReadInt32();
           continue;
         default:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueTarget()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
           b.SkipField();
           continue;
       }
     }
     if (a == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueTarget()), b);
+      ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
     return a;
   }
 
@@ -690,17 +690,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
       {
         case 1:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
           a.Condition = b.ReadInt32();
           continue;
         case 2:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
           a.Comparison = b.ReadInt32();
           continue;
         case 3:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
           DialogueCondition dialogueCondition1 = a;
           // An absent string field leaves ConditionStringData unchanged.
           string str = b.ReadString();
@@ -710,7 +710,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           continue;
         case 4:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
           DialogueCondition dialogueCondition2 = a;
           int[] arrayA = dialogueCondition2.ConditionIntData;
           // Values are gathered in a list first because an array cannot grow. The combined array
@@ -743,7 +743,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           // replacing it. For example, an existing {1, 2} followed by values 3 and 4 gives a new
           // array {1, 2, 3, 4}.
           if (num3 != 0)
-            arrayA.CopyTo((Array) numArray, 0);
+            arrayA.CopyTo(numArray, 0);
           intList.CopyTo(numArray, num3);
           int[] numArray1 = numArray;
           if (numArray == null)
@@ -752,13 +752,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           continue;
         default:
           if (a == null)
-            ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
           b.SkipField();
           continue;
       }
     }
     if (a == null)
-      ProtoBuf.ProtoReader.NoteObject((object) (a = new DialogueCondition()), b);
+      ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
     return a;
   }
 }

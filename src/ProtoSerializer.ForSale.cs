@@ -70,7 +70,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         // A list that already existed was filled in place and needs no store. Only a newly created
         // list is assigned back. Reading into an existing object therefore appends to its list
         // rather than replacing it.
-        List<int> result = ((object) original) == ((object) list) ? null : list;
+        List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.materials_required = result;
@@ -246,7 +246,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           }
           ProtoReader.EndSubItem(token, reader);
         }
-        List<int> result = ((object) original) == ((object) list) ? null : list;
+        List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.materials_required = result;
@@ -403,7 +403,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           }
           ProtoReader.EndSubItem(token, reader);
         }
-        List<int> result = ((object) original) == ((object) list) ? null : list;
+        List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.tilePositions = result;
@@ -536,7 +536,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectDefinitionSource> result = ((object) original) == ((object) list) ? null : list;
+        List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.clothing_definition_sources = result;
@@ -564,7 +564,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectDefinitionSource> result = ((object) original) == ((object) list) ? null : list;
+        List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.object_definition_sources = result;
@@ -592,7 +592,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<BuildingAvailabilityData> result = ((object) original) == ((object) list) ? null : list;
+        List<BuildingAvailabilityData> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.building_availability = result;
@@ -696,7 +696,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectCategoryDefinition> result = ((object) original) == ((object) list) ? null : list;
+        List<ForSaleObjectCategoryDefinition> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.categories = result;
@@ -778,7 +778,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleDefinition> result = ((object) original) == ((object) list) ? null : list;
+        List<ForSaleDefinition> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.objects = result;
@@ -878,7 +878,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           ProtoReader.EndSubItem(token, reader);
           items.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<DialogueCondition> result = ((object) original) == ((object) list) ? null : list;
+        List<DialogueCondition> result = original == list ? null : list;
         if (result == null) {
         } else {
           target.conditions = result;

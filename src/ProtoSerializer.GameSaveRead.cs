@@ -259,7 +259,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					}
 																					ProtoReader.EndSubItem(token2, source);
 																				}
-																				obj2 = (((object)list2 != (object)list) ? list : null);
+																				obj2 = ((list2 != list) ? list : null);
 																				if (obj2 != null)
 																				{
 																					gameSaveData3.SocialFriends = obj2;
@@ -837,7 +837,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		// Only the exact type is accepted. A derived instance throws here, before anything is
 		// written, instead of losing its extra members without notice.
-		Type type = ((object)instance).GetType();
+		Type type = instance.GetType();
 		if (type != typeof(ServerGameState))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(ServerGameState), type);
@@ -976,7 +976,7 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(InventoryItem instance, ProtoWriter dest)
 	{
-		Type type = ((object)instance).GetType();
+		Type type = instance.GetType();
 		if (type != typeof(InventoryItem))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(InventoryItem), type);

@@ -107,7 +107,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						} while (source.TryReadFieldHeader(field));
 						// Assign back only when a new list was created here; an existing list was
 						// already changed in place.
-						List<MiniGameBoostData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						List<MiniGameBoostData> finalListAssign = (oldList == list) ? null : list;
 						if(finalListAssign != null) { obj.boost_data = finalListAssign; }
 					}
 					break;
@@ -415,7 +415,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							((ICollection<KeyValuePair<string, float>>)item).Add(tmpEntry);
 						} while (source.TryReadFieldHeader(field));
 						// Skipped when the existing dictionary was filled in place.
-						Dictionary<string, float> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						Dictionary<string, float> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
 						if(finalLookupAssign != null) { obj.parameters = finalLookupAssign; }
 					}
 					break;
@@ -435,7 +435,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoReader.EndSubItem(token, source);
 							((ICollection<KeyValuePair<string, string>>)item).Add(tmpEntry);
 						} while (source.TryReadFieldHeader(field));
-						Dictionary<string, string> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						Dictionary<string, string> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
 						if(finalLookupAssign != null) { obj.string_parameters = finalLookupAssign; }
 					}
 					break;
@@ -485,7 +485,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<InventorySizeCollection> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						List<InventorySizeCollection> finalListAssign = (oldList == list) ? null : list;
 						if(finalListAssign != null) { obj.inventory_size_data = finalListAssign; }
 					}
 					break;
@@ -504,7 +504,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<MiniGameData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						List<MiniGameData> finalListAssign = (oldList == list) ? null : list;
 						if(finalListAssign != null) { obj.minigame_data = finalListAssign; }
 					}
 					break;
@@ -523,7 +523,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<IAPProductDetailsData> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						List<IAPProductDetailsData> finalListAssign = (oldList == list) ? null : list;
 						if(finalListAssign != null) { obj.iap_product_details = finalListAssign; }
 					}
 					break;
@@ -542,7 +542,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<FeaturedIsland> finalListAssign = (((object)oldList)==((object)list)) ? null : list;
+						List<FeaturedIsland> finalListAssign = (oldList == list) ? null : list;
 						if(finalListAssign != null) { obj.featured_islands = finalListAssign; }
 					}
 					break;
@@ -601,7 +601,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						} while (source.TryReadFieldHeader(field));
 						// The dictionary is assigned back only when it was created during this
 						// read.
-						Dictionary<string, string> finalLookupAssign = (((object)oldLookup)==((object)lookup)) ? null : lookup;
+						Dictionary<string, string> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
 						if(finalLookupAssign != null) { obj.char1_hashes = finalLookupAssign; }
 					}
 					break;

@@ -8,7 +8,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// extra members would have no field numbers on the wire.
 	/// </summary>
 	private static void Write(global::InventoryCollection obj, ProtoWriter writer) {
-		if((object)obj.GetType() != (object)typeof(global::InventoryCollection)) TypeModel.ThrowUnexpectedSubtype(typeof(global::InventoryCollection), obj.GetType());
+		if(obj.GetType() != typeof(global::InventoryCollection)) TypeModel.ThrowUnexpectedSubtype(typeof(global::InventoryCollection), obj.GetType());
 		int field = obj.id;
 		// Zero is the default and is not written. On reading, a missing field leaves whatever
 		// value the target object already had, which equals zero only for a freshly constructed
@@ -58,22 +58,22 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		// the default branch and are skipped, not rejected.
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.capacity_do_not_use = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.storage_type = reader.ReadInt32();
 				break;
 			}
 			case 4: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::InventoryCollection target = obj;
 				// Items are appended to an existing list rather than replacing it. A new list is
 				// assigned back only when the target had none.
@@ -96,19 +96,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 5: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.size_index = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 				reader.SkipField();
 				break;
 			}
 		}
 		// An empty message still yields a non-null instance, so callers never receive null from
 		// Read.
-		if((object)obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
 		return obj;
 	}
 	/// <summary>
@@ -117,7 +117,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// when data_array is null.
 	/// </summary>
 	private static void Write(global::ObjectModification obj, ProtoWriter writer) {
-		if((object)obj.GetType() != (object)typeof(global::ObjectModification)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ObjectModification), obj.GetType());
+		if(obj.GetType() != typeof(global::ObjectModification)) TypeModel.ThrowUnexpectedSubtype(typeof(global::ObjectModification), obj.GetType());
 		int field = obj.id;
 		ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 		ProtoWriter.WriteInt32(field, writer);
@@ -151,32 +151,32 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.island_id = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.uid = reader.ReadInt32();
 				break;
 			}
 			case 4: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.time_created = reader.ReadInt32();
 				break;
 			}
 			case 5: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.time_expire = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::ObjectModification target = obj;
 				int[] array = target.data_array;
 				int[] merged;
@@ -216,21 +216,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 7: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.modification_type = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 				reader.SkipField();
 				break;
 			}
 		}
-		if((object)obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
 		return obj;
 	}
 	private static void Write(global::CharacterSkill obj, ProtoWriter writer) {
-		if((object)obj.GetType() != (object)typeof(global::CharacterSkill)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterSkill), obj.GetType());
+		if(obj.GetType() != typeof(global::CharacterSkill)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterSkill), obj.GetType());
 		int field = obj.type;
 		if(field != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -251,27 +251,27 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if((object)obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.type = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if((object)obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.level = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if((object)obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.experience = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if((object)obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
 				reader.SkipField();
 				break;
 			}
 		}
-		if((object)obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
 		return obj;
 	}
 	/// <summary>
@@ -279,7 +279,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 	/// references are omitted.
 	/// </summary>
 	private static void Write(global::CharacterData obj, ProtoWriter writer) {
-		if((object)obj.GetType() != (object)typeof(global::CharacterData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterData), obj.GetType());
+		if(obj.GetType() != typeof(global::CharacterData)) TypeModel.ThrowUnexpectedSubtype(typeof(global::CharacterData), obj.GetType());
 		int intField = obj.id;
 		if(intField != 0) {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
@@ -365,12 +365,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::CharacterData target = obj;
 				// A string field that is present always overwrites name. A zero-length string is
 				// still assigned, because only null is filtered out.
@@ -379,7 +379,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 3: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::CharacterData target = obj;
 				List<global::CharacterSkill> list = target.skills;
 				List<global::CharacterSkill> original = list;
@@ -396,7 +396,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 4: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::CharacterData target = obj;
 				// Unlike list items, the existing avatar_definition is passed in as the seed, so
 				// incoming fields merge into it instead of replacing it.
@@ -410,66 +410,66 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 5: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.island = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.uid = reader.ReadInt32();
 				break;
 			}
 			case 7: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.captain = reader.ReadBoolean();
 				break;
 			}
 			case 8: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.hitpoints = reader.ReadSingle();
 				break;
 			}
 			case 9: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.max_hitpoints = reader.ReadInt32();
 				break;
 			}
 			case 10: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.temporary = reader.ReadBoolean();
 				break;
 			}
 			case 11: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.retired = reader.ReadBoolean();
 				break;
 			}
 			case 12: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.expire_timestamp = reader.ReadInt32();
 				break;
 			}
 			case 13: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.status = reader.ReadInt32();
 				break;
 			}
 			case 14: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.home_uid = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 				reader.SkipField();
 				break;
 			}
 		}
-		if((object)obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
 		return obj;
 	}
 	private static void Write(global::PhotoDataSaveState obj, ProtoWriter writer) {
-		if((object)obj.GetType() != (object)typeof(global::PhotoDataSaveState)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PhotoDataSaveState), obj.GetType());
+		if(obj.GetType() != typeof(global::PhotoDataSaveState)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PhotoDataSaveState), obj.GetType());
 		// Both paths are written only when non-null, so a null path and a missing field round-trip
 		// the same way.
 		string text = obj.ThumbnailPath;
@@ -529,21 +529,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::PhotoDataSaveState target = obj;
 				string text = reader.ReadString();
 				if(text!=null) target.ThumbnailPath = text;
 				break;
 			}
 			case 2: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::PhotoDataSaveState target = obj;
 				string text = reader.ReadString();
 				if(text!=null) target.PhotoPath = text;
 				break;
 			}
 			case 3: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				global::PhotoDataSaveState target = obj;
 				// Found photo objects accumulate onto an existing list, the same as in the other
 				// repeated fields here.
@@ -562,42 +562,42 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 4: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.island_id = reader.ReadInt32();
 				break;
 			}
 			case 5: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.grid_x = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.grid_y = reader.ReadInt32();
 				break;
 			}
 			case 7: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.timestamp = reader.ReadInt32();
 				break;
 			}
 			case 8: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.id = reader.ReadInt64();
 				break;
 			}
 			case 9: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				obj.userid = reader.ReadInt64();
 				break;
 			}
 			default: {
-				if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 				reader.SkipField();
 				break;
 			}
 		}
-		if((object)obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
 		return obj;
 	}
 }

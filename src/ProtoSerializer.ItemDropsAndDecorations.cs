@@ -114,9 +114,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(ItemDropSetWorldVariation value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(ItemDropSetWorldVariation))
+		if (value.GetType() != typeof(ItemDropSetWorldVariation))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSetWorldVariation), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSetWorldVariation), value.GetType());
 		}
 		int worldId = value.world_id;
 		// A zero id is not written. On read the field is then absent and the member keeps its
@@ -234,9 +234,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(ItemDropSet value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(ItemDropSet))
+		if (value.GetType() != typeof(ItemDropSet))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSet), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSet), value.GetType());
 		}
 		int itemSetId = value.item_set_id;
 		if (itemSetId != 0)
@@ -368,9 +368,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(ItemDropSets value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(ItemDropSets))
+		if (value.GetType() != typeof(ItemDropSets))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSets), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(ItemDropSets), value.GetType());
 		}
 		ItemDropSet[] item_drop_sets = value.item_drop_sets;
 		if (item_drop_sets != null)
@@ -510,9 +510,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(WallpaperData value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(WallpaperData))
+		if (value.GetType() != typeof(WallpaperData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(WallpaperData), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(WallpaperData), value.GetType());
 		}
 		int id = value.id;
 		if (id != 0)
@@ -635,9 +635,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(DecorationsData value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(DecorationsData))
+		if (value.GetType() != typeof(DecorationsData))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(DecorationsData), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(DecorationsData), value.GetType());
 		}
 		List<WallpaperData> walls = value.walls;
 		if (walls != null)
@@ -804,9 +804,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(CreatureProbabilityDefinition value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(CreatureProbabilityDefinition))
+		if (value.GetType() != typeof(CreatureProbabilityDefinition))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureProbabilityDefinition), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureProbabilityDefinition), value.GetType());
 		}
 		int id = value.id;
 		if (id != 0)
@@ -925,9 +925,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(CreatureSetWorldVariation value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(CreatureSetWorldVariation))
+		if (value.GetType() != typeof(CreatureSetWorldVariation))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureSetWorldVariation), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureSetWorldVariation), value.GetType());
 		}
 		int worldId = value.world_id;
 		if (worldId != 0)
@@ -1036,9 +1036,9 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(CreatureSet value, ProtoWriter writer)
 	{
-		if (((object)value).GetType() != typeof(CreatureSet))
+		if (value.GetType() != typeof(CreatureSet))
 		{
-			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureSet), ((object)value).GetType());
+			TypeModel.ThrowUnexpectedSubtype(typeof(CreatureSet), value.GetType());
 		}
 		int creatureSetId = value.creature_set_id;
 		if (creatureSetId != 0)

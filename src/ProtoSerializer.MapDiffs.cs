@@ -6,7 +6,7 @@
   private static void Write(global::CollectionCount value, global::ProtoBuf.ProtoWriter writer){
     // Only the exact type is written. A subclass instance throws, because its extra members would
     // have no field numbers here.
-    if(((object)(value)).GetType() != typeof(global::CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CollectionCount), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CollectionCount), value.GetType());{
       int num = value.id;
       // Zero is omitted from the output. A reader that finds the field absent leaves the default,
       // so 0 round-trips as 0 without costing bytes.
@@ -36,17 +36,17 @@
         // Every branch creates the object on first use and registers it with NoteObject before
         // reading into it. That way an empty message still yields a non-null instance with default
         // fields.
-        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.count = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // Unknown field numbers are skipped rather than rejected, so data carrying extra fields
         // still loads. Those fields are dropped, though, and a later Write will not emit them
         // again.
@@ -57,7 +57,7 @@
     // This is reached when the message has no fields at all, so Read never returns null. For
     // example, a CollectionCount with id 0 and count 0 writes zero bytes and reads back as new
     // CollectionCount().
-    if(((object)(value)) == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
@@ -65,7 +65,7 @@
   /// as varints in fields 4 and 5.
   /// </summary>
   private static void Write(global::MasterMapDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MasterMapDiffData), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MasterMapDiffData), value.GetType());{
       global::System.Collections.Generic.List<global::MapSubsectionDiffData> list = value.map_diff_data;
       // A null list writes nothing, and so does an empty one; both read back as an untouched
       // field. A list absent before reading stays null.
@@ -131,7 +131,7 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // The existing list is kept in nfValue0 so that a fresh list is assigned back only when
         // the object had none. When a list is already present, items are appended to it rather
         // than replacing it.
@@ -144,7 +144,7 @@
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData nfSubValue = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -153,7 +153,7 @@
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList nfSubValue = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -162,22 +162,22 @@
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.version = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.max_uid = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
@@ -186,7 +186,7 @@
   /// any order.
   /// </summary>
   private static void Write(global::MapSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapSubsectionDiffData), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapSubsectionDiffData), value.GetType());{
       int num = value.refuid;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -233,12 +233,12 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff nfSubValue = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -247,12 +247,12 @@
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.wallpaper_id = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff nfSubValue = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -261,12 +261,12 @@
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
@@ -274,7 +274,7 @@
   /// field 6.
   /// </summary>
   private static void Write(global::MapTileDiff value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileDiff), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileDiff), value.GetType());{
       int num = value.x;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -326,48 +326,48 @@
       switch(num){
       case 1: {
         // Tiles at x 0 and y 0 omit both coordinate fields entirely, and read back as 0.
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.assetid = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.uid = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.variation = reader.ReadInt32();
         break;
       }
       case 6: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         // ReadByte takes a varint. A stored value above 255 does not fit a byte, so only values
         // written by this type's Write are expected.
         value.rotation = reader.ReadByte();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   private static void Write(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::AddedSubsectionDiffData), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::AddedSubsectionDiffData), value.GetType());{
       int num = value.refuid;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -388,26 +388,26 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.assetid = reader.ReadInt32();
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   private static void Write(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileTerrainDiff), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileTerrainDiff), value.GetType());{
       int num = value.x;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -442,17 +442,17 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<int>(); };
         // terrainData accepts both encodings: a length-delimited packed block of varints, or one
@@ -464,16 +464,16 @@
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   private static void Write(global::TemplateData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::TemplateData), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::TemplateData), value.GetType());{
       int num = value.id;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
@@ -496,12 +496,12 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         global::TemplateData nf = value;
         string nfValue = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
@@ -510,12 +510,12 @@
         break;
       }
       default: {
-        if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
         reader.SkipField();
         break;
       }
       }
-    if(((object)(value)) == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
     return value;
   }
   /// <summary>
@@ -523,7 +523,7 @@
   /// materials as unpacked varints in field 4.
   /// </summary>
   private static void Write(global::BuildingAvailabilityData value, global::ProtoBuf.ProtoWriter writer){
-    if(((object)(value)).GetType() != typeof(global::BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BuildingAvailabilityData), ((object)(value)).GetType());{
+    if(value.GetType() != typeof(global::BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BuildingAvailabilityData), value.GetType());{
       int num = value.asset_id;
       if(num != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);

@@ -45,7 +45,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				} while (source.TryReadFieldHeader(fieldNumber));
 				// The list is only stored back when it was created here. An existing list was
 				// filled in place.
-				if ((object)list2 != list) {
+				if (list2 != list) {
 					allMandatesData.mandate_collections = list;
 				}
 			}
@@ -273,7 +273,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.EndSubItem(token, source);
 							list.Add(item);
 						} while (source.TryReadFieldHeader(fieldNumber));
-						if ((object)list2 != list) {
+						if (list2 != list) {
 							worldFloorSetsData.outdoorFloorSets = list;
 						}
 					}
@@ -296,7 +296,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.EndSubItem(token2, source);
 						list3.Add(item2);
 					} while (source.TryReadFieldHeader(fieldNumber2));
-					if ((object)list4 != list3) {
+					if (list4 != list3) {
 						worldFloorSetsData2.indoorFloorSets = list3;
 					}
 				}
@@ -387,7 +387,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.EndSubItem(friendToken, source);
 							list.Add(friend);
 						} while (source.TryReadFieldHeader(fieldNumber));
-						if ((object)list2 != list) {
+						if (list2 != list) {
 							seaData.social_island_friends = list;
 						}
 					}
@@ -410,7 +410,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.EndSubItem(visitedToken, source);
 						list3.Add(visited);
 					} while (source.TryReadFieldHeader(fieldNumber2));
-					if ((object)list4 != list3) {
+					if (list4 != list3) {
 						seaData2.visited_sea_objects = list3;
 					}
 				}
@@ -655,7 +655,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
-					if ((object)list2 != list) {
+					if (list2 != list) {
 						inventorySizeCollection.inventory_data = list;
 					}
 				}

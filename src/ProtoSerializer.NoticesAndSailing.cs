@@ -329,7 +329,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<NoticeData> list3;
-				if ((object)list2 == list)
+				if (list2 == list)
 				{
 					list3 = null;
 				}
@@ -611,7 +611,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 					List<Vec3Data> list3;
-					if ((object)list2 == list)
+					if (list2 == list)
 					{
 						list3 = null;
 					}
@@ -705,7 +705,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<SailingPath> list3;
-				if ((object)list2 == list)
+				if (list2 == list)
 				{
 					list3 = null;
 				}

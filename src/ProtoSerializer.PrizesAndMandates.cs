@@ -564,25 +564,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // The test runs on a double widened from the float. Negative zero compares equal to 0.0
         // and is not written, so it reads back as positive zero. NaN compares unequal and is
         // written.
-        if ((double) num1 != 0.0)
+        if (num1 != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(num1, writer);
         }
         float minvalue = obj.minvalue;
-        if ((double) minvalue != 0.0)
+        if (minvalue != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(minvalue, writer);
         }
         float maxvalue = obj.maxvalue;
-        if ((double) maxvalue != 0.0)
+        if (maxvalue != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(maxvalue, writer);
         }
         float num2 = obj.probability;
-        if ((double) num2 != 0.0)
+        if (num2 != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(num2, writer);

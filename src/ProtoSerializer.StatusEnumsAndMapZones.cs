@@ -734,9 +734,9 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         // Only the exact type is written. A subclass would lose its extra members, so it is
         // rejected here instead of being truncated silently.
-        if(((object) instance).GetType() != typeof(MapZoneData))
+        if(instance.GetType() != typeof(MapZoneData))
         {
-            TypeModel.ThrowUnexpectedSubtype(typeof(MapZoneData), ((object) instance).GetType());
+            TypeModel.ThrowUnexpectedSubtype(typeof(MapZoneData), instance.GetType());
         }
 
         int _id = instance.id;
@@ -854,7 +854,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
                 // Each sub-message is length-prefixed through the token, which must be closed by
                 // EndSubItem before the next field is written.
-                SubItemToken token = ProtoWriter.StartSubItem((object) current, dest);
+                SubItemToken token = ProtoWriter.StartSubItem(current, dest);
                 ProtoSerializer.Write(current, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
@@ -1062,7 +1062,7 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             // The value is nested as a length-prefixed sub-message. RewardDataSet is written
             // through its own Write overload.
-            SubItemToken token = ProtoWriter.StartSubItem((object) value, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(value, dest);
             ProtoSerializer.Write(value, dest);
             ProtoWriter.EndSubItem(token, dest);
         }

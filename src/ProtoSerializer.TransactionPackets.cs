@@ -684,19 +684,19 @@ public sealed partial class ProtoSerializer : TypeModel
         string tmp0 = value.facebook_id;
         // Only null is skipped. An empty string is written as a zero-length field and reads back
         // as empty, not null.
-        if((object) tmp0 != null)
+        if(tmp0 != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
             ProtoWriter.WriteString(tmp0, dest);
         }
         string tmp1 = value.gamecenter_id;
-        if((object) tmp1 != null)
+        if(tmp1 != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
             ProtoWriter.WriteString(tmp1, dest);
         }
         string tmp2 = value.image_url;
-        if((object) tmp2 != null)
+        if(tmp2 != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
             ProtoWriter.WriteString(tmp2, dest);
