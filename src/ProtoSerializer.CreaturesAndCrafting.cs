@@ -25,12 +25,11 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CreatureSet();
+                            obj = new CreatureSet();
                             // NoteObject registers the new instance with the reader before any
                             // nested data is read. Reference tracking can therefore see it as soon
                             // as it exists.
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int val = reader.ReadInt32();
                         obj.creature_set_id = val;
@@ -38,9 +37,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CreatureSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         string str = reader.ReadString();
                         // A null string leaves the existing title as it was instead of clearing
@@ -51,9 +49,8 @@ using System.Collections.Generic;
                     case 3:
                         if (obj == null)
                         {
-                            var created = new CreatureSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CreatureSet target = obj;
                         // Field 3 appends. Variations already on the object are kept, and the
@@ -94,9 +91,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CreatureSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         // Unknown field numbers are skipped, so data carrying extra fields still
                         // reads. Their values are not kept, so they are gone after a rewrite.
@@ -107,9 +103,8 @@ using System.Collections.Generic;
             // An empty message still yields an instance holding its constructor defaults.
             if (obj == null)
             {
-                var created = new CreatureSet();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CreatureSet();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -178,9 +173,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CreatureData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CreatureData target = obj;
                         // Existing sets are kept and new ones are added after them. Reading into
@@ -215,9 +209,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CreatureData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CreatureData target2 = obj;
                         // Definitions follow the same append rule as sets: existing entries first,
@@ -250,9 +243,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CreatureData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -260,9 +252,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CreatureData();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CreatureData();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -353,9 +344,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num3 = reader.ReadInt32();
                         obj.id = num3;
@@ -363,9 +353,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         string text = reader.ReadString();
                         // A null result keeps the current title. The same rule applies to prefab
@@ -376,9 +365,8 @@ using System.Collections.Generic;
                     case 3:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         string text2 = reader.ReadString();
                         if (text2 != null)
@@ -387,9 +375,8 @@ using System.Collections.Generic;
                     case 4:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num4 = reader.ReadInt32();
                         obj.item = num4;
@@ -397,9 +384,8 @@ using System.Collections.Generic;
                     case 5:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num5 = reader.ReadInt32();
                         obj.level = num5;
@@ -407,9 +393,8 @@ using System.Collections.Generic;
                     case 6:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CreatureDefinition target = obj;
                         // Unlike the arrays, the conditions list is filled in place. An existing
@@ -443,9 +428,8 @@ using System.Collections.Generic;
                     case 7:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         // Field 7 is read as a 32-bit float to match the Fixed32 write.
                         float num6 = reader.ReadSingle();
@@ -454,9 +438,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CreatureDefinition();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CreatureDefinition();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -464,9 +447,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CreatureDefinition();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CreatureDefinition();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -564,9 +546,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CraftingCombination target = obj;
                         int[] inputs = target.inputs;
@@ -612,9 +593,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num3 = reader.ReadInt32();
                         obj.output = num3;
@@ -622,9 +602,8 @@ using System.Collections.Generic;
                     case 3:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num4 = reader.ReadInt32();
                         obj.time = num4;
@@ -632,9 +611,8 @@ using System.Collections.Generic;
                     case 4:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num5 = reader.ReadInt32();
                         obj.level = num5;
@@ -642,9 +620,8 @@ using System.Collections.Generic;
                     case 5:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         // Any non-zero varint reads as true.
                         bool flag = reader.ReadBoolean();
@@ -653,9 +630,8 @@ using System.Collections.Generic;
                     case 6:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num6 = reader.ReadInt32();
                         obj.cost = num6;
@@ -663,9 +639,8 @@ using System.Collections.Generic;
                     case 7:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num7 = reader.ReadInt32();
                         obj.currency = num7;
@@ -673,9 +648,8 @@ using System.Collections.Generic;
                     case 8:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num8 = reader.ReadInt32();
                         obj.group = num8;
@@ -683,9 +657,8 @@ using System.Collections.Generic;
                     case 9:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num9 = reader.ReadInt32();
                         obj.source = num9;
@@ -693,9 +666,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CraftingCombination();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombination();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -703,9 +675,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CraftingCombination();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CraftingCombination();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -784,9 +755,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CraftingSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num3 = reader.ReadInt32();
                         obj.index = num3;
@@ -794,9 +764,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CraftingSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CraftingSet target = obj;
                         CraftingCombination[] combinations = target.combinations;
@@ -829,9 +798,8 @@ using System.Collections.Generic;
                     case 3:
                         if (obj == null)
                         {
-                            var created = new CraftingSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         string text = reader.ReadString();
                         if (text != null)
@@ -840,9 +808,8 @@ using System.Collections.Generic;
                     case 4:
                         if (obj == null)
                         {
-                            var created = new CraftingSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CraftingSet target3 = obj;
                         CombinationSourceData[] source_details = target3.source_details;
@@ -874,9 +841,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CraftingSet();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingSet();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -884,9 +850,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CraftingSet();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CraftingSet();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -929,9 +894,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CraftingCombinationData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombinationData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CraftingCombinationData target = obj;
                         CraftingSet[] crafting_combinations =
@@ -962,9 +926,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CraftingCombinationData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CraftingCombinationData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -972,9 +935,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CraftingCombinationData();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CraftingCombinationData();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }
@@ -1026,9 +988,8 @@ using System.Collections.Generic;
                     case 1:
                         if (obj == null)
                         {
-                            var created = new CombinationSourceData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CombinationSourceData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         int num3 = reader.ReadInt32();
                         obj.source = num3;
@@ -1036,9 +997,8 @@ using System.Collections.Generic;
                     case 2:
                         if (obj == null)
                         {
-                            var created = new CombinationSourceData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CombinationSourceData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         CombinationSourceData target = obj;
                         CraftingSourceGroup[] groups = target.groups;
@@ -1069,9 +1029,8 @@ using System.Collections.Generic;
                     default:
                         if (obj == null)
                         {
-                            var created = new CombinationSourceData();
-                            ProtoReader.NoteObject(created, reader);
-                            obj = created;
+                            obj = new CombinationSourceData();
+                            ProtoReader.NoteObject(obj, reader);
                         }
                         reader.SkipField();
                         break;
@@ -1079,9 +1038,8 @@ using System.Collections.Generic;
             }
             if (obj == null)
             {
-                var created = new CombinationSourceData();
-                ProtoReader.NoteObject(created, reader);
-                obj = created;
+                obj = new CombinationSourceData();
+                ProtoReader.NoteObject(obj, reader);
             }
             return obj;
         }

@@ -18,9 +18,8 @@ public sealed partial class ProtoSerializer : TypeModel {
         // The object is created only when the first field arrives, and it is registered with the
         // reader at once. Every branch repeats this, so any field order works.
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.asset_id_to_restyle = reader.ReadInt32();
         continue;
@@ -28,9 +27,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.cost = reader.ReadInt32();
         continue;
@@ -38,9 +36,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         ThemeBuilding target = obj;
         List<int> list = target.materials_required;
@@ -80,9 +77,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 4) {
       } else {
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.restyle_time = reader.ReadInt32();
         continue;
@@ -90,9 +86,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 5) {
       } else {
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.reputation = reader.ReadInt32();
         continue;
@@ -100,26 +95,23 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 8) {
       } else {
         if (obj == null) {
-          ThemeBuilding created = new ThemeBuilding();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeBuilding();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.currency = reader.ReadInt32();
         continue;
       }
       // Unknown field numbers are skipped and discarded. A read-then-write round trip drops them.
       if (obj == null) {
-        ThemeBuilding created = new ThemeBuilding();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ThemeBuilding();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     // An empty message still yields a new object, so this method never returns null.
     if (obj == null) {
-      ThemeBuilding created = new ThemeBuilding();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ThemeBuilding();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -194,9 +186,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.map_theme_zone_id = reader.ReadInt32();
         continue;
@@ -204,9 +195,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.cost = reader.ReadInt32();
         continue;
@@ -214,9 +204,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.currency = reader.ReadInt32();
         continue;
@@ -224,9 +213,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 4) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         ThemeZoneData target = obj;
         List<int> list = target.materials_required;
@@ -256,9 +244,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 5) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.restyle_time = reader.ReadInt32();
         continue;
@@ -266,9 +253,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 6) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.reputation = reader.ReadInt32();
         continue;
@@ -276,9 +262,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 7) {
       } else {
         if (obj == null) {
-          ThemeZoneData created = new ThemeZoneData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ThemeZoneData();
+          ProtoReader.NoteObject(obj, reader);
         }
         ThemeZoneData target = obj;
         // If the string read back is null, the member is left as it was.
@@ -290,16 +275,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         continue;
       }
       if (obj == null) {
-        ThemeZoneData created = new ThemeZoneData();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ThemeZoneData();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      ThemeZoneData created = new ThemeZoneData();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ThemeZoneData();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -361,9 +344,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.id = reader.ReadInt32();
         continue;
@@ -371,9 +353,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.floorTileSetDataType = reader.ReadInt32();
         continue;
@@ -381,9 +362,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         FloorTileSetData target = obj;
         List<int> list = target.tilePositions;
@@ -413,9 +393,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 4) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.wallIndex = reader.ReadInt32();
         continue;
@@ -423,9 +402,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 5) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         FloorTileSetData target = obj;
         string value = reader.ReadString();
@@ -438,24 +416,21 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 6) {
       } else {
         if (obj == null) {
-          FloorTileSetData created = new FloorTileSetData();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new FloorTileSetData();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.footstepSoundType = reader.ReadInt32();
         continue;
       }
       if (obj == null) {
-        FloorTileSetData created = new FloorTileSetData();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new FloorTileSetData();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      FloorTileSetData created = new FloorTileSetData();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new FloorTileSetData();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -512,9 +487,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          ForSaleItemDefinitions created = new ForSaleItemDefinitions();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleItemDefinitions();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleItemDefinitions target = obj;
         List<ForSaleObjectDefinitionSource> list = target.clothing_definition_sources;
@@ -546,9 +520,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ForSaleItemDefinitions created = new ForSaleItemDefinitions();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleItemDefinitions();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleItemDefinitions target = obj;
         List<ForSaleObjectDefinitionSource> list = target.object_definition_sources;
@@ -574,9 +547,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          ForSaleItemDefinitions created = new ForSaleItemDefinitions();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleItemDefinitions();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleItemDefinitions target = obj;
         List<BuildingAvailabilityData> list = target.building_availability;
@@ -600,16 +572,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         continue;
       }
       if (obj == null) {
-        ForSaleItemDefinitions created = new ForSaleItemDefinitions();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ForSaleItemDefinitions();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      ForSaleItemDefinitions created = new ForSaleItemDefinitions();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ForSaleItemDefinitions();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -653,9 +623,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          ForSaleObjectDefinitionSource created = new ForSaleObjectDefinitionSource();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleObjectDefinitionSource();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.id = reader.ReadInt32();
         continue;
@@ -663,9 +632,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ForSaleObjectDefinitionSource created = new ForSaleObjectDefinitionSource();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleObjectDefinitionSource();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleObjectDefinitionSource target = obj;
         string value = reader.ReadString();
@@ -678,9 +646,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          ForSaleObjectDefinitionSource created = new ForSaleObjectDefinitionSource();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleObjectDefinitionSource();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleObjectDefinitionSource target = obj;
         List<ForSaleObjectCategoryDefinition> list = target.categories;
@@ -704,16 +671,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         continue;
       }
       if (obj == null) {
-        ForSaleObjectDefinitionSource created = new ForSaleObjectDefinitionSource();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ForSaleObjectDefinitionSource();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      ForSaleObjectDefinitionSource created = new ForSaleObjectDefinitionSource();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ForSaleObjectDefinitionSource();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -750,9 +715,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          ForSaleObjectCategoryDefinition created = new ForSaleObjectCategoryDefinition();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleObjectCategoryDefinition();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.id = reader.ReadInt32();
         continue;
@@ -760,9 +724,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ForSaleObjectCategoryDefinition created = new ForSaleObjectCategoryDefinition();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleObjectCategoryDefinition();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleObjectCategoryDefinition target = obj;
         List<ForSaleDefinition> list = target.objects;
@@ -786,16 +749,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         continue;
       }
       if (obj == null) {
-        ForSaleObjectCategoryDefinition created = new ForSaleObjectCategoryDefinition();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ForSaleObjectCategoryDefinition();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      ForSaleObjectCategoryDefinition created = new ForSaleObjectCategoryDefinition();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ForSaleObjectCategoryDefinition();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }
@@ -840,9 +801,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 1) {
       } else {
         if (obj == null) {
-          ForSaleDefinition created = new ForSaleDefinition();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleDefinition();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.id = reader.ReadInt32();
         continue;
@@ -850,9 +810,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 2) {
       } else {
         if (obj == null) {
-          ForSaleDefinition created = new ForSaleDefinition();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleDefinition();
+          ProtoReader.NoteObject(obj, reader);
         }
         obj.prob = reader.ReadInt32();
         continue;
@@ -860,9 +819,8 @@ public sealed partial class ProtoSerializer : TypeModel {
       if (field != 3) {
       } else {
         if (obj == null) {
-          ForSaleDefinition created = new ForSaleDefinition();
-          ProtoReader.NoteObject(created, reader);
-          obj = created;
+          obj = new ForSaleDefinition();
+          ProtoReader.NoteObject(obj, reader);
         }
         ForSaleDefinition target = obj;
         List<DialogueCondition> list = target.conditions;
@@ -886,16 +844,14 @@ public sealed partial class ProtoSerializer : TypeModel {
         continue;
       }
       if (obj == null) {
-        ForSaleDefinition created = new ForSaleDefinition();
-        ProtoReader.NoteObject(created, reader);
-        obj = created;
+        obj = new ForSaleDefinition();
+        ProtoReader.NoteObject(obj, reader);
       }
       reader.SkipField();
     }
     if (obj == null) {
-      ForSaleDefinition created = new ForSaleDefinition();
-      ProtoReader.NoteObject(created, reader);
-      obj = created;
+      obj = new ForSaleDefinition();
+      ProtoReader.NoteObject(obj, reader);
     }
     return obj;
   }

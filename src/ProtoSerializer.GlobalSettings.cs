@@ -20,24 +20,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				case 1:
 					// The object is created lazily on the first field and registered with
 					// NoteObject so reference tracking sees it before its members are filled.
-					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new PurchasedClothingDefinition(); ProtoReader.NoteObject(obj, source); }
 					obj.category = source.ReadInt32();
 					break;
 				case 2:
-					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new PurchasedClothingDefinition(); ProtoReader.NoteObject(obj, source); }
 					obj.id = source.ReadInt32();
 					break;
 				case 3:
-					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new PurchasedClothingDefinition(); ProtoReader.NoteObject(obj, source); }
 					obj.amount = source.ReadInt32();
 					break;
 				default:
-					if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new PurchasedClothingDefinition(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
 		// An empty message has no fields, so this guarantees a non-null result even then.
-		if(obj == null) { PurchasedClothingDefinition tmp = new PurchasedClothingDefinition(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new PurchasedClothingDefinition(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -83,11 +83,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 1:
-					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameData(); ProtoReader.NoteObject(obj, source); }
 					obj.mini_game_type = source.ReadInt32();
 					break;
 				case 2:
-					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameData(); ProtoReader.NoteObject(obj, source); }
 					{
 						// A non-null existing list is appended to, not replaced, so merging into a
 						// filled object keeps the old elements.
@@ -112,11 +112,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				default:
-					if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { MiniGameData tmp = new MiniGameData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new MiniGameData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -147,19 +147,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 1:
-					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameBoostData(); ProtoReader.NoteObject(obj, source); }
 					obj.boost_type = source.ReadInt32();
 					break;
 				case 2:
-					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameBoostData(); ProtoReader.NoteObject(obj, source); }
 					obj.cost = source.ReadInt32();
 					break;
 				default:
-					if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new MiniGameBoostData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { MiniGameBoostData tmp = new MiniGameBoostData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new MiniGameBoostData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -197,23 +197,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 1:
-					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
 				{ string val = source.ReadString(); if(val != null) obj.title = val; }
 					break;
 				case 2:
-					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
 					obj.capacity = source.ReadInt32();
 					break;
 				case 3:
-					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
 					obj.cost = source.ReadInt32();
 					break;
 				default:
-					if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { InventorySizeData tmp = new InventorySizeData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -264,31 +264,31 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 1:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 				{ string val = source.ReadString(); if(val != null) obj.iap_product = val; }
 					break;
 				case 2:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 					obj.amount = source.ReadInt32();
 					break;
 				case 3:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 					obj.purchaseType = source.ReadInt32();
 					break;
 				case 4:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 					obj.purchaseIndex = source.ReadInt32();
 					break;
 				case 5:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 					obj.dollarValue = source.ReadSingle();
 					break;
 				default:
-					if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { IAPProductData tmp = new IAPProductData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -395,7 +395,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 2:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						// Each map entry is a sub-message holding a key and a value, read by the
 						// KeyValuePair overload.
@@ -420,7 +420,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 3:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						Dictionary<string, string> lookup = obj.string_parameters;
 						Dictionary<string, string> oldLookup = lookup;
@@ -440,7 +440,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 4:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						// Arrays cannot grow, so items are collected in a list first and copied
 						// into a new array afterwards.
@@ -471,7 +471,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 5:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						List<InventorySizeCollection> list = obj.inventory_size_data;
 						List<InventorySizeCollection> oldList = list;
@@ -490,7 +490,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 6:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						List<MiniGameData> list = obj.minigame_data;
 						List<MiniGameData> oldList = list;
@@ -509,7 +509,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 7:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						List<IAPProductDetailsData> list = obj.iap_product_details;
 						List<IAPProductDetailsData> oldList = list;
@@ -528,7 +528,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				case 8:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
 						List<FeaturedIsland> list = obj.featured_islands;
 						List<FeaturedIsland> oldList = list;
@@ -547,11 +547,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				default:
-					if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { GlobalSettingsData tmp = new GlobalSettingsData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}
@@ -584,7 +584,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			switch(num)
 			{
 				case 1:
-					if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new SecurityData(); ProtoReader.NoteObject(obj, source); }
 					{
 						Dictionary<string, string> lookup = obj.char1_hashes;
 						Dictionary<string, string> oldLookup = lookup;
@@ -606,11 +606,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					}
 					break;
 				default:
-					if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+					if(obj == null) { obj = new SecurityData(); ProtoReader.NoteObject(obj, source); }
 					source.SkipField();
 					break;
 			}
-		if(obj == null) { SecurityData tmp = new SecurityData(); ProtoReader.NoteObject(tmp, source); obj = tmp; }
+		if(obj == null) { obj = new SecurityData(); ProtoReader.NoteObject(obj, source); }
 		return obj;
 
 	}

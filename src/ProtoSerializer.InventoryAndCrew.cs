@@ -58,22 +58,22 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		// the default branch and are skipped, not rejected.
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				obj.capacity_do_not_use = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				obj.storage_type = reader.ReadInt32();
 				break;
 			}
 			case 4: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				global::InventoryCollection target = obj;
 				// Items are appended to an existing list rather than replacing it. A new list is
 				// assigned back only when the target had none.
@@ -96,19 +96,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 5: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				obj.size_index = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				reader.SkipField();
 				break;
 			}
 		}
 		// An empty message still yields a non-null instance, so callers never receive null from
 		// Read.
-		if(obj == null) { global::InventoryCollection created = new global::InventoryCollection(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 		return obj;
 	}
 	/// <summary>
@@ -151,32 +151,32 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.island_id = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.uid = reader.ReadInt32();
 				break;
 			}
 			case 4: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.time_created = reader.ReadInt32();
 				break;
 			}
 			case 5: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.time_expire = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				global::ObjectModification target = obj;
 				int[] array = target.data_array;
 				int[] merged;
@@ -216,17 +216,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 7: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				obj.modification_type = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 				reader.SkipField();
 				break;
 			}
 		}
-		if(obj == null) { global::ObjectModification created = new global::ObjectModification(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
 		return obj;
 	}
 	private static void Write(global::CharacterSkill obj, ProtoWriter writer) {
@@ -251,27 +251,27 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterSkill(); ProtoReader.NoteObject(obj, reader); }
 				obj.type = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterSkill(); ProtoReader.NoteObject(obj, reader); }
 				obj.level = reader.ReadInt32();
 				break;
 			}
 			case 3: {
-				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterSkill(); ProtoReader.NoteObject(obj, reader); }
 				obj.experience = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterSkill(); ProtoReader.NoteObject(obj, reader); }
 				reader.SkipField();
 				break;
 			}
 		}
-		if(obj == null) { global::CharacterSkill created = new global::CharacterSkill(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { obj = new global::CharacterSkill(); ProtoReader.NoteObject(obj, reader); }
 		return obj;
 	}
 	/// <summary>
@@ -365,12 +365,12 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.id = reader.ReadInt32();
 				break;
 			}
 			case 2: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				global::CharacterData target = obj;
 				// A string field that is present always overwrites name. A zero-length string is
 				// still assigned, because only null is filtered out.
@@ -379,7 +379,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 3: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				global::CharacterData target = obj;
 				List<global::CharacterSkill> list = target.skills;
 				List<global::CharacterSkill> original = list;
@@ -396,7 +396,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 4: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				global::CharacterData target = obj;
 				// Unlike list items, the existing avatar_definition is passed in as the seed, so
 				// incoming fields merge into it instead of replacing it.
@@ -410,62 +410,62 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 5: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.island = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.uid = reader.ReadInt32();
 				break;
 			}
 			case 7: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.captain = reader.ReadBoolean();
 				break;
 			}
 			case 8: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.hitpoints = reader.ReadSingle();
 				break;
 			}
 			case 9: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.max_hitpoints = reader.ReadInt32();
 				break;
 			}
 			case 10: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.temporary = reader.ReadBoolean();
 				break;
 			}
 			case 11: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.retired = reader.ReadBoolean();
 				break;
 			}
 			case 12: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.expire_timestamp = reader.ReadInt32();
 				break;
 			}
 			case 13: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.status = reader.ReadInt32();
 				break;
 			}
 			case 14: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				obj.home_uid = reader.ReadInt32();
 				break;
 			}
 			default: {
-				if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 				reader.SkipField();
 				break;
 			}
 		}
-		if(obj == null) { global::CharacterData created = new global::CharacterData(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
 		return obj;
 	}
 	private static void Write(global::PhotoDataSaveState obj, ProtoWriter writer) {
@@ -529,21 +529,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		int field = 0;
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				global::PhotoDataSaveState target = obj;
 				string text = reader.ReadString();
 				if(text!=null) target.ThumbnailPath = text;
 				break;
 			}
 			case 2: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				global::PhotoDataSaveState target = obj;
 				string text = reader.ReadString();
 				if(text!=null) target.PhotoPath = text;
 				break;
 			}
 			case 3: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				global::PhotoDataSaveState target = obj;
 				// Found photo objects accumulate onto an existing list, the same as in the other
 				// repeated fields here.
@@ -562,42 +562,42 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				break;
 			}
 			case 4: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.island_id = reader.ReadInt32();
 				break;
 			}
 			case 5: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.grid_x = reader.ReadInt32();
 				break;
 			}
 			case 6: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.grid_y = reader.ReadInt32();
 				break;
 			}
 			case 7: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.timestamp = reader.ReadInt32();
 				break;
 			}
 			case 8: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.id = reader.ReadInt64();
 				break;
 			}
 			case 9: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				obj.userid = reader.ReadInt64();
 				break;
 			}
 			default: {
-				if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				reader.SkipField();
 				break;
 			}
 		}
-		if(obj == null) { global::PhotoDataSaveState created = new global::PhotoDataSaveState(); ProtoReader.NoteObject(created, reader); obj = created; };
+		if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 		return obj;
 	}
 }

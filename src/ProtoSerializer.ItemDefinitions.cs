@@ -61,8 +61,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			// The object is created on the first field, or after the loop if none arrives;
 			// NoteObject registers it with the reader before its fields are filled.
 			if(item == null) {
-				InventoryItemDefinition created = new InventoryItemDefinition();
-				ProtoReader.NoteObject(created, reader); item = created;
+				item = new InventoryItemDefinition();
+				ProtoReader.NoteObject(item, reader);
 			}
 			if(field == 1) {
 				item.id = reader.ReadInt32();
@@ -151,8 +151,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		}
 		// An empty message still yields a new object rather than null.
 		if(item == null) {
-			InventoryItemDefinition created = new InventoryItemDefinition();
-			ProtoReader.NoteObject(created, reader); item = created;
+			item = new InventoryItemDefinition();
+			ProtoReader.NoteObject(item, reader);
 		}
 		return item;
 	}
@@ -188,8 +188,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(definitions == null) {
-				InventoryItemDefinitions created = new InventoryItemDefinitions();
-				ProtoReader.NoteObject(created, reader); definitions = created;
+				definitions = new InventoryItemDefinitions();
+				ProtoReader.NoteObject(definitions, reader);
 			}
 			if(field == 1) {
 				InventoryItemDefinition[] existing = definitions.item_definitions;
@@ -231,8 +231,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			reader.SkipField();
 		}
 		if(definitions == null) {
-			InventoryItemDefinitions created = new InventoryItemDefinitions();
-			ProtoReader.NoteObject(created, reader); definitions = created;
+			definitions = new InventoryItemDefinitions();
+			ProtoReader.NoteObject(definitions, reader);
 		}
 		return definitions;
 	}
@@ -251,8 +251,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(tag == null) {
-				ItemTagDefinition created = new ItemTagDefinition();
-				ProtoReader.NoteObject(created, reader); tag = created;
+				tag = new ItemTagDefinition();
+				ProtoReader.NoteObject(tag, reader);
 			}
 			if(field == 1) {
 				tag.id = reader.ReadInt32();
@@ -272,8 +272,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			reader.SkipField();
 		}
 		if(tag == null) {
-			ItemTagDefinition created = new ItemTagDefinition();
-			ProtoReader.NoteObject(created, reader); tag = created;
+			tag = new ItemTagDefinition();
+			ProtoReader.NoteObject(tag, reader);
 		}
 		return tag;
 	}
@@ -308,8 +308,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(data == null) {
-				IslandObjectData created = new IslandObjectData();
-				ProtoReader.NoteObject(created, reader); data = created;
+				data = new IslandObjectData();
+				ProtoReader.NoteObject(data, reader);
 			}
 			if(field == 1) {
 				data.id = reader.ReadInt32();
@@ -353,8 +353,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			reader.SkipField();
 		}
 		if(data == null) {
-			IslandObjectData created = new IslandObjectData();
-			ProtoReader.NoteObject(created, reader); data = created;
+			data = new IslandObjectData();
+			ProtoReader.NoteObject(data, reader);
 		}
 		return data;
 	}
@@ -397,8 +397,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(variations == null) {
-				WorldObjectVariationsData created = new WorldObjectVariationsData();
-				ProtoReader.NoteObject(created, reader); variations = created;
+				variations = new WorldObjectVariationsData();
+				ProtoReader.NoteObject(variations, reader);
 			}
 			if(field == 1) {
 				IslandObjectData[] existing = variations.island_object_definitions;
@@ -420,8 +420,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			reader.SkipField();
 		}
 		if(variations == null) {
-			WorldObjectVariationsData created = new WorldObjectVariationsData();
-			ProtoReader.NoteObject(created, reader); variations = created;
+			variations = new WorldObjectVariationsData();
+			ProtoReader.NoteObject(variations, reader);
 		}
 		return variations;
 	}
@@ -444,8 +444,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 		int field;
 		while((field = reader.ReadFieldHeader()) > 0) {
 			if(translation == null) {
-				TranslationData created = new TranslationData();
-				ProtoReader.NoteObject(created, reader); translation = created;
+				translation = new TranslationData();
+				ProtoReader.NoteObject(translation, reader);
 			}
 			if(field == 1) {
 				Dictionary<string, string> items = translation.translation_items;
@@ -468,8 +468,8 @@ public sealed partial class ProtoSerializer : TypeModel {
 			reader.SkipField();
 		}
 		if(translation == null) {
-			TranslationData created = new TranslationData();
-			ProtoReader.NoteObject(created, reader); translation = created;
+			translation = new TranslationData();
+			ProtoReader.NoteObject(translation, reader);
 		}
 		return translation;
 	}

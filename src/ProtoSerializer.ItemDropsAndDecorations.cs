@@ -20,8 +20,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					DropItemDefinition created = (value = new DropItemDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new DropItemDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.id = reader.ReadInt32();
 				break;
@@ -29,8 +29,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					DropItemDefinition created = (value = new DropItemDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new DropItemDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				DropItemDefinition target = value;
 				float[] existing = target.p;
@@ -91,8 +91,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					DropItemDefinition created = (value = new DropItemDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new DropItemDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -102,8 +102,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		// back.
 		if (value == null)
 		{
-			DropItemDefinition created = (value = new DropItemDefinition());
-			ProtoReader.NoteObject(created, reader);
+			value = new DropItemDefinition();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -159,8 +159,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					ItemDropSetWorldVariation created = (value = new ItemDropSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.world_id = reader.ReadInt32();
 				break;
@@ -168,8 +168,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					ItemDropSetWorldVariation created = (value = new ItemDropSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSetWorldVariation target = value;
 				DropItemDefinition[] existing = target.items;
@@ -213,8 +213,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					ItemDropSetWorldVariation created = (value = new ItemDropSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -222,8 +222,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			ItemDropSetWorldVariation created = (value = new ItemDropSetWorldVariation());
-			ProtoReader.NoteObject(created, reader);
+			value = new ItemDropSetWorldVariation();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -283,8 +283,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					ItemDropSet created = (value = new ItemDropSet());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSet();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.item_set_id = reader.ReadInt32();
 				break;
@@ -292,8 +292,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					ItemDropSet created = (value = new ItemDropSet());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSet();
+					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSet target = value;
 				string text = reader.ReadString();
@@ -308,8 +308,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					ItemDropSet created = (value = new ItemDropSet());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSet();
+					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSet target = value;
 				ItemDropSetWorldVariation[] existing = target.world_variations;
@@ -347,8 +347,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					ItemDropSet created = (value = new ItemDropSet());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSet();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -356,8 +356,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			ItemDropSet created = (value = new ItemDropSet());
-			ProtoReader.NoteObject(created, reader);
+			value = new ItemDropSet();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -416,8 +416,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					ItemDropSets created = (value = new ItemDropSets());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSets();
+					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSets target = value;
 				ItemDropSet[] existing = target.item_drop_sets;
@@ -456,8 +456,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					ItemDropSets created = (value = new ItemDropSets());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSets();
+					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSets target = value;
 				// Unlike the array fields, a List is appended to in place when one already exists.
@@ -489,8 +489,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					ItemDropSets created = (value = new ItemDropSets());
-					ProtoReader.NoteObject(created, reader);
+					value = new ItemDropSets();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -498,8 +498,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			ItemDropSets created = (value = new ItemDropSets());
-			ProtoReader.NoteObject(created, reader);
+			value = new ItemDropSets();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -560,8 +560,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.id = reader.ReadInt32();
 				break;
@@ -569,8 +569,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				WallpaperData target = value;
 				string text = reader.ReadString();
@@ -584,8 +584,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				WallpaperData target = value;
 				string text = reader.ReadString();
@@ -598,24 +598,24 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 4:
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.cost = reader.ReadInt32();
 				break;
 			case 5:
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.hex_version = reader.ReadInt32();
 				break;
 			default:
 				if (value == null)
 				{
-					WallpaperData created = (value = new WallpaperData());
-					ProtoReader.NoteObject(created, reader);
+					value = new WallpaperData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -623,8 +623,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			WallpaperData created = (value = new WallpaperData());
-			ProtoReader.NoteObject(created, reader);
+			value = new WallpaperData();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -690,8 +690,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					DecorationsData created = (value = new DecorationsData());
-					ProtoReader.NoteObject(created, reader);
+					value = new DecorationsData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				DecorationsData target = value;
 				// The existing list is extended in place, keeping its earlier entries ahead of the
@@ -724,8 +724,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					DecorationsData created = (value = new DecorationsData());
-					ProtoReader.NoteObject(created, reader);
+					value = new DecorationsData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				DecorationsData target = value;
 				List<TemplateData> existing = target.building_templates;
@@ -754,8 +754,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					DecorationsData created = (value = new DecorationsData());
-					ProtoReader.NoteObject(created, reader);
+					value = new DecorationsData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				DecorationsData target = value;
 				List<WorldFloorSetsData> existing = target.floor_world_data;
@@ -783,8 +783,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					DecorationsData created = (value = new DecorationsData());
-					ProtoReader.NoteObject(created, reader);
+					value = new DecorationsData();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -792,8 +792,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			DecorationsData created = (value = new DecorationsData());
-			ProtoReader.NoteObject(created, reader);
+			value = new DecorationsData();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -842,8 +842,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					CreatureProbabilityDefinition created = (value = new CreatureProbabilityDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureProbabilityDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.id = reader.ReadInt32();
 				break;
@@ -851,8 +851,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					CreatureProbabilityDefinition created = (value = new CreatureProbabilityDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureProbabilityDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				CreatureProbabilityDefinition target = value;
 				float[] existing = target.p;
@@ -904,8 +904,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					CreatureProbabilityDefinition created = (value = new CreatureProbabilityDefinition());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureProbabilityDefinition();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -913,8 +913,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			CreatureProbabilityDefinition created = (value = new CreatureProbabilityDefinition());
-			ProtoReader.NoteObject(created, reader);
+			value = new CreatureProbabilityDefinition();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}
@@ -966,8 +966,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (value == null)
 				{
-					CreatureSetWorldVariation created = (value = new CreatureSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				value.world_id = reader.ReadInt32();
 				break;
@@ -975,8 +975,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (value == null)
 				{
-					CreatureSetWorldVariation created = (value = new CreatureSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				CreatureSetWorldVariation target = value;
 				// Creature entries are appended to the existing array, never replacing it.
@@ -1015,8 +1015,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (value == null)
 				{
-					CreatureSetWorldVariation created = (value = new CreatureSetWorldVariation());
-					ProtoReader.NoteObject(created, reader);
+					value = new CreatureSetWorldVariation();
+					ProtoReader.NoteObject(value, reader);
 				}
 				reader.SkipField();
 				break;
@@ -1024,8 +1024,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (value == null)
 		{
-			CreatureSetWorldVariation created = (value = new CreatureSetWorldVariation());
-			ProtoReader.NoteObject(created, reader);
+			value = new CreatureSetWorldVariation();
+			ProtoReader.NoteObject(value, reader);
 		}
 		return value;
 	}

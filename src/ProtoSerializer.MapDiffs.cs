@@ -36,17 +36,17 @@
         // Every branch creates the object on first use and registers it with NoteObject before
         // reading into it. That way an empty message still yields a non-null instance with default
         // fields.
-        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.count = reader.ReadInt32();
         break;
       }
       default: {
-        if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         // Unknown field numbers are skipped rather than rejected, so data carrying extra fields
         // still loads. Those fields are dropped, though, and a later Write will not emit them
         // again.
@@ -57,7 +57,7 @@
     // This is reached when the message has no fields at all, so Read never returns null. For
     // example, a CollectionCount with id 0 and count 0 writes zero bytes and reads back as new
     // CollectionCount().
-    if(value == null) { global::CollectionCount newObj = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::CollectionCount(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   /// <summary>
@@ -131,7 +131,7 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         // The existing list is kept in nfValue0 so that a fresh list is assigned back only when
         // the object had none. When a list is already present, items are appended to it rather
         // than replacing it.
@@ -144,7 +144,7 @@
         break;
       }
       case 2: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData nfSubValue = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -153,7 +153,7 @@
         break;
       }
       case 3: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList nfSubValue = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -162,22 +162,22 @@
         break;
       }
       case 4: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.version = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.max_uid = reader.ReadInt32();
         break;
       }
       default: {
-        if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::MasterMapDiffData newObj = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   /// <summary>
@@ -233,12 +233,12 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff nfSubValue = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -247,12 +247,12 @@
         break;
       }
       case 3: {
-        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.wallpaper_id = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
         { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff nfSubValue = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
@@ -261,12 +261,12 @@
         break;
       }
       default: {
-        if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::MapSubsectionDiffData newObj = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   /// <summary>
@@ -326,44 +326,44 @@
       switch(num){
       case 1: {
         // Tiles at x 0 and y 0 omit both coordinate fields entirely, and read back as 0.
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.assetid = reader.ReadInt32();
         break;
       }
       case 4: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.uid = reader.ReadInt32();
         break;
       }
       case 5: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.variation = reader.ReadInt32();
         break;
       }
       case 6: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         // ReadByte takes a varint. A stored value above 255 does not fit a byte, so only values
         // written by this type's Write are expected.
         value.rotation = reader.ReadByte();
         break;
       }
       default: {
-        if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::MapTileDiff newObj = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   private static void Write(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
@@ -388,22 +388,22 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.refuid = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.assetid = reader.ReadInt32();
         break;
       }
       default: {
-        if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::AddedSubsectionDiffData newObj = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   private static void Write(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
@@ -442,17 +442,17 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.x = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.y = reader.ReadInt32();
         break;
       }
       case 3: {
-        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
         if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<int>(); };
         // terrainData accepts both encodings: a length-delimited packed block of varints, or one
@@ -464,12 +464,12 @@
         break;
       }
       default: {
-        if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::MapTileTerrainDiff newObj = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   private static void Write(global::TemplateData value, global::ProtoBuf.ProtoWriter writer){
@@ -496,12 +496,12 @@
     while((num = reader.ReadFieldHeader()) > 0)
       switch(num){
       case 1: {
-        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.id = reader.ReadInt32();
         break;
       }
       case 2: {
-        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::TemplateData nf = value;
         string nfValue = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
@@ -510,12 +510,12 @@
         break;
       }
       default: {
-        if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+        if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         reader.SkipField();
         break;
       }
       }
-    if(value == null) { global::TemplateData newObj = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(newObj, reader); value = newObj; };
+    if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
     return value;
   }
   /// <summary>

@@ -874,9 +874,8 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             if(instance == null)
             {
-                MapZoneData created = new MapZoneData();
-                ProtoReader.NoteObject(created, source);
-                instance = created;
+                instance = new MapZoneData();
+                ProtoReader.NoteObject(instance, source);
             }
 
             switch(fieldNumber)
@@ -1035,9 +1034,8 @@ public sealed partial class ProtoSerializer : TypeModel
 
         if(instance == null)
         {
-            MapZoneData created = new MapZoneData();
-            ProtoReader.NoteObject(created, source);
-            instance = created;
+            instance = new MapZoneData();
+            ProtoReader.NoteObject(instance, source);
         }
 
         return instance;

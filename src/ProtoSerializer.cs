@@ -225,11 +225,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					TrinityInstalledApp tmp;
 					// The new object is registered with the reader before its fields are filled
 					// in, as protobuf-net requires when it tracks objects by reference.
-					ProtoReader.NoteObject(tmp = new TrinityInstalledApp(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
 				TrinityInstalledApp tmp2 = obj;
 				string text = reader.ReadString();
@@ -314,9 +312,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					TrinityInstalledAppList tmp;
-					ProtoReader.NoteObject(tmp = new TrinityInstalledAppList(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new TrinityInstalledAppList(), reader);
 				}
 				TrinityInstalledAppList tmp2 = obj;
 				List<TrinityInstalledApp> list = tmp2.installedApps;
@@ -397,9 +393,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AssetBundleData tmp;
-					ProtoReader.NoteObject(tmp = new AssetBundleData(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new AssetBundleData(), reader);
 				}
 				AssetBundleData tmp2 = obj;
 				Dictionary<string, PlatformAssetBundleData> dictionary = tmp2.platform_asset_bundle_data;
@@ -475,9 +469,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					PlatformAssetBundleData tmp;
-					ProtoReader.NoteObject(tmp = new PlatformAssetBundleData(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new PlatformAssetBundleData(), reader);
 				}
 				PlatformAssetBundleData tmp2 = obj;
 				List<AssetBundleDataItem> list = tmp2.bundle_data_items;
@@ -560,9 +552,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AssetBundleDataItem tmp;
-					ProtoReader.NoteObject(tmp = new AssetBundleDataItem(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
 				AssetBundleDataItem tmp2 = obj;
 				string text = reader.ReadString();
@@ -689,9 +679,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					RaceAccessorySet tmp;
-					ProtoReader.NoteObject(tmp = new RaceAccessorySet(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
 				// Varint int32. Negative values are allowed but take ten bytes on the wire.
 				obj.race = reader.ReadInt32();
@@ -864,9 +852,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp;
-					ProtoReader.NoteObject(tmp = new AccessoryVariation(), reader);
-					obj = tmp;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				obj.index = reader.ReadInt32();
 			}
