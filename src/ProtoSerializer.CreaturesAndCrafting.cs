@@ -52,10 +52,9 @@ using System.Collections.Generic;
                             obj = new CreatureSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CreatureSet target = obj;
                         // Field 3 appends. Variations already on the object are kept, and the
                         // newly read ones go after them.
-                        CreatureSetWorldVariation[] world_variations = target.world_variations;
+                        CreatureSetWorldVariation[] world_variations = obj.world_variations;
                         List<CreatureSetWorldVariation> items = new List<CreatureSetWorldVariation>();
                         int fieldNumber = reader.FieldNumber;
                         // The loop takes every consecutive entry with the same field number. If
@@ -86,7 +85,7 @@ using System.Collections.Generic;
                             world_variations.CopyTo(array, 0);
                         items.CopyTo(array, oldLen);
                         if (array != null)
-                            target.world_variations = array;
+                            obj.world_variations = array;
                         break;
                     default:
                         if (obj == null)
@@ -176,11 +175,10 @@ using System.Collections.Generic;
                             obj = new CreatureData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CreatureData target = obj;
                         // Existing sets are kept and new ones are added after them. Reading into
                         // an already populated instance therefore accumulates entries instead of
                         // replacing them.
-                        CreatureSet[] creature_sets = target.creature_sets;
+                        CreatureSet[] creature_sets = obj.creature_sets;
                         List<CreatureSet> sets = new List<CreatureSet>();
                         int fieldNumber = reader.FieldNumber;
                         do
@@ -204,7 +202,7 @@ using System.Collections.Generic;
                             creature_sets.CopyTo(array, 0);
                         sets.CopyTo(array, oldLen);
                         if (array != null)
-                            target.creature_sets = array;
+                            obj.creature_sets = array;
                         break;
                     case 2:
                         if (obj == null)
@@ -212,11 +210,10 @@ using System.Collections.Generic;
                             obj = new CreatureData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CreatureData target2 = obj;
                         // Definitions follow the same append rule as sets: existing entries first,
                         // new ones after.
                         CreatureDefinition[] creature_definitions =
-                            target2.creature_definitions;
+                            obj.creature_definitions;
                         List<CreatureDefinition> definitions = new List<CreatureDefinition>();
                         int fieldNumber2 = reader.FieldNumber;
                         do
@@ -238,7 +235,7 @@ using System.Collections.Generic;
                             creature_definitions.CopyTo(array2, 0);
                         definitions.CopyTo(array2, oldLen2);
                         if (array2 != null)
-                            target2.creature_definitions = array2;
+                            obj.creature_definitions = array2;
                         break;
                     default:
                         if (obj == null)
@@ -396,11 +393,10 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CreatureDefinition target = obj;
                         // Unlike the arrays, the conditions list is filled in place. An existing
                         // list receives the new conditions directly, and a new list is created and
                         // assigned only when the field was null.
-                        List<DialogueCondition> conditions = target.conditions;
+                        List<DialogueCondition> conditions = obj.conditions;
                         List<DialogueCondition> original = conditions;
                         if (conditions == null)
                             conditions = new List<DialogueCondition>();
@@ -423,7 +419,7 @@ using System.Collections.Generic;
                         else
                             list = conditions;
                         if (list != null)
-                            target.conditions = list;
+                            obj.conditions = list;
                         break;
                     case 7:
                         if (obj == null)
@@ -549,8 +545,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CraftingCombination target = obj;
-                        int[] inputs = target.inputs;
+                        int[] inputs = obj.inputs;
                         List<int> values = new List<int>();
                         // Inputs are accepted in two forms. In the unpacked form, each varint has
                         // its own header. In the packed form, a single length-prefixed block of
@@ -588,7 +583,7 @@ using System.Collections.Generic;
                             inputs.CopyTo(array, 0);
                         values.CopyTo(array, oldLen);
                         if (array != null)
-                            target.inputs = array;
+                            obj.inputs = array;
                         break;
                     case 2:
                         if (obj == null)
@@ -767,8 +762,7 @@ using System.Collections.Generic;
                             obj = new CraftingSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CraftingSet target = obj;
-                        CraftingCombination[] combinations = target.combinations;
+                        CraftingCombination[] combinations = obj.combinations;
                         // Each combination entry is read into a fresh instance, so nothing is
                         // shared with existing elements.
                         List<CraftingCombination> items = new List<CraftingCombination>();
@@ -793,7 +787,7 @@ using System.Collections.Generic;
                             combinations.CopyTo(array, 0);
                         items.CopyTo(array, oldLen);
                         if (array != null)
-                            target.combinations = array;
+                            obj.combinations = array;
                         break;
                     case 3:
                         if (obj == null)
@@ -811,8 +805,7 @@ using System.Collections.Generic;
                             obj = new CraftingSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CraftingSet target3 = obj;
-                        CombinationSourceData[] source_details = target3.source_details;
+                        CombinationSourceData[] source_details = obj.source_details;
                         // Source details follow the same append rule: existing entries first, new
                         // ones after.
                         List<CombinationSourceData> details = new List<CombinationSourceData>();
@@ -836,7 +829,7 @@ using System.Collections.Generic;
                             source_details.CopyTo(array3, 0);
                         details.CopyTo(array3, oldLen3);
                         if (array3 != null)
-                            target3.source_details = array3;
+                            obj.source_details = array3;
                         break;
                     default:
                         if (obj == null)
@@ -897,9 +890,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombinationData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CraftingCombinationData target = obj;
                         CraftingSet[] crafting_combinations =
-                            target.crafting_combinations;
+                            obj.crafting_combinations;
                         List<CraftingSet> sets = new List<CraftingSet>();
                         int fieldNumber = reader.FieldNumber;
                         do
@@ -921,7 +913,7 @@ using System.Collections.Generic;
                             crafting_combinations.CopyTo(array, 0);
                         sets.CopyTo(array, oldLen);
                         if (array != null)
-                            target.crafting_combinations = array;
+                            obj.crafting_combinations = array;
                         break;
                     default:
                         if (obj == null)
@@ -1000,8 +992,7 @@ using System.Collections.Generic;
                             obj = new CombinationSourceData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        CombinationSourceData target = obj;
-                        CraftingSourceGroup[] groups = target.groups;
+                        CraftingSourceGroup[] groups = obj.groups;
                         List<CraftingSourceGroup> items = new List<CraftingSourceGroup>();
                         int fieldNumber = reader.FieldNumber;
                         do
@@ -1024,7 +1015,7 @@ using System.Collections.Generic;
                             groups.CopyTo(array, 0);
                         items.CopyTo(array, oldLen);
                         if (array != null)
-                            target.groups = array;
+                            obj.groups = array;
                         break;
                     default:
                         if (obj == null)

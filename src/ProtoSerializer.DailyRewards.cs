@@ -31,8 +31,7 @@ public sealed partial class ProtoSerializer : TypeModel
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
-          BuildingAvailabilityData availabilityData1 = instance;
-          List<DialogueCondition> source1 = availabilityData1.conditions;
+          List<DialogueCondition> source1 = instance.conditions;
           List<DialogueCondition> conditions = source1;
           // A null conditions list is replaced only after at least one element is read, so a
           // record with no field 3 keeps conditions as null rather than empty.
@@ -41,11 +40,10 @@ public sealed partial class ProtoSerializer : TypeModel
           int fieldNumber1 = source.FieldNumber;
           do
           {
-            List<DialogueCondition> dialogueConditionList = source1;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DialogueCondition dialogueCondition = Read((DialogueCondition) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            dialogueConditionList.Add(dialogueCondition);
+            source1.Add(dialogueCondition);
           }
           while (source.TryReadFieldHeader(fieldNumber1));
           // Appends into the existing list when there is one; a new list is assigned back only
@@ -53,13 +51,12 @@ public sealed partial class ProtoSerializer : TypeModel
           List<DialogueCondition> list1 = conditions == source1 ? null : source1;
           if (list1 == null)
             continue;
-          availabilityData1.conditions = list1;
+          instance.conditions = list1;
           continue;
         case 4:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
-          BuildingAvailabilityData availabilityData2 = instance;
-          List<int> list2 = availabilityData2.construction_materials;
+          List<int> list2 = instance.construction_materials;
           List<int> materials = list2;
           if (list2 == null)
             list2 = new List<int>();
@@ -90,7 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel
           List<int> list3 = materials == list2 ? null : list2;
           if (list3 == null)
             continue;
-          availabilityData2.construction_materials = list3;
+          instance.construction_materials = list3;
           continue;
         case 5:
           if (instance == null)
@@ -196,18 +193,16 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
-          IslandAssetTargetSet islandAssetTargetSet1 = instance;
           string str = source.ReadString();
           // The null check keeps the existing title when the reader yields no string.
           if (str == null)
             break;
-          islandAssetTargetSet1.title = str;
+          instance.title = str;
           break;
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
-          IslandAssetTargetSet islandAssetTargetSet2 = instance;
-          List<int> source1 = islandAssetTargetSet2.targets;
+          List<int> source1 = instance.targets;
           List<int> targets = source1;
           if (source1 == null)
             source1 = new List<int>();
@@ -232,7 +227,7 @@ public sealed partial class ProtoSerializer : TypeModel
           List<int> list = targets == source1 ? null : source1;
           if (list == null)
             break;
-          islandAssetTargetSet2.targets = list;
+          instance.targets = list;
           break;
         default:
           if (instance == null)
@@ -370,17 +365,15 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData1 = instance;
           string str1 = source.ReadString();
           if (str1 == null)
             break;
-          productDetailsData1.iap_product = str1;
+          instance.iap_product = str1;
           break;
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData2 = instance;
-          List<int> source1 = productDetailsData2.currency_amounts;
+          List<int> source1 = instance.currency_amounts;
           List<int> amounts = source1;
           if (source1 == null)
             source1 = new List<int>();
@@ -403,13 +396,12 @@ public sealed partial class ProtoSerializer : TypeModel
           List<int> list1 = amounts == source1 ? null : source1;
           if (list1 == null)
             break;
-          productDetailsData2.currency_amounts = list1;
+          instance.currency_amounts = list1;
           break;
         case 4:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData3 = instance;
-          List<InventoryItem> list2 = productDetailsData3.items;
+          List<InventoryItem> list2 = instance.items;
           List<InventoryItem> items = list2;
           if (list2 == null)
             list2 = new List<InventoryItem>();
@@ -418,19 +410,18 @@ public sealed partial class ProtoSerializer : TypeModel
           fieldNumber = source.FieldNumber;
           do
           {
-            List<InventoryItem> inventoryItemList = list2;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             // Passing null makes each item a new object, so list elements never share an instance
             // with earlier ones.
             InventoryItem inventoryItem = Read((InventoryItem) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            inventoryItemList.Add(inventoryItem);
+            list2.Add(inventoryItem);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           List<InventoryItem> list3 = items == list2 ? null : list2;
           if (list3 == null)
             break;
-          productDetailsData3.items = list3;
+          instance.items = list3;
           break;
         case 5:
           if (instance == null)
@@ -440,29 +431,26 @@ public sealed partial class ProtoSerializer : TypeModel
         case 6:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData4 = instance;
           string str2 = source.ReadString();
           if (str2 == null)
             break;
-          productDetailsData4.title = str2;
+          instance.title = str2;
           break;
         case 7:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData5 = instance;
           string str3 = source.ReadString();
           if (str3 == null)
             break;
-          productDetailsData5.description = str3;
+          instance.description = str3;
           break;
         case 8:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          IAPProductDetailsData productDetailsData6 = instance;
           string str4 = source.ReadString();
           if (str4 == null)
             break;
-          productDetailsData6.asset = str4;
+          instance.asset = str4;
           break;
         case 9:
           if (instance == null)
@@ -525,11 +513,10 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
-          FeaturedIsland featuredIsland = instance;
           string str = source.ReadString();
           if (str == null)
             continue;
-          featuredIsland.name = str;
+          instance.name = str;
           continue;
         default:
           if (instance == null)
@@ -602,52 +589,47 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
-          DailyRewardData dailyRewardData1 = instance;
-          List<DailyRewardSingleDayReward> source1 = dailyRewardData1.days;
+          List<DailyRewardSingleDayReward> source1 = instance.days;
           List<DailyRewardSingleDayReward> days = source1;
           if (source1 == null)
             source1 = new List<DailyRewardSingleDayReward>();
           fieldNumber = source.FieldNumber;
           do
           {
-            List<DailyRewardSingleDayReward> rewardSingleDayRewardList = source1;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            rewardSingleDayRewardList.Add(dayRewardSingleDayReward);
+            source1.Add(dayRewardSingleDayReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           List<DailyRewardSingleDayReward> list1 = days == source1 ? null : source1;
           if (list1 == null)
             break;
-          dailyRewardData1.days = list1;
+          instance.days = list1;
           break;
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
-          DailyRewardData dailyRewardData2 = instance;
-          Dictionary<string, RewardDataSet> dictionary1 = dailyRewardData2.reward_data_sets;
+          Dictionary<string, RewardDataSet> dictionary1 = instance.reward_data_sets;
           Dictionary<string, RewardDataSet> dataSets = dictionary1;
           if (dictionary1 == null)
             dictionary1 = new Dictionary<string, RewardDataSet>();
           fieldNumber = source.FieldNumber;
           do
           {
-            Dictionary<string, RewardDataSet> dictionary2 = dictionary1;
             // A fresh default pair is passed in for each entry so that no values carry over from
             // the previous entry.
             KeyValuePair<string, RewardDataSet> keyValuePair = new KeyValuePair<string, RewardDataSet>();
-            KeyValuePair<string, RewardDataSet> instance1 = keyValuePair;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-            KeyValuePair<string, RewardDataSet> source2 = Read(instance1, source);
+            KeyValuePair<string, RewardDataSet> source2 = Read(keyValuePair, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            ((ICollection<KeyValuePair<string, RewardDataSet>>) dictionary2).Add(source2);
+            ((ICollection<KeyValuePair<string, RewardDataSet>>) dictionary1).Add(source2);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           Dictionary<string, RewardDataSet> dictionary3 = dataSets == dictionary1 ? null : dictionary1;
           if (dictionary3 == null)
             break;
-          dailyRewardData2.reward_data_sets = dictionary3;
+          instance.reward_data_sets = dictionary3;
           break;
         default:
           if (instance == null)
@@ -723,25 +705,23 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
-          DailyRewardSingleDayReward dayRewardSingleDayReward1 = instance;
-          List<AchievementReward> source1 = dayRewardSingleDayReward1.reward_choices;
+          List<AchievementReward> source1 = instance.reward_choices;
           List<AchievementReward> rewardChoices = source1;
           if (source1 == null)
             source1 = new List<AchievementReward>();
           int fieldNumber = source.FieldNumber;
           do
           {
-            List<AchievementReward> achievementRewardList = source1;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             AchievementReward achievementReward = Read((AchievementReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            achievementRewardList.Add(achievementReward);
+            source1.Add(achievementReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           List<AchievementReward> list1 = rewardChoices == source1 ? null : source1;
           if (list1 == null)
             continue;
-          dayRewardSingleDayReward1.reward_choices = list1;
+          instance.reward_choices = list1;
           continue;
         case 2:
           if (instance == null)
@@ -814,19 +794,17 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new RewardDataSet(), source);
-          RewardDataSet rewardDataSet1 = instance;
-          List<DailyRewardSingleDayReward> source1 = rewardDataSet1.days;
+          List<DailyRewardSingleDayReward> source1 = instance.days;
           List<DailyRewardSingleDayReward> days = source1;
           if (source1 == null)
             source1 = new List<DailyRewardSingleDayReward>();
           fieldNumber = source.FieldNumber;
           do
           {
-            List<DailyRewardSingleDayReward> rewardSingleDayRewardList = source1;
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            rewardSingleDayRewardList.Add(dayRewardSingleDayReward);
+            source1.Add(dayRewardSingleDayReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           // A newly built list is assigned only when the instance had none; an existing list has
@@ -834,7 +812,7 @@ public sealed partial class ProtoSerializer : TypeModel
           List<DailyRewardSingleDayReward> list = days == source1 ? null : source1;
           if (list == null)
             continue;
-          rewardDataSet1.days = list;
+          instance.days = list;
           continue;
         default:
           if (instance == null)

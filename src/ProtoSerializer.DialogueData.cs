@@ -209,9 +209,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 1:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData1 = a;
           List<DialogueCondition> dialogueConditionList1;
-          List<DialogueCondition> dialogueConditionList2 = dialogueConditionList1 = dialogueData1.Conditions;
+          List<DialogueCondition> dialogueConditionList2 = dialogueConditionList1 = a.Conditions;
           if (dialogueConditionList1 == null)
             dialogueConditionList2 = new List<DialogueCondition>();
           int num2 = b.FieldNumber;
@@ -220,13 +219,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           // falls back to the outer switch.
           do
           {
-            List<DialogueCondition> dialogueConditionList3 = dialogueConditionList2;
             ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
             // Each condition is read into a fresh instance, so every occurrence of field 1 appends
             // a new element rather than merging into an earlier one.
             DialogueCondition c = Read((DialogueCondition) null, b);
             ProtoBuf.ProtoReader.EndSubItem(token, b);
-            dialogueConditionList3.Add(c);
+            dialogueConditionList2.Add(c);
           }
           while (b.TryReadFieldHeader(num2));
           // A list that was already on the object has been filled in place and needs no
@@ -235,7 +233,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<DialogueCondition> dialogueConditionList4 = dialogueConditionList1 == dialogueConditionList2 ? null : dialogueConditionList2;
           if (dialogueConditionList4 == null)
             continue;
-          dialogueData1.Conditions = dialogueConditionList4;
+          a.Conditions = dialogueConditionList4;
           continue;
         case 2:
           if (a == null)
@@ -245,9 +243,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 3:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData2 = a;
           List<int> intList1;
-          List<int> intList2 = intList1 = dialogueData2.DialogueRequirementData;
+          List<int> intList2 = intList1 = a.DialogueRequirementData;
           if (intList1 == null)
             intList1 = new List<int>();
           // Accepts both the packed form (one length-delimited block of varints) and the unpacked
@@ -272,14 +269,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<int> intList3 = intList2 == intList1 ? null : intList1;
           if (intList3 == null)
             continue;
-          dialogueData2.DialogueRequirementData = intList3;
+          a.DialogueRequirementData = intList3;
           continue;
         case 4:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData3 = a;
           List<string> stringList1;
-          List<string> stringList2 = stringList1 = dialogueData3.DialogueRequirementStringData;
+          List<string> stringList2 = stringList1 = a.DialogueRequirementStringData;
           if (stringList1 == null)
             stringList1 = new List<string>();
           int num4 = b.FieldNumber;
@@ -291,7 +287,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList3 = stringList2 == stringList1 ? null : stringList1;
           if (stringList3 == null)
             continue;
-          dialogueData3.DialogueRequirementStringData = stringList3;
+          a.DialogueRequirementStringData = stringList3;
           continue;
         case 5:
           if (a == null)
@@ -301,9 +297,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 6:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData4 = a;
           List<int> intList4;
-          List<int> intList5 = intList4 = dialogueData4.DialogueResultData;
+          List<int> intList5 = intList4 = a.DialogueResultData;
           if (intList4 == null)
             intList4 = new List<int>();
           // Same dual packed and unpacked handling as field 3. The writer only ever emits the
@@ -327,14 +322,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<int> intList6 = intList5 == intList4 ? null : intList4;
           if (intList6 == null)
             continue;
-          dialogueData4.DialogueResultData = intList6;
+          a.DialogueResultData = intList6;
           continue;
         case 7:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData5 = a;
           List<string> stringList4;
-          List<string> stringList5 = stringList4 = dialogueData5.DialogueResultStringData;
+          List<string> stringList5 = stringList4 = a.DialogueResultStringData;
           if (stringList4 == null)
             stringList4 = new List<string>();
           int num5 = b.FieldNumber;
@@ -346,7 +340,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList6 = stringList5 == stringList4 ? null : stringList4;
           if (stringList6 == null)
             continue;
-          dialogueData5.DialogueResultStringData = stringList6;
+          a.DialogueResultStringData = stringList6;
           continue;
         case 8:
           if (a == null)
@@ -356,9 +350,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 9:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData6 = a;
           List<string> stringList7;
-          List<string> stringList8 = stringList7 = dialogueData6.IntroText;
+          List<string> stringList8 = stringList7 = a.IntroText;
           if (stringList7 == null)
             stringList7 = new List<string>();
           int num6 = b.FieldNumber;
@@ -370,14 +363,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList9 = stringList8 == stringList7 ? null : stringList7;
           if (stringList9 == null)
             continue;
-          dialogueData6.IntroText = stringList9;
+          a.IntroText = stringList9;
           continue;
         case 10:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData7 = a;
           List<string> stringList10;
-          List<string> stringList11 = stringList10 = dialogueData7.RepeatIntroText;
+          List<string> stringList11 = stringList10 = a.RepeatIntroText;
           if (stringList10 == null)
             stringList10 = new List<string>();
           int num7 = b.FieldNumber;
@@ -389,14 +381,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList12 = stringList11 == stringList10 ? null : stringList10;
           if (stringList12 == null)
             continue;
-          dialogueData7.RepeatIntroText = stringList12;
+          a.RepeatIntroText = stringList12;
           continue;
         case 11:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData8 = a;
           List<string> stringList13;
-          List<string> stringList14 = stringList13 = dialogueData8.SuccessText;
+          List<string> stringList14 = stringList13 = a.SuccessText;
           if (stringList13 == null)
             stringList13 = new List<string>();
           int num8 = b.FieldNumber;
@@ -408,14 +399,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList15 = stringList14 == stringList13 ? null : stringList13;
           if (stringList15 == null)
             continue;
-          dialogueData8.SuccessText = stringList15;
+          a.SuccessText = stringList15;
           continue;
         case 12:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData9 = a;
           List<string> stringList16;
-          List<string> stringList17 = stringList16 = dialogueData9.RepeatSuccessText;
+          List<string> stringList17 = stringList16 = a.RepeatSuccessText;
           if (stringList16 == null)
             stringList16 = new List<string>();
           int num9 = b.FieldNumber;
@@ -427,14 +417,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList18 = stringList17 == stringList16 ? null : stringList16;
           if (stringList18 == null)
             continue;
-          dialogueData9.RepeatSuccessText = stringList18;
+          a.RepeatSuccessText = stringList18;
           continue;
         case 13:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData10 = a;
           List<string> stringList19;
-          List<string> stringList20 = stringList19 = dialogueData10.RequestRejectedText;
+          List<string> stringList20 = stringList19 = a.RequestRejectedText;
           if (stringList19 == null)
             stringList19 = new List<string>();
           int num10 = b.FieldNumber;
@@ -446,14 +435,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList21 = stringList20 == stringList19 ? null : stringList19;
           if (stringList21 == null)
             continue;
-          dialogueData10.RequestRejectedText = stringList21;
+          a.RequestRejectedText = stringList21;
           continue;
         case 14:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData11 = a;
           List<string> stringList22;
-          List<string> stringList23 = stringList22 = dialogueData11.RequestNotMetText;
+          List<string> stringList23 = stringList22 = a.RequestNotMetText;
           if (stringList22 == null)
             stringList22 = new List<string>();
           int num11 = b.FieldNumber;
@@ -465,7 +453,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           List<string> stringList24 = stringList23 == stringList22 ? null : stringList22;
           if (stringList24 == null)
             continue;
-          dialogueData11.RequestNotMetText = stringList24;
+          a.RequestNotMetText = stringList24;
           continue;
         case 15:
           if (a == null)
@@ -475,7 +463,6 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 16:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData12 = a;
           DialogueTarget sourceObject = a.SourceObject;
           // Nested messages are length-delimited. StartSubItem and EndSubItem bound the inner read
           // so it stops at the end of the embedded bytes and does not run into the parent's
@@ -489,30 +476,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           // practice the assignment therefore always runs.
           if (dialogueTarget1 == null)
             continue;
-          dialogueData12.SourceObject = dialogueTarget1;
+          a.SourceObject = dialogueTarget1;
           continue;
         case 17:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData13 = a;
           List<DialogueTarget> dialogueTargetList1;
-          List<DialogueTarget> dialogueTargetList2 = dialogueTargetList1 = dialogueData13.TargetObjects;
+          List<DialogueTarget> dialogueTargetList2 = dialogueTargetList1 = a.TargetObjects;
           if (dialogueTargetList1 == null)
             dialogueTargetList2 = new List<DialogueTarget>();
           int num12 = b.FieldNumber;
           do
           {
-            List<DialogueTarget> dialogueTargetList3 = dialogueTargetList2;
             ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(b);
             DialogueTarget dialogueTarget2 = Read((DialogueTarget) null, b);
             ProtoBuf.ProtoReader.EndSubItem(token2, b);
-            dialogueTargetList3.Add(dialogueTarget2);
+            dialogueTargetList2.Add(dialogueTarget2);
           }
           while (b.TryReadFieldHeader(num12));
           List<DialogueTarget> dialogueTargetList4 = dialogueTargetList1 == dialogueTargetList2 ? null : dialogueTargetList2;
           if (dialogueTargetList4 == null)
             continue;
-          dialogueData13.TargetObjects = dialogueTargetList4;
+          a.TargetObjects = dialogueTargetList4;
           continue;
         case 18:
           if (a == null)
@@ -552,13 +537,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 25:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueData dialogueData14 = a;
           // A string field that is present is stored. When it is absent, any existing CharName is
           // left unchanged.
           string str = b.ReadString();
           if (str == null)
             continue;
-          dialogueData14.CharName = str;
+          a.CharName = str;
           continue;
         default:
           // An instance is created even for unknown fields, so input made up only of unknown
@@ -701,18 +685,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         case 3:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          DialogueCondition dialogueCondition1 = a;
           // An absent string field leaves ConditionStringData unchanged.
           string str = b.ReadString();
           if (str == null)
             continue;
-          dialogueCondition1.ConditionStringData = str;
+          a.ConditionStringData = str;
           continue;
         case 4:
           if (a == null)
             ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          DialogueCondition dialogueCondition2 = a;
-          int[] arrayA = dialogueCondition2.ConditionIntData;
+          int[] arrayA = a.ConditionIntData;
           // Values are gathered in a list first because an array cannot grow. The combined array
           // is built only once this run of the field has been read.
           List<int> intList = new List<int>();
@@ -745,10 +727,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           if (num3 != 0)
             arrayA.CopyTo(numArray, 0);
           intList.CopyTo(numArray, num3);
-          int[] numArray1 = numArray;
           if (numArray == null)
             continue;
-          dialogueCondition2.ConditionIntData = numArray1;
+          a.ConditionIntData = numArray;
           continue;
         default:
           if (a == null)

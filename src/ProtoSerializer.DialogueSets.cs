@@ -497,8 +497,7 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new AllDialogueData(), reader);
-        AllDialogueData target = obj;
-        List<ProceduralDialoguePool> DialoguePools = target.DialoguePools;
+        List<ProceduralDialoguePool> DialoguePools = obj.DialoguePools;
         List<ProceduralDialoguePool> list = DialoguePools;
         if (DialoguePools == null) DialoguePools = new List<ProceduralDialoguePool>();
         int field = reader.FieldNumber;
@@ -514,7 +513,7 @@ message ServerHandShakeData {
         // place.
         List<ProceduralDialoguePool> dialoguePools = (DialoguePools == list) ? null : DialoguePools;
         if (dialoguePools == null) continue;
-        target.DialoguePools = dialoguePools;
+        obj.DialoguePools = dialoguePools;
         continue;
       }
       else
@@ -560,8 +559,7 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new DialoguePropertyList(), reader);
-        DialoguePropertyList target = obj;
-        List<DialogueSet> DialogueSets = target.DialogueSets;
+        List<DialogueSet> DialogueSets = obj.DialogueSets;
         List<DialogueSet> list = DialogueSets;
         if (DialogueSets == null) DialogueSets = new List<DialogueSet>();
         int field = reader.FieldNumber;
@@ -576,7 +574,7 @@ message ServerHandShakeData {
         // A newly created list is assigned back. An existing one was filled in place.
         List<DialogueSet> dialogueSets = (DialogueSets == list) ? null : DialogueSets;
         if (dialogueSets == null) continue;
-        target.DialogueSets = dialogueSets;
+        obj.DialogueSets = dialogueSets;
         continue;
       } else
       {
@@ -626,8 +624,7 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new PlayerDialogueData(), reader);
-        PlayerDialogueData target = obj;
-        List<DialogueData> ActiveDialogue = target.ActiveDialogue;
+        List<DialogueData> ActiveDialogue = obj.ActiveDialogue;
         List<DialogueData> list = ActiveDialogue;
         if (ActiveDialogue == null) ActiveDialogue = new List<DialogueData>();
         int field = reader.FieldNumber;
@@ -641,7 +638,7 @@ message ServerHandShakeData {
         while (reader.TryReadFieldHeader(field));
         List<DialogueData> activeDialogue = (ActiveDialogue == list) ? null : ActiveDialogue;
         if (activeDialogue == null) continue;
-        target.ActiveDialogue = activeDialogue;
+        obj.ActiveDialogue = activeDialogue;
         continue;
       } else
       {
@@ -690,8 +687,7 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new ConditionsPropertyList(), reader);
-        ConditionsPropertyList target = obj;
-        List<DialogueCondition> DialogueConditions = target.DialogueConditions;
+        List<DialogueCondition> DialogueConditions = obj.DialogueConditions;
         List<DialogueCondition> list = DialogueConditions;
         if (DialogueConditions == null) DialogueConditions = new List<DialogueCondition>();
         int field = reader.FieldNumber;
@@ -706,7 +702,7 @@ message ServerHandShakeData {
         // The same rule applies here: only a newly created list is assigned back to the target.
         List<DialogueCondition> dialogueConditions = (DialogueConditions == list) ? null : DialogueConditions;
         if (dialogueConditions == null) continue;
-        target.DialogueConditions = dialogueConditions;
+        obj.DialogueConditions = dialogueConditions;
         continue;
       } else
       {
@@ -758,10 +754,9 @@ message ServerHandShakeData {
         if(fieldNumber == 2)
         {
           if (obj == null) ProtoReader.NoteObject(obj = new AccessoryTag(), reader);
-          AccessoryTag target = obj;
           string title = reader.ReadString();
           if (title == null) continue;
-          target.title = title;
+          obj.title = title;
           continue;
         }
       }

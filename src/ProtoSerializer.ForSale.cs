@@ -39,8 +39,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ThemeBuilding();
           ProtoReader.NoteObject(obj, reader);
         }
-        ThemeBuilding target = obj;
-        List<int> list = target.materials_required;
+        List<int> list = obj.materials_required;
         List<int> original = list;
         if (list == null) {
           list = new List<int>();
@@ -70,7 +69,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.materials_required = result;
+          obj.materials_required = result;
         }
         continue;
       }
@@ -148,10 +147,9 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<int> materials = obj.materials_required;
     if (materials == null) {
     } else {
-      List<int> values = materials;
       // WriteInt32 sign-extends negative values. A single negative value takes ten bytes as a
       // varint.
-      foreach (int value in values) {
+      foreach (int value in materials) {
         ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
         ProtoWriter.WriteInt32(value, writer);
       }
@@ -309,8 +307,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<int> positions = obj.tilePositions;
     if (positions == null) {
     } else {
-      List<int> values = positions;
-      foreach (int value in values) {
+      foreach (int value in positions) {
         ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
         ProtoWriter.WriteInt32(value, writer);
       }
@@ -604,8 +601,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<ForSaleObjectCategoryDefinition> categories = obj.categories;
     if (categories == null) {
     } else {
-      List<ForSaleObjectCategoryDefinition> items = categories;
-      foreach (ForSaleObjectCategoryDefinition item in items) {
+      foreach (ForSaleObjectCategoryDefinition item in categories) {
         ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
         SubItemToken token = ProtoWriter.StartSubItem(item, writer);
         Write(item, writer);
@@ -657,11 +653,10 @@ public sealed partial class ProtoSerializer : TypeModel {
         }
         int tag = reader.FieldNumber;
         do {
-          List<ForSaleObjectCategoryDefinition> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleObjectCategoryDefinition item = Read((ForSaleObjectCategoryDefinition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<ForSaleObjectCategoryDefinition> result = original == list ? null : list;
         if (result == null) {
@@ -696,8 +691,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<ForSaleDefinition> objects = obj.objects;
     if (objects == null) {
     } else {
-      List<ForSaleDefinition> items = objects;
-      foreach (ForSaleDefinition item in items) {
+      foreach (ForSaleDefinition item in objects) {
         ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
         SubItemToken token = ProtoWriter.StartSubItem(item, writer);
         Write(item, writer);
@@ -727,24 +721,22 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleObjectCategoryDefinition();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleObjectCategoryDefinition target = obj;
-        List<ForSaleDefinition> list = target.objects;
+        List<ForSaleDefinition> list = obj.objects;
         List<ForSaleDefinition> original = list;
         if (list == null) {
           list = new List<ForSaleDefinition>();
         }
         int tag = reader.FieldNumber;
         do {
-          List<ForSaleDefinition> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleDefinition item = Read((ForSaleDefinition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<ForSaleDefinition> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.objects = result;
+          obj.objects = result;
         }
         continue;
       }
@@ -782,8 +774,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<DialogueCondition> conditions = obj.conditions;
     if (conditions == null) {
     } else {
-      List<DialogueCondition> items = conditions;
-      foreach (DialogueCondition item in items) {
+      foreach (DialogueCondition item in conditions) {
         ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
         SubItemToken token = ProtoWriter.StartSubItem(item, writer);
         Write(item, writer);
@@ -822,24 +813,22 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleDefinition();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleDefinition target = obj;
-        List<DialogueCondition> list = target.conditions;
+        List<DialogueCondition> list = obj.conditions;
         List<DialogueCondition> original = list;
         if (list == null) {
           list = new List<DialogueCondition>();
         }
         int tag = reader.FieldNumber;
         do {
-          List<DialogueCondition> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           DialogueCondition item = Read((DialogueCondition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<DialogueCondition> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.conditions = result;
+          obj.conditions = result;
         }
         continue;
       }

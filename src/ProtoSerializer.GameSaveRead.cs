@@ -104,11 +104,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData = instance;
 																				// An existing dictionary is filled in place. A new
 																				// one is made only when the property is null, and
 																				// only that new one is assigned back.
-																				Dictionary<string, int> dictionary = gameSaveData.EventKeyDictionary;
+																				Dictionary<string, int> dictionary = instance.EventKeyDictionary;
 																				Dictionary<string, int> dictionary2 = dictionary;
 																				if (dictionary == null)
 																				{
@@ -139,7 +138,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				obj = ((dictionary2 != dictionary) ? dictionary : null);
 																				if (obj != null)
 																				{
-																					gameSaveData.EventKeyDictionary = obj;
+																					instance.EventKeyDictionary = obj;
 																				}
 																				continue;
 																			}
@@ -200,11 +199,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData2 = instance;
 																				string text = source.ReadString();
 																				if (text != null)
 																				{
-																					gameSaveData2.HomeIslandTitle = text;
+																					instance.HomeIslandTitle = text;
 																				}
 																				continue;
 																			}
@@ -225,8 +223,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData3 = instance;
-																				List<int> list = gameSaveData3.SocialFriends;
+																				List<int> list = instance.SocialFriends;
 																				List<int> list2 = list;
 																				if (list == null)
 																				{
@@ -262,7 +259,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				obj2 = ((list2 != list) ? list : null);
 																				if (obj2 != null)
 																				{
-																					gameSaveData3.SocialFriends = obj2;
+																					instance.SocialFriends = obj2;
 																				}
 																				continue;
 																			}
@@ -273,8 +270,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData4 = instance;
-																				List<ObjectModification> sailingModifications = gameSaveData4.SailingModifications;
+																				List<ObjectModification> sailingModifications = instance.SailingModifications;
 																				List<ObjectModification> list3 = sailingModifications;
 																				if (sailingModifications == null)
 																				{
@@ -299,7 +295,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				obj3 = ((list3 != sailingModifications) ? sailingModifications : null);
 																				if (obj3 != null)
 																				{
-																					gameSaveData4.SailingModifications = obj3;
+																					instance.SailingModifications = obj3;
 																				}
 																				continue;
 																			}
@@ -332,8 +328,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData5 = instance;
-																				List<AchievementCollectedStatus> achievementsCollected = gameSaveData5.AchievementsCollected;
+																				List<AchievementCollectedStatus> achievementsCollected = instance.AchievementsCollected;
 																				List<AchievementCollectedStatus> list4 = achievementsCollected;
 																				if (achievementsCollected == null)
 																				{
@@ -353,7 +348,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				obj4 = ((list4 != achievementsCollected) ? achievementsCollected : null);
 																				if (obj4 != null)
 																				{
-																					gameSaveData5.AchievementsCollected = obj4;
+																					instance.AchievementsCollected = obj4;
 																				}
 																				continue;
 																			}
@@ -364,8 +359,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData6 = instance;
-																				List<CollectionCount> collectedCreatures = gameSaveData6.CollectedCreatures;
+																				List<CollectionCount> collectedCreatures = instance.CollectedCreatures;
 																				List<CollectionCount> list5 = collectedCreatures;
 																				if (collectedCreatures == null)
 																				{
@@ -385,7 +379,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				obj5 = ((list5 != collectedCreatures) ? collectedCreatures : null);
 																				if (obj5 != null)
 																				{
-																					gameSaveData6.CollectedCreatures = obj5;
+																					instance.CollectedCreatures = obj5;
 																				}
 																				continue;
 																			}
@@ -406,20 +400,19 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				GameSaveData gameSaveData7 = instance;
 																				// The current map diff is passed in so that the
 																				// incoming fields merge into it instead of replacing
 																				// it. The property is set only if the read returns
 																				// an object, so an existing value is never cleared
 																				// here. The other single sub-message fields of this
 																				// method follow the same pattern.
-																				MasterMapDiffData masterMapDiffData = gameSaveData7.HomeIslandMapDiff;
+																				MasterMapDiffData masterMapDiffData = instance.HomeIslandMapDiff;
 																				SubItemToken token6 = ProtoReader.StartSubItem(source);
 																				MasterMapDiffData masterMapDiffData2 = ProtoSerializer.Read(masterMapDiffData, source);
 																				ProtoReader.EndSubItem(token6, source);
 																				if (masterMapDiffData2 != null)
 																				{
-																					gameSaveData7.HomeIslandMapDiff = masterMapDiffData2;
+																					instance.HomeIslandMapDiff = masterMapDiffData2;
 																				}
 																				continue;
 																			}
@@ -472,7 +465,6 @@ public sealed partial class ProtoSerializer : TypeModel
 																	instance = new GameSaveData();
 																	ProtoReader.NoteObject(instance, source);
 																}
-																GameSaveData gameSaveData8 = instance;
 																// Arrays cannot grow, so incoming values are
 																// collected first and then appended after the
 																// existing currencies in a new array. For example,
@@ -480,7 +472,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																// with length 2 + 1 = 3. Reading into an instance
 																// that already holds currencies therefore lengthens
 																// the array; it does not replace it.
-																int[] currencies = gameSaveData8.Currencies;
+																int[] currencies = instance.Currencies;
 																List<int> list6 = new List<int>();
 																WireType wireType2 = source.WireType;
 																if (wireType2 != WireType.String)
@@ -518,10 +510,9 @@ public sealed partial class ProtoSerializer : TypeModel
 																	currencies.CopyTo(array2, 0);
 																}
 																list6.CopyTo(array2, num2);
-																int[] array3 = array2;
-																if (array3 != null)
+																if (array2 != null)
 																{
-																	gameSaveData8.Currencies = array3;
+																	instance.Currencies = array2;
 																}
 															}
 														}
@@ -532,14 +523,13 @@ public sealed partial class ProtoSerializer : TypeModel
 																instance = new GameSaveData();
 																ProtoReader.NoteObject(instance, source);
 															}
-															GameSaveData gameSaveData9 = instance;
-															UnlockedCraftingRecipesData unlockedCraftingRecipesData = gameSaveData9.UnlockedCraftingRecipes;
+															UnlockedCraftingRecipesData unlockedCraftingRecipesData = instance.UnlockedCraftingRecipes;
 															SubItemToken token8 = ProtoReader.StartSubItem(source);
 															UnlockedCraftingRecipesData unlockedCraftingRecipesData2 = ProtoSerializer.Read(unlockedCraftingRecipesData, source);
 															ProtoReader.EndSubItem(token8, source);
 															if (unlockedCraftingRecipesData2 != null)
 															{
-																gameSaveData9.UnlockedCraftingRecipes = unlockedCraftingRecipesData2;
+																instance.UnlockedCraftingRecipes = unlockedCraftingRecipesData2;
 															}
 														}
 													}
@@ -550,9 +540,8 @@ public sealed partial class ProtoSerializer : TypeModel
 															instance = new GameSaveData();
 															ProtoReader.NoteObject(instance, source);
 														}
-														GameSaveData gameSaveData10 = instance;
 														List<PurchasedClothingDefinition> list7;
-														List<PurchasedClothingDefinition> purchasedBoatAccessories = list7 = gameSaveData10.PurchasedBoatAccessories;
+														List<PurchasedClothingDefinition> purchasedBoatAccessories = list7 = instance.PurchasedBoatAccessories;
 														List<PurchasedClothingDefinition> list8 = purchasedBoatAccessories;
 														if ((purchasedBoatAccessories = list7) == null)
 														{
@@ -572,7 +561,7 @@ public sealed partial class ProtoSerializer : TypeModel
 														obj6 = ((list8 != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
 														if (obj6 != null)
 														{
-															gameSaveData10.PurchasedBoatAccessories = obj6;
+															instance.PurchasedBoatAccessories = obj6;
 														}
 													}
 												}
@@ -583,14 +572,13 @@ public sealed partial class ProtoSerializer : TypeModel
 														instance = new GameSaveData();
 														ProtoReader.NoteObject(instance, source);
 													}
-													GameSaveData gameSaveData11 = instance;
-													PlayerDialogueData playerDialogueData = gameSaveData11.ActiveDialogueData;
+													PlayerDialogueData playerDialogueData = instance.ActiveDialogueData;
 													SubItemToken token10 = ProtoReader.StartSubItem(source);
 													PlayerDialogueData playerDialogueData2 = ProtoSerializer.Read(playerDialogueData, source);
 													ProtoReader.EndSubItem(token10, source);
 													if (playerDialogueData2 != null)
 													{
-														gameSaveData11.ActiveDialogueData = playerDialogueData2;
+														instance.ActiveDialogueData = playerDialogueData2;
 													}
 												}
 											}
@@ -601,14 +589,13 @@ public sealed partial class ProtoSerializer : TypeModel
 													instance = new GameSaveData();
 													ProtoReader.NoteObject(instance, source);
 												}
-												GameSaveData gameSaveData12 = instance;
-												MasterMapData masterMapData = gameSaveData12.HomeIsland;
+												MasterMapData masterMapData = instance.HomeIsland;
 												SubItemToken token11 = ProtoReader.StartSubItem(source);
 												MasterMapData masterMapData2 = ProtoSerializer.Read(masterMapData, source);
 												ProtoReader.EndSubItem(token11, source);
 												if (masterMapData2 != null)
 												{
-													gameSaveData12.HomeIsland = masterMapData2;
+													instance.HomeIsland = masterMapData2;
 												}
 											}
 										}
@@ -619,9 +606,8 @@ public sealed partial class ProtoSerializer : TypeModel
 												instance = new GameSaveData();
 												ProtoReader.NoteObject(instance, source);
 											}
-											GameSaveData gameSaveData13 = instance;
 											List<PurchasedClothingDefinition> list9;
-											List<PurchasedClothingDefinition> purchasedClothing = list9 = gameSaveData13.PurchasedClothing;
+											List<PurchasedClothingDefinition> purchasedClothing = list9 = instance.PurchasedClothing;
 											List<PurchasedClothingDefinition> list10 = purchasedClothing;
 											if ((purchasedClothing = list9) == null)
 											{
@@ -641,7 +627,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											obj7 = ((list10 != purchasedClothing) ? purchasedClothing : null);
 											if (obj7 != null)
 											{
-												gameSaveData13.PurchasedClothing = obj7;
+												instance.PurchasedClothing = obj7;
 											}
 										}
 									}
@@ -652,14 +638,13 @@ public sealed partial class ProtoSerializer : TypeModel
 											instance = new GameSaveData();
 											ProtoReader.NoteObject(instance, source);
 										}
-										GameSaveData gameSaveData14 = instance;
-										SeaData seaData = gameSaveData14.SeaData;
+										SeaData seaData = instance.SeaData;
 										SubItemToken token13 = ProtoReader.StartSubItem(source);
 										SeaData seaData2 = ProtoSerializer.Read(seaData, source);
 										ProtoReader.EndSubItem(token13, source);
 										if (seaData2 != null)
 										{
-											gameSaveData14.SeaData = seaData2;
+											instance.SeaData = seaData2;
 										}
 									}
 								}
@@ -670,14 +655,13 @@ public sealed partial class ProtoSerializer : TypeModel
 										instance = new GameSaveData();
 										ProtoReader.NoteObject(instance, source);
 									}
-									GameSaveData gameSaveData15 = instance;
-									BoatData boatData = gameSaveData15.BoatData;
+									BoatData boatData = instance.BoatData;
 									SubItemToken token14 = ProtoReader.StartSubItem(source);
 									BoatData boatData2 = ProtoSerializer.Read(boatData, source);
 									ProtoReader.EndSubItem(token14, source);
 									if (boatData2 != null)
 									{
-										gameSaveData15.BoatData = boatData2;
+										instance.BoatData = boatData2;
 									}
 								}
 							}
@@ -688,14 +672,13 @@ public sealed partial class ProtoSerializer : TypeModel
 									instance = new GameSaveData();
 									ProtoReader.NoteObject(instance, source);
 								}
-								GameSaveData gameSaveData16 = instance;
-								SerializedMapData serializedMapData = gameSaveData16.BoatMapData;
+								SerializedMapData serializedMapData = instance.BoatMapData;
 								SubItemToken token15 = ProtoReader.StartSubItem(source);
 								SerializedMapData serializedMapData2 = ProtoSerializer.Read(serializedMapData, source);
 								ProtoReader.EndSubItem(token15, source);
 								if (serializedMapData2 != null)
 								{
-									gameSaveData16.BoatMapData = serializedMapData2;
+									instance.BoatMapData = serializedMapData2;
 								}
 							}
 						}
@@ -706,7 +689,6 @@ public sealed partial class ProtoSerializer : TypeModel
 								instance = new GameSaveData();
 								ProtoReader.NoteObject(instance, source);
 							}
-							GameSaveData gameSaveData17 = instance;
 							// This branch reads PhotoData through instance and assigns through
 							// gameSaveData17; both refer to the same object.
 							PhotoSetDataSaveState photoSetDataSaveState = instance.PhotoData;
@@ -715,7 +697,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							ProtoReader.EndSubItem(token16, source);
 							if (photoSetDataSaveState2 != null)
 							{
-								gameSaveData17.PhotoData = photoSetDataSaveState2;
+								instance.PhotoData = photoSetDataSaveState2;
 							}
 						}
 					}
@@ -726,9 +708,8 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new GameSaveData();
 							ProtoReader.NoteObject(instance, source);
 						}
-						GameSaveData gameSaveData18 = instance;
 						List<CharacterData> list11;
-						List<CharacterData> crewData = list11 = gameSaveData18.CrewData;
+						List<CharacterData> crewData = list11 = instance.CrewData;
 						List<CharacterData> list12 = crewData;
 						if ((crewData = list11) == null)
 						{
@@ -748,7 +729,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						obj8 = ((list12 != crewData) ? crewData : null);
 						if (obj8 != null)
 						{
-							gameSaveData18.CrewData = obj8;
+							instance.CrewData = obj8;
 						}
 					}
 				}
@@ -759,9 +740,8 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new GameSaveData();
 						ProtoReader.NoteObject(instance, source);
 					}
-					GameSaveData gameSaveData19 = instance;
 					List<ObjectModification> list13;
-					List<ObjectModification> islandModifications = list13 = gameSaveData19.IslandModifications;
+					List<ObjectModification> islandModifications = list13 = instance.IslandModifications;
 					List<ObjectModification> list14 = islandModifications;
 					if ((islandModifications = list13) == null)
 					{
@@ -781,7 +761,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					obj9 = ((list14 != islandModifications) ? islandModifications : null);
 					if (obj9 != null)
 					{
-						gameSaveData19.IslandModifications = obj9;
+						instance.IslandModifications = obj9;
 					}
 				}
 			}
@@ -792,9 +772,8 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new GameSaveData();
 					ProtoReader.NoteObject(instance, source);
 				}
-				GameSaveData gameSaveData20 = instance;
 				List<InventoryCollection> list15;
-				List<InventoryCollection> inventoryData = list15 = gameSaveData20.InventoryData;
+				List<InventoryCollection> inventoryData = list15 = instance.InventoryData;
 				List<InventoryCollection> list16 = inventoryData;
 				if ((inventoryData = list15) == null)
 				{
@@ -814,7 +793,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				obj10 = ((list16 != inventoryData) ? inventoryData : null);
 				if (obj10 != null)
 				{
-					gameSaveData20.InventoryData = obj10;
+					instance.InventoryData = obj10;
 				}
 			}
 		}
@@ -907,7 +886,6 @@ public sealed partial class ProtoSerializer : TypeModel
 								instance = new ServerGameState();
 								ProtoReader.NoteObject(instance, source);
 							}
-							ServerGameState serverGameState = instance;
 							// The existing score_json, if any, is passed in, so a second field 4
 							// merges into the first instead of replacing it. Its currency array
 							// and lists grow as described in the GameSaveData reader.
@@ -915,10 +893,9 @@ public sealed partial class ProtoSerializer : TypeModel
 							SubItemToken token = ProtoReader.StartSubItem(source);
 							GameSaveData gameSaveData = ProtoSerializer.Read(scoreJson, source);
 							ProtoReader.EndSubItem(token, source);
-							GameSaveData gameSaveData2 = gameSaveData;
-							if (gameSaveData2 != null)
+							if (gameSaveData != null)
 							{
-								serverGameState.score_json = gameSaveData2;
+								instance.score_json = gameSaveData;
 							}
 						}
 					}
@@ -929,11 +906,10 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new ServerGameState();
 							ProtoReader.NoteObject(instance, source);
 						}
-						ServerGameState serverGameState2 = instance;
 						string text = source.ReadString();
 						if (text != null)
 						{
-							serverGameState2.user_name = text;
+							instance.user_name = text;
 						}
 					}
 				}
@@ -954,11 +930,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new ServerGameState();
 					ProtoReader.NoteObject(instance, source);
 				}
-				ServerGameState serverGameState3 = instance;
 				string text2 = source.ReadString();
 				if (text2 != null)
 				{
-					serverGameState3.game_center_id = text2;
+					instance.game_center_id = text2;
 				}
 			}
 		}
@@ -999,10 +974,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		// nothing, so the two cannot be told apart after a round trip.
 		if (itemData != null)
 		{
-			int[] array = itemData;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < itemData.Length; i++)
 			{
-				int value = array[i];
+				int value = itemData[i];
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(value, dest);
 			}
@@ -1056,12 +1030,11 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new InventoryItem();
 							ProtoReader.NoteObject(instance, source);
 						}
-						InventoryItem inventoryItem = instance;
 						// The current item_data is kept, and incoming values are appended after it
 						// in a new array, the same way as Currencies. For example, an item holding
 						// [3] that reads packed [4, 9] ends with [3, 4, 9]. Reading into a reused
 						// instance therefore does not reset item_data.
-						int[] itemData = inventoryItem.item_data;
+						int[] itemData = instance.item_data;
 						List<int> list = new List<int>();
 						WireType wireType = source.WireType;
 						if (wireType != WireType.String)
@@ -1097,10 +1070,9 @@ public sealed partial class ProtoSerializer : TypeModel
 							itemData.CopyTo(array2, 0);
 						}
 						list.CopyTo(array2, num2);
-						int[] array3 = array2;
-						if (array3 != null)
+						if (array2 != null)
 						{
-							inventoryItem.item_data = array3;
+							instance.item_data = array2;
 						}
 					}
 				}

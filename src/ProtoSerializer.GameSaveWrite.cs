@@ -34,13 +34,12 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new CraftingSourceGroup();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					CraftingSourceGroup craftingSourceGroup = instance;
 					string text = source.ReadString();
 					// A null string read from the stream leaves lock_key at whatever value it
 					// already has.
 					if (text != null)
 					{
-						craftingSourceGroup.lock_key = text;
+						instance.lock_key = text;
 					}
 				}
 			}
@@ -137,8 +136,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new IslandDataMap();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					IslandDataMap islandDataMap = instance;
-					List<SmallSeaObject> list = islandDataMap.small_sea_objects;
+					List<SmallSeaObject> list = instance.small_sea_objects;
 					List<SmallSeaObject> originalList = list;
 					if (list == null)
 					{
@@ -170,7 +168,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					if (list2 != null)
 					{
-						islandDataMap.small_sea_objects = list2;
+						instance.small_sea_objects = list2;
 					}
 				}
 			}
@@ -181,8 +179,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new IslandDataMap();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				IslandDataMap islandDataMap2 = instance;
-				List<SeaRegionData> list3 = islandDataMap2.sea_regions;
+				List<SeaRegionData> list3 = instance.sea_regions;
 				List<SeaRegionData> originalList2 = list3;
 				if (list3 == null)
 				{
@@ -204,7 +201,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				if (list4 != null)
 				{
-					islandDataMap2.sea_regions = list4;
+					instance.sea_regions = list4;
 				}
 			}
 		}
@@ -265,8 +262,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new ExperienceLevelData();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				ExperienceLevelData experienceLevelData = instance;
-				List<int> list = experienceLevelData.xp_levels;
+				List<int> list = instance.xp_levels;
 				List<int> originalList = list;
 				if (list == null)
 				{
@@ -301,7 +297,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				if (list2 != null)
 				{
-					experienceLevelData.xp_levels = list2;
+					instance.xp_levels = list2;
 				}
 			}
 		}
@@ -445,10 +441,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		int[] currencies = instance.Currencies;
 		if (currencies != null)
 		{
-			int[] array = currencies;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < currencies.Length; i++)
 			{
-				int num = array[i];
+				int num = currencies[i];
 				ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
 				ProtoWriter.WriteInt32(num, dest);
 			}

@@ -99,11 +99,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<MiniGameBoostData> item = list;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							MiniGameBoostData tmpItem = Read((MiniGameBoostData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							list.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						// Assign back only when a new list was created here; an existing list was
 						// already changed in place.
@@ -592,12 +591,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							Dictionary<string, string> item = lookup;
 							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							KeyValuePair<string, string> tmpEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, string>>)item).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, string>>)lookup).Add(tmpEntry);
 						} while (source.TryReadFieldHeader(field));
 						// The dictionary is assigned back only when it was created during this
 						// read.

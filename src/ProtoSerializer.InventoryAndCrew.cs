@@ -74,10 +74,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			}
 			case 4: {
 				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
-				global::InventoryCollection target = obj;
 				// Items are appended to an existing list rather than replacing it. A new list is
 				// assigned back only when the target had none.
-				List<global::InventoryItem> list = target.items;
+				List<global::InventoryItem> list = obj.items;
 				List<global::InventoryItem> original = list;
 				if(list == null) list = new List<global::InventoryItem>();
 				int fieldNumber = reader.FieldNumber;
@@ -92,7 +91,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 					list.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				List<global::InventoryItem> assigned = original==list ? null : list;
-				if(assigned!=null) target.items = assigned;
+				if(assigned!=null) obj.items = assigned;
 				break;
 			}
 			case 5: {
@@ -177,8 +176,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			}
 			case 6: {
 				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
-				global::ObjectModification target = obj;
-				int[] array = target.data_array;
+				int[] array = obj.data_array;
 				int[] merged;
 				List<int> values = new List<int>();
 				int index;
@@ -201,8 +199,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				// replacing them. For example, an existing {1,2} plus the decoded {3} gives
 				// {1,2,3}. This also covers field 6 arriving in several separated runs within one
 				// message.
-				int[] existing = array;
-				int oldLength = existing==null ? 0 : existing.Length;
+				int oldLength = array==null ? 0 : array.Length;
 				index = oldLength;
 				// Always allocates a new array, so target.data_array is replaced by a fresh
 				// instance even when the existing one already had the right contents.
@@ -211,8 +208,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				// and oldLength is 0.
 				if(index!=0) array.CopyTo(merged, 0);
 				values.CopyTo(merged, index);
-				int[] assigned = merged;
-				if(merged!=null) target.data_array = assigned;
+				if(merged!=null) obj.data_array = merged;
 				break;
 			}
 			case 7: {

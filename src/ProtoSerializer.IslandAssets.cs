@@ -25,8 +25,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                ServerHandShakeData data = value;
-                Dictionary<string, string> dictionary = data.handshake_items;
+                Dictionary<string, string> dictionary = value.handshake_items;
                 Dictionary<string, string> original = dictionary;
                 if (dictionary == null)
                 {
@@ -54,7 +53,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 // runs.
                 if (original != dictionary)
                 {
-                    data.handshake_items = dictionary;
+                    value.handshake_items = dictionary;
                 }
 
                 continue;
@@ -764,8 +763,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetList o = value;
-                List<IslandAssetData> list = o.island_asset_list;
+                List<IslandAssetData> list = value.island_asset_list;
                 List<IslandAssetData> list2 = list;
                 if (list == null)
                 {
@@ -788,7 +786,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 // stored back.
                 if (list2 != list)
                 {
-                    o.island_asset_list = list;
+                    value.island_asset_list = list;
                 }
 
                 continue;
@@ -851,8 +849,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                UnlockedCraftingRecipesData o = value;
-                List<UnlockedCraftingCategoryData> list = o.categories;
+                List<UnlockedCraftingCategoryData> list = value.categories;
                 List<UnlockedCraftingCategoryData> list2 = list;
                 if (list == null)
                 {
@@ -873,7 +870,7 @@ public sealed partial class ProtoSerializer : TypeModel
 
                 if (list2 != list)
                 {
-                    o.categories = list;
+                    value.categories = list;
                 }
 
                 continue;
@@ -957,8 +954,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                UnlockedCraftingCategoryData unlockedCraftingCategoryData2 = value;
-                List<int> list = unlockedCraftingCategoryData2.outputs;
+                List<int> list = value.outputs;
                 List<int> list2 = list;
                 if (list == null)
                 {
@@ -989,7 +985,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 // list was filled in place.
                 if (list2 != list)
                 {
-                    unlockedCraftingCategoryData2.outputs = list;
+                    value.outputs = list;
                 }
 
                 continue;

@@ -32,8 +32,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new DropItemDefinition();
 					ProtoReader.NoteObject(value, reader);
 				}
-				DropItemDefinition target = value;
-				float[] existing = target.p;
+				float[] existing = value.p;
 				List<float> list = new List<float>();
 				// Wire type String here means the floats arrived packed: one length-delimited
 				// block of Fixed32 values under a single header. Any other wire type means one
@@ -82,7 +81,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.p = merged;
+					value.p = merged;
 				}
 				break;
 			}
@@ -171,8 +170,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new ItemDropSetWorldVariation();
 					ProtoReader.NoteObject(value, reader);
 				}
-				ItemDropSetWorldVariation target = value;
-				DropItemDefinition[] existing = target.items;
+				DropItemDefinition[] existing = value.items;
 				List<DropItemDefinition> list = new List<DropItemDefinition>();
 				// Consecutive headers with this field number are read as one batch. A later
 				// non-adjacent run is merged again on top of this one.
@@ -206,7 +204,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.items = merged;
+					value.items = merged;
 				}
 				break;
 			}
@@ -854,8 +852,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new CreatureProbabilityDefinition();
 					ProtoReader.NoteObject(value, reader);
 				}
-				CreatureProbabilityDefinition target = value;
-				float[] existing = target.p;
+				float[] existing = value.p;
 				List<float> list = new List<float>();
 				// Wire type String means a packed block of Fixed32 floats under one header.
 				// Otherwise each float carries its own header. Both encodings are accepted, so
@@ -897,7 +894,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.p = merged;
+					value.p = merged;
 				}
 				break;
 			}
@@ -978,9 +975,8 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new CreatureSetWorldVariation();
 					ProtoReader.NoteObject(value, reader);
 				}
-				CreatureSetWorldVariation target = value;
 				// Creature entries are appended to the existing array, never replacing it.
-				CreatureProbabilityDefinition[] existing = target.creatures;
+				CreatureProbabilityDefinition[] existing = value.creatures;
 				List<CreatureProbabilityDefinition> list = new List<CreatureProbabilityDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -1008,7 +1004,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.creatures = merged;
+					value.creatures = merged;
 				}
 				break;
 			}

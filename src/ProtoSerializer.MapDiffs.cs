@@ -502,11 +502,10 @@
       }
       case 2: {
         if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::TemplateData nf = value;
         string nfValue = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
         // nothing was produced.
-        if(nfValue != null) { nf.template = nfValue; };
+        if(nfValue != null) { value.template = nfValue; };
         break;
       }
       default: {

@@ -23,10 +23,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.ProtoReader.NoteObject(obj2, source);
 					value = obj2;
 				}
-				AllMandatesData allMandatesData = value;
 				// The existing list is kept and appended to. Reading into an object that already
 				// has collections merges the entries instead of replacing them.
-				System.Collections.Generic.List<MandateCollection> list = allMandatesData.mandate_collections;
+				System.Collections.Generic.List<MandateCollection> list = value.mandate_collections;
 				System.Collections.Generic.List<MandateCollection> list2 = list;
 				if (list == null) {
 					list = new System.Collections.Generic.List<MandateCollection>();
@@ -46,7 +45,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				// The list is only stored back when it was created here. An existing list was
 				// filled in place.
 				if (list2 != list) {
-					allMandatesData.mandate_collections = list;
+					value.mandate_collections = list;
 				}
 			}
 		}
@@ -99,11 +98,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				break;
 			case 2:
 				// read object
-				PlatformAssetBundleData cur = value;
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 				// The current value is passed in, so a repeated field 2 merges into the same
 				// PlatformAssetBundleData instead of starting over.
-				PlatformAssetBundleData obj = Read(cur, source);
+				PlatformAssetBundleData obj = Read(value, source);
 				ProtoBuf.ProtoReader.EndSubItem(token, source);
 				if (obj != null) {
 					value = obj;
@@ -260,8 +258,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.NoteObject(obj2, source);
 							value = obj2;
 						}
-						WorldFloorSetsData worldFloorSetsData = value;
-						System.Collections.Generic.List<FloorTileSetData> list = worldFloorSetsData.outdoorFloorSets;
+						System.Collections.Generic.List<FloorTileSetData> list = value.outdoorFloorSets;
 						System.Collections.Generic.List<FloorTileSetData> list2 = list;
 						if (list == null) {
 							list = new System.Collections.Generic.List<FloorTileSetData>();
@@ -274,7 +271,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							list.Add(item);
 						} while (source.TryReadFieldHeader(fieldNumber));
 						if (list2 != list) {
-							worldFloorSetsData.outdoorFloorSets = list;
+							value.outdoorFloorSets = list;
 						}
 					}
 				} else {
@@ -283,8 +280,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject(obj3, source);
 						value = obj3;
 					}
-					WorldFloorSetsData worldFloorSetsData2 = value;
-					System.Collections.Generic.List<FloorTileSetData> list3 = worldFloorSetsData2.indoorFloorSets;
+					System.Collections.Generic.List<FloorTileSetData> list3 = value.indoorFloorSets;
 					System.Collections.Generic.List<FloorTileSetData> list4 = list3;
 					if (list3 == null) {
 						list3 = new System.Collections.Generic.List<FloorTileSetData>();
@@ -297,7 +293,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						list3.Add(item2);
 					} while (source.TryReadFieldHeader(fieldNumber2));
 					if (list4 != list3) {
-						worldFloorSetsData2.indoorFloorSets = list3;
+						value.indoorFloorSets = list3;
 					}
 				}
 			} else {
@@ -327,8 +323,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// Each region is written unpacked, with its own field-1 header. The reader accepts this as
 		// well as the packed form, so the layout could change without breaking old data.
 		if (active_regions != null) {
-			int[] array = active_regions;
-			foreach (int value2 in array) {
+			foreach (int value2 in active_regions) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
 				ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
 			}
@@ -336,8 +331,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<VisitedSeaObjectData> visited_sea_objects = value.visited_sea_objects;
 		if (visited_sea_objects != null) {
-			System.Collections.Generic.List<VisitedSeaObjectData> list = visited_sea_objects;
-			foreach (VisitedSeaObjectData item in list) {
+			foreach (VisitedSeaObjectData item in visited_sea_objects) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
 				Write(item, dest);
@@ -374,8 +368,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.NoteObject(obj2, source);
 							value = obj2;
 						}
-						SeaData seaData = value;
-						System.Collections.Generic.List<SocialIslandFriendData> list = seaData.social_island_friends;
+						System.Collections.Generic.List<SocialIslandFriendData> list = value.social_island_friends;
 						System.Collections.Generic.List<SocialIslandFriendData> list2 = list;
 						if (list == null) {
 							list = new System.Collections.Generic.List<SocialIslandFriendData>();
@@ -388,7 +381,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							list.Add(friend);
 						} while (source.TryReadFieldHeader(fieldNumber));
 						if (list2 != list) {
-							seaData.social_island_friends = list;
+							value.social_island_friends = list;
 						}
 					}
 				} else {
@@ -397,8 +390,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject(obj3, source);
 						value = obj3;
 					}
-					SeaData seaData2 = value;
-					System.Collections.Generic.List<VisitedSeaObjectData> list3 = seaData2.visited_sea_objects;
+					System.Collections.Generic.List<VisitedSeaObjectData> list3 = value.visited_sea_objects;
 					System.Collections.Generic.List<VisitedSeaObjectData> list4 = list3;
 					if (list3 == null) {
 						list3 = new System.Collections.Generic.List<VisitedSeaObjectData>();
@@ -411,7 +403,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						list3.Add(visited);
 					} while (source.TryReadFieldHeader(fieldNumber2));
 					if (list4 != list3) {
-						seaData2.visited_sea_objects = list3;
+						value.visited_sea_objects = list3;
 					}
 				}
 			} else {
@@ -420,8 +412,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.ProtoReader.NoteObject(obj4, source);
 					value = obj4;
 				}
-				SeaData seaData3 = value;
-				int[] active_regions_current = seaData3.active_regions;
+				int[] active_regions_current = value.active_regions;
 				int[] array2;
 				// read array
 				System.Collections.Generic.List<int> list5 = new System.Collections.Generic.List<int>();
@@ -456,7 +447,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					list5.CopyTo(array2, num2);
 				}
 				if (array2 != null) {
-					seaData3.active_regions = array2;
+					value.active_regions = array2;
 				}
 			}
 		}
@@ -614,8 +605,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<InventorySizeData> inventory_data = value.inventory_data;
 		if (inventory_data != null) {
-			System.Collections.Generic.List<InventorySizeData> list = inventory_data;
-			foreach (InventorySizeData item in list) {
+			foreach (InventorySizeData item in inventory_data) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
 				Write(item, dest);
@@ -641,9 +631,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject(obj2, source);
 						value = obj2;
 					}
-					InventorySizeCollection inventorySizeCollection = value;
 					// Inventory entries are appended to any list already on the object.
-					System.Collections.Generic.List<InventorySizeData> list = inventorySizeCollection.inventory_data;
+					System.Collections.Generic.List<InventorySizeData> list = value.inventory_data;
 					System.Collections.Generic.List<InventorySizeData> list2 = list;
 					if (list == null) {
 						list = new System.Collections.Generic.List<InventorySizeData>();
@@ -656,7 +645,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						list.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
 					if (list2 != list) {
-						inventorySizeCollection.inventory_data = list;
+						value.inventory_data = list;
 					}
 				}
 			} else {
@@ -665,11 +654,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					ProtoBuf.ProtoReader.NoteObject(obj3, source);
 					value = obj3;
 				}
-				InventorySizeCollection inventorySizeCollection2 = value;
 				// read string
 				string text = source.ReadString();
 				if (text != null) {
-					inventorySizeCollection2.id = text;
+					value.id = text;
 				}
 			}
 		}

@@ -964,11 +964,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(object_instance = new GridItemPropertyList(), source);
                     }
                     {
-                        GridItemPropertyList target = object_instance;
                         // This uses the same append rule as the MasterMapData lists: an existing
                         // list is extended in place, and only a newly created list is assigned
                         // back.
-                        List<GridItemProperty> result = target.properties;
+                        List<GridItemProperty> result = object_instance.properties;
                         List<GridItemProperty> original = result;
                         if (result == null)
                         {
@@ -977,13 +976,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<GridItemProperty> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Each property is read into a new instance, so elements never share
                             // an object.
                             GridItemProperty item = Read((GridItemProperty)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         List<GridItemProperty> destination = (original == result) ? null : result;
@@ -991,7 +989,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.properties = destination;
+                        object_instance.properties = destination;
                         continue;
                     }
                 case 2:

@@ -590,10 +590,9 @@ public sealed partial class ProtoSerializer : TypeModel
 						ProtoReader.NoteObject(sailingPath3, reader);
 						obj = sailingPath3;
 					}
-					SailingPath sailingPath4 = obj;
 					// points follows the same append rule as the notice list: existing entries are
 					// kept and the read ones are added after them.
-					List<Vec3Data> list = sailingPath4.points;
+					List<Vec3Data> list = obj.points;
 					List<Vec3Data> list2 = list;
 					if (list == null)
 					{
@@ -621,7 +620,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					if (list3 != null)
 					{
-						sailingPath4.points = list3;
+						obj.points = list3;
 					}
 					break;
 				}
@@ -806,8 +805,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						ProtoReader.NoteObject(smallSeaObject3, reader);
 						obj = smallSeaObject3;
 					}
-					SmallSeaObject smallSeaObject4 = obj;
-					float[] pos = smallSeaObject4.pos;
+					float[] pos = obj.pos;
 					List<float> list = new List<float>();
 					// Packed (one length-delimited block of 4-byte floats) and unpacked (one
 					// header per float) encodings are both accepted here. The writer emits only
@@ -843,7 +841,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						pos.CopyTo(array2, 0);
 					}
 					list.CopyTo(array2, num3);
-					smallSeaObject4.pos = array2;
+					obj.pos = array2;
 					break;
 				}
 			case 4:
@@ -863,10 +861,9 @@ public sealed partial class ProtoSerializer : TypeModel
 						ProtoReader.NoteObject(smallSeaObject6, reader);
 						obj = smallSeaObject6;
 					}
-					SmallSeaObject smallSeaObject7 = obj;
 					// Same append rule as pos: the existing scale values come first and the newly
 					// read floats follow.
-					float[] scale = smallSeaObject7.scale;
+					float[] scale = obj.scale;
 					List<float> list3 = new List<float>();
 					if (reader.WireType != WireType.String)
 					{
@@ -893,7 +890,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						scale.CopyTo(array5, 0);
 					}
 					list3.CopyTo(array5, num5);
-					smallSeaObject7.scale = array5;
+					obj.scale = array5;
 					break;
 				}
 			default:

@@ -107,7 +107,6 @@ public sealed partial class ProtoSerializer : TypeModel
                                                         obj = new PhotoObjectData();
                                                         ProtoReader.NoteObject(obj, source);
                                                     }
-                                                    PhotoObjectData photoObjectData = obj;
                                                     float[] array = obj.screen_bounds;
                                                     List<float> list = new List<float>();
                                                     // Repeated fields are accepted in both encodings:
@@ -142,18 +141,16 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     } else {
                                                         num2 = array.Length;
                                                     }
-                                                    int num3 = num2;
                                                     // Sized exactly to old length plus new count; the
                                                     // old array is left untouched and the field is
                                                     // swapped to the new one.
-                                                    float[] array3 = new float[num3 + list.Count];
-                                                    if (num3 != 0) {
+                                                    float[] array3 = new float[num2 + list.Count];
+                                                    if (num2 != 0) {
                                                         array.CopyTo(array3, 0);
                                                     }
-                                                    list.CopyTo(array3, num3);
-                                                    float[] array4 = array3;
+                                                    list.CopyTo(array3, num2);
                                                     if (array3 != null) {
-                                                        photoObjectData.screen_bounds = array4;
+                                                        obj.screen_bounds = array3;
                                                     }
                                                 }
                                             } else {
@@ -161,7 +158,6 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     obj = new PhotoObjectData();
                                                     ProtoReader.NoteObject(obj, source);
                                                 }
-                                                PhotoObjectData photoObjectData2 = obj;
                                                 float[] array5 = obj.screen_pos;
                                                 List<float> list2 = new List<float>();
                                                 if (source.WireType == WireType.String) {
@@ -184,15 +180,13 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 } else {
                                                     num4 = array5.Length;
                                                 }
-                                                int num5 = num4;
-                                                float[] array7 = new float[num5 + list2.Count];
-                                                if (num5 != 0) {
+                                                float[] array7 = new float[num4 + list2.Count];
+                                                if (num4 != 0) {
                                                     array5.CopyTo(array7, 0);
                                                 }
-                                                list2.CopyTo(array7, num5);
-                                                float[] array8 = array7;
+                                                list2.CopyTo(array7, num4);
                                                 if (array7 != null) {
-                                                    photoObjectData2.screen_pos = array8;
+                                                    obj.screen_pos = array7;
                                                 }
                                             }
                                         } else {
@@ -200,7 +194,6 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 obj = new PhotoObjectData();
                                                 ProtoReader.NoteObject(obj, source);
                                             }
-                                            PhotoObjectData photoObjectData3 = obj;
                                             int[] array9 = obj.object_data;
                                             List<int> list3 = new List<int>();
                                             if (source.WireType == WireType.String) {
@@ -223,15 +216,13 @@ public sealed partial class ProtoSerializer : TypeModel
                                             } else {
                                                 num6 = array9.Length;
                                             }
-                                            int num7 = num6;
-                                            int[] array11 = new int[num7 + list3.Count];
-                                            if (num7 != 0) {
+                                            int[] array11 = new int[num6 + list3.Count];
+                                            if (num6 != 0) {
                                                 array9.CopyTo(array11, 0);
                                             }
-                                            list3.CopyTo(array11, num7);
-                                            int[] array12 = array11;
+                                            list3.CopyTo(array11, num6);
                                             if (array11 != null) {
-                                                photoObjectData3.object_data = array12;
+                                                obj.object_data = array11;
                                             }
                                         }
                                     } else {
@@ -239,7 +230,6 @@ public sealed partial class ProtoSerializer : TypeModel
                                             obj = new PhotoObjectData();
                                             ProtoReader.NoteObject(obj, source);
                                         }
-                                        PhotoObjectData photoObjectData4 = obj;
                                         // An existing character_data is passed in so nested fields
                                         // merge into it; Read returns the same or a new instance,
                                         // and only a non-null result is stored.
@@ -248,7 +238,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                         CharacterData result = Read(character_data, source);
                                         ProtoReader.EndSubItem(token4, source);
                                         if (result != null) {
-                                            photoObjectData4.character_data = result;
+                                            obj.character_data = result;
                                         }
                                     }
                                 } else {
@@ -337,7 +327,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         obj = new PhotoSetDataSaveState();
                         ProtoReader.NoteObject(obj, source);
                     }
-                    PhotoSetDataSaveState photoSetDataSaveState = obj;
                     List<PhotoDataSaveState> list = obj.photos;
                     // list2 remembers the original reference so the assignment below only happens
                     // when a new list had to be created; an existing list is appended to in place.
@@ -357,7 +346,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     // reassigning would be redundant; list3 is null in that case.
                     List<PhotoDataSaveState> list3 = (list2 == list) ? null : list;
                     if (list3 != null) {
-                        photoSetDataSaveState.photos = list3;
+                        obj.photos = list3;
                     }
                 }
             }

@@ -78,8 +78,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    AllPrizeData allPrizeData1 = obj;
-                    System.Collections.Generic.List<PrizePool> list1 = allPrizeData1.prize_pools;
+                    System.Collections.Generic.List<PrizePool> list1 = obj.prize_pools;
                     // The existing list is reused when present, so repeated occurrences of field
                     // 1, split by other fields, all land in one list.
                     System.Collections.Generic.List<PrizePool> list2 = list1 ?? new System.Collections.Generic.List<PrizePool>();
@@ -100,7 +99,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<PrizePool> prizePools = list1 == list2 ? null : list2;
                     if (prizePools == null)
                         break;
-                    allPrizeData1.prize_pools = prizePools;
+                    obj.prize_pools = prizePools;
                     break;
                 case 2:
                     if (obj == null)
@@ -109,8 +108,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    AllPrizeData allPrizeData2 = obj;
-                    System.Collections.Generic.List<PrizeGroup> list3 = allPrizeData2.prize_groups;
+                    System.Collections.Generic.List<PrizeGroup> list3 = obj.prize_groups;
                     System.Collections.Generic.List<PrizeGroup> list4 = list3 ?? new System.Collections.Generic.List<PrizeGroup>();
                     int fieldNumber2 = reader.FieldNumber;
                     do
@@ -124,7 +122,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<PrizeGroup> prizeGroups = list3 == list4 ? null : list4;
                     if (prizeGroups == null)
                         break;
-                    allPrizeData2.prize_groups = prizeGroups;
+                    obj.prize_groups = prizeGroups;
                     break;
                 // Unknown field numbers are skipped, not rejected. Data written with extra fields
                 // still loads, but those fields are lost on the next Write.
@@ -205,13 +203,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizePool prizePool1 = obj;
                     string str1 = reader.ReadString();
                     // The string is assigned only when the read gives a value, so a null result
                     // leaves any existing id in place.
                     if (str1 == null)
                         break;
-                    prizePool1.id = str1;
+                    obj.id = str1;
                     break;
                 case 2:
                     if (obj == null)
@@ -220,8 +217,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizePool prizePool2 = obj;
-                    float[] relative = prizePool2.relative;
+                    float[] relative = obj.relative;
                     System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
                     // Two encodings are accepted for the same repeated float field. A
                     // length-delimited (String) wire type means a packed block of Fixed32 values.
@@ -245,22 +241,19 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                             list.Add(reader.ReadSingle());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    float[] all = relative;
                     // Repeated occurrences of field 2 are joined rather than overwritten. If
                     // relative already holds 2 values and this occurrence yields 3, a new array of
                     // 5 is built: old values at indexes 0 and 1, new values at 2 to 4.
-                    int num2 = all == null ? 0 : all.Length;
-                    int length = num2;
+                    int num2 = relative == null ? 0 : relative.Length;
                     // The new array is always allocated, even when list is empty. An empty packed
                     // block therefore still replaces the field with a same-length copy.
                     float[] floatArray = new float[num2 + list.Count];
-                    if (length != 0)
+                    if (num2 != 0)
                         relative.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, length);
-                    float[] allUpdated1 = floatArray;
+                    list.CopyTo(floatArray, num2);
                     if (floatArray == null)
                         break;
-                    prizePool2.relative = allUpdated1;
+                    obj.relative = floatArray;
                     break;
                 case 3:
                     if (obj == null)
@@ -269,8 +262,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizePool prizePool3 = obj;
-                    float[] all1 = prizePool3.increment;
+                    float[] all1 = obj.increment;
                     System.Collections.Generic.List<float> list1 = new System.Collections.Generic.List<float>();
                     if (reader.WireType != ProtoBuf.WireType.String)
                     {
@@ -288,19 +280,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                             list1.Add(reader.ReadSingle());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    float[] allUpdated2 = all1;
-                    int num3 = allUpdated2 == null ? 0 : allUpdated2.Length;
-                    int length1 = num3;
+                    int num3 = all1 == null ? 0 : all1.Length;
                     float[] floatArray1 = new float[num3 + list1.Count];
                     // Previous increment values are copied first, so the values from this
                     // occurrence follow them.
-                    if (length1 != 0)
+                    if (num3 != 0)
                         all1.CopyTo(floatArray1, 0);
-                    list1.CopyTo(floatArray1, length1);
-                    float[] allUpdated3 = floatArray1;
+                    list1.CopyTo(floatArray1, num3);
                     if (floatArray1 == null)
                         break;
-                    prizePool3.increment = allUpdated3;
+                    obj.increment = floatArray1;
                     break;
                 default:
                     if (obj == null)
@@ -368,11 +357,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizeGroup prizeGroup1 = obj;
                     string str1 = reader.ReadString();
                     if (str1 == null)
                         break;
-                    prizeGroup1.id = str1;
+                    obj.id = str1;
                     break;
                 case 2:
                     if (obj == null)
@@ -381,8 +369,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizeGroup prizeGroup2 = obj;
-                    System.Collections.Generic.List<PrizeSet> list1 = prizeGroup2.prize_sets;
+                    System.Collections.Generic.List<PrizeSet> list1 = obj.prize_sets;
                     System.Collections.Generic.List<PrizeSet> list2 = list1 ?? new System.Collections.Generic.List<PrizeSet>();
                     int fieldNumber = reader.FieldNumber;
                     do
@@ -398,7 +385,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<PrizeSet> prizeSets = list1 == list2 ? null : list2;
                     if (prizeSets == null)
                         break;
-                    prizeGroup2.prize_sets = prizeSets;
+                    obj.prize_sets = prizeSets;
                     break;
                 default:
                     if (obj == null)
@@ -480,11 +467,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizeSet prizeSet1 = obj;
                     string str1 = reader.ReadString();
                     if (str1 == null)
                         break;
-                    prizeSet1.id = str1;
+                    obj.id = str1;
                     break;
                 case 2:
                     if (obj == null)
@@ -512,8 +498,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizeSet prizeSet2 = obj;
-                    System.Collections.Generic.List<PrizeDefinition> list1 = prizeSet2.prizes;
+                    System.Collections.Generic.List<PrizeDefinition> list1 = obj.prizes;
                     System.Collections.Generic.List<PrizeDefinition> list2 = list1 ?? new System.Collections.Generic.List<PrizeDefinition>();
                     int fieldNumber = reader.FieldNumber;
                     do
@@ -527,7 +512,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<PrizeDefinition> prizes = list1 == list2 ? null : list2;
                     if (prizes == null)
                         break;
-                    prizeSet2.prizes = prizes;
+                    obj.prizes = prizes;
                     break;
                 default:
                     if (obj == null)
@@ -656,11 +641,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    PrizeDefinition prizeDefinition = obj;
                     string str = reader.ReadString();
                     if (str == null)
                         break;
-                    prizeDefinition.source = str;
+                    obj.source = str;
                     break;
                 default:
                     if (obj == null)
@@ -770,11 +754,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateData mandateData1 = obj;
                     string str1 = reader.ReadString();
                     if (str1 == null)
                         break;
-                    mandateData1.title = str1;
+                    obj.title = str1;
                     break;
                 case 3:
                     if (obj == null)
@@ -783,11 +766,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateData mandateData2 = obj;
                     string str2 = reader.ReadString();
                     if (str2 == null)
                         break;
-                    mandateData2.description = str2;
+                    obj.description = str2;
                     break;
                 case 4:
                     if (obj == null)
@@ -805,8 +787,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateData mandateData3 = obj;
-                    float[] tuningData = mandateData3.tuning_data;
+                    float[] tuningData = obj.tuning_data;
                     System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
                     if (reader.WireType != ProtoBuf.WireType.String)
                     {
@@ -824,19 +805,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                             list.Add(reader.ReadSingle());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    float[] all = tuningData;
-                    int num2 = all == null ? 0 : all.Length;
-                    int length = num2;
+                    int num2 = tuningData == null ? 0 : tuningData.Length;
                     // Tuning data from every occurrence of field 5 is concatenated onto what the
                     // object already held, in stream order.
                     float[] floatArray = new float[num2 + list.Count];
-                    if (length != 0)
+                    if (num2 != 0)
                         tuningData.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, length);
-                    float[] allUpdated = floatArray;
+                    list.CopyTo(floatArray, num2);
                     if (floatArray == null)
                         break;
-                    mandateData3.tuning_data = allUpdated;
+                    obj.tuning_data = floatArray;
                     break;
                 case 6:
                     if (obj == null)
@@ -863,8 +841,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateData mandateData4 = obj;
-                    System.Collections.Generic.List<int> list1 = mandateData4.costs;
+                    System.Collections.Generic.List<int> list1 = obj.costs;
                     System.Collections.Generic.List<int> list2 = list1 ?? new System.Collections.Generic.List<int>();
                     // Costs accept both packed Variant blocks and one header per value. Write
                     // always emits the unpacked form.
@@ -891,7 +868,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<int> costs = list1 == list2 ? null : list2;
                     if (costs == null)
                         break;
-                    mandateData4.costs = costs;
+                    obj.costs = costs;
                     break;
                 default:
                     if (obj == null)
@@ -958,11 +935,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateCollection mandateCollection1 = obj;
                     string str1 = reader.ReadString();
                     if (str1 == null)
                         break;
-                    mandateCollection1.id = str1;
+                    obj.id = str1;
                     break;
                 case 2:
                     if (obj == null)
@@ -971,8 +947,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    MandateCollection mandateCollection2 = obj;
-                    System.Collections.Generic.List<MandateData> list1 = mandateCollection2.mandates;
+                    System.Collections.Generic.List<MandateData> list1 = obj.mandates;
                     System.Collections.Generic.List<MandateData> list2 = list1 ?? new System.Collections.Generic.List<MandateData>();
                     int fieldNumber = reader.FieldNumber;
                     do
@@ -988,7 +963,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     System.Collections.Generic.List<MandateData> mandates = list1 == list2 ? null : list2;
                     if (mandates == null)
                         break;
-                    mandateCollection2.mandates = mandates;
+                    obj.mandates = mandates;
                     break;
                 default:
                     if (obj == null)

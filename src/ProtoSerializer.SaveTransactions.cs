@@ -49,10 +49,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			// Each element gets its own field header (unpacked repeated field), e.g. {5, 7}
 			// becomes two field-3 entries. The reader also accepts the packed form.
-			int[] array = intArgs;
-			for (int i = 0; i < array.Length; i++)
+			for (int i = 0; i < intArgs.Length; i++)
 			{
-				int num = array[i];
+				int num = intArgs[i];
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(num, writer);
 			}
@@ -61,10 +60,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool flag5 = floatArgs != null;
 		if (flag5)
 		{
-			float[] array2 = floatArgs;
-			for (int i = 0; i < array2.Length; i++)
+			for (int i = 0; i < floatArgs.Length; i++)
 			{
-				float num2 = array2[i];
+				float num2 = floatArgs[i];
 				// Floats go out as fixed 4-byte values, so every element costs 5 bytes including
 				// its header regardless of magnitude.
 				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
@@ -75,10 +73,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool flag6 = stringArgs != null;
 		if (flag6)
 		{
-			string[] array3 = stringArgs;
-			for (int i = 0; i < array3.Length; i++)
+			for (int i = 0; i < stringArgs.Length; i++)
 			{
-				string text = array3[i];
+				string text = stringArgs[i];
 				// Null entries are dropped, so an array like {"a", null, "b"} reads back as {"a",
 				// "b"}, which is shorter and shifts the indexes.
 				bool flag7 = text != null;
@@ -201,7 +198,6 @@ public sealed partial class ProtoSerializer : TypeModel
 													instance = new SaveTransaction();
 													ProtoReader.NoteObject(instance, reader);
 												}
-												SaveTransaction saveTransaction = instance;
 												// Passing the existing value lets the nested Read
 												// merge into it instead of replacing it when the
 												// same field appears more than once.
@@ -212,7 +208,7 @@ public sealed partial class ProtoSerializer : TypeModel
 												bool flag4 = serializedMapData != null;
 												if (flag4)
 												{
-													saveTransaction.SerializedMapDataArg = serializedMapData;
+													instance.SerializedMapDataArg = serializedMapData;
 												}
 											}
 										}
@@ -224,7 +220,6 @@ public sealed partial class ProtoSerializer : TypeModel
 												instance = new SaveTransaction();
 												ProtoReader.NoteObject(instance, reader);
 											}
-											SaveTransaction saveTransaction2 = instance;
 											PhotoDataSaveState arg2 = instance.PhotoDataSaveStateArg;
 											SubItemToken token = ProtoReader.StartSubItem(reader);
 											PhotoDataSaveState photoDataSaveState = ProtoSerializer.Read(arg2, reader);
@@ -232,7 +227,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											bool flag6 = photoDataSaveState != null;
 											if (flag6)
 											{
-												saveTransaction2.PhotoDataSaveStateArg = photoDataSaveState;
+												instance.PhotoDataSaveStateArg = photoDataSaveState;
 											}
 										}
 									}
@@ -244,7 +239,6 @@ public sealed partial class ProtoSerializer : TypeModel
 											instance = new SaveTransaction();
 											ProtoReader.NoteObject(instance, reader);
 										}
-										SaveTransaction saveTransaction3 = instance;
 										DialogueData arg3 = instance.DialogueDataArg;
 										SubItemToken token = ProtoReader.StartSubItem(reader);
 										DialogueData dialogueData = ProtoSerializer.Read(arg3, reader);
@@ -252,7 +246,7 @@ public sealed partial class ProtoSerializer : TypeModel
 										bool flag8 = dialogueData != null;
 										if (flag8)
 										{
-											saveTransaction3.DialogueDataArg = dialogueData;
+											instance.DialogueDataArg = dialogueData;
 										}
 									}
 								}
@@ -264,7 +258,6 @@ public sealed partial class ProtoSerializer : TypeModel
 										instance = new SaveTransaction();
 										ProtoReader.NoteObject(instance, reader);
 									}
-									SaveTransaction saveTransaction4 = instance;
 									CharacterData arg4 = instance.CharDataArg;
 									SubItemToken token = ProtoReader.StartSubItem(reader);
 									CharacterData characterData = ProtoSerializer.Read(arg4, reader);
@@ -272,7 +265,7 @@ public sealed partial class ProtoSerializer : TypeModel
 									bool flag10 = characterData != null;
 									if (flag10)
 									{
-										saveTransaction4.CharDataArg = characterData;
+										instance.CharDataArg = characterData;
 									}
 								}
 							}
@@ -284,8 +277,7 @@ public sealed partial class ProtoSerializer : TypeModel
 									instance = new SaveTransaction();
 									ProtoReader.NoteObject(instance, reader);
 								}
-								SaveTransaction saveTransaction5 = instance;
-								string[] stringArgs = saveTransaction5.StringArgs;
+								string[] stringArgs = instance.StringArgs;
 								List<string> list = new List<string>();
 								int fieldNumber = reader.FieldNumber;
 								// Consumes consecutive field-5 entries in one pass.
@@ -296,7 +288,6 @@ public sealed partial class ProtoSerializer : TypeModel
 									list.Add(reader.ReadString());
 								}
 								while (reader.TryReadFieldHeader(fieldNumber));
-								string[] array = stringArgs;
 								int num2;
 								if (stringArgs == null)
 								{
@@ -304,7 +295,7 @@ public sealed partial class ProtoSerializer : TypeModel
 								}
 								else
 								{
-									num2 = array.Length;
+									num2 = stringArgs.Length;
 								}
 								fieldNumber = num2;
 								// Appends to any existing array rather than replacing it, e.g. 2
@@ -317,11 +308,10 @@ public sealed partial class ProtoSerializer : TypeModel
 									stringArgs.CopyTo(array2, 0);
 								}
 								list.CopyTo(array2, fieldNumber);
-								string[] value = array2;
 								bool flag12 = array2 != null;
 								if (flag12)
 								{
-									saveTransaction5.StringArgs = value;
+									instance.StringArgs = array2;
 								}
 							}
 						}
@@ -333,8 +323,7 @@ public sealed partial class ProtoSerializer : TypeModel
 								instance = new SaveTransaction();
 								ProtoReader.NoteObject(instance, reader);
 							}
-							SaveTransaction saveTransaction6 = instance;
-							float[] floatArgs = saveTransaction6.FloatArgs;
+							float[] floatArgs = instance.FloatArgs;
 							List<float> list2 = new List<float>();
 							int fieldNumber2;
 							// Accepts both encodings: a packed block (length-delimited, wire type
@@ -359,7 +348,6 @@ public sealed partial class ProtoSerializer : TypeModel
 								}
 								while (reader.TryReadFieldHeader(fieldNumber2));
 							}
-							float[] array3 = floatArgs;
 							int num3;
 							if (floatArgs == null)
 							{
@@ -367,7 +355,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							}
 							else
 							{
-								num3 = array3.Length;
+								num3 = floatArgs.Length;
 							}
 							fieldNumber2 = num3;
 							float[] array4 = new float[fieldNumber2 + list2.Count];
@@ -376,11 +364,10 @@ public sealed partial class ProtoSerializer : TypeModel
 								floatArgs.CopyTo(array4, 0);
 							}
 							list2.CopyTo(array4, fieldNumber2);
-							float[] value2 = array4;
 							bool flag15 = array4 != null;
 							if (flag15)
 							{
-								saveTransaction6.FloatArgs = value2;
+								instance.FloatArgs = array4;
 							}
 						}
 					}
@@ -392,8 +379,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new SaveTransaction();
 							ProtoReader.NoteObject(instance, reader);
 						}
-						SaveTransaction saveTransaction7 = instance;
-						int[] intArgs = saveTransaction7.IntArgs;
+						int[] intArgs = instance.IntArgs;
 						List<int> list3 = new List<int>();
 						int fieldNumber3;
 						// Same dual handling for ints. Packed varints are read until the
@@ -417,7 +403,6 @@ public sealed partial class ProtoSerializer : TypeModel
 							}
 							while (reader.TryReadFieldHeader(fieldNumber3));
 						}
-						int[] array5 = intArgs;
 						int num4;
 						if (intArgs == null)
 						{
@@ -425,7 +410,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						}
 						else
 						{
-							num4 = array5.Length;
+							num4 = intArgs.Length;
 						}
 						fieldNumber3 = num4;
 						int[] array6 = new int[fieldNumber3 + list3.Count];
@@ -434,11 +419,10 @@ public sealed partial class ProtoSerializer : TypeModel
 							intArgs.CopyTo(array6, 0);
 						}
 						list3.CopyTo(array6, fieldNumber3);
-						int[] value3 = array6;
 						bool flag18 = array6 != null;
 						if (flag18)
 						{
-							saveTransaction7.IntArgs = value3;
+							instance.IntArgs = array6;
 						}
 					}
 				}
@@ -461,7 +445,6 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new SaveTransaction();
 					ProtoReader.NoteObject(instance, reader);
 				}
-				SaveTransaction saveTransaction8 = instance;
 				int rawType = reader.ReadInt32();
 				// Out-of-range enum values throw instead of being cast, so corrupt data never
 				// yields an undefined SaveTransactionType.
@@ -473,7 +456,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					reader.ThrowEnumException(typeof(SaveTransactionType), rawType);
 				}
-				saveTransaction8.TransactionType = saveTransactionType;
+				instance.TransactionType = saveTransactionType;
 			}
 		}
 		bool flag21 = instance == null;
@@ -500,10 +483,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool flag2 = saveTransactions != null;
 		if (flag2)
 		{
-			List<SaveTransaction> list = saveTransactions;
-			for (int i = 0; i < list.Count; i++)
+			for (int i = 0; i < saveTransactions.Count; i++)
 			{
-				SaveTransaction saveTransaction = list[i];
+				SaveTransaction saveTransaction = saveTransactions[i];
 				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(saveTransaction, writer);
 				// Each element is dereferenced for GetType inside the nested Write, so a null
@@ -537,8 +519,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new SaveTransactionQueue();
 					ProtoReader.NoteObject(instance, reader);
 				}
-				SaveTransactionQueue saveTransactionQueue = instance;
-				List<SaveTransaction> list = saveTransactionQueue.SaveTransactions;
+				List<SaveTransaction> list = instance.SaveTransactions;
 				// Keeps the original reference so the property is only reassigned when a new list
 				// had to be created. Otherwise items are added in place to the existing list.
 				List<SaveTransaction> list2 = list;
@@ -550,20 +531,19 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<SaveTransaction> list3 = list;
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Always passes null so each element is a fresh object, never merged into an
 					// earlier element.
 					SaveTransaction item = ProtoSerializer.Read((SaveTransaction)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list3.Add(item);
+					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<SaveTransaction> value = (list2 != list) ? list : null;
 				bool flag4 = value != null;
 				if (flag4)
 				{
-					saveTransactionQueue.SaveTransactions = value;
+					instance.SaveTransactions = value;
 				}
 			}
 		}
@@ -591,10 +571,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		bool flag2 = saveTransactions != null;
 		if (flag2)
 		{
-			List<SaveTransaction> list = saveTransactions;
-			for (int i = 0; i < list.Count; i++)
+			for (int i = 0; i < saveTransactions.Count; i++)
 			{
-				SaveTransaction saveTransaction = list[i];
+				SaveTransaction saveTransaction = saveTransactions[i];
 				ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(saveTransaction, writer);
 				ProtoSerializer.Write(saveTransaction, writer);

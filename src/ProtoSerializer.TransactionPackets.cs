@@ -29,8 +29,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // before any of its fields are read.
                         ProtoReader.NoteObject(value, source);
                     }
-                    SaveTransactionData grp = value;
-                    List<SaveTransaction> tmp = grp.SaveTransactions;
+                    List<SaveTransaction> tmp = value.SaveTransactions;
                     List<SaveTransaction> tmpList = tmp;
                     if (tmp == null)
                     {
@@ -42,7 +41,6 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<SaveTransaction> __tmpList = tmp;
                         // StartSubItem and EndSubItem must pair. Between them the reader stops at
                         // the end of this element's bytes, which is what ends the nested Read's
                         // loop.
@@ -52,7 +50,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // element.
                         SaveTransaction tmp0 = Read((SaveTransaction) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        tmp.Add(tmp0);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     // An existing list is filled in place and never reassigned. The property is
@@ -60,7 +58,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     // whose list already holds items appends to them.
                     if(!object.ReferenceEquals(tmpList, tmp))
                     {
-                        grp.SaveTransactions = tmp;
+                        value.SaveTransactions = tmp;
                     }
                 }
                 break;
@@ -279,7 +277,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new TransactionPacketStatusList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    TransactionPacketStatusList obj = value;
                     List<TransactionPacketStatus> tmp = value.TransactionStatuses;
                     List<TransactionPacketStatus> tmpList = tmp;
                     if (tmp == null)
@@ -289,16 +286,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<TransactionPacketStatus> __tmpList = tmp;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
                         TransactionPacketStatus tmp0 = Read((TransactionPacketStatus) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        tmp.Add(tmp0);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     if(!object.ReferenceEquals(tmpList, tmp))
                     {
-                        obj.TransactionStatuses = tmp;
+                        value.TransactionStatuses = tmp;
                     }
                 }
                 break;
@@ -479,7 +475,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new BehaviourDefinitionList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    BehaviourDefinitionList obj = value;
                     List<BehaviourDefinition> tmp = value.BehaviourDefinitions;
                     List<BehaviourDefinition> tmpList = tmp;
                     if (tmp == null)
@@ -489,16 +484,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<BehaviourDefinition> __tmpList = tmp;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
                         BehaviourDefinition tmp0 = Read((BehaviourDefinition) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        tmp.Add(tmp0);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     if(!object.ReferenceEquals(tmpList, tmp))
                     {
-                        obj.BehaviourDefinitions = tmp;
+                        value.BehaviourDefinitions = tmp;
                     }
                 }
                 break;
@@ -822,7 +816,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CachedFriendDataList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    CachedFriendDataList obj = value;
                     List<CachedFriendData> tmp = value.cached_friends;
                     List<CachedFriendData> tmpList = tmp;
                     if (tmp == null)
@@ -832,16 +825,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<CachedFriendData> __tmpList = tmp;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
                         CachedFriendData tmp0 = Read((CachedFriendData) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        tmp.Add(tmp0);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     if(!object.ReferenceEquals(tmpList, tmp))
                     {
-                        obj.cached_friends = tmp;
+                        value.cached_friends = tmp;
                     }
                 }
                 break;
@@ -917,9 +909,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CourseObjectItem();
                         ProtoReader.NoteObject(value, source);
                     }
-                    CourseObjectItem obj = value;
                     float[] tmp = value.Position;
-                    float[] oldVal = tmp;
                     float[] arr;
                     List<float> tmpList = new List<float>();
                     // Both float encodings are accepted: a length-delimited packed block, or one
@@ -947,13 +937,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     // the result has length 5, with the old values at 0–1 and the new ones at 2–4.
                     // Reading into an already filled object therefore grows the array on every
                     // call.
-                    int oldLen = oldVal == null ? 0 : oldVal.Length;
+                    int oldLen = tmp == null ? 0 : tmp.Length;
                     arr = new float[oldLen + tmpList.Count];
-                    if (oldLen != 0) oldVal.CopyTo(arr, 0);
+                    if (oldLen != 0) tmp.CopyTo(arr, 0);
                     tmpList.CopyTo(arr, oldLen);
                     if(arr != null)
                     {
-                        obj.Position = arr;
+                        value.Position = arr;
                     }
                 }
                 break;

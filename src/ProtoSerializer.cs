@@ -229,12 +229,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					// in, as protobuf-net requires when it tracks objects by reference.
 					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
-				TrinityInstalledApp tmp2 = obj;
 				string text = reader.ReadString();
 				// The null check keeps the previous value when the reader yields no string.
 				if (text != null)
 				{
-					tmp2.urlScheme = text;
+					obj.urlScheme = text;
 				}
 			}
 			else if (num == 2)
@@ -245,11 +244,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp3 = new TrinityInstalledApp(), reader);
 					obj = tmp3;
 				}
-				TrinityInstalledApp tmp4 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp4.appCode = text;
+					obj.appCode = text;
 				}
 			}
 			else if (num == 3)
@@ -314,8 +312,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new TrinityInstalledAppList(), reader);
 				}
-				TrinityInstalledAppList tmp2 = obj;
-				List<TrinityInstalledApp> list = tmp2.installedApps;
+				List<TrinityInstalledApp> list = obj.installedApps;
 				List<TrinityInstalledApp> list2 = list;
 				if (list == null)
 				{
@@ -326,7 +323,6 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<TrinityInstalledApp> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					// Passing null makes each element a fresh instance, never one reused from the
 					// list.
@@ -334,7 +330,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(subItemToken, reader);
 					// Elements are appended, so reading into an object that already holds apps
 					// adds to them rather than replacing them.
-					target.Add(tmp3);
+					list.Add(tmp3);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// If the list already existed, it was filled in place and needs no reassignment.
@@ -343,7 +339,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<TrinityInstalledApp> tmp4 = (list2 == list) ? null : list;
 				if (tmp4 != null)
 				{
-					tmp2.installedApps = tmp4;
+					obj.installedApps = tmp4;
 				}
 			}
 			else
@@ -395,8 +391,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new AssetBundleData(), reader);
 				}
-				AssetBundleData tmp2 = obj;
-				Dictionary<string, PlatformAssetBundleData> dictionary = tmp2.platform_asset_bundle_data;
+				Dictionary<string, PlatformAssetBundleData> dictionary = obj.platform_asset_bundle_data;
 				Dictionary<string, PlatformAssetBundleData> dictionary2 = dictionary;
 				if (dictionary == null)
 				{
@@ -405,14 +400,13 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					Dictionary<string, PlatformAssetBundleData> target = dictionary;
 					// Each entry starts as an empty pair. The key and value come only from the
 					// pair's own Read overload.
 					KeyValuePair<string, PlatformAssetBundleData> keyValuePair = new KeyValuePair<string, PlatformAssetBundleData>(null, default(PlatformAssetBundleData));
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					KeyValuePair<string, PlatformAssetBundleData> value = Read(keyValuePair, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					((ICollection<KeyValuePair<string, PlatformAssetBundleData>>)target).Add(value);
+					((ICollection<KeyValuePair<string, PlatformAssetBundleData>>)dictionary).Add(value);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Same rule as the lists: an existing dictionary is filled in place, and only a
@@ -420,7 +414,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				Dictionary<string, PlatformAssetBundleData> tmp3 = (dictionary2 == dictionary) ? null : dictionary;
 				if (tmp3 != null)
 				{
-					tmp2.platform_asset_bundle_data = tmp3;
+					obj.platform_asset_bundle_data = tmp3;
 				}
 			}
 			else
@@ -471,8 +465,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new PlatformAssetBundleData(), reader);
 				}
-				PlatformAssetBundleData tmp2 = obj;
-				List<AssetBundleDataItem> list = tmp2.bundle_data_items;
+				List<AssetBundleDataItem> list = obj.bundle_data_items;
 				List<AssetBundleDataItem> list2 = list;
 				if (list == null)
 				{
@@ -481,17 +474,16 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<AssetBundleDataItem> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					AssetBundleDataItem tmp3 = Read((AssetBundleDataItem)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					target.Add(tmp3);
+					list.Add(tmp3);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<AssetBundleDataItem> tmp4 = (list2 == list) ? null : list;
 				if (tmp4 != null)
 				{
-					tmp2.bundle_data_items = tmp4;
+					obj.bundle_data_items = tmp4;
 				}
 			}
 			else
@@ -554,11 +546,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
-				AssetBundleDataItem tmp2 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp2.bundle_name = text;
+					obj.bundle_name = text;
 				}
 			}
 			else if (num == 2)
@@ -569,11 +560,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp3 = new AssetBundleDataItem(), reader);
 					obj = tmp3;
 				}
-				AssetBundleDataItem tmp4 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp4.char1_hash = text;
+					obj.char1_hash = text;
 				}
 			}
 			else if (num == 3)
@@ -584,8 +574,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp5 = new AssetBundleDataItem(), reader);
 					obj = tmp5;
 				}
-				AssetBundleDataItem tmp6 = obj;
-				List<string> list = tmp6.resource_full_paths;
+				List<string> list = obj.resource_full_paths;
 				List<string> list2 = list;
 				if (list == null)
 				{
@@ -603,7 +592,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<string> tmp7 = (list2 == list) ? null : list;
 				if (tmp7 != null)
 				{
-					tmp6.resource_full_paths = tmp7;
+					obj.resource_full_paths = tmp7;
 				}
 			}
 			else
@@ -692,8 +681,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp2 = new RaceAccessorySet(), reader);
 					obj = tmp2;
 				}
-				RaceAccessorySet tmp3 = obj;
-				AccessoryVariation[] array = tmp3.accessories;
+				AccessoryVariation[] array = obj.accessories;
 				AccessoryVariation[] array2;
 				// Items are gathered in a list first because the array length is only known once
 				// the run of repeated fields ends.
@@ -701,11 +689,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<AccessoryVariation> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					AccessoryVariation item = Read((AccessoryVariation)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					target.Add(item);
+					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// The field number local is reused here as the copy offset, so after this line it
@@ -723,10 +710,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					array.CopyTo(array2, 0);
 				}
 				list.CopyTo(array2, fieldNumber);
-				AccessoryVariation[] tmp4 = array2;
 				if (array2 != null)
 				{
-					tmp3.accessories = tmp4;
+					obj.accessories = array2;
 				}
 			}
 			else if (num == 3)
@@ -737,11 +723,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp5 = new RaceAccessorySet(), reader);
 					obj = tmp5;
 				}
-				RaceAccessorySet tmp6 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp6.path_suffix = text;
+					obj.path_suffix = text;
 				}
 			}
 			else if (num == 4)
@@ -752,11 +737,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp7 = new RaceAccessorySet(), reader);
 					obj = tmp7;
 				}
-				RaceAccessorySet tmp8 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp8.name = text;
+					obj.name = text;
 				}
 			}
 			else
@@ -864,11 +848,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp2 = new AccessoryVariation(), reader);
 					obj = tmp2;
 				}
-				AccessoryVariation tmp3 = obj;
 				string text = reader.ReadString();
 				if (text != null)
 				{
-					tmp3.title_key = text;
+					obj.title_key = text;
 				}
 			}
 			else if (num == 3)
@@ -919,18 +902,16 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp8 = new AccessoryVariation(), reader);
 					obj = tmp8;
 				}
-				AccessoryVariation tmp9 = obj;
-				AccessoryDefinition[] array = tmp9.accessories;
+				AccessoryDefinition[] array = obj.accessories;
 				AccessoryDefinition[] array2;
 				List<AccessoryDefinition> list = new List<AccessoryDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
-					List<AccessoryDefinition> target = list;
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					AccessoryDefinition item = Read((AccessoryDefinition)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					target.Add(item);
+					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int num2 = (array != null) ? array.Length : 0;
@@ -943,10 +924,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					array.CopyTo(array2, 0);
 				}
 				list.CopyTo(array2, fieldNumber);
-				AccessoryDefinition[] tmp10 = array2;
 				if (array2 != null)
 				{
-					tmp9.accessories = tmp10;
+					obj.accessories = array2;
 				}
 			}
 			else
