@@ -7,657 +7,657 @@ using System.Collections.Generic;
 /// </summary>
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
-  private static void Write(DialogueData a, ProtoBuf.ProtoWriter b)
+  private static void Write(DialogueData value, ProtoBuf.ProtoWriter writer)
   {
     // Only the exact type is handled. A subclass would carry fields this method does not know
     // about, so it is rejected with an exception instead of being written partially.
-    if (a.GetType() != typeof (DialogueData))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueData), a.GetType());
-    if (a.Conditions != null)
+    if (value.GetType() != typeof (DialogueData))
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueData), value.GetType());
+    if (value.Conditions != null)
     {
-      foreach (DialogueCondition condition in a.Conditions)
+      foreach (DialogueCondition condition in value.Conditions)
       {
         // Each condition is written as its own length-delimited sub-message under field 1. An
         // empty list writes nothing, which reads back the same as a null list.
-        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
         // StartSubItem reserves room for the length prefix, and EndSubItem fills it in once the
         // nested bytes are known. The two calls must always be paired around the nested Write.
-        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(condition, b);
-        Write(condition, b);
-        ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(condition, writer);
+        Write(condition, writer);
+        ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
     // Zero is the protobuf default and is left off the wire. A reader therefore sees zero both for
     // an explicit 0 and for a missing field.
-    if (a.DialogueRequirement != 0)
+    if (value.DialogueRequirement != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.DialogueRequirement, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.DialogueRequirement, writer);
     }
-    if (a.DialogueRequirementData != null)
+    if (value.DialogueRequirementData != null)
     {
       // Repeated ints are written unpacked, with one header per value. Readers accept both this
       // form and the packed form.
-      foreach (int num in a.DialogueRequirementData)
+      foreach (int requirement in value.DialogueRequirementData)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(num, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(requirement, writer);
       }
     }
-    if (a.DialogueRequirementStringData != null)
+    if (value.DialogueRequirementStringData != null)
     {
-      foreach (string requirementStringDatum in a.DialogueRequirementStringData)
+      foreach (string requirementStringDatum in value.DialogueRequirementStringData)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.String, writer);
         // A null element would reach WriteString directly. Only the list itself is null-checked
         // here.
-        ProtoBuf.ProtoWriter.WriteString(requirementStringDatum, b);
+        ProtoBuf.ProtoWriter.WriteString(requirementStringDatum, writer);
       }
     }
-    if (a.DialogueResult != 0)
+    if (value.DialogueResult != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.DialogueResult, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.DialogueResult, writer);
     }
-    if (a.DialogueResultData != null)
+    if (value.DialogueResultData != null)
     {
-      foreach (int num in a.DialogueResultData)
+      foreach (int result in value.DialogueResultData)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, b);
-        ProtoBuf.ProtoWriter.WriteInt32(num, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(6, ProtoBuf.WireType.Variant, writer);
+        ProtoBuf.ProtoWriter.WriteInt32(result, writer);
       }
     }
-    if (a.DialogueResultStringData != null)
+    if (value.DialogueResultStringData != null)
     {
-      foreach (string resultStringDatum in a.DialogueResultStringData)
+      foreach (string resultStringDatum in value.DialogueResultStringData)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(resultStringDatum, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(7, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(resultStringDatum, writer);
       }
     }
-    if (a.MissionClass != 0)
+    if (value.MissionClass != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.MissionClass, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.MissionClass, writer);
     }
-    if (a.IntroText != null)
+    if (value.IntroText != null)
     {
-      foreach (string introText in a.IntroText)
+      foreach (string introText in value.IntroText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(introText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(9, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(introText, writer);
       }
     }
-    if (a.RepeatIntroText != null)
+    if (value.RepeatIntroText != null)
     {
-      foreach (string repeatIntroText in a.RepeatIntroText)
+      foreach (string repeatIntroText in value.RepeatIntroText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(repeatIntroText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(10, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(repeatIntroText, writer);
       }
     }
-    if (a.SuccessText != null)
+    if (value.SuccessText != null)
     {
-      foreach (string successText in a.SuccessText)
+      foreach (string successText in value.SuccessText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(successText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(11, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(successText, writer);
       }
     }
-    if (a.RepeatSuccessText != null)
+    if (value.RepeatSuccessText != null)
     {
-      foreach (string repeatSuccessText in a.RepeatSuccessText)
+      foreach (string repeatSuccessText in value.RepeatSuccessText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(repeatSuccessText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(12, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(repeatSuccessText, writer);
       }
     }
-    if (a.RequestRejectedText != null)
+    if (value.RequestRejectedText != null)
     {
-      foreach (string requestRejectedText in a.RequestRejectedText)
+      foreach (string requestRejectedText in value.RequestRejectedText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(requestRejectedText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(13, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(requestRejectedText, writer);
       }
     }
-    if (a.RequestNotMetText != null)
+    if (value.RequestNotMetText != null)
     {
-      foreach (string requestNotMetText in a.RequestNotMetText)
+      foreach (string requestNotMetText in value.RequestNotMetText)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, b);
-        ProtoBuf.ProtoWriter.WriteString(requestNotMetText, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(14, ProtoBuf.WireType.String, writer);
+        ProtoBuf.ProtoWriter.WriteString(requestNotMetText, writer);
       }
     }
-    if (a.time_expire != 0)
+    if (value.time_expire != 0)
     {
       // Timestamps and counters are written as plain int32 varints. A negative value still
       // round-trips, but it takes ten bytes on the wire.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.time_expire, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(15, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.time_expire, writer);
     }
-    if (a.SourceObject != null)
+    if (value.SourceObject != null)
     {
       // SourceObject is an optional single sub-message. When it is null the field is omitted, and
       // on read SourceObject keeps whatever value it already had.
-      ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, b);
-      ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(a.SourceObject, b);
-      Write(a.SourceObject, b);
-      ProtoBuf.ProtoWriter.EndSubItem(token, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(16, ProtoBuf.WireType.String, writer);
+      ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(value.SourceObject, writer);
+      Write(value.SourceObject, writer);
+      ProtoBuf.ProtoWriter.EndSubItem(token, writer);
     }
-    if (a.TargetObjects != null)
+    if (value.TargetObjects != null)
     {
-      foreach (DialogueTarget targetObject in a.TargetObjects)
+      foreach (DialogueTarget targetObject in value.TargetObjects)
       {
-        ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, b);
-        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(targetObject, b);
-        Write(targetObject, b);
-        ProtoBuf.ProtoWriter.EndSubItem(token, b);
+        ProtoBuf.ProtoWriter.WriteFieldHeader(17, ProtoBuf.WireType.String, writer);
+        ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(targetObject, writer);
+        Write(targetObject, writer);
+        ProtoBuf.ProtoWriter.EndSubItem(token, writer);
       }
     }
-    if (a.xp != 0)
+    if (value.xp != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.xp, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(18, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.xp, writer);
     }
-    if (a.Emotion != 0)
+    if (value.Emotion != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.Emotion, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(19, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.Emotion, writer);
     }
     // False is the default and is omitted, so only true values appear on the wire.
-    if (a.RewardGiven)
+    if (value.RewardGiven)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean(a.RewardGiven, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(20, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteBoolean(value.RewardGiven, writer);
     }
-    if (a.Accepted)
+    if (value.Accepted)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean(a.Accepted, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(21, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteBoolean(value.Accepted, writer);
     }
-    if (a.id != 0)
+    if (value.id != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.id, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(22, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.id, writer);
     }
-    if (a.time_added != 0)
+    if (value.time_added != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.time_added, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(23, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.time_added, writer);
     }
-    if (a.priority != 0)
+    if (value.priority != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(a.priority, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(24, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(value.priority, writer);
     }
     // A null name writes no field. An empty string is not null and is still written.
-    if (a.CharName == null)
+    if (value.CharName == null)
       return;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.String, b);
-    ProtoBuf.ProtoWriter.WriteString(a.CharName, b);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(25, ProtoBuf.WireType.String, writer);
+    ProtoBuf.ProtoWriter.WriteString(value.CharName, writer);
   }
 
-  private static DialogueData Read(DialogueData a, ProtoBuf.ProtoReader b)
+  private static DialogueData Read(DialogueData value, ProtoBuf.ProtoReader reader)
   {
-    int num1;
+    int field;
     // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
     // loop.
-    while ((num1 = b.ReadFieldHeader()) > 0)
+    while ((field = reader.ReadFieldHeader()) > 0)
     {
-      switch (num1)
+      switch (field)
       {
         case 1:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<DialogueCondition> dialogueConditionList1;
-          List<DialogueCondition> dialogueConditionList2 = dialogueConditionList1 = a.Conditions;
-          if (dialogueConditionList1 == null)
-            dialogueConditionList2 = new List<DialogueCondition>();
-          int num2 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<DialogueCondition> oldConditions;
+          List<DialogueCondition> conditions = oldConditions = value.Conditions;
+          if (oldConditions == null)
+            conditions = new List<DialogueCondition>();
+          int conditionsField = reader.FieldNumber;
           // The loop keeps consuming consecutive headers with the same field number, so a run of
           // repeated conditions is read in one pass. A different field number ends the run and
           // falls back to the outer switch.
           do
           {
-            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
             // Each condition is read into a fresh instance, so every occurrence of field 1 appends
             // a new element rather than merging into an earlier one.
-            DialogueCondition c = Read((DialogueCondition) null, b);
-            ProtoBuf.ProtoReader.EndSubItem(token, b);
-            dialogueConditionList2.Add(c);
+            DialogueCondition condition = Read((DialogueCondition) null, reader);
+            ProtoBuf.ProtoReader.EndSubItem(token, reader);
+            conditions.Add(condition);
           }
-          while (b.TryReadFieldHeader(num2));
+          while (reader.TryReadFieldHeader(conditionsField));
           // A list that was already on the object has been filled in place and needs no
           // reassignment. Only a list created here is stored back, so an existing instance keeps
           // its identity across the read.
-          List<DialogueCondition> dialogueConditionList4 = dialogueConditionList1 == dialogueConditionList2 ? null : dialogueConditionList2;
-          if (dialogueConditionList4 == null)
+          List<DialogueCondition> newConditions = oldConditions == conditions ? null : conditions;
+          if (newConditions == null)
             continue;
-          a.Conditions = dialogueConditionList4;
+          value.Conditions = newConditions;
           continue;
         case 2:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.DialogueRequirement = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.DialogueRequirement = reader.ReadInt32();
           continue;
         case 3:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<int> intList1;
-          List<int> intList2 = intList1 = a.DialogueRequirementData;
-          if (intList1 == null)
-            intList1 = new List<int>();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<int> dialogueRequirementData;
+          List<int> oldDialogueRequirementData = dialogueRequirementData = value.DialogueRequirementData;
+          if (dialogueRequirementData == null)
+            dialogueRequirementData = new List<int>();
           // Accepts both the packed form (one length-delimited block of varints) and the unpacked
           // form (one varint per header), since either can appear on the wire for a repeated int
           // field.
-          if (b.WireType != ProtoBuf.WireType.String)
+          if (reader.WireType != ProtoBuf.WireType.String)
           {
-            int num3 = b.FieldNumber;
+            int dialogueRequirementDataField = reader.FieldNumber;
             do
             {
-              intList1.Add(b.ReadInt32());
+              dialogueRequirementData.Add(reader.ReadInt32());
             }
-            while (b.TryReadFieldHeader(num3));
+            while (reader.TryReadFieldHeader(dialogueRequirementDataField));
           }
           else
           {
-            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
-              intList1.Add(b.ReadInt32());
-            ProtoBuf.ProtoReader.EndSubItem(token, b);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
+              dialogueRequirementData.Add(reader.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, reader);
           }
-          List<int> intList3 = intList2 == intList1 ? null : intList1;
-          if (intList3 == null)
+          List<int> newDialogueRequirementData = oldDialogueRequirementData == dialogueRequirementData ? null : dialogueRequirementData;
+          if (newDialogueRequirementData == null)
             continue;
-          a.DialogueRequirementData = intList3;
+          value.DialogueRequirementData = newDialogueRequirementData;
           continue;
         case 4:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList1;
-          List<string> stringList2 = stringList1 = a.DialogueRequirementStringData;
-          if (stringList1 == null)
-            stringList1 = new List<string>();
-          int num4 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> dialogueRequirementStringData;
+          List<string> oldDialogueRequirementStringData = dialogueRequirementStringData = value.DialogueRequirementStringData;
+          if (dialogueRequirementStringData == null)
+            dialogueRequirementStringData = new List<string>();
+          int dialogueRequirementStringDataField = reader.FieldNumber;
           do
           {
-            stringList1.Add(b.ReadString());
+            dialogueRequirementStringData.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num4));
-          List<string> stringList3 = stringList2 == stringList1 ? null : stringList1;
-          if (stringList3 == null)
+          while (reader.TryReadFieldHeader(dialogueRequirementStringDataField));
+          List<string> newDialogueRequirementStringData = oldDialogueRequirementStringData == dialogueRequirementStringData ? null : dialogueRequirementStringData;
+          if (newDialogueRequirementStringData == null)
             continue;
-          a.DialogueRequirementStringData = stringList3;
+          value.DialogueRequirementStringData = newDialogueRequirementStringData;
           continue;
         case 5:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.DialogueResult = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.DialogueResult = reader.ReadInt32();
           continue;
         case 6:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<int> intList4;
-          List<int> intList5 = intList4 = a.DialogueResultData;
-          if (intList4 == null)
-            intList4 = new List<int>();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<int> dialogueResultData;
+          List<int> oldDialogueResultData = dialogueResultData = value.DialogueResultData;
+          if (dialogueResultData == null)
+            dialogueResultData = new List<int>();
           // Same dual packed and unpacked handling as field 3. The writer only ever emits the
           // unpacked form.
-          if (b.WireType != ProtoBuf.WireType.String)
+          if (reader.WireType != ProtoBuf.WireType.String)
           {
-            int num3 = b.FieldNumber;
+            int dialogueResultDataField = reader.FieldNumber;
             do
             {
-              intList4.Add(b.ReadInt32());
+              dialogueResultData.Add(reader.ReadInt32());
             }
-            while (b.TryReadFieldHeader(num3));
+            while (reader.TryReadFieldHeader(dialogueResultDataField));
           }
           else
           {
-            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
-              intList4.Add(b.ReadInt32());
-            ProtoBuf.ProtoReader.EndSubItem(token, b);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
+              dialogueResultData.Add(reader.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, reader);
           }
-          List<int> intList6 = intList5 == intList4 ? null : intList4;
-          if (intList6 == null)
+          List<int> newDialogueResultData = oldDialogueResultData == dialogueResultData ? null : dialogueResultData;
+          if (newDialogueResultData == null)
             continue;
-          a.DialogueResultData = intList6;
+          value.DialogueResultData = newDialogueResultData;
           continue;
         case 7:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList4;
-          List<string> stringList5 = stringList4 = a.DialogueResultStringData;
-          if (stringList4 == null)
-            stringList4 = new List<string>();
-          int num5 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> dialogueResultStringData;
+          List<string> oldDialogueResultStringData = dialogueResultStringData = value.DialogueResultStringData;
+          if (dialogueResultStringData == null)
+            dialogueResultStringData = new List<string>();
+          int dialogueResultStringDataField = reader.FieldNumber;
           do
           {
-            stringList4.Add(b.ReadString());
+            dialogueResultStringData.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num5));
-          List<string> stringList6 = stringList5 == stringList4 ? null : stringList4;
-          if (stringList6 == null)
+          while (reader.TryReadFieldHeader(dialogueResultStringDataField));
+          List<string> newDialogueResultStringData = oldDialogueResultStringData == dialogueResultStringData ? null : dialogueResultStringData;
+          if (newDialogueResultStringData == null)
             continue;
-          a.DialogueResultStringData = stringList6;
+          value.DialogueResultStringData = newDialogueResultStringData;
           continue;
         case 8:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.MissionClass = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.MissionClass = reader.ReadInt32();
           continue;
         case 9:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList7;
-          List<string> stringList8 = stringList7 = a.IntroText;
-          if (stringList7 == null)
-            stringList7 = new List<string>();
-          int num6 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> introText;
+          List<string> oldIntroText = introText = value.IntroText;
+          if (introText == null)
+            introText = new List<string>();
+          int introTextField = reader.FieldNumber;
           do
           {
-            stringList7.Add(b.ReadString());
+            introText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num6));
-          List<string> stringList9 = stringList8 == stringList7 ? null : stringList7;
-          if (stringList9 == null)
+          while (reader.TryReadFieldHeader(introTextField));
+          List<string> newIntroText = oldIntroText == introText ? null : introText;
+          if (newIntroText == null)
             continue;
-          a.IntroText = stringList9;
+          value.IntroText = newIntroText;
           continue;
         case 10:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList10;
-          List<string> stringList11 = stringList10 = a.RepeatIntroText;
-          if (stringList10 == null)
-            stringList10 = new List<string>();
-          int num7 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> repeatIntroText;
+          List<string> oldRepeatIntroText = repeatIntroText = value.RepeatIntroText;
+          if (repeatIntroText == null)
+            repeatIntroText = new List<string>();
+          int repeatIntroTextField = reader.FieldNumber;
           do
           {
-            stringList10.Add(b.ReadString());
+            repeatIntroText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num7));
-          List<string> stringList12 = stringList11 == stringList10 ? null : stringList10;
-          if (stringList12 == null)
+          while (reader.TryReadFieldHeader(repeatIntroTextField));
+          List<string> newRepeatIntroText = oldRepeatIntroText == repeatIntroText ? null : repeatIntroText;
+          if (newRepeatIntroText == null)
             continue;
-          a.RepeatIntroText = stringList12;
+          value.RepeatIntroText = newRepeatIntroText;
           continue;
         case 11:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList13;
-          List<string> stringList14 = stringList13 = a.SuccessText;
-          if (stringList13 == null)
-            stringList13 = new List<string>();
-          int num8 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> successText;
+          List<string> oldSuccessText = successText = value.SuccessText;
+          if (successText == null)
+            successText = new List<string>();
+          int successTextField = reader.FieldNumber;
           do
           {
-            stringList13.Add(b.ReadString());
+            successText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num8));
-          List<string> stringList15 = stringList14 == stringList13 ? null : stringList13;
-          if (stringList15 == null)
+          while (reader.TryReadFieldHeader(successTextField));
+          List<string> newSuccessText = oldSuccessText == successText ? null : successText;
+          if (newSuccessText == null)
             continue;
-          a.SuccessText = stringList15;
+          value.SuccessText = newSuccessText;
           continue;
         case 12:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList16;
-          List<string> stringList17 = stringList16 = a.RepeatSuccessText;
-          if (stringList16 == null)
-            stringList16 = new List<string>();
-          int num9 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> repeatSuccessText;
+          List<string> oldRepeatSuccessText = repeatSuccessText = value.RepeatSuccessText;
+          if (repeatSuccessText == null)
+            repeatSuccessText = new List<string>();
+          int repeatSuccessTextField = reader.FieldNumber;
           do
           {
-            stringList16.Add(b.ReadString());
+            repeatSuccessText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num9));
-          List<string> stringList18 = stringList17 == stringList16 ? null : stringList16;
-          if (stringList18 == null)
+          while (reader.TryReadFieldHeader(repeatSuccessTextField));
+          List<string> newRepeatSuccessText = oldRepeatSuccessText == repeatSuccessText ? null : repeatSuccessText;
+          if (newRepeatSuccessText == null)
             continue;
-          a.RepeatSuccessText = stringList18;
+          value.RepeatSuccessText = newRepeatSuccessText;
           continue;
         case 13:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList19;
-          List<string> stringList20 = stringList19 = a.RequestRejectedText;
-          if (stringList19 == null)
-            stringList19 = new List<string>();
-          int num10 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> requestRejectedText;
+          List<string> oldRequestRejectedText = requestRejectedText = value.RequestRejectedText;
+          if (requestRejectedText == null)
+            requestRejectedText = new List<string>();
+          int requestRejectedTextField = reader.FieldNumber;
           do
           {
-            stringList19.Add(b.ReadString());
+            requestRejectedText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num10));
-          List<string> stringList21 = stringList20 == stringList19 ? null : stringList19;
-          if (stringList21 == null)
+          while (reader.TryReadFieldHeader(requestRejectedTextField));
+          List<string> newRequestRejectedText = oldRequestRejectedText == requestRejectedText ? null : requestRejectedText;
+          if (newRequestRejectedText == null)
             continue;
-          a.RequestRejectedText = stringList21;
+          value.RequestRejectedText = newRequestRejectedText;
           continue;
         case 14:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<string> stringList22;
-          List<string> stringList23 = stringList22 = a.RequestNotMetText;
-          if (stringList22 == null)
-            stringList22 = new List<string>();
-          int num11 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<string> requestNotMetText;
+          List<string> oldRequestNotMetText = requestNotMetText = value.RequestNotMetText;
+          if (requestNotMetText == null)
+            requestNotMetText = new List<string>();
+          int requestNotMetTextField = reader.FieldNumber;
           do
           {
-            stringList22.Add(b.ReadString());
+            requestNotMetText.Add(reader.ReadString());
           }
-          while (b.TryReadFieldHeader(num11));
-          List<string> stringList24 = stringList23 == stringList22 ? null : stringList22;
-          if (stringList24 == null)
+          while (reader.TryReadFieldHeader(requestNotMetTextField));
+          List<string> newRequestNotMetText = oldRequestNotMetText == requestNotMetText ? null : requestNotMetText;
+          if (newRequestNotMetText == null)
             continue;
-          a.RequestNotMetText = stringList24;
+          value.RequestNotMetText = newRequestNotMetText;
           continue;
         case 15:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.time_expire = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.time_expire = reader.ReadInt32();
           continue;
         case 16:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          DialogueTarget sourceObject = a.SourceObject;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          DialogueTarget sourceObject = value.SourceObject;
           // Nested messages are length-delimited. StartSubItem and EndSubItem bound the inner read
           // so it stops at the end of the embedded bytes and does not run into the parent's
           // fields.
-          ProtoBuf.SubItemToken token1 = ProtoBuf.ProtoReader.StartSubItem(b);
+          ProtoBuf.SubItemToken sourceToken = ProtoBuf.ProtoReader.StartSubItem(reader);
           // The existing SourceObject is passed in, so the incoming fields are merged into it
           // instead of replacing it. A new instance is created only when none exists.
-          DialogueTarget dialogueTarget1 = Read(sourceObject, b);
-          ProtoBuf.ProtoReader.EndSubItem(token1, b);
+          DialogueTarget readSourceObject = Read(sourceObject, reader);
+          ProtoBuf.ProtoReader.EndSubItem(sourceToken, reader);
           // Read never returns null, because it creates an instance when none is passed in. In
           // practice the assignment therefore always runs.
-          if (dialogueTarget1 == null)
+          if (readSourceObject == null)
             continue;
-          a.SourceObject = dialogueTarget1;
+          value.SourceObject = readSourceObject;
           continue;
         case 17:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          List<DialogueTarget> dialogueTargetList1;
-          List<DialogueTarget> dialogueTargetList2 = dialogueTargetList1 = a.TargetObjects;
-          if (dialogueTargetList1 == null)
-            dialogueTargetList2 = new List<DialogueTarget>();
-          int num12 = b.FieldNumber;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          List<DialogueTarget> oldTargetObjects;
+          List<DialogueTarget> targetObjects = oldTargetObjects = value.TargetObjects;
+          if (oldTargetObjects == null)
+            targetObjects = new List<DialogueTarget>();
+          int targetObjectsField = reader.FieldNumber;
           do
           {
-            ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(b);
-            DialogueTarget dialogueTarget2 = Read((DialogueTarget) null, b);
-            ProtoBuf.ProtoReader.EndSubItem(token2, b);
-            dialogueTargetList2.Add(dialogueTarget2);
+            ProtoBuf.SubItemToken targetToken = ProtoBuf.ProtoReader.StartSubItem(reader);
+            DialogueTarget target = Read((DialogueTarget) null, reader);
+            ProtoBuf.ProtoReader.EndSubItem(targetToken, reader);
+            targetObjects.Add(target);
           }
-          while (b.TryReadFieldHeader(num12));
-          List<DialogueTarget> dialogueTargetList4 = dialogueTargetList1 == dialogueTargetList2 ? null : dialogueTargetList2;
-          if (dialogueTargetList4 == null)
+          while (reader.TryReadFieldHeader(targetObjectsField));
+          List<DialogueTarget> newTargetObjects = oldTargetObjects == targetObjects ? null : targetObjects;
+          if (newTargetObjects == null)
             continue;
-          a.TargetObjects = dialogueTargetList4;
+          value.TargetObjects = newTargetObjects;
           continue;
         case 18:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.xp = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.xp = reader.ReadInt32();
           continue;
         case 19:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.Emotion = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.Emotion = reader.ReadInt32();
           continue;
         case 20:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.RewardGiven = b.ReadBoolean();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.RewardGiven = reader.ReadBoolean();
           continue;
         case 21:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.Accepted = b.ReadBoolean();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.Accepted = reader.ReadBoolean();
           continue;
         case 22:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.id = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.id = reader.ReadInt32();
           continue;
         case 23:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.time_added = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.time_added = reader.ReadInt32();
           continue;
         case 24:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          a.priority = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          value.priority = reader.ReadInt32();
           continue;
         case 25:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
           // A string field that is present is stored. When it is absent, any existing CharName is
           // left unchanged.
-          string str = b.ReadString();
+          string str = reader.ReadString();
           if (str == null)
             continue;
-          a.CharName = str;
+          value.CharName = str;
           continue;
         default:
           // An instance is created even for unknown fields, so input made up only of unknown
           // fields still returns an object. SkipField discards the value whatever its wire type.
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-          b.SkipField();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+          reader.SkipField();
           continue;
       }
     }
     // A message with no fields, or one made only of unknown fields, still yields a non-null
     // default instance.
-    if (a == null)
-      ProtoBuf.ProtoReader.NoteObject(a = new DialogueData(), b);
-    return a;
+    if (value == null)
+      ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
+    return value;
   }
 
-  private static void Write(DialogueTarget a, ProtoBuf.ProtoWriter b)
+  private static void Write(DialogueTarget value, ProtoBuf.ProtoWriter writer)
   {
-    if (a.GetType() != typeof (DialogueTarget))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueTarget), a.GetType());
+    if (value.GetType() != typeof (DialogueTarget))
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueTarget), value.GetType());
     // All three fields are skipped when they hold default values, so a target with zero ids and
     // completed false encodes as an empty sub-message of length 0.
-    int num1 = a.IslandId;
-    if (num1 != 0)
+    int islandId = value.IslandId;
+    if (islandId != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
       // Field 1 carries IslandId. Field numbers here must match the cases in the DialogueTarget
       // Read.
-      ProtoBuf.ProtoWriter.WriteInt32(num1, b);
+      ProtoBuf.ProtoWriter.WriteInt32(islandId, writer);
     }
-    bool num2 = a.completed;
-    if (num2)
+    bool completed = value.completed;
+    if (completed)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteBoolean(num2, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteBoolean(completed, writer);
     }
-    int num3 = a.uid;
-    if (num3 == 0)
+    int uid = value.uid;
+    if (uid == 0)
       return;
-    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, b);
-    ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+    ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Variant, writer);
+    ProtoBuf.ProtoWriter.WriteInt32(uid, writer);
   }
 
   /// <summary>
-  /// Fields merge into the instance passed as a, and a new instance is created only when a is null.
-  /// Later occurrences of the same scalar field overwrite earlier ones, following the protobuf
-  /// last-one-wins rule.
+  /// Fields merge into the instance passed as value, and a new instance is created only when value
+  /// is null. Later occurrences of the same scalar field overwrite earlier ones, following the
+  /// protobuf last-one-wins rule.
   /// </summary>
-  private static DialogueTarget Read(DialogueTarget a, ProtoBuf.ProtoReader b)
+  private static DialogueTarget Read(DialogueTarget value, ProtoBuf.ProtoReader reader)
   {
-    int num1;
-    while ((num1 = b.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = reader.ReadFieldHeader()) > 0)
     {
-      switch (num1)
+      switch (field)
       {
         case 1:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
-          a.IslandId = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueTarget(), reader);
+          value.IslandId = reader.ReadInt32();
           continue;
         case 2:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
-          a.completed = b.ReadBoolean();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueTarget(), reader);
+          value.completed = reader.ReadBoolean();
           continue;
         case 3:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
-          a.uid = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueTarget(), reader);
+          value.uid = reader.ReadInt32();
           continue;
         default:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
-          b.SkipField();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueTarget(), reader);
+          reader.SkipField();
           continue;
       }
     }
-    if (a == null)
-      ProtoBuf.ProtoReader.NoteObject(a = new DialogueTarget(), b);
-    return a;
+    if (value == null)
+      ProtoBuf.ProtoReader.NoteObject(value = new DialogueTarget(), reader);
+    return value;
   }
 
-  private static void Write(DialogueCondition a, ProtoBuf.ProtoWriter b)
+  private static void Write(DialogueCondition value, ProtoBuf.ProtoWriter writer)
   {
     // Only the exact type is written, matching the other Write methods.
-    if (a.GetType() != typeof (DialogueCondition))
-      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueCondition), a.GetType());
-    int num1 = a.Condition;
-    if (num1 != 0)
+    if (value.GetType() != typeof (DialogueCondition))
+      ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof (DialogueCondition), value.GetType());
+    int condition = value.Condition;
+    if (condition != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(num1, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(condition, writer);
     }
-    int num2 = a.Comparison;
-    if (num2 != 0)
+    int comparison = value.Comparison;
+    if (comparison != 0)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(num2, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(comparison, writer);
     }
-    string str = a.ConditionStringData;
-    if (str != null)
+    string conditionStringData = value.ConditionStringData;
+    if (conditionStringData != null)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, b);
-      ProtoBuf.ProtoWriter.WriteString(str, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, writer);
+      ProtoBuf.ProtoWriter.WriteString(conditionStringData, writer);
     }
     // Each element is written as its own varint under field 4. An empty array writes nothing and
     // reads back as null unless an array was already present.
-    int[] conditionIntData = a.ConditionIntData;
+    int[] conditionIntData = value.ConditionIntData;
     if (conditionIntData == null)
       return;
-    foreach (int num3 in conditionIntData)
+    foreach (int item in conditionIntData)
     {
-      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, b);
-      ProtoBuf.ProtoWriter.WriteInt32(num3, b);
+      ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Variant, writer);
+      ProtoBuf.ProtoWriter.WriteInt32(item, writer);
     }
   }
 
@@ -665,81 +665,81 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
   /// Scalars overwrite any earlier value. ConditionIntData grows by concatenation, so reading into
   /// an existing instance appends to its array.
   /// </summary>
-  private static DialogueCondition Read(DialogueCondition a, ProtoBuf.ProtoReader b)
+  private static DialogueCondition Read(DialogueCondition value, ProtoBuf.ProtoReader reader)
   {
-    int num1;
-    while ((num1 = b.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = reader.ReadFieldHeader()) > 0)
     {
-      switch (num1)
+      switch (field)
       {
         case 1:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          a.Condition = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
+          value.Condition = reader.ReadInt32();
           continue;
         case 2:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          a.Comparison = b.ReadInt32();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
+          value.Comparison = reader.ReadInt32();
           continue;
         case 3:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
           // An absent string field leaves ConditionStringData unchanged.
-          string str = b.ReadString();
+          string str = reader.ReadString();
           if (str == null)
             continue;
-          a.ConditionStringData = str;
+          value.ConditionStringData = str;
           continue;
         case 4:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          int[] arrayA = a.ConditionIntData;
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
+          int[] existing = value.ConditionIntData;
           // Values are gathered in a list first because an array cannot grow. The combined array
           // is built only once this run of the field has been read.
-          List<int> intList = new List<int>();
+          List<int> values = new List<int>();
           // Field 4 may arrive either as separate varints or as one packed length-delimited block.
           // Both forms are accepted whatever form the writer uses; this writer itself always emits
           // separate varints.
-          if (b.WireType != ProtoBuf.WireType.String)
+          if (reader.WireType != ProtoBuf.WireType.String)
           {
-            int num2 = b.FieldNumber;
+            int fieldNumber = reader.FieldNumber;
             do
             {
-              intList.Add(b.ReadInt32());
+              values.Add(reader.ReadInt32());
             }
-            while (b.TryReadFieldHeader(num2));
+            while (reader.TryReadFieldHeader(fieldNumber));
           }
           else
           {
-            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(b);
-            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, b))
-              intList.Add(b.ReadInt32());
-            ProtoBuf.ProtoReader.EndSubItem(token, b);
+            ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
+            while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
+              values.Add(reader.ReadInt32());
+            ProtoBuf.ProtoReader.EndSubItem(token, reader);
           }
           // A null existing array counts as length 0, so the result holds only the newly read
           // values.
-          int num3 = arrayA == null ? 0 : arrayA.Length;
-          int[] numArray = new int[num3 + intList.Count];
+          int existingLength = existing == null ? 0 : existing.Length;
+          int[] conditionIntData = new int[existingLength + values.Count];
           // Repeated occurrences of field 4 add to what the array already holds rather than
           // replacing it. For example, an existing {1, 2} followed by values 3 and 4 gives a new
           // array {1, 2, 3, 4}.
-          if (num3 != 0)
-            arrayA.CopyTo(numArray, 0);
-          intList.CopyTo(numArray, num3);
-          if (numArray == null)
+          if (existingLength != 0)
+            existing.CopyTo(conditionIntData, 0);
+          values.CopyTo(conditionIntData, existingLength);
+          if (conditionIntData == null)
             continue;
-          a.ConditionIntData = numArray;
+          value.ConditionIntData = conditionIntData;
           continue;
         default:
-          if (a == null)
-            ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-          b.SkipField();
+          if (value == null)
+            ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
+          reader.SkipField();
           continue;
       }
     }
-    if (a == null)
-      ProtoBuf.ProtoReader.NoteObject(a = new DialogueCondition(), b);
-    return a;
+    if (value == null)
+      ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
+    return value;
   }
 }
