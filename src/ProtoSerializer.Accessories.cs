@@ -12,49 +12,49 @@ public sealed partial class ProtoSerializer : TypeModel
 		if (obj.GetType() != typeof(AccessoryDefinition)) ThrowUnexpectedSubtype(typeof(AccessoryDefinition), obj.GetType());
 		// Zero is the default and is never written, so a reader sees an absent field and a zero
 		// the same way; a zero id cannot be told from a missing one.
-		int num = obj.id;
-		if (num != 0)
+		int id = obj.id;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.sex;
-		if (num != 0)
+		id = obj.sex;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.age;
-		if (num != 0)
+		id = obj.age;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.colour;
-		if (num != 0)
+		id = obj.colour;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.probability;
-		if (num != 0)
+		id = obj.probability;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 		// A null string is omitted, but an empty string is still written, so empty and null stay
 		// distinct on the wire.
-		string str = obj.path_prefix;
-		if (str != null)
+		string pathPrefix = obj.path_prefix;
+		if (pathPrefix != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteString(str, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(pathPrefix, dest);
 		}
-		num = obj.bodysize;
-		if (num != 0)
+		id = obj.bodysize;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 	}
 	/// <summary>
@@ -125,41 +125,41 @@ public sealed partial class ProtoSerializer : TypeModel
 	private static void Write(AccessoryAssetDefinition obj, global::ProtoBuf.ProtoWriter dest)
 	{
 		if (obj.GetType() != typeof(AccessoryAssetDefinition)) ThrowUnexpectedSubtype(typeof(AccessoryAssetDefinition), obj.GetType());
-		int num = obj.id;
-		if (num != 0)
+		int id = obj.id;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		string str = obj.title_key;
-		if (str != null)
+		string titleKey = obj.title_key;
+		if (titleKey != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteString(str, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(titleKey, dest);
 		}
-		str = obj.asset;
-		if (str != null)
+		titleKey = obj.asset;
+		if (titleKey != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteString(str, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(titleKey, dest);
 		}
-		num = obj.cost;
-		if (num != 0)
+		id = obj.cost;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.currency;
-		if (num != 0)
+		id = obj.currency;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.rig;
-		if (num != 0)
+		id = obj.rig;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 		float f = obj.bodyscale;
 		// Only exactly 0f is skipped; negative zero compares equal and is therefore also dropped,
@@ -181,11 +181,11 @@ public sealed partial class ProtoSerializer : TypeModel
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(9, global::ProtoBuf.WireType.Fixed32, dest);
 			global::ProtoBuf.ProtoWriter.WriteSingle(f, dest);
 		}
-		num = obj.tool_hold_type;
-		if (num != 0)
+		id = obj.tool_hold_type;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(10, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 		int[] tags = obj.tags;
 		if (tags != null)
@@ -199,48 +199,48 @@ public sealed partial class ProtoSerializer : TypeModel
 				global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
 			}
 		}
-		num = obj.level;
-		if (num != 0)
+		id = obj.level;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(12, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.group;
-		if (num != 0)
+		id = obj.group;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(13, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 		// Booleans are written only when true, so false and absent read back the same.
-		bool flag = obj.race_variations;
-		if (flag)
+		bool raceVariations = obj.race_variations;
+		if (raceVariations)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(14, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(raceVariations, dest);
 		}
-		flag = obj.gender_variations;
-		if (flag)
+		raceVariations = obj.gender_variations;
+		if (raceVariations)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(15, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(raceVariations, dest);
 		}
-		flag = obj.takeover;
-		if (flag)
+		raceVariations = obj.takeover;
+		if (raceVariations)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(16, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteBoolean(flag, dest);
+			global::ProtoBuf.ProtoWriter.WriteBoolean(raceVariations, dest);
 		}
-		num = obj.bodyshape;
-		if (num != 0)
+		id = obj.bodyshape;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(17, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
-		num = obj.hex_version;
-		if (num != 0)
+		id = obj.hex_version;
+		if (id != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(18, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(id, dest);
 		}
 		// power_tags follows the same unpacked encoding and append-on-read rule as tags.
 		int[] powerTags = obj.power_tags;
@@ -431,17 +431,17 @@ public sealed partial class ProtoSerializer : TypeModel
 	private static void Write(AccessoryAsset obj, global::ProtoBuf.ProtoWriter dest)
 	{
 		if (obj.GetType() != typeof(AccessoryAsset)) ThrowUnexpectedSubtype(typeof(AccessoryAsset), obj.GetType());
-		int num = obj.category;
-		if (num != 0)
+		int category = obj.category;
+		if (category != 0)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, dest);
-			global::ProtoBuf.ProtoWriter.WriteInt32(num, dest);
+			global::ProtoBuf.ProtoWriter.WriteInt32(category, dest);
 		}
-		string str = obj.name;
-		if (str != null)
+		string name = obj.name;
+		if (name != null)
 		{
 			global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-			global::ProtoBuf.ProtoWriter.WriteString(str, dest);
+			global::ProtoBuf.ProtoWriter.WriteString(name, dest);
 		}
 		AccessoryAssetDefinition[] assets = obj.assets;
 		if (assets != null)
@@ -486,7 +486,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				System.Collections.Generic.List<AccessoryAssetDefinition> list = new System.Collections.Generic.List<AccessoryAssetDefinition>();
 				// Sub-messages are always length-delimited, so no packed form exists here; each
 				// element is read as a fresh object, never merged into an existing one.
-				int num2 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -495,17 +495,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					list.Add(Read((AccessoryAssetDefinition)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
-				while (source.TryReadFieldHeader(num2));
+				while (source.TryReadFieldHeader(fieldNumber));
 				// New elements are appended after any already present, e.g. 1 existing asset plus
 				// 2 read gives 3 in that order.
 				int num3 = (oldVal == null) ? 0 : oldVal.Length;
-				num2 = num3;
+				fieldNumber = num3;
 				AccessoryAssetDefinition[] array = new AccessoryAssetDefinition[num3 + list.Count];
-				if (num2 != 0)
+				if (fieldNumber != 0)
 				{
 					oldVal.CopyTo(array, 0);
 				}
-				list.CopyTo(array, num2);
+				list.CopyTo(array, fieldNumber);
 				if (array != null) obj.assets = array;
 				continue;
 			}
@@ -589,7 +589,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				RaceAccessorySet[] oldVal = obj.race_accessory_sets;
 				System.Collections.Generic.List<RaceAccessorySet> list = new System.Collections.Generic.List<RaceAccessorySet>();
-				int num2 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					// The token from StartSubItem must be passed back to EndSubItem so the reader
@@ -598,15 +598,15 @@ public sealed partial class ProtoSerializer : TypeModel
 					list.Add(Read((RaceAccessorySet)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
-				while (source.TryReadFieldHeader(num2));
+				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal == null) ? 0 : oldVal.Length;
-				num2 = num3;
+				fieldNumber = num3;
 				RaceAccessorySet[] array = new RaceAccessorySet[num3 + list.Count];
-				if (num2 != 0)
+				if (fieldNumber != 0)
 				{
 					oldVal.CopyTo(array, 0);
 				}
-				list.CopyTo(array, num2);
+				list.CopyTo(array, fieldNumber);
 				if (array != null) obj.race_accessory_sets = array;
 				continue;
 			}
@@ -615,22 +615,22 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				AccessoryAsset[] oldVal2 = obj.accessory_assets;
 				System.Collections.Generic.List<AccessoryAsset> list2 = new System.Collections.Generic.List<AccessoryAsset>();
-				int num4 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					SubItemToken token2 = ProtoReader.StartSubItem(source);
 					list2.Add(Read((AccessoryAsset)null, source));
 					ProtoReader.EndSubItem(token2, source);
 				}
-				while (source.TryReadFieldHeader(num4));
+				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				num4 = num3;
+				fieldNumber = num3;
 				AccessoryAsset[] array2 = new AccessoryAsset[num3 + list2.Count];
-				if (num4 != 0)
+				if (fieldNumber != 0)
 				{
 					oldVal2.CopyTo(array2, 0);
 				}
-				list2.CopyTo(array2, num4);
+				list2.CopyTo(array2, fieldNumber);
 				if (array2 != null) obj.accessory_assets = array2;
 				continue;
 			}
@@ -639,22 +639,22 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				AccessoryTag[] oldVal3 = obj.accessory_tags;
 				System.Collections.Generic.List<AccessoryTag> list3 = new System.Collections.Generic.List<AccessoryTag>();
-				int num5 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
 					SubItemToken token3 = ProtoReader.StartSubItem(source);
 					list3.Add(Read((AccessoryTag)null, source));
 					ProtoReader.EndSubItem(token3, source);
 				}
-				while (source.TryReadFieldHeader(num5));
+				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal3 == null) ? 0 : oldVal3.Length;
-				num5 = num3;
+				fieldNumber = num3;
 				AccessoryTag[] array3 = new AccessoryTag[num3 + list3.Count];
-				if (num5 != 0)
+				if (fieldNumber != 0)
 				{
 					oldVal3.CopyTo(array3, 0);
 				}
-				list3.CopyTo(array3, num5);
+				list3.CopyTo(array3, fieldNumber);
 				if (array3 != null) obj.accessory_tags = array3;
 				continue;
 			}

@@ -56,10 +56,10 @@ public sealed partial class ProtoSerializer : TypeModel
         case 4:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
-          List<int> list2 = instance.construction_materials;
-          List<int> materials = list2;
-          if (list2 == null)
-            list2 = new List<int>();
+          List<int> constructionMaterials = instance.construction_materials;
+          List<int> materials = constructionMaterials;
+          if (constructionMaterials == null)
+            constructionMaterials = new List<int>();
           // Field 4 may arrive packed (one length-delimited block of varints) or as repeated
           // single varints, and both forms are accepted; for example, packed bytes 0x22 0x02 0x05
           // 0x07 and unpacked 0x20 0x05 0x20 0x07 both add 5 and 7.
@@ -69,7 +69,7 @@ public sealed partial class ProtoSerializer : TypeModel
             // Reads varints until the packed block's length is used up, so an empty packed block
             // adds nothing but still makes a new list be assigned when the field was null.
             while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
-              list2.Add(source.ReadInt32());
+              constructionMaterials.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, source);
           }
           else
@@ -80,11 +80,11 @@ public sealed partial class ProtoSerializer : TypeModel
             // new run that appends to the same list.
             do
             {
-              list2.Add(source.ReadInt32());
+              constructionMaterials.Add(source.ReadInt32());
             }
             while (source.TryReadFieldHeader(fieldNumber2));
           }
-          List<int> list3 = materials == list2 ? null : list2;
+          List<int> list3 = materials == constructionMaterials ? null : constructionMaterials;
           if (list3 == null)
             continue;
           instance.construction_materials = list3;
@@ -610,10 +610,10 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
-          Dictionary<string, RewardDataSet> dictionary1 = instance.reward_data_sets;
-          Dictionary<string, RewardDataSet> dataSets = dictionary1;
-          if (dictionary1 == null)
-            dictionary1 = new Dictionary<string, RewardDataSet>();
+          Dictionary<string, RewardDataSet> rewardDataSets = instance.reward_data_sets;
+          Dictionary<string, RewardDataSet> dataSets = rewardDataSets;
+          if (rewardDataSets == null)
+            rewardDataSets = new Dictionary<string, RewardDataSet>();
           fieldNumber = source.FieldNumber;
           do
           {
@@ -623,10 +623,10 @@ public sealed partial class ProtoSerializer : TypeModel
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             KeyValuePair<string, RewardDataSet> source2 = Read(keyValuePair, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            ((ICollection<KeyValuePair<string, RewardDataSet>>) dictionary1).Add(source2);
+            ((ICollection<KeyValuePair<string, RewardDataSet>>) rewardDataSets).Add(source2);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          Dictionary<string, RewardDataSet> dictionary3 = dataSets == dictionary1 ? null : dictionary1;
+          Dictionary<string, RewardDataSet> dictionary3 = dataSets == rewardDataSets ? null : rewardDataSets;
           if (dictionary3 == null)
             break;
           instance.reward_data_sets = dictionary3;

@@ -489,9 +489,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           do
           {
             ProtoBuf.SubItemToken targetToken = ProtoBuf.ProtoReader.StartSubItem(reader);
-            DialogueTarget target = Read((DialogueTarget) null, reader);
+            DialogueTarget item = Read((DialogueTarget) null, reader);
             ProtoBuf.ProtoReader.EndSubItem(targetToken, reader);
-            targetObjects.Add(target);
+            targetObjects.Add(item);
           }
           while (reader.TryReadFieldHeader(targetObjectsField));
           List<DialogueTarget> newTargetObjects = oldTargetObjects == targetObjects ? null : targetObjects;

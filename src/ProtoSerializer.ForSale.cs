@@ -39,10 +39,10 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ThemeBuilding();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<int> list = obj.materials_required;
-        List<int> original = list;
-        if (list == null) {
-          list = new List<int>();
+        List<int> materialsRequired = obj.materials_required;
+        List<int> original = materialsRequired;
+        if (materialsRequired == null) {
+          materialsRequired = new List<int>();
         }
         // Repeated ints come in two encodings, and both are accepted. A length-delimited wire type
         // means one packed block. Any other wire type means one header per value.
@@ -52,21 +52,21 @@ public sealed partial class ProtoSerializer : TypeModel {
           // appends to the list set up by the first run.
           int tag = reader.FieldNumber;
           do {
-            list.Add(reader.ReadInt32());
+            materialsRequired.Add(reader.ReadInt32());
           } while (reader.TryReadFieldHeader(tag));
         } else {
           // Packed form: the values [3, 7] under field 3 arrive as 1A 02 03 07, a tag byte, a byte
           // length, then two varints.
           SubItemToken token = ProtoReader.StartSubItem(reader);
           while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
-            list.Add(reader.ReadInt32());
+            materialsRequired.Add(reader.ReadInt32());
           }
           ProtoReader.EndSubItem(token, reader);
         }
         // A list that already existed was filled in place and needs no store. Only a newly created
         // list is assigned back. Reading into an existing object therefore appends to its list
         // rather than replacing it.
-        List<int> result = original == list ? null : list;
+        List<int> result = original == materialsRequired ? null : materialsRequired;
         if (result == null) {
         } else {
           obj.materials_required = result;
@@ -721,19 +721,19 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleObjectCategoryDefinition();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<ForSaleDefinition> list = obj.objects;
-        List<ForSaleDefinition> original = list;
-        if (list == null) {
-          list = new List<ForSaleDefinition>();
+        List<ForSaleDefinition> objects = obj.objects;
+        List<ForSaleDefinition> original = objects;
+        if (objects == null) {
+          objects = new List<ForSaleDefinition>();
         }
         int tag = reader.FieldNumber;
         do {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleDefinition item = Read((ForSaleDefinition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          objects.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleDefinition> result = original == list ? null : list;
+        List<ForSaleDefinition> result = original == objects ? null : objects;
         if (result == null) {
         } else {
           obj.objects = result;
@@ -813,19 +813,19 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleDefinition();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<DialogueCondition> list = obj.conditions;
-        List<DialogueCondition> original = list;
-        if (list == null) {
-          list = new List<DialogueCondition>();
+        List<DialogueCondition> conditions = obj.conditions;
+        List<DialogueCondition> original = conditions;
+        if (conditions == null) {
+          conditions = new List<DialogueCondition>();
         }
         int tag = reader.FieldNumber;
         do {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           DialogueCondition item = Read((DialogueCondition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          conditions.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<DialogueCondition> result = original == list ? null : list;
+        List<DialogueCondition> result = original == conditions ? null : conditions;
         if (result == null) {
         } else {
           obj.conditions = result;

@@ -107,11 +107,11 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// An existing dictionary is filled in place. A new
 																				// one is made only when the property is null, and
 																				// only that new one is assigned back.
-																				Dictionary<string, int> dictionary = instance.EventKeyDictionary;
-																				Dictionary<string, int> dictionary2 = dictionary;
-																				if (dictionary == null)
+																				Dictionary<string, int> eventKeyDictionary = instance.EventKeyDictionary;
+																				Dictionary<string, int> oldEventKeyDictionary = eventKeyDictionary;
+																				if (eventKeyDictionary == null)
 																				{
-																					dictionary = new Dictionary<string, int>();
+																					eventKeyDictionary = new Dictionary<string, int>();
 																				}
 																				int fieldNumber = source.FieldNumber;
 																				Dictionary<string, int> obj;
@@ -123,7 +123,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					// present, from this read or from an earlier one
 																					// into the same instance, makes Dictionary throw
 																					// instead of overwriting.
-																					Dictionary<string, int> target = dictionary;
+																					Dictionary<string, int> target = eventKeyDictionary;
 																					KeyValuePair<string, int> item = default(KeyValuePair<string, int>);
 																					SubItemToken token = ProtoReader.StartSubItem(source);
 																					KeyValuePair<string, int> item2 = Read(item, source);
@@ -135,7 +135,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// back only when it was created above. When the
 																				// existing one was filled, it is already attached
 																				// and stays attached.
-																				obj = ((dictionary2 != dictionary) ? dictionary : null);
+																				obj = ((oldEventKeyDictionary != eventKeyDictionary) ? eventKeyDictionary : null);
 																				if (obj != null)
 																				{
 																					instance.EventKeyDictionary = obj;
@@ -223,11 +223,11 @@ public sealed partial class ProtoSerializer : TypeModel
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				List<int> list = instance.SocialFriends;
-																				List<int> list2 = list;
-																				if (list == null)
+																				List<int> socialFriends = instance.SocialFriends;
+																				List<int> oldSocialFriends = socialFriends;
+																				if (socialFriends == null)
 																				{
-																					list = new List<int>();
+																					socialFriends = new List<int>();
 																				}
 																				// Both encodings of a repeated int field are
 																				// accepted. A length-delimited field
@@ -240,7 +240,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					int fieldNumber2 = source.FieldNumber;
 																					do
 																					{
-																						list.Add(source.ReadInt32());
+																						socialFriends.Add(source.ReadInt32());
 																					}
 																					while (source.TryReadFieldHeader(fieldNumber2));
 																				}
@@ -252,11 +252,11 @@ public sealed partial class ProtoSerializer : TypeModel
 																					// adds nothing.
 																					while (ProtoReader.HasSubValue(WireType.Variant, source))
 																					{
-																						list.Add(source.ReadInt32());
+																						socialFriends.Add(source.ReadInt32());
 																					}
 																					ProtoReader.EndSubItem(token2, source);
 																				}
-																				obj2 = ((list2 != list) ? list : null);
+																				obj2 = ((oldSocialFriends != socialFriends) ? socialFriends : null);
 																				if (obj2 != null)
 																				{
 																					instance.SocialFriends = obj2;

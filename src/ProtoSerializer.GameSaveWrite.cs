@@ -136,11 +136,11 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new IslandDataMap();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					List<SmallSeaObject> list = instance.small_sea_objects;
-					List<SmallSeaObject> originalList = list;
-					if (list == null)
+					List<SmallSeaObject> smallSeaObjects = instance.small_sea_objects;
+					List<SmallSeaObject> originalList = smallSeaObjects;
+					if (smallSeaObjects == null)
 					{
-						list = new List<SmallSeaObject>();
+						smallSeaObjects = new List<SmallSeaObject>();
 					}
 					// Repeated sub-messages arrive as consecutive headers with the same field
 					// number. The loop keeps reading until TryReadFieldHeader sees a different
@@ -155,14 +155,14 @@ public sealed partial class ProtoSerializer : TypeModel
 						// rather than merging into an existing one.
 						SmallSeaObject item = ProtoSerializer.Read((SmallSeaObject)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
-						list.Add(item);
+						smallSeaObjects.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 					List<SmallSeaObject> list2;
 					// When the original list was reused, the items are already in it, so the field
 					// is not reassigned. Only a newly allocated list is stored back on the
 					// instance.
-					if ((list2 = list) != null && originalList == list2)
+					if ((list2 = smallSeaObjects) != null && originalList == list2)
 					{
 						list2 = null;
 					}
@@ -179,11 +179,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new IslandDataMap();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				List<SeaRegionData> list3 = instance.sea_regions;
-				List<SeaRegionData> originalList2 = list3;
-				if (list3 == null)
+				List<SeaRegionData> seaRegions = instance.sea_regions;
+				List<SeaRegionData> originalList2 = seaRegions;
+				if (seaRegions == null)
 				{
-					list3 = new List<SeaRegionData>();
+					seaRegions = new List<SeaRegionData>();
 				}
 				int fieldNumber2 = source.FieldNumber;
 				do
@@ -191,11 +191,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
 					SeaRegionData item2 = ProtoSerializer.Read((SeaRegionData)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token2, source);
-					list3.Add(item2);
+					seaRegions.Add(item2);
 				}
 				while (source.TryReadFieldHeader(fieldNumber2));
 				List<SeaRegionData> list4;
-				if ((list4 = list3) != null && originalList2 == list4)
+				if ((list4 = seaRegions) != null && originalList2 == list4)
 				{
 					list4 = null;
 				}
@@ -262,11 +262,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new ExperienceLevelData();
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
-				List<int> list = instance.xp_levels;
-				List<int> originalList = list;
-				if (list == null)
+				List<int> xpLevels = instance.xp_levels;
+				List<int> originalList = xpLevels;
+				if (xpLevels == null)
 				{
-					list = new List<int>();
+					xpLevels = new List<int>();
 				}
 				// Field 1 may be either packed (one length-delimited block of varints) or unpacked
 				// (one varint per header). Both forms are accepted here, although Write emits only
@@ -277,7 +277,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
 					{
-						list.Add(source.ReadInt32());
+						xpLevels.Add(source.ReadInt32());
 					}
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 				}
@@ -286,12 +286,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					int fieldNumber = source.FieldNumber;
 					do
 					{
-						list.Add(source.ReadInt32());
+						xpLevels.Add(source.ReadInt32());
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 				}
 				List<int> list2;
-				if ((list2 = list) != null && originalList == list2)
+				if ((list2 = xpLevels) != null && originalList == list2)
 				{
 					list2 = null;
 				}

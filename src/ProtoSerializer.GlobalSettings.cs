@@ -59,8 +59,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		// null list.
 		if(obj.boost_data != null)
 		{
-		List<MiniGameBoostData> tmp = obj.boost_data;
-			foreach(MiniGameBoostData subItem in tmp)
+		List<MiniGameBoostData> boostData = obj.boost_data;
+			foreach(MiniGameBoostData subItem in boostData)
 			{
 				// Each element is a separate field-2 entry with its own length prefix; the
 				// reader's do/while loop expects exactly this repeated layout.
@@ -91,9 +91,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					{
 						// A non-null existing list is appended to, not replaced, so merging into a
 						// filled object keeps the old elements.
-						List<MiniGameBoostData> list = obj.boost_data;
-						List<MiniGameBoostData> oldList = list;
-						if(list == null) {list = new List<MiniGameBoostData>();}
+						List<MiniGameBoostData> boostData = obj.boost_data;
+						List<MiniGameBoostData> oldList = boostData;
+						if(boostData == null) {boostData = new List<MiniGameBoostData>();}
 						// The field number is kept so the loop can take every consecutive entry
 						// with the same number in one pass.
 						int field = source.FieldNumber;
@@ -102,11 +102,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							MiniGameBoostData tmpItem = Read((MiniGameBoostData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							list.Add(tmpItem);
+							boostData.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						// Assign back only when a new list was created here; an existing list was
 						// already changed in place.
-						List<MiniGameBoostData> finalListAssign = (oldList == list) ? null : list;
+						List<MiniGameBoostData> finalListAssign = (oldList == boostData) ? null : boostData;
 						if(finalListAssign != null) { obj.boost_data = finalListAssign; }
 					}
 					break;
@@ -170,10 +170,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		// null.
 		if(obj.title != null)
 		{
-			string val = obj.title;
+			string title = obj.title;
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-				ProtoWriter.WriteString(val, dest);
+				ProtoWriter.WriteString(title, dest);
 			}
 		}
 		{ int val = obj.capacity;
@@ -222,10 +222,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		if(obj.GetType() != typeof(IAPProductData)) ThrowUnexpectedSubtype(typeof(IAPProductData), obj.GetType());
 		if(obj.iap_product != null)
 		{
-			string val = obj.iap_product;
+			string iapProduct = obj.iap_product;
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-				ProtoWriter.WriteString(val, dest);
+				ProtoWriter.WriteString(iapProduct, dest);
 			}
 		}
 		{ int val = obj.amount;
@@ -341,8 +341,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(obj.inventory_size_data != null)
 		{
-		List<InventorySizeCollection> tmp = obj.inventory_size_data;
-			foreach(InventorySizeCollection subItem in tmp)
+		List<InventorySizeCollection> inventorySizeData = obj.inventory_size_data;
+			foreach(InventorySizeCollection subItem in inventorySizeData)
 			{
 				ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
@@ -352,8 +352,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(obj.minigame_data != null)
 		{
-		List<MiniGameData> tmp = obj.minigame_data;
-			foreach(MiniGameData subItem in tmp)
+		List<MiniGameData> minigameData = obj.minigame_data;
+			foreach(MiniGameData subItem in minigameData)
 			{
 				ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
@@ -363,8 +363,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(obj.iap_product_details != null)
 		{
-		List<IAPProductDetailsData> tmp = obj.iap_product_details;
-			foreach(IAPProductDetailsData subItem in tmp)
+		List<IAPProductDetailsData> iapProductDetails = obj.iap_product_details;
+			foreach(IAPProductDetailsData subItem in iapProductDetails)
 			{
 				ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
@@ -374,8 +374,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		}
 		if(obj.featured_islands != null)
 		{
-		List<FeaturedIsland> tmp = obj.featured_islands;
-			foreach(FeaturedIsland subItem in tmp)
+		List<FeaturedIsland> featuredIslands = obj.featured_islands;
+			foreach(FeaturedIsland subItem in featuredIslands)
 			{
 				ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
 				ProtoBuf.SubItemToken token = ProtoWriter.StartSubItem(subItem, dest);
@@ -472,76 +472,76 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				case 5:
 					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
-						List<InventorySizeCollection> list = obj.inventory_size_data;
-						List<InventorySizeCollection> oldList = list;
-						if(list == null) {list = new List<InventorySizeCollection>();}
+						List<InventorySizeCollection> inventorySizeData = obj.inventory_size_data;
+						List<InventorySizeCollection> oldList = inventorySizeData;
+						if(inventorySizeData == null) {inventorySizeData = new List<InventorySizeCollection>();}
 						int field = source.FieldNumber;
 						do
 						{
-							List<InventorySizeCollection> item = list;
+							List<InventorySizeCollection> item = inventorySizeData;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							InventorySizeCollection tmpItem = Read((InventorySizeCollection)null, source);
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<InventorySizeCollection> finalListAssign = (oldList == list) ? null : list;
+						List<InventorySizeCollection> finalListAssign = (oldList == inventorySizeData) ? null : inventorySizeData;
 						if(finalListAssign != null) { obj.inventory_size_data = finalListAssign; }
 					}
 					break;
 				case 6:
 					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
-						List<MiniGameData> list = obj.minigame_data;
-						List<MiniGameData> oldList = list;
-						if(list == null) {list = new List<MiniGameData>();}
+						List<MiniGameData> minigameData = obj.minigame_data;
+						List<MiniGameData> oldList = minigameData;
+						if(minigameData == null) {minigameData = new List<MiniGameData>();}
 						int field = source.FieldNumber;
 						do
 						{
-							List<MiniGameData> item = list;
+							List<MiniGameData> item = minigameData;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							MiniGameData tmpItem = Read((MiniGameData)null, source);
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<MiniGameData> finalListAssign = (oldList == list) ? null : list;
+						List<MiniGameData> finalListAssign = (oldList == minigameData) ? null : minigameData;
 						if(finalListAssign != null) { obj.minigame_data = finalListAssign; }
 					}
 					break;
 				case 7:
 					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
-						List<IAPProductDetailsData> list = obj.iap_product_details;
-						List<IAPProductDetailsData> oldList = list;
-						if(list == null) {list = new List<IAPProductDetailsData>();}
+						List<IAPProductDetailsData> iapProductDetails = obj.iap_product_details;
+						List<IAPProductDetailsData> oldList = iapProductDetails;
+						if(iapProductDetails == null) {iapProductDetails = new List<IAPProductDetailsData>();}
 						int field = source.FieldNumber;
 						do
 						{
-							List<IAPProductDetailsData> item = list;
+							List<IAPProductDetailsData> item = iapProductDetails;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							IAPProductDetailsData tmpItem = Read((IAPProductDetailsData)null, source);
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<IAPProductDetailsData> finalListAssign = (oldList == list) ? null : list;
+						List<IAPProductDetailsData> finalListAssign = (oldList == iapProductDetails) ? null : iapProductDetails;
 						if(finalListAssign != null) { obj.iap_product_details = finalListAssign; }
 					}
 					break;
 				case 8:
 					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
 					{
-						List<FeaturedIsland> list = obj.featured_islands;
-						List<FeaturedIsland> oldList = list;
-						if(list == null) {list = new List<FeaturedIsland>();}
+						List<FeaturedIsland> featuredIslands = obj.featured_islands;
+						List<FeaturedIsland> oldList = featuredIslands;
+						if(featuredIslands == null) {featuredIslands = new List<FeaturedIsland>();}
 						int field = source.FieldNumber;
 						do
 						{
-							List<FeaturedIsland> item = list;
+							List<FeaturedIsland> item = featuredIslands;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							FeaturedIsland tmpItem = Read((FeaturedIsland)null, source);
 							ProtoReader.EndSubItem(token, source);
 							item.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
-						List<FeaturedIsland> finalListAssign = (oldList == list) ? null : list;
+						List<FeaturedIsland> finalListAssign = (oldList == featuredIslands) ? null : featuredIslands;
 						if(finalListAssign != null) { obj.featured_islands = finalListAssign; }
 					}
 					break;

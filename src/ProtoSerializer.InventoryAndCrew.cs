@@ -29,9 +29,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		}
 		// Each item is written as its own length-prefixed field-4 entry. A null list and an empty
 		// list both produce no bytes.
-		List<global::InventoryItem> list = obj.items;
-		if(list != null) {
-			foreach (global::InventoryItem rpt in list)
+		List<global::InventoryItem> items = obj.items;
+		if(items != null) {
+			foreach (global::InventoryItem rpt in items)
 			{
 				ProtoWriter.WriteFieldHeader(4, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(rpt, writer);
@@ -76,9 +76,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				if(obj == null) { obj = new global::InventoryCollection(); ProtoReader.NoteObject(obj, reader); }
 				// Items are appended to an existing list rather than replacing it. A new list is
 				// assigned back only when the target had none.
-				List<global::InventoryItem> list = obj.items;
-				List<global::InventoryItem> original = list;
-				if(list == null) list = new List<global::InventoryItem>();
+				List<global::InventoryItem> items = obj.items;
+				List<global::InventoryItem> original = items;
+				if(items == null) items = new List<global::InventoryItem>();
 				int fieldNumber = reader.FieldNumber;
 				// Consumes consecutive entries of the same field number in one pass. Entries that
 				// are interleaved with other fields re-enter this case and are appended again.
@@ -88,9 +88,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 					// never merged with an existing one.
 					global::InventoryItem item = ProtoSerializer.Read((global::InventoryItem)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					items.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
-				List<global::InventoryItem> assigned = original==list ? null : list;
+				List<global::InventoryItem> assigned = original==items ? null : items;
 				if(assigned!=null) obj.items = assigned;
 				break;
 			}
@@ -134,9 +134,9 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		ProtoWriter.WriteInt32(field, writer);
 		// Each element gets its own field-6 header (unpacked). An empty array and a null array
 		// both write nothing, so a reader cannot tell them apart.
-		int[] array = obj.data_array;
-		if(array != null) {
-			foreach (int value in array)
+		int[] dataArray = obj.data_array;
+		if(dataArray != null) {
+			foreach (int value in dataArray)
 			{
 				ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
 				ProtoWriter.WriteInt32(value, writer);
@@ -176,7 +176,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			}
 			case 6: {
 				if(obj == null) { obj = new global::ObjectModification(); ProtoReader.NoteObject(obj, reader); }
-				int[] array = obj.data_array;
+				int[] dataArray = obj.data_array;
 				int[] merged;
 				List<int> values = new List<int>();
 				int index;
@@ -199,14 +199,14 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				// replacing them. For example, an existing {1,2} plus the decoded {3} gives
 				// {1,2,3}. This also covers field 6 arriving in several separated runs within one
 				// message.
-				int oldLength = array==null ? 0 : array.Length;
+				int oldLength = dataArray==null ? 0 : dataArray.Length;
 				index = oldLength;
 				// Always allocates a new array, so target.data_array is replaced by a fresh
 				// instance even when the existing one already had the right contents.
 				merged = new int[oldLength + values.Count];
 				// The copy is skipped when there was no previous array, since array is then null
 				// and oldLength is 0.
-				if(index!=0) array.CopyTo(merged, 0);
+				if(index!=0) dataArray.CopyTo(merged, 0);
 				values.CopyTo(merged, index);
 				if(merged!=null) obj.data_array = merged;
 				break;
@@ -281,14 +281,14 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(intField, writer);
 		}
-		string text = obj.name;
-		if(text!=null) {
+		string name = obj.name;
+		if(name!=null) {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-			ProtoWriter.WriteString(text, writer);
+			ProtoWriter.WriteString(name, writer);
 		}
-		List<global::CharacterSkill> list = obj.skills;
-		if(list != null) {
-			foreach (global::CharacterSkill rpt in list)
+		List<global::CharacterSkill> skills = obj.skills;
+		if(skills != null) {
+			foreach (global::CharacterSkill rpt in skills)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(rpt, writer);
@@ -468,19 +468,19 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		if(obj.GetType() != typeof(global::PhotoDataSaveState)) TypeModel.ThrowUnexpectedSubtype(typeof(global::PhotoDataSaveState), obj.GetType());
 		// Both paths are written only when non-null, so a null path and a missing field round-trip
 		// the same way.
-		string text = obj.ThumbnailPath;
-		if(text!=null) {
+		string thumbnailPath = obj.ThumbnailPath;
+		if(thumbnailPath!=null) {
 			ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
-			ProtoWriter.WriteString(text, writer);
+			ProtoWriter.WriteString(thumbnailPath, writer);
 		}
-		text = obj.PhotoPath;
-		if(text!=null) {
+		thumbnailPath = obj.PhotoPath;
+		if(thumbnailPath!=null) {
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
-			ProtoWriter.WriteString(text, writer);
+			ProtoWriter.WriteString(thumbnailPath, writer);
 		}
-		List<global::PhotoObjectData> list = obj.FoundPhotoObjects;
-		if(list != null) {
-			foreach (global::PhotoObjectData rpt in list)
+		List<global::PhotoObjectData> foundPhotoObjects = obj.FoundPhotoObjects;
+		if(foundPhotoObjects != null) {
+			foreach (global::PhotoObjectData rpt in foundPhotoObjects)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
 				SubItemToken token = ProtoWriter.StartSubItem(rpt, writer);

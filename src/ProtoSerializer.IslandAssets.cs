@@ -25,11 +25,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                Dictionary<string, string> dictionary = value.handshake_items;
-                Dictionary<string, string> original = dictionary;
-                if (dictionary == null)
+                Dictionary<string, string> handshakeItems = value.handshake_items;
+                Dictionary<string, string> original = handshakeItems;
+                if (handshakeItems == null)
                 {
-                    dictionary = new Dictionary<string, string>();
+                    handshakeItems = new Dictionary<string, string>();
                 }
 
                 int fieldNumber = source.FieldNumber;
@@ -44,16 +44,16 @@ public sealed partial class ProtoSerializer : TypeModel
                     // key/value reader is a separate overload of Read.
                     KeyValuePair<string, string> keyValuePair = Read(entry, source);
                     ProtoReader.EndSubItem(token, source);
-                    ((ICollection<KeyValuePair<string, string>>)dictionary).Add(keyValuePair);
+                    ((ICollection<KeyValuePair<string, string>>)handshakeItems).Add(keyValuePair);
                 }
                 while (source.TryReadFieldHeader(fieldNumber));
 
                 // The dictionary is only assigned back when a new one was created; an existing
                 // dictionary is filled in place, so entries accumulate across repeated field 1
                 // runs.
-                if (original != dictionary)
+                if (original != handshakeItems)
                 {
-                    value.handshake_items = dictionary;
+                    value.handshake_items = handshakeItems;
                 }
 
                 continue;
@@ -93,18 +93,18 @@ public sealed partial class ProtoSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(IslandAssetData), value.GetType());
         }
 
-        int num = value.id;
-        if (num != 0)
+        int id = value.id;
+        if (id != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(num, dest);
+            ProtoWriter.WriteInt32(id, dest);
         }
 
-        int num2 = value.type;
-        if (num2 != 0)
+        int type = value.type;
+        if (type != 0)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(num2, dest);
+            ProtoWriter.WriteInt32(type, dest);
         }
 
         string asset = value.asset;
@@ -121,11 +121,11 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteString(mapasset, dest);
         }
 
-        int num3 = value.world;
-        if (num3 != 0)
+        int world = value.world;
+        if (world != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(num3, dest);
+            ProtoWriter.WriteInt32(world, dest);
         }
 
         string title = value.title;
@@ -135,11 +135,11 @@ public sealed partial class ProtoSerializer : TypeModel
             ProtoWriter.WriteString(title, dest);
         }
 
-        int num4 = value.group;
-        if (num4 != 0)
+        int group = value.group;
+        if (group != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(num4, dest);
+            ProtoWriter.WriteInt32(group, dest);
         }
 
         // Repeated ints are written unpacked, one header per element; an empty array writes
@@ -763,11 +763,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                List<IslandAssetData> list = value.island_asset_list;
-                List<IslandAssetData> list2 = list;
-                if (list == null)
+                List<IslandAssetData> islandAssetList = value.island_asset_list;
+                List<IslandAssetData> oldIslandAssetList = islandAssetList;
+                if (islandAssetList == null)
                 {
-                    list = new List<IslandAssetData>();
+                    islandAssetList = new List<IslandAssetData>();
                 }
 
                 int fieldNumber = source.FieldNumber;
@@ -778,15 +778,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     // existing list item, so repeated reads append new items.
                     IslandAssetData item = Read((IslandAssetData)null, source);
                     ProtoReader.EndSubItem(token, source);
-                    list.Add(item);
+                    islandAssetList.Add(item);
                 }
                 while (source.TryReadFieldHeader(fieldNumber));
 
                 // An existing list is appended to in place; only a newly created list has to be
                 // stored back.
-                if (list2 != list)
+                if (oldIslandAssetList != islandAssetList)
                 {
-                    value.island_asset_list = list;
+                    value.island_asset_list = islandAssetList;
                 }
 
                 continue;
@@ -849,11 +849,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                List<UnlockedCraftingCategoryData> list = value.categories;
-                List<UnlockedCraftingCategoryData> list2 = list;
-                if (list == null)
+                List<UnlockedCraftingCategoryData> categories = value.categories;
+                List<UnlockedCraftingCategoryData> oldCategories = categories;
+                if (categories == null)
                 {
-                    list = new List<UnlockedCraftingCategoryData>();
+                    categories = new List<UnlockedCraftingCategoryData>();
                 }
 
                 int fieldNumber = source.FieldNumber;
@@ -864,13 +864,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     // category appended to the list.
                     UnlockedCraftingCategoryData item = Read((UnlockedCraftingCategoryData)null, source);
                     ProtoReader.EndSubItem(token, source);
-                    list.Add(item);
+                    categories.Add(item);
                 }
                 while (source.TryReadFieldHeader(fieldNumber));
 
-                if (list2 != list)
+                if (oldCategories != categories)
                 {
-                    value.categories = list;
+                    value.categories = categories;
                 }
 
                 continue;
@@ -954,11 +954,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                List<int> list = value.outputs;
-                List<int> list2 = list;
-                if (list == null)
+                List<int> outputs = value.outputs;
+                List<int> oldOutputs = outputs;
+                if (outputs == null)
                 {
-                    list = new List<int>();
+                    outputs = new List<int>();
                 }
 
                 if (source.WireType != WireType.String)
@@ -966,7 +966,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     int fieldNumber = source.FieldNumber;
                     do
                     {
-                        list.Add(source.ReadInt32());
+                        outputs.Add(source.ReadInt32());
                     }
                     while (source.TryReadFieldHeader(fieldNumber));
                 }
@@ -975,7 +975,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     while (ProtoReader.HasSubValue(WireType.Variant, source))
                     {
-                        list.Add(source.ReadInt32());
+                        outputs.Add(source.ReadInt32());
                     }
 
                     ProtoReader.EndSubItem(token, source);
@@ -983,9 +983,9 @@ public sealed partial class ProtoSerializer : TypeModel
 
                 // Reassignment only matters when the list was created here; otherwise the existing
                 // list was filled in place.
-                if (list2 != list)
+                if (oldOutputs != outputs)
                 {
-                    value.outputs = list;
+                    value.outputs = outputs;
                 }
 
                 continue;

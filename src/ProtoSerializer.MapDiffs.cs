@@ -7,19 +7,19 @@
     // Only the exact type is written. A subclass instance throws, because its extra members would
     // have no field numbers here.
     if(value.GetType() != typeof(global::CollectionCount)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::CollectionCount), value.GetType());{
-      int num = value.id;
+      int id = value.id;
       // Zero is omitted from the output. A reader that finds the field absent leaves the default,
       // so 0 round-trips as 0 without costing bytes.
-      if(num != default(int)) {
+      if(id != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
       }
     }
     {
-      int num = value.count;
-      if(num != default(int)) {
+      int count = value.count;
+      if(count != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(count, writer);
       }
     }
   }
@@ -66,11 +66,11 @@
   /// </summary>
   private static void Write(global::MasterMapDiffData value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::MasterMapDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MasterMapDiffData), value.GetType());{
-      global::System.Collections.Generic.List<global::MapSubsectionDiffData> list = value.map_diff_data;
+      global::System.Collections.Generic.List<global::MapSubsectionDiffData> mapDiffData = value.map_diff_data;
       // A null list writes nothing, and so does an empty one; both read back as an untouched
       // field. A list absent before reading stays null.
-      if(list != null) {
-        global::System.Collections.Generic.List<global::MapSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+      if(mapDiffData != null) {
+        global::System.Collections.Generic.List<global::MapSubsectionDiffData>.Enumerator en = mapDiffData.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.String, writer);
@@ -83,9 +83,9 @@
       }
     }
     {
-      global::System.Collections.Generic.List<global::AddedSubsectionDiffData> list = value.added_subsections;
-      if(list != null) {
-        global::System.Collections.Generic.List<global::AddedSubsectionDiffData>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<global::AddedSubsectionDiffData> addedSubsections = value.added_subsections;
+      if(addedSubsections != null) {
+        global::System.Collections.Generic.List<global::AddedSubsectionDiffData>.Enumerator en = addedSubsections.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
@@ -96,9 +96,9 @@
       }
     }
     {
-      global::System.Collections.Generic.List<global::GridItemPropertyList> list = value.properties;
-      if(list != null) {
-        global::System.Collections.Generic.List<global::GridItemPropertyList>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<global::GridItemPropertyList> properties = value.properties;
+      if(properties != null) {
+        global::System.Collections.Generic.List<global::GridItemPropertyList>.Enumerator en = properties.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -109,19 +109,19 @@
       }
     }
     {
-      int num = value.version;
-      if(num != default(int)) {
+      int version = value.version;
+      if(version != default(int)) {
         // A negative version or max_uid is written by WriteInt32 as a ten-byte varint, because of
         // sign extension to 64 bits.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(version, writer);
       }
     }
     {
-      int num = value.max_uid;
-      if(num != default(int)) {
+      int maxUid = value.max_uid;
+      if(maxUid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(maxUid, writer);
       }
     }
   }
@@ -187,16 +187,16 @@
   /// </summary>
   private static void Write(global::MapSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::MapSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapSubsectionDiffData), value.GetType());{
-      int num = value.refuid;
-      if(num != default(int)) {
+      int refuid = value.refuid;
+      if(refuid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(refuid, writer);
       }
     }
     {
-      global::System.Collections.Generic.List<global::MapTileDiff> list = value.map_tiles;
-      if(list != null) {
-        global::System.Collections.Generic.List<global::MapTileDiff>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<global::MapTileDiff> mapTiles = value.map_tiles;
+      if(mapTiles != null) {
+        global::System.Collections.Generic.List<global::MapTileDiff>.Enumerator en = mapTiles.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
@@ -207,16 +207,16 @@
       }
     }
     {
-      int num = value.wallpaper_id;
-      if(num != default(int)) {
+      int wallpaperId = value.wallpaper_id;
+      if(wallpaperId != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(wallpaperId, writer);
       }
     }
     {
-      global::System.Collections.Generic.List<global::MapTileTerrainDiff> list = value.map_terrain_tiles;
-      if(list != null) {
-        global::System.Collections.Generic.List<global::MapTileTerrainDiff>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<global::MapTileTerrainDiff> mapTerrainTiles = value.map_terrain_tiles;
+      if(mapTerrainTiles != null) {
+        global::System.Collections.Generic.List<global::MapTileTerrainDiff>.Enumerator en = mapTerrainTiles.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.String, writer);
@@ -275,47 +275,47 @@
   /// </summary>
   private static void Write(global::MapTileDiff value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::MapTileDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileDiff), value.GetType());{
-      int num = value.x;
-      if(num != default(int)) {
+      int x = value.x;
+      if(x != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(x, writer);
       }
     }
     {
-      int num = value.y;
-      if(num != default(int)) {
+      int y = value.y;
+      if(y != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(y, writer);
       }
     }
     {
-      int num = value.assetid;
-      if(num != default(int)) {
+      int assetid = value.assetid;
+      if(assetid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(assetid, writer);
       }
     }
     {
-      int num = value.uid;
-      if(num != default(int)) {
+      int uid = value.uid;
+      if(uid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(uid, writer);
       }
     }
     {
-      int num = value.variation;
-      if(num != default(int)) {
+      int variation = value.variation;
+      if(variation != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(variation, writer);
       }
     }
     {
       // rotation is a byte, compared against int 0 after widening, so values 1 through 255 are
       // written.
-      byte num = value.rotation;
-      if(num != default(int)) {
+      byte rotation = value.rotation;
+      if(rotation != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteByte(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteByte(rotation, writer);
       }
     }
   }
@@ -368,17 +368,17 @@
   }
   private static void Write(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::AddedSubsectionDiffData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::AddedSubsectionDiffData), value.GetType());{
-      int num = value.refuid;
-      if(num != default(int)) {
+      int refuid = value.refuid;
+      if(refuid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(refuid, writer);
       }
     }
     {
-      int num = value.assetid;
-      if(num != default(int)) {
+      int assetid = value.assetid;
+      if(assetid != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(assetid, writer);
       }
     }
   }
@@ -408,25 +408,25 @@
   }
   private static void Write(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::MapTileTerrainDiff)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::MapTileTerrainDiff), value.GetType());{
-      int num = value.x;
-      if(num != default(int)) {
+      int x = value.x;
+      if(x != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(x, writer);
       }
     }
     {
-      int num = value.y;
-      if(num != default(int)) {
+      int y = value.y;
+      if(y != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(y, writer);
       }
     }
     {
       // Each terrain value gets its own field-3 header, with no packing. For example, three values
       // cost three headers plus three varints.
-      global::System.Collections.Generic.List<int> list = value.terrainData;
-      if(list != null) {
-        global::System.Collections.Generic.List<int>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<int> terrainData = value.terrainData;
+      if(terrainData != null) {
+        global::System.Collections.Generic.List<int>.Enumerator en = terrainData.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           // Negative terrain values take ten bytes each, as with any Int32 varint.
@@ -474,19 +474,19 @@
   }
   private static void Write(global::TemplateData value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::TemplateData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::TemplateData), value.GetType());{
-      int num = value.id;
-      if(num != default(int)) {
+      int id = value.id;
+      if(id != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(id, writer);
       }
     }
     {
-      string text = value.template;
-      if(text != null) {
+      string template = value.template;
+      if(template != null) {
         // A null template is omitted, while an empty string is written as a zero-length field. The
         // reader therefore keeps these apart only by whether the field was present.
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, writer);
-        global::ProtoBuf.ProtoWriter.WriteString(text, writer);
+        global::ProtoBuf.ProtoWriter.WriteString(template, writer);
       }
     }
   }
@@ -523,23 +523,23 @@
   /// </summary>
   private static void Write(global::BuildingAvailabilityData value, global::ProtoBuf.ProtoWriter writer){
     if(value.GetType() != typeof(global::BuildingAvailabilityData)) global::ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(global::BuildingAvailabilityData), value.GetType());{
-      int num = value.asset_id;
-      if(num != default(int)) {
+      int assetId = value.asset_id;
+      if(assetId != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(1, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(assetId, writer);
       }
     }
     {
-      int num = value.cost;
-      if(num != default(int)) {
+      int cost = value.cost;
+      if(cost != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(cost, writer);
       }
     }
     {
-      global::System.Collections.Generic.List<global::DialogueCondition> list = value.conditions;
-      if(list != null) {
-        global::System.Collections.Generic.List<global::DialogueCondition>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<global::DialogueCondition> conditions = value.conditions;
+      if(conditions != null) {
+        global::System.Collections.Generic.List<global::DialogueCondition>.Enumerator en = conditions.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, writer);
@@ -552,9 +552,9 @@
     {
       // Each material id is written under its own header, in list order. A reader appending in
       // order therefore restores the same sequence, including any duplicates.
-      global::System.Collections.Generic.List<int> list = value.construction_materials;
-      if(list != null) {
-        global::System.Collections.Generic.List<int>.Enumerator en = list.GetEnumerator();
+      global::System.Collections.Generic.List<int> constructionMaterials = value.construction_materials;
+      if(constructionMaterials != null) {
+        global::System.Collections.Generic.List<int>.Enumerator en = constructionMaterials.GetEnumerator();
         while (en.MoveNext()) {
           var obj = en.Current;
           global::ProtoBuf.ProtoWriter.WriteFieldHeader(4, global::ProtoBuf.WireType.Variant, writer);
@@ -563,26 +563,26 @@
       }
     }
     {
-      int num = value.construction_time;
-      if(num != default(int)) {
+      int constructionTime = value.construction_time;
+      if(constructionTime != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(5, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(constructionTime, writer);
       }
     }
     {
       // false is the default and is not written, so only mission_only being true appears in the
       // output.
-      bool flag = value.mission_only;
-      if(flag != default(bool)) {
+      bool missionOnly = value.mission_only;
+      if(missionOnly != default(bool)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(6, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteBoolean(flag, writer);
+        global::ProtoBuf.ProtoWriter.WriteBoolean(missionOnly, writer);
       }
     }
     {
-      int num = value.source;
-      if(num != default(int)) {
+      int source = value.source;
+      if(source != default(int)) {
         global::ProtoBuf.ProtoWriter.WriteFieldHeader(7, global::ProtoBuf.WireType.Variant, writer);
-        global::ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+        global::ProtoBuf.ProtoWriter.WriteInt32(source, writer);
       }
     }
   }

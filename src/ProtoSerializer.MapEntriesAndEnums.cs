@@ -25,10 +25,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				}
 				// The existing list is kept and appended to. Reading into an object that already
 				// has collections merges the entries instead of replacing them.
-				System.Collections.Generic.List<MandateCollection> list = value.mandate_collections;
-				System.Collections.Generic.List<MandateCollection> list2 = list;
-				if (list == null) {
-					list = new System.Collections.Generic.List<MandateCollection>();
+				System.Collections.Generic.List<MandateCollection> mandateCollections = value.mandate_collections;
+				System.Collections.Generic.List<MandateCollection> oldMandateCollections = mandateCollections;
+				if (mandateCollections == null) {
+					mandateCollections = new System.Collections.Generic.List<MandateCollection>();
 				}
 				int fieldNumber = source.FieldNumber;
 				// The first field header has already been consumed by the outer loop.
@@ -40,12 +40,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					// MandateCollection.
 					MandateCollection item = Read((MandateCollection)null, source);
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
-					list.Add(item);
+					mandateCollections.Add(item);
 				} while (source.TryReadFieldHeader(fieldNumber));
 				// The list is only stored back when it was created here. An existing list was
 				// filled in place.
-				if (list2 != list) {
-					value.mandate_collections = list;
+				if (oldMandateCollections != mandateCollections) {
+					value.mandate_collections = mandateCollections;
 				}
 			}
 		}
@@ -258,20 +258,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.NoteObject(obj2, source);
 							value = obj2;
 						}
-						System.Collections.Generic.List<FloorTileSetData> list = value.outdoorFloorSets;
-						System.Collections.Generic.List<FloorTileSetData> list2 = list;
-						if (list == null) {
-							list = new System.Collections.Generic.List<FloorTileSetData>();
+						System.Collections.Generic.List<FloorTileSetData> outdoorFloorSets = value.outdoorFloorSets;
+						System.Collections.Generic.List<FloorTileSetData> oldOutdoorFloorSets = outdoorFloorSets;
+						if (outdoorFloorSets == null) {
+							outdoorFloorSets = new System.Collections.Generic.List<FloorTileSetData>();
 						}
 						int fieldNumber = source.FieldNumber;
 						do {
 							ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 							FloorTileSetData item = Read((FloorTileSetData)null, source);
 							ProtoBuf.ProtoReader.EndSubItem(token, source);
-							list.Add(item);
+							outdoorFloorSets.Add(item);
 						} while (source.TryReadFieldHeader(fieldNumber));
-						if (list2 != list) {
-							value.outdoorFloorSets = list;
+						if (oldOutdoorFloorSets != outdoorFloorSets) {
+							value.outdoorFloorSets = outdoorFloorSets;
 						}
 					}
 				} else {
@@ -280,20 +280,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject(obj3, source);
 						value = obj3;
 					}
-					System.Collections.Generic.List<FloorTileSetData> list3 = value.indoorFloorSets;
-					System.Collections.Generic.List<FloorTileSetData> list4 = list3;
-					if (list3 == null) {
-						list3 = new System.Collections.Generic.List<FloorTileSetData>();
+					System.Collections.Generic.List<FloorTileSetData> indoorFloorSets = value.indoorFloorSets;
+					System.Collections.Generic.List<FloorTileSetData> oldIndoorFloorSets = indoorFloorSets;
+					if (indoorFloorSets == null) {
+						indoorFloorSets = new System.Collections.Generic.List<FloorTileSetData>();
 					}
 					int fieldNumber2 = source.FieldNumber;
 					do {
 						ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
 						FloorTileSetData item2 = Read((FloorTileSetData)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token2, source);
-						list3.Add(item2);
+						indoorFloorSets.Add(item2);
 					} while (source.TryReadFieldHeader(fieldNumber2));
-					if (list4 != list3) {
-						value.indoorFloorSets = list3;
+					if (oldIndoorFloorSets != indoorFloorSets) {
+						value.indoorFloorSets = indoorFloorSets;
 					}
 				}
 			} else {
@@ -368,20 +368,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 							ProtoBuf.ProtoReader.NoteObject(obj2, source);
 							value = obj2;
 						}
-						System.Collections.Generic.List<SocialIslandFriendData> list = value.social_island_friends;
-						System.Collections.Generic.List<SocialIslandFriendData> list2 = list;
-						if (list == null) {
-							list = new System.Collections.Generic.List<SocialIslandFriendData>();
+						System.Collections.Generic.List<SocialIslandFriendData> socialIslandFriends = value.social_island_friends;
+						System.Collections.Generic.List<SocialIslandFriendData> oldSocialIslandFriends = socialIslandFriends;
+						if (socialIslandFriends == null) {
+							socialIslandFriends = new System.Collections.Generic.List<SocialIslandFriendData>();
 						}
 						int fieldNumber = source.FieldNumber;
 						do {
 							ProtoBuf.SubItemToken friendToken = ProtoBuf.ProtoReader.StartSubItem(source);
 							SocialIslandFriendData friend = Read((SocialIslandFriendData)null, source);
 							ProtoBuf.ProtoReader.EndSubItem(friendToken, source);
-							list.Add(friend);
+							socialIslandFriends.Add(friend);
 						} while (source.TryReadFieldHeader(fieldNumber));
-						if (list2 != list) {
-							value.social_island_friends = list;
+						if (oldSocialIslandFriends != socialIslandFriends) {
+							value.social_island_friends = socialIslandFriends;
 						}
 					}
 				} else {
@@ -390,20 +390,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						ProtoBuf.ProtoReader.NoteObject(obj3, source);
 						value = obj3;
 					}
-					System.Collections.Generic.List<VisitedSeaObjectData> list3 = value.visited_sea_objects;
-					System.Collections.Generic.List<VisitedSeaObjectData> list4 = list3;
-					if (list3 == null) {
-						list3 = new System.Collections.Generic.List<VisitedSeaObjectData>();
+					System.Collections.Generic.List<VisitedSeaObjectData> visitedSeaObjects = value.visited_sea_objects;
+					System.Collections.Generic.List<VisitedSeaObjectData> oldVisitedSeaObjects = visitedSeaObjects;
+					if (visitedSeaObjects == null) {
+						visitedSeaObjects = new System.Collections.Generic.List<VisitedSeaObjectData>();
 					}
 					int fieldNumber2 = source.FieldNumber;
 					do {
 						ProtoBuf.SubItemToken visitedToken = ProtoBuf.ProtoReader.StartSubItem(source);
 						VisitedSeaObjectData visited = Read((VisitedSeaObjectData)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(visitedToken, source);
-						list3.Add(visited);
+						visitedSeaObjects.Add(visited);
 					} while (source.TryReadFieldHeader(fieldNumber2));
-					if (list4 != list3) {
-						value.visited_sea_objects = list3;
+					if (oldVisitedSeaObjects != visitedSeaObjects) {
+						value.visited_sea_objects = visitedSeaObjects;
 					}
 				}
 			} else {
@@ -632,20 +632,20 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						value = obj2;
 					}
 					// Inventory entries are appended to any list already on the object.
-					System.Collections.Generic.List<InventorySizeData> list = value.inventory_data;
-					System.Collections.Generic.List<InventorySizeData> list2 = list;
-					if (list == null) {
-						list = new System.Collections.Generic.List<InventorySizeData>();
+					System.Collections.Generic.List<InventorySizeData> inventoryData = value.inventory_data;
+					System.Collections.Generic.List<InventorySizeData> oldInventoryData = inventoryData;
+					if (inventoryData == null) {
+						inventoryData = new System.Collections.Generic.List<InventorySizeData>();
 					}
 					int fieldNumber = source.FieldNumber;
 					do {
 						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 						InventorySizeData item = Read((InventorySizeData)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(token, source);
-						list.Add(item);
+						inventoryData.Add(item);
 					} while (source.TryReadFieldHeader(fieldNumber));
-					if (list2 != list) {
-						value.inventory_data = list;
+					if (oldInventoryData != inventoryData) {
+						value.inventory_data = inventoryData;
 					}
 				}
 			} else {

@@ -306,14 +306,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(noticeboardDataSet2, reader);
 					obj = noticeboardDataSet2;
 				}
-				List<NoticeData> list = obj.all_notices;
-				List<NoticeData> list2 = list;
+				List<NoticeData> allNotices = obj.all_notices;
+				List<NoticeData> oldAllNotices = allNotices;
 				// The read appends to the list already on obj when there is one. list2 keeps the
 				// original reference so the list is assigned back only when a new one had to be
 				// created.
-				if (list == null)
+				if (allNotices == null)
 				{
-					list = new List<NoticeData>();
+					allNotices = new List<NoticeData>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				// TryReadFieldHeader consumes every directly following field-1 entry in this one
@@ -325,17 +325,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					// NoticeData, even for an empty sub-message.
 					NoticeData data = ProtoSerializer.Read((NoticeData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(data);
+					allNotices.Add(data);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<NoticeData> list3;
-				if (list2 == list)
+				if (oldAllNotices == allNotices)
 				{
 					list3 = null;
 				}
 				else
 				{
-					list3 = list;
+					list3 = allNotices;
 				}
 				if (list3 != null)
 				{
@@ -592,11 +592,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					// points follows the same append rule as the notice list: existing entries are
 					// kept and the read ones are added after them.
-					List<Vec3Data> list = obj.points;
-					List<Vec3Data> list2 = list;
-					if (list == null)
+					List<Vec3Data> points = obj.points;
+					List<Vec3Data> oldPoints = points;
+					if (points == null)
 					{
-						list = new List<Vec3Data>();
+						points = new List<Vec3Data>();
 					}
 					int fieldNumber = reader.FieldNumber;
 					do
@@ -606,17 +606,17 @@ public sealed partial class ProtoSerializer : TypeModel
 						// entry.
 						Vec3Data data = ProtoSerializer.Read((Vec3Data)null, reader);
 						ProtoReader.EndSubItem(token, reader);
-						list.Add(data);
+						points.Add(data);
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 					List<Vec3Data> list3;
-					if (list2 == list)
+					if (oldPoints == points)
 					{
 						list3 = null;
 					}
 					else
 					{
-						list3 = list;
+						list3 = points;
 					}
 					if (list3 != null)
 					{
@@ -688,11 +688,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(allSailingPathData2, reader);
 					obj = allSailingPathData2;
 				}
-				List<SailingPath> list = obj.sailing_paths;
-				List<SailingPath> list2 = list;
-				if (list == null)
+				List<SailingPath> sailingPaths = obj.sailing_paths;
+				List<SailingPath> oldSailingPaths = sailingPaths;
+				if (sailingPaths == null)
 				{
-					list = new List<SailingPath>();
+					sailingPaths = new List<SailingPath>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -700,17 +700,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					SailingPath data = ProtoSerializer.Read((SailingPath)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(data);
+					sailingPaths.Add(data);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<SailingPath> list3;
-				if (list2 == list)
+				if (oldSailingPaths == sailingPaths)
 				{
 					list3 = null;
 				}
 				else
 				{
-					list3 = list;
+					list3 = sailingPaths;
 				}
 				if (list3 != null)
 				{

@@ -107,7 +107,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                         obj = new PhotoObjectData();
                                                         ProtoReader.NoteObject(obj, source);
                                                     }
-                                                    float[] array = obj.screen_bounds;
+                                                    float[] screenBounds = obj.screen_bounds;
                                                     List<float> list = new List<float>();
                                                     // Repeated fields are accepted in both encodings:
                                                     // packed (one length-delimited block of Fixed32
@@ -136,17 +136,17 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     // [1,2,3]. Fields split by other fields in the
                                                     // stream are also concatenated this way.
                                                     int num2;
-                                                    if (array == null) {
+                                                    if (screenBounds == null) {
                                                         num2 = 0;
                                                     } else {
-                                                        num2 = array.Length;
+                                                        num2 = screenBounds.Length;
                                                     }
                                                     // Sized exactly to old length plus new count; the
                                                     // old array is left untouched and the field is
                                                     // swapped to the new one.
                                                     float[] array3 = new float[num2 + list.Count];
                                                     if (num2 != 0) {
-                                                        array.CopyTo(array3, 0);
+                                                        screenBounds.CopyTo(array3, 0);
                                                     }
                                                     list.CopyTo(array3, num2);
                                                     if (array3 != null) {
@@ -158,7 +158,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     obj = new PhotoObjectData();
                                                     ProtoReader.NoteObject(obj, source);
                                                 }
-                                                float[] array5 = obj.screen_pos;
+                                                float[] screenPos = obj.screen_pos;
                                                 List<float> list2 = new List<float>();
                                                 if (source.WireType == WireType.String) {
                                                     SubItemToken token2 = ProtoReader.StartSubItem(source);
@@ -175,14 +175,14 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     } while (source.TryReadFieldHeader(8));
                                                 }
                                                 int num4;
-                                                if (array5 == null) {
+                                                if (screenPos == null) {
                                                     num4 = 0;
                                                 } else {
-                                                    num4 = array5.Length;
+                                                    num4 = screenPos.Length;
                                                 }
                                                 float[] array7 = new float[num4 + list2.Count];
                                                 if (num4 != 0) {
-                                                    array5.CopyTo(array7, 0);
+                                                    screenPos.CopyTo(array7, 0);
                                                 }
                                                 list2.CopyTo(array7, num4);
                                                 if (array7 != null) {
@@ -194,7 +194,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 obj = new PhotoObjectData();
                                                 ProtoReader.NoteObject(obj, source);
                                             }
-                                            int[] array9 = obj.object_data;
+                                            int[] objectData = obj.object_data;
                                             List<int> list3 = new List<int>();
                                             if (source.WireType == WireType.String) {
                                                 SubItemToken token3 = ProtoReader.StartSubItem(source);
@@ -211,14 +211,14 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 } while (source.TryReadFieldHeader(7));
                                             }
                                             int num6;
-                                            if (array9 == null) {
+                                            if (objectData == null) {
                                                 num6 = 0;
                                             } else {
-                                                num6 = array9.Length;
+                                                num6 = objectData.Length;
                                             }
                                             int[] array11 = new int[num6 + list3.Count];
                                             if (num6 != 0) {
-                                                array9.CopyTo(array11, 0);
+                                                objectData.CopyTo(array11, 0);
                                             }
                                             list3.CopyTo(array11, num6);
                                             if (array11 != null) {
@@ -327,12 +327,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         obj = new PhotoSetDataSaveState();
                         ProtoReader.NoteObject(obj, source);
                     }
-                    List<PhotoDataSaveState> list = obj.photos;
+                    List<PhotoDataSaveState> photos = obj.photos;
                     // list2 remembers the original reference so the assignment below only happens
                     // when a new list had to be created; an existing list is appended to in place.
-                    List<PhotoDataSaveState> list2 = list;
-                    if (list == null) {
-                        list = new List<PhotoDataSaveState>();
+                    List<PhotoDataSaveState> list2 = photos;
+                    if (photos == null) {
+                        photos = new List<PhotoDataSaveState>();
                     }
                     do {
                         SubItemToken token = ProtoReader.StartSubItem(source);
@@ -340,11 +340,11 @@ public sealed partial class ProtoSerializer : TypeModel
                         // entries never share state with previous contents.
                         PhotoDataSaveState photo = Read((PhotoDataSaveState)null, source);
                         ProtoReader.EndSubItem(token, source);
-                        list.Add(photo);
+                        photos.Add(photo);
                     } while (source.TryReadFieldHeader(1));
                     // When the list already existed, items were added to it directly and
                     // reassigning would be redundant; list3 is null in that case.
-                    List<PhotoDataSaveState> list3 = (list2 == list) ? null : list;
+                    List<PhotoDataSaveState> list3 = (list2 == photos) ? null : photos;
                     if (list3 != null) {
                         obj.photos = list3;
                     }
@@ -404,111 +404,111 @@ public sealed partial class ProtoSerializer : TypeModel
             // Each map array is written independently; nothing here checks that item_data,
             // terrain_data and the others have the same length or match width times height, so any
             // such rule must be kept by the caller.
-            int[] array = obj.item_data;
-            if (array != null) {
+            int[] itemData = obj.item_data;
+            if (itemData != null) {
                 int i = 0;
-                int num = array.Length;
+                int num = itemData.Length;
                 while (i < num) {
-                    int value = array[i];
+                    int value = itemData[i];
                     ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array2 = obj.variation_data;
-            if (array2 != null) {
+            int[] variationData = obj.variation_data;
+            if (variationData != null) {
                 int i = 0;
-                int num2 = array2.Length;
+                int num2 = variationData.Length;
                 while (i < num2) {
-                    int value = array2[i];
+                    int value = variationData[i];
                     ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array3 = obj.terrain_data;
-            if (array3 != null) {
+            int[] terrainData = obj.terrain_data;
+            if (terrainData != null) {
                 int i = 0;
-                int num3 = array3.Length;
+                int num3 = terrainData.Length;
                 while (i < num3) {
-                    int value = array3[i];
+                    int value = terrainData[i];
                     ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array4 = obj.height_data;
-            if (array4 != null) {
+            int[] heightData = obj.height_data;
+            if (heightData != null) {
                 int i = 0;
-                int num4 = array4.Length;
+                int num4 = heightData.Length;
                 while (i < num4) {
-                    int value = array4[i];
+                    int value = heightData[i];
                     ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array5 = obj.rotation_data;
-            if (array5 != null) {
+            int[] rotationData = obj.rotation_data;
+            if (rotationData != null) {
                 int i = 0;
-                int num5 = array5.Length;
+                int num5 = rotationData.Length;
                 while (i < num5) {
-                    int value = array5[i];
+                    int value = rotationData[i];
                     ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array6 = obj.connection_data;
-            if (array6 != null) {
+            int[] connectionData = obj.connection_data;
+            if (connectionData != null) {
                 int i = 0;
-                int num6 = array6.Length;
+                int num6 = connectionData.Length;
                 while (i < num6) {
-                    int value = array6[i];
+                    int value = connectionData[i];
                     ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array7 = obj.terrain_tile_data;
-            if (array7 != null) {
+            int[] terrainTileData = obj.terrain_tile_data;
+            if (terrainTileData != null) {
                 int i = 0;
-                int num7 = array7.Length;
+                int num7 = terrainTileData.Length;
                 while (i < num7) {
-                    int value = array7[i];
+                    int value = terrainTileData[i];
                     ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array8 = obj.diagonal_data;
-            if (array8 != null) {
+            int[] diagonalData = obj.diagonal_data;
+            if (diagonalData != null) {
                 int i = 0;
-                int num8 = array8.Length;
+                int num8 = diagonalData.Length;
                 while (i < num8) {
-                    int value = array8[i];
+                    int value = diagonalData[i];
                     ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array9 = obj.uid_data;
-            if (array9 != null) {
+            int[] uidData = obj.uid_data;
+            if (uidData != null) {
                 int i = 0;
-                int num9 = array9.Length;
+                int num9 = uidData.Length;
                 while (i < num9) {
-                    int value = array9[i];
+                    int value = uidData[i];
                     ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;
                 }
             }
-            int[] array10 = obj.stream_direction;
-            if (array10 != null) {
+            int[] streamDirection = obj.stream_direction;
+            if (streamDirection != null) {
                 int i = 0;
-                int num10 = array10.Length;
+                int num10 = streamDirection.Length;
                 while (i < num10) {
-                    int value = array10[i];
+                    int value = streamDirection[i];
                     ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
                     i++;

@@ -566,11 +566,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(4, ProtoBuf.WireType.Fixed32, writer);
             ProtoBuf.ProtoWriter.WriteSingle(maxvalue, writer);
         }
-        float num2 = obj.probability;
-        if (num2 != 0f)
+        float probability = obj.probability;
+        if (probability != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(num2, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(probability, writer);
         }
         string source = obj.source;
         // Source is the last field. A null source simply ends the method with nothing written for

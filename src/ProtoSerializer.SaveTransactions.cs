@@ -220,9 +220,9 @@ public sealed partial class ProtoSerializer : TypeModel
 												instance = new SaveTransaction();
 												ProtoReader.NoteObject(instance, reader);
 											}
-											PhotoDataSaveState arg2 = instance.PhotoDataSaveStateArg;
+											PhotoDataSaveState photoDataSaveStateArg = instance.PhotoDataSaveStateArg;
 											SubItemToken token = ProtoReader.StartSubItem(reader);
-											PhotoDataSaveState photoDataSaveState = ProtoSerializer.Read(arg2, reader);
+											PhotoDataSaveState photoDataSaveState = ProtoSerializer.Read(photoDataSaveStateArg, reader);
 											ProtoReader.EndSubItem(token, reader);
 											bool flag6 = photoDataSaveState != null;
 											if (flag6)
@@ -239,9 +239,9 @@ public sealed partial class ProtoSerializer : TypeModel
 											instance = new SaveTransaction();
 											ProtoReader.NoteObject(instance, reader);
 										}
-										DialogueData arg3 = instance.DialogueDataArg;
+										DialogueData dialogueDataArg = instance.DialogueDataArg;
 										SubItemToken token = ProtoReader.StartSubItem(reader);
-										DialogueData dialogueData = ProtoSerializer.Read(arg3, reader);
+										DialogueData dialogueData = ProtoSerializer.Read(dialogueDataArg, reader);
 										ProtoReader.EndSubItem(token, reader);
 										bool flag8 = dialogueData != null;
 										if (flag8)
@@ -258,9 +258,9 @@ public sealed partial class ProtoSerializer : TypeModel
 										instance = new SaveTransaction();
 										ProtoReader.NoteObject(instance, reader);
 									}
-									CharacterData arg4 = instance.CharDataArg;
+									CharacterData charDataArg = instance.CharDataArg;
 									SubItemToken token = ProtoReader.StartSubItem(reader);
-									CharacterData characterData = ProtoSerializer.Read(arg4, reader);
+									CharacterData characterData = ProtoSerializer.Read(charDataArg, reader);
 									ProtoReader.EndSubItem(token, reader);
 									bool flag10 = characterData != null;
 									if (flag10)
@@ -519,14 +519,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new SaveTransactionQueue();
 					ProtoReader.NoteObject(instance, reader);
 				}
-				List<SaveTransaction> list = instance.SaveTransactions;
+				List<SaveTransaction> saveTransactions = instance.SaveTransactions;
 				// Keeps the original reference so the property is only reassigned when a new list
 				// had to be created. Otherwise items are added in place to the existing list.
-				List<SaveTransaction> list2 = list;
-				bool flag3 = list == null;
+				List<SaveTransaction> list2 = saveTransactions;
+				bool flag3 = saveTransactions == null;
 				if (flag3)
 				{
-					list = new List<SaveTransaction>();
+					saveTransactions = new List<SaveTransaction>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -536,10 +536,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					// earlier element.
 					SaveTransaction item = ProtoSerializer.Read((SaveTransaction)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					saveTransactions.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<SaveTransaction> value = (list2 != list) ? list : null;
+				List<SaveTransaction> value = (list2 != saveTransactions) ? saveTransactions : null;
 				bool flag4 = value != null;
 				if (flag4)
 				{

@@ -29,11 +29,11 @@ public sealed partial class ProtoSerializer : TypeModel
                         // before any of its fields are read.
                         ProtoReader.NoteObject(value, source);
                     }
-                    List<SaveTransaction> tmp = value.SaveTransactions;
-                    List<SaveTransaction> tmpList = tmp;
-                    if (tmp == null)
+                    List<SaveTransaction> saveTransactions = value.SaveTransactions;
+                    List<SaveTransaction> oldSaveTransactions = saveTransactions;
+                    if (saveTransactions == null)
                     {
-                        tmp = new List<SaveTransaction>();
+                        saveTransactions = new List<SaveTransaction>();
                     }
                     // Consecutive entries of this repeated field are consumed in one pass. If
                     // other fields come in between, this case runs again and the same list keeps
@@ -48,17 +48,17 @@ public sealed partial class ProtoSerializer : TypeModel
                         // Each element is read starting from null, so every entry is a new object.
                         // Read never returns null, so an empty sub-message still adds one default
                         // element.
-                        SaveTransaction tmp0 = Read((SaveTransaction) null, source);
+                        SaveTransaction item = Read((SaveTransaction) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        tmp.Add(tmp0);
+                        saveTransactions.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     // An existing list is filled in place and never reassigned. The property is
                     // set only when a new list had to be created here. Reading into an object
                     // whose list already holds items appends to them.
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldSaveTransactions, saveTransactions))
                     {
-                        value.SaveTransactions = tmp;
+                        value.SaveTransactions = saveTransactions;
                     }
                 }
                 break;
@@ -106,23 +106,23 @@ public sealed partial class ProtoSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(TransactionPacketStatus), value.GetType());
         // Null nested data is omitted entirely. On read, the target's TransactionData is then left
         // as it was.
-        SaveTransactionData tmp = value.TransactionData;
-        if(tmp != null)
+        SaveTransactionData transactionData = value.TransactionData;
+        if(transactionData != null)
         {
             // Nested messages are length-delimited. The token from StartSubItem must reach
             // EndSubItem, which closes the length prefix.
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(tmp, dest);
-            Write(tmp, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(transactionData, dest);
+            Write(transactionData, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        TransactionPacketSendStatus tmp0 = value.ActiveSendStatus;
+        TransactionPacketSendStatus activeSendStatus = value.ActiveSendStatus;
         // Sending is 0 and is left out. Reading into a fresh object gives Sending back, but reading into
         // an existing object keeps its previous status.
-        if(tmp0 != TransactionPacketSendStatus.Sending)
+        if(activeSendStatus != TransactionPacketSendStatus.Sending)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            switch(tmp0)
+            switch(activeSendStatus)
             {
                 case TransactionPacketSendStatus.Sending:
                     ProtoWriter.WriteInt32((int) TransactionPacketSendStatus.Sending, dest);
@@ -136,20 +136,20 @@ public sealed partial class ProtoSerializer : TypeModel
                 default:
                     // Any value that is not one of the three named members throws instead of
                     // reaching the stream.
-                    ProtoWriter.ThrowEnumException(dest, tmp0);
+                    ProtoWriter.ThrowEnumException(dest, activeSendStatus);
                 break;
             }
 
         }
-        int tmp1 = value.AttemptsToSend;
+        int attemptsToSend = value.AttemptsToSend;
         // Zero is omitted. On read, an absent field leaves the target unchanged, so when merging,
         // a count of 0 cannot overwrite a nonzero one.
-        if(tmp1 != default(int))
+        if(attemptsToSend != default(int))
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             // The value is written as a varint: 0–127 take one byte, while a negative value is
             // sign-extended to 10 bytes.
-            ProtoWriter.WriteInt32(tmp1, dest);
+            ProtoWriter.WriteInt32(attemptsToSend, dest);
         }
     }
     /// <summary>
@@ -170,11 +170,11 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     TransactionPacketStatus obj = value;
-                    SaveTransactionData tmp = value.TransactionData;
+                    SaveTransactionData transactionData = value.TransactionData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     // The nested message is merged into the existing TransactionData when there is
                     // one, instead of replacing it.
-                    SaveTransactionData _val = Read(tmp, source);
+                    SaveTransactionData _val = Read(transactionData, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
@@ -246,12 +246,12 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(TransactionPacketStatusList))
             TypeModel.ThrowUnexpectedSubtype(typeof(TransactionPacketStatusList), value.GetType());
-        List<TransactionPacketStatus> tmp = value.TransactionStatuses;
-        if(tmp != null)
+        List<TransactionPacketStatus> transactionStatuses = value.TransactionStatuses;
+        if(transactionStatuses != null)
         {
             // Each element becomes its own field-1 entry. An empty list writes nothing, exactly
             // like null, so a reader keeps whatever list it already had.
-            foreach(object obj in tmp)
+            foreach(object obj in transactionStatuses)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -277,24 +277,24 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new TransactionPacketStatusList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    List<TransactionPacketStatus> tmp = value.TransactionStatuses;
-                    List<TransactionPacketStatus> tmpList = tmp;
-                    if (tmp == null)
+                    List<TransactionPacketStatus> transactionStatuses = value.TransactionStatuses;
+                    List<TransactionPacketStatus> oldTransactionStatuses = transactionStatuses;
+                    if (transactionStatuses == null)
                     {
-                        tmp = new List<TransactionPacketStatus>();
+                        transactionStatuses = new List<TransactionPacketStatus>();
                     }
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
-                        TransactionPacketStatus tmp0 = Read((TransactionPacketStatus) null, source);
+                        TransactionPacketStatus item = Read((TransactionPacketStatus) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        tmp.Add(tmp0);
+                        transactionStatuses.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldTransactionStatuses, transactionStatuses))
                     {
-                        value.TransactionStatuses = tmp;
+                        value.TransactionStatuses = transactionStatuses;
                     }
                 }
                 break;
@@ -325,28 +325,28 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(AllTransactionProto))
             TypeModel.ThrowUnexpectedSubtype(typeof(AllTransactionProto), value.GetType());
-        ServerGameState tmp = value.gameState;
-        if(tmp != null)
+        ServerGameState gameState = value.gameState;
+        if(gameState != null)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(tmp, dest);
-            Write(tmp, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(gameState, dest);
+            Write(gameState, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        SaveTransactionData tmp0 = value.saveTransactionData;
-        if(tmp0 != null)
+        SaveTransactionData saveTransactionData = value.saveTransactionData;
+        if(saveTransactionData != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(tmp0, dest);
-            Write(tmp0, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(saveTransactionData, dest);
+            Write(saveTransactionData, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
-        GameSaveData tmp1 = value.gameSaveData;
-        if(tmp1 != null)
+        GameSaveData gameSaveData = value.gameSaveData;
+        if(gameSaveData != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(tmp1, dest);
-            Write(tmp1, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(gameSaveData, dest);
+            Write(gameSaveData, dest);
             ProtoWriter.EndSubItem(token, dest);
         }
     }
@@ -367,9 +367,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     // The part is merged into any existing gameState. Parts 2 and 3 below follow
                     // the same rule.
                     AllTransactionProto obj = value;
-                    ServerGameState tmp = value.gameState;
+                    ServerGameState gameState = value.gameState;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    ServerGameState _val = Read(tmp, source);
+                    ServerGameState _val = Read(gameState, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
@@ -385,9 +385,9 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     AllTransactionProto obj = value;
-                    SaveTransactionData tmp = value.saveTransactionData;
+                    SaveTransactionData saveTransactionData = value.saveTransactionData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    SaveTransactionData _val = Read(tmp, source);
+                    SaveTransactionData _val = Read(saveTransactionData, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
@@ -403,9 +403,9 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     AllTransactionProto obj = value;
-                    GameSaveData tmp = value.gameSaveData;
+                    GameSaveData gameSaveData = value.gameSaveData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    GameSaveData _val = Read(tmp, source);
+                    GameSaveData _val = Read(gameSaveData, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
@@ -439,10 +439,10 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(BehaviourDefinitionList))
             TypeModel.ThrowUnexpectedSubtype(typeof(BehaviourDefinitionList), value.GetType());
-        List<BehaviourDefinition> tmp = value.BehaviourDefinitions;
-        if(tmp != null)
+        List<BehaviourDefinition> behaviourDefinitions = value.BehaviourDefinitions;
+        if(behaviourDefinitions != null)
         {
-            foreach(object obj in tmp)
+            foreach(object obj in behaviourDefinitions)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -451,11 +451,11 @@ public sealed partial class ProtoSerializer : TypeModel
             }
         }
         // A uid of 0 is not written, and reading leaves the target's uid unchanged.
-        int tmp0 = value.uid;
-        if(tmp0 != default(int))
+        int uid = value.uid;
+        if(uid != default(int))
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(tmp0, dest);
+            ProtoWriter.WriteInt32(uid, dest);
         }
     }
     /// <summary>
@@ -475,24 +475,24 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new BehaviourDefinitionList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    List<BehaviourDefinition> tmp = value.BehaviourDefinitions;
-                    List<BehaviourDefinition> tmpList = tmp;
-                    if (tmp == null)
+                    List<BehaviourDefinition> behaviourDefinitions = value.BehaviourDefinitions;
+                    List<BehaviourDefinition> oldBehaviourDefinitions = behaviourDefinitions;
+                    if (behaviourDefinitions == null)
                     {
-                        tmp = new List<BehaviourDefinition>();
+                        behaviourDefinitions = new List<BehaviourDefinition>();
                     }
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
-                        BehaviourDefinition tmp0 = Read((BehaviourDefinition) null, source);
+                        BehaviourDefinition item = Read((BehaviourDefinition) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        tmp.Add(tmp0);
+                        behaviourDefinitions.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldBehaviourDefinitions, behaviourDefinitions))
                     {
-                        value.BehaviourDefinitions = tmp;
+                        value.BehaviourDefinitions = behaviourDefinitions;
                     }
                 }
                 break;
@@ -533,16 +533,16 @@ public sealed partial class ProtoSerializer : TypeModel
         if (value.GetType() != typeof(BehaviourDefinition))
             TypeModel.ThrowUnexpectedSubtype(typeof(BehaviourDefinition), value.GetType());
         // A BehaviourType of 0 is not written, so on read it stays at whatever the target held.
-        int tmp = value.BehaviourType;
-        if(tmp != default(int))
+        int behaviourType = value.BehaviourType;
+        if(behaviourType != default(int))
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(tmp, dest);
+            ProtoWriter.WriteInt32(behaviourType, dest);
         }
-        List<DialogueCondition> tmp0 = value.BehaviourConditions;
-        if(tmp0 != null)
+        List<DialogueCondition> behaviourConditions = value.BehaviourConditions;
+        if(behaviourConditions != null)
         {
-            foreach(object obj in tmp0)
+            foreach(object obj in behaviourConditions)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -550,10 +550,10 @@ public sealed partial class ProtoSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        List<GridItemProperty> tmp1 = value.BehaviourProperties;
-        if(tmp1 != null)
+        List<GridItemProperty> behaviourProperties = value.BehaviourProperties;
+        if(behaviourProperties != null)
         {
-            foreach(object obj in tmp1)
+            foreach(object obj in behaviourProperties)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -590,25 +590,25 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     BehaviourDefinition obj = value;
-                    List<DialogueCondition> tmp = value.BehaviourConditions;
-                    List<DialogueCondition> tmpList = tmp;
-                    if (tmp == null)
+                    List<DialogueCondition> behaviourConditions = value.BehaviourConditions;
+                    List<DialogueCondition> oldBehaviourConditions = behaviourConditions;
+                    if (behaviourConditions == null)
                     {
-                        tmp = new List<DialogueCondition>();
+                        behaviourConditions = new List<DialogueCondition>();
                     }
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<DialogueCondition> __tmpList = tmp;
+                        List<DialogueCondition> __tmpList = behaviourConditions;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
-                        DialogueCondition tmp0 = Read((DialogueCondition) null, source);
+                        DialogueCondition item = Read((DialogueCondition) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        __tmpList.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldBehaviourConditions, behaviourConditions))
                     {
-                        obj.BehaviourConditions = tmp;
+                        obj.BehaviourConditions = behaviourConditions;
                     }
                 }
                 break;
@@ -620,25 +620,25 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     BehaviourDefinition obj = value;
-                    List<GridItemProperty> tmp = value.BehaviourProperties;
-                    List<GridItemProperty> tmpList = tmp;
-                    if (tmp == null)
+                    List<GridItemProperty> behaviourProperties = value.BehaviourProperties;
+                    List<GridItemProperty> oldBehaviourProperties = behaviourProperties;
+                    if (behaviourProperties == null)
                     {
-                        tmp = new List<GridItemProperty>();
+                        behaviourProperties = new List<GridItemProperty>();
                     }
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<GridItemProperty> __tmpList = tmp;
+                        List<GridItemProperty> __tmpList = behaviourProperties;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
-                        GridItemProperty tmp0 = Read((GridItemProperty) null, source);
+                        GridItemProperty item = Read((GridItemProperty) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(tmp0);
+                        __tmpList.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldBehaviourProperties, behaviourProperties))
                     {
-                        obj.BehaviourProperties = tmp;
+                        obj.BehaviourProperties = behaviourProperties;
                     }
                 }
                 break;
@@ -668,32 +668,32 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(CachedFriendData))
             TypeModel.ThrowUnexpectedSubtype(typeof(CachedFriendData), value.GetType());
-        long tmp = value.user_id;
-        if(tmp != default(long))
+        long userId = value.user_id;
+        if(userId != default(long))
         {
             // user_id is written as a varint. Zero is omitted, and negative ids take 10 bytes.
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt64(tmp, dest);
+            ProtoWriter.WriteInt64(userId, dest);
         }
-        string tmp0 = value.facebook_id;
+        string facebookId = value.facebook_id;
         // Only null is skipped. An empty string is written as a zero-length field and reads back
         // as empty, not null.
-        if(tmp0 != null)
+        if(facebookId != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(tmp0, dest);
+            ProtoWriter.WriteString(facebookId, dest);
         }
-        string tmp1 = value.gamecenter_id;
-        if(tmp1 != null)
+        string gamecenterId = value.gamecenter_id;
+        if(gamecenterId != null)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            ProtoWriter.WriteString(tmp1, dest);
+            ProtoWriter.WriteString(gamecenterId, dest);
         }
-        string tmp2 = value.image_url;
-        if(tmp2 != null)
+        string imageUrl = value.image_url;
+        if(imageUrl != null)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-            ProtoWriter.WriteString(tmp2, dest);
+            ProtoWriter.WriteString(imageUrl, dest);
         }
     }
     /// <summary>
@@ -787,10 +787,10 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(CachedFriendDataList))
             TypeModel.ThrowUnexpectedSubtype(typeof(CachedFriendDataList), value.GetType());
-        List<CachedFriendData> tmp = value.cached_friends;
-        if(tmp != null)
+        List<CachedFriendData> cachedFriends = value.cached_friends;
+        if(cachedFriends != null)
         {
-            foreach(object obj in tmp)
+            foreach(object obj in cachedFriends)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -816,24 +816,24 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CachedFriendDataList();
                         ProtoReader.NoteObject(value, source);
                     }
-                    List<CachedFriendData> tmp = value.cached_friends;
-                    List<CachedFriendData> tmpList = tmp;
-                    if (tmp == null)
+                    List<CachedFriendData> cachedFriends = value.cached_friends;
+                    List<CachedFriendData> oldCachedFriends = cachedFriends;
+                    if (cachedFriends == null)
                     {
-                        tmp = new List<CachedFriendData>();
+                        cachedFriends = new List<CachedFriendData>();
                     }
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
-                        CachedFriendData tmp0 = Read((CachedFriendData) null, source);
+                        CachedFriendData item = Read((CachedFriendData) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        tmp.Add(tmp0);
+                        cachedFriends.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
-                    if(!object.ReferenceEquals(tmpList, tmp))
+                    if(!object.ReferenceEquals(oldCachedFriends, cachedFriends))
                     {
-                        value.cached_friends = tmp;
+                        value.cached_friends = cachedFriends;
                     }
                 }
                 break;
@@ -863,16 +863,16 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(CourseObjectItem))
             TypeModel.ThrowUnexpectedSubtype(typeof(CourseObjectItem), value.GetType());
-        int tmp = value.id;
-        if(tmp != default(int))
+        int id = value.id;
+        if(id != default(int))
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(tmp, dest);
+            ProtoWriter.WriteInt32(id, dest);
         }
-        float[] tmp0 = value.Position;
-        if(tmp0 != null)
+        float[] position = value.Position;
+        if(position != null)
         {
-            foreach(object obj in tmp0)
+            foreach(object obj in position)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
                 // Every float gets its own field-2 header: one tag byte plus 4 data bytes. A
@@ -909,7 +909,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CourseObjectItem();
                         ProtoReader.NoteObject(value, source);
                     }
-                    float[] tmp = value.Position;
+                    float[] position = value.Position;
                     float[] arr;
                     List<float> tmpList = new List<float>();
                     // Both float encodings are accepted: a length-delimited packed block, or one
@@ -937,9 +937,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     // the result has length 5, with the old values at 0–1 and the new ones at 2–4.
                     // Reading into an already filled object therefore grows the array on every
                     // call.
-                    int oldLen = tmp == null ? 0 : tmp.Length;
+                    int oldLen = position == null ? 0 : position.Length;
                     arr = new float[oldLen + tmpList.Count];
-                    if (oldLen != 0) tmp.CopyTo(arr, 0);
+                    if (oldLen != 0) position.CopyTo(arr, 0);
                     tmpList.CopyTo(arr, oldLen);
                     if(arr != null)
                     {
@@ -974,10 +974,10 @@ public sealed partial class ProtoSerializer : TypeModel
     {
         if (value.GetType() != typeof(CourseObjectBlock))
             TypeModel.ThrowUnexpectedSubtype(typeof(CourseObjectBlock), value.GetType());
-        List<CourseObjectItem> tmp = value.ObjectItems;
-        if(tmp != null)
+        List<CourseObjectItem> objectItems = value.ObjectItems;
+        if(objectItems != null)
         {
-            foreach(object obj in tmp)
+            foreach(object obj in objectItems)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
@@ -985,12 +985,12 @@ public sealed partial class ProtoSerializer : TypeModel
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
-        float tmp0 = value.Probability;
+        float probability = value.Probability;
         // A zero probability is omitted. -0.0f compares equal to 0 and is omitted as well.
-        if(tmp0 != default(float))
+        if(probability != default(float))
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
-            ProtoWriter.WriteSingle(tmp0, dest);
+            ProtoWriter.WriteSingle(probability, dest);
         }
     }
 }

@@ -203,11 +203,11 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		// False is the wire default and is omitted, so reading never sets isInstalled to false. A
 		// fresh instance keeps its constructed value.
-		bool flag = obj.isInstalled;
-		if (flag)
+		bool isInstalled = obj.isInstalled;
+		if (isInstalled)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteBoolean(flag, writer);
+			ProtoWriter.WriteBoolean(isInstalled, writer);
 		}
 	}
 	/// <summary>
@@ -312,11 +312,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new TrinityInstalledAppList(), reader);
 				}
-				List<TrinityInstalledApp> list = obj.installedApps;
-				List<TrinityInstalledApp> list2 = list;
-				if (list == null)
+				List<TrinityInstalledApp> installedApps = obj.installedApps;
+				List<TrinityInstalledApp> oldInstalledApps = installedApps;
+				if (installedApps == null)
 				{
-					list = new List<TrinityInstalledApp>();
+					installedApps = new List<TrinityInstalledApp>();
 				}
 				// Packed or repeated runs are consumed in one go: the loop continues while the
 				// next header carries the same field number.
@@ -326,17 +326,17 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					// Passing null makes each element a fresh instance, never one reused from the
 					// list.
-					TrinityInstalledApp tmp3 = Read((TrinityInstalledApp)null, reader);
+					TrinityInstalledApp item = Read((TrinityInstalledApp)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
 					// Elements are appended, so reading into an object that already holds apps
 					// adds to them rather than replacing them.
-					list.Add(tmp3);
+					installedApps.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// If the list already existed, it was filled in place and needs no reassignment.
 				// Only a newly created list is stored back, so an absent field leaves the property
 				// untouched.
-				List<TrinityInstalledApp> tmp4 = (list2 == list) ? null : list;
+				List<TrinityInstalledApp> tmp4 = (oldInstalledApps == installedApps) ? null : installedApps;
 				if (tmp4 != null)
 				{
 					obj.installedApps = tmp4;
@@ -391,11 +391,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new AssetBundleData(), reader);
 				}
-				Dictionary<string, PlatformAssetBundleData> dictionary = obj.platform_asset_bundle_data;
-				Dictionary<string, PlatformAssetBundleData> dictionary2 = dictionary;
-				if (dictionary == null)
+				Dictionary<string, PlatformAssetBundleData> platformAssetBundleData = obj.platform_asset_bundle_data;
+				Dictionary<string, PlatformAssetBundleData> oldPlatformAssetBundleData = platformAssetBundleData;
+				if (platformAssetBundleData == null)
 				{
-					dictionary = new Dictionary<string, PlatformAssetBundleData>();
+					platformAssetBundleData = new Dictionary<string, PlatformAssetBundleData>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -406,12 +406,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					KeyValuePair<string, PlatformAssetBundleData> value = Read(keyValuePair, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					((ICollection<KeyValuePair<string, PlatformAssetBundleData>>)dictionary).Add(value);
+					((ICollection<KeyValuePair<string, PlatformAssetBundleData>>)platformAssetBundleData).Add(value);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Same rule as the lists: an existing dictionary is filled in place, and only a
 				// freshly created one is assigned.
-				Dictionary<string, PlatformAssetBundleData> tmp3 = (dictionary2 == dictionary) ? null : dictionary;
+				Dictionary<string, PlatformAssetBundleData> tmp3 = (oldPlatformAssetBundleData == platformAssetBundleData) ? null : platformAssetBundleData;
 				if (tmp3 != null)
 				{
 					obj.platform_asset_bundle_data = tmp3;
@@ -465,22 +465,22 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					ProtoReader.NoteObject(obj = new PlatformAssetBundleData(), reader);
 				}
-				List<AssetBundleDataItem> list = obj.bundle_data_items;
-				List<AssetBundleDataItem> list2 = list;
-				if (list == null)
+				List<AssetBundleDataItem> bundleDataItems = obj.bundle_data_items;
+				List<AssetBundleDataItem> oldBundleDataItems = bundleDataItems;
+				if (bundleDataItems == null)
 				{
-					list = new List<AssetBundleDataItem>();
+					bundleDataItems = new List<AssetBundleDataItem>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
-					AssetBundleDataItem tmp3 = Read((AssetBundleDataItem)null, reader);
+					AssetBundleDataItem item = Read((AssetBundleDataItem)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					list.Add(tmp3);
+					bundleDataItems.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<AssetBundleDataItem> tmp4 = (list2 == list) ? null : list;
+				List<AssetBundleDataItem> tmp4 = (oldBundleDataItems == bundleDataItems) ? null : bundleDataItems;
 				if (tmp4 != null)
 				{
 					obj.bundle_data_items = tmp4;
@@ -574,22 +574,22 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp5 = new AssetBundleDataItem(), reader);
 					obj = tmp5;
 				}
-				List<string> list = obj.resource_full_paths;
-				List<string> list2 = list;
-				if (list == null)
+				List<string> resourceFullPaths = obj.resource_full_paths;
+				List<string> oldResourceFullPaths = resourceFullPaths;
+				if (resourceFullPaths == null)
 				{
-					list = new List<string>();
+					resourceFullPaths = new List<string>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					// Strings are appended in wire order, after any paths already in the list.
-					list.Add(reader.ReadString());
+					resourceFullPaths.Add(reader.ReadString());
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// A new list is assigned only when the property was null. Otherwise the strings
 				// were appended to the existing list.
-				List<string> tmp7 = (list2 == list) ? null : list;
+				List<string> tmp7 = (oldResourceFullPaths == resourceFullPaths) ? null : resourceFullPaths;
 				if (tmp7 != null)
 				{
 					obj.resource_full_paths = tmp7;
@@ -625,11 +625,11 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		// Zero is omitted as the wire default. A missing field 1 leaves race at its constructed
 		// value when read.
-		int num = obj.race;
-		if (num != 0)
+		int race = obj.race;
+		if (race != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num, writer);
+			ProtoWriter.WriteInt32(race, writer);
 		}
 		if (obj.accessories != null)
 		{
@@ -681,7 +681,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp2 = new RaceAccessorySet(), reader);
 					obj = tmp2;
 				}
-				AccessoryVariation[] array = obj.accessories;
+				AccessoryVariation[] accessories = obj.accessories;
 				AccessoryVariation[] array2;
 				// Items are gathered in a list first because the array length is only known once
 				// the run of repeated fields ends.
@@ -697,7 +697,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// The field number local is reused here as the copy offset, so after this line it
 				// no longer holds the field number.
-				int num2 = (array != null) ? array.Length : 0;
+				int num2 = (accessories != null) ? accessories.Length : 0;
 				fieldNumber = num2;
 				// Repeated array fields append rather than replace: with 2 existing accessories
 				// and 3 read items the new array has 5 slots, the old ones at 0..1 and the read
@@ -707,7 +707,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				// null array.
 				if (fieldNumber != 0)
 				{
-					array.CopyTo(array2, 0);
+					accessories.CopyTo(array2, 0);
 				}
 				list.CopyTo(array2, fieldNumber);
 				if (array2 != null)
@@ -774,40 +774,40 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		// Each int field is written only when it is non-zero, so zero values and absent fields
 		// read back the same way.
-		int num = obj.index;
-		if (num != 0)
+		int index = obj.index;
+		if (index != 0)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num, writer);
+			ProtoWriter.WriteInt32(index, writer);
 		}
 		if (obj.title_key != null)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
 			ProtoWriter.WriteString(obj.title_key, writer);
 		}
-		int num2 = obj.only_for_sex;
-		if (num2 != 0)
+		int onlyForSex = obj.only_for_sex;
+		if (onlyForSex != 0)
 		{
 			ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num2, writer);
+			ProtoWriter.WriteInt32(onlyForSex, writer);
 		}
-		int num3 = obj.only_for_age;
-		if (num3 != 0)
+		int onlyForAge = obj.only_for_age;
+		if (onlyForAge != 0)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num3, writer);
+			ProtoWriter.WriteInt32(onlyForAge, writer);
 		}
-		int num4 = obj.probability;
-		if (num4 != 0)
+		int probability = obj.probability;
+		if (probability != 0)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num4, writer);
+			ProtoWriter.WriteInt32(probability, writer);
 		}
-		int num5 = obj.category;
-		if (num5 != 0)
+		int category = obj.category;
+		if (category != 0)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.Variant, writer);
-			ProtoWriter.WriteInt32(num5, writer);
+			ProtoWriter.WriteInt32(category, writer);
 		}
 		if (obj.accessories != null)
 		{
@@ -902,7 +902,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(tmp8 = new AccessoryVariation(), reader);
 					obj = tmp8;
 				}
-				AccessoryDefinition[] array = obj.accessories;
+				AccessoryDefinition[] accessories = obj.accessories;
 				AccessoryDefinition[] array2;
 				List<AccessoryDefinition> list = new List<AccessoryDefinition>();
 				int fieldNumber = reader.FieldNumber;
@@ -914,14 +914,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				int num2 = (array != null) ? array.Length : 0;
+				int num2 = (accessories != null) ? accessories.Length : 0;
 				fieldNumber = num2;
 				// Same append rule as the race accessory array: 1 existing definition plus 4 read
 				// ones gives a 5-slot array in that order.
 				array2 = new AccessoryDefinition[num2 + list.Count];
 				if (fieldNumber != 0)
 				{
-					array.CopyTo(array2, 0);
+					accessories.CopyTo(array2, 0);
 				}
 				list.CopyTo(array2, fieldNumber);
 				if (array2 != null)
