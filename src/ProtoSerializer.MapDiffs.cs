@@ -132,33 +132,33 @@
       switch(num){
       case 1: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        // The existing list is kept in nfValue0 so that a fresh list is assigned back only when
+        // The existing list is kept in original so that a fresh list is assigned back only when
         // the object had none. When a list is already present, items are appended to it rather
         // than replacing it.
-        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::MapSubsectionDiffData> nfValue = nf.map_diff_data, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapSubsectionDiffData>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapSubsectionDiffData nfSubValue = Read((global::MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
+        global::System.Collections.Generic.List<global::MapSubsectionDiffData> list = value.map_diff_data, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapSubsectionDiffData>(); };
+        { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapSubsectionDiffData item = Read((global::MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         // A null here means the items went into the object's own list, so no assignment is needed.
-        global::System.Collections.Generic.List<global::MapSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.map_diff_data = nfIsSame; };
+        global::System.Collections.Generic.List<global::MapSubsectionDiffData> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.map_diff_data = newList; };
         break;
       }
       case 2: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfValue = nf.added_subsections, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::AddedSubsectionDiffData> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData nfSubValue = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::AddedSubsectionDiffData> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.added_subsections = nfIsSame; };
+        global::System.Collections.Generic.List<global::AddedSubsectionDiffData> list = value.added_subsections, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
+        { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData item = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
+        global::System.Collections.Generic.List<global::AddedSubsectionDiffData> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.added_subsections = newList; };
         break;
       }
       case 3: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::MasterMapDiffData nf = value; global::System.Collections.Generic.List<global::GridItemPropertyList> nfValue = nf.properties, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::GridItemPropertyList> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList nfSubValue = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::GridItemPropertyList> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.properties = nfIsSame; };
+        global::System.Collections.Generic.List<global::GridItemPropertyList> list = value.properties, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
+        { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList item = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
+        global::System.Collections.Generic.List<global::GridItemPropertyList> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.properties = newList; };
         break;
       }
       case 4: {
@@ -239,11 +239,11 @@
       }
       case 2: {
         if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileDiff> nfValue = nf.map_tiles, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff nfSubValue = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::MapTileDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.map_tiles = nfIsSame; };
+        global::System.Collections.Generic.List<global::MapTileDiff> list = value.map_tiles, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
+        { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff item = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
+        global::System.Collections.Generic.List<global::MapTileDiff> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.map_tiles = newList; };
         break;
       }
       case 3: {
@@ -253,11 +253,11 @@
       }
       case 4: {
         if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::MapSubsectionDiffData nf = value; global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfValue = nf.map_terrain_tiles, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
-        { int argFieldNumber = reader.FieldNumber; do { global::System.Collections.Generic.List<global::MapTileTerrainDiff> add = nfValue; global::ProtoBuf.SubItemToken nfSubToken0 = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff nfSubValue = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(nfSubToken0, reader); add.Add(nfSubValue); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<global::MapTileTerrainDiff> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.map_terrain_tiles = nfIsSame; };
+        global::System.Collections.Generic.List<global::MapTileTerrainDiff> list = value.map_terrain_tiles, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
+        { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff item = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
+        global::System.Collections.Generic.List<global::MapTileTerrainDiff> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.map_terrain_tiles = newList; };
         break;
       }
       default: {
@@ -453,14 +453,14 @@
       }
       case 3: {
         if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        global::MapTileTerrainDiff nf = value; global::System.Collections.Generic.List<int> nfValue = nf.terrainData, nfValue0 = nfValue;
-        if(nfValue == null) { nfValue = new global::System.Collections.Generic.List<int>(); };
+        global::System.Collections.Generic.List<int> list = value.terrainData, original = list;
+        if(list == null) { list = new global::System.Collections.Generic.List<int>(); };
         // terrainData accepts both encodings: a length-delimited packed block of varints, or one
         // unpacked varint per field-3 header. The writer always emits the unpacked form, so the
         // packed branch only handles data written by other producers.
-        if(reader.WireType == ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { nfValue.Add(reader.ReadInt32()); } global::ProtoBuf.ProtoReader.EndSubItem(subToken, reader); }else { int argFieldNumber = reader.FieldNumber; do { nfValue.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(argFieldNumber)); }
-        global::System.Collections.Generic.List<int> nfIsSame = ReferenceEquals(nfValue0, nfValue) ? null : nfValue;
-        if(nfIsSame != null) { nf.terrainData = nfIsSame; };
+        if(reader.WireType == ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { list.Add(reader.ReadInt32()); } global::ProtoBuf.ProtoReader.EndSubItem(subToken, reader); }else { int fieldNumber = reader.FieldNumber; do { list.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(fieldNumber)); }
+        global::System.Collections.Generic.List<int> newList = ReferenceEquals(original, list) ? null : list;
+        if(newList != null) { value.terrainData = newList; };
         break;
       }
       default: {
@@ -502,10 +502,10 @@
       }
       case 2: {
         if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
-        string nfValue = reader.ReadString();
+        string template = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
         // nothing was produced.
-        if(nfValue != null) { value.template = nfValue; };
+        if(template != null) { value.template = template; };
         break;
       }
       default: {
