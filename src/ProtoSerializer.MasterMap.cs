@@ -6,11 +6,11 @@ using System;
 public sealed partial class ProtoSerializer : TypeModel
 {
     /// <summary>
-    /// Decodes one SerializedMapData message, merging into object_instance when it is non-null.
+    /// Decodes one SerializedMapData message, merging into instance when it is non-null.
     /// Fields 1 to 8 and 19 are int32 scalars, and fields 9 to 18 are repeated int32 per-cell
     /// layers, all following the same pattern.
     /// </summary>
-    private static SerializedMapData Read(SerializedMapData object_instance, ProtoReader source)
+    private static SerializedMapData Read(SerializedMapData instance, ProtoReader source)
     {
         int fieldNumber;
         // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
@@ -24,70 +24,70 @@ public sealed partial class ProtoSerializer : TypeModel
                     // The instance is created lazily, on the first field seen. A caller can pass
                     // null to get a new object or pass an existing one to merge into. NoteObject
                     // registers the new object with the reader before any member is set.
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     // Scalar fields overwrite. If the same field number occurs twice, the last
                     // value read wins.
-                    object_instance.refuid = source.ReadInt32();
+                    instance.refuid = source.ReadInt32();
                     continue;
                 case 2:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.width = source.ReadInt32();
+                    instance.width = source.ReadInt32();
                     continue;
                 case 3:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.height = source.ReadInt32();
+                    instance.height = source.ReadInt32();
                     continue;
                 case 4:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.world_id = source.ReadInt32();
+                    instance.world_id = source.ReadInt32();
                     continue;
                 case 5:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.grid_type = source.ReadInt32();
+                    instance.grid_type = source.ReadInt32();
                     continue;
                 case 6:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.wallpaper_id = source.ReadInt32();
+                    instance.wallpaper_id = source.ReadInt32();
                     continue;
                 case 7:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.version = source.ReadInt32();
+                    instance.version = source.ReadInt32();
                     continue;
                 case 8:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.wall_height = source.ReadInt32();
+                    instance.wall_height = source.ReadInt32();
                     continue;
                 case 9:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.item_data;
                         List<int> values = new List<int>();
                         // Both repeated encodings are accepted, whichever one the writer used: a
@@ -144,12 +144,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 10:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.variation_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -189,12 +189,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 11:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.terrain_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -234,12 +234,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 12:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.height_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -279,12 +279,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 13:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.rotation_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -324,12 +324,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 14:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.connection_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -369,12 +369,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 15:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.terrain_tile_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -414,12 +414,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 16:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.diagonal_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -459,12 +459,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 17:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.uid_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -504,12 +504,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 18:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = object_instance;
+                        SerializedMapData target = instance;
                         int[] existing = target.stream_direction;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
@@ -549,30 +549,30 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 19:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                        ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
-                    object_instance.music_id = source.ReadInt32();
+                    instance.music_id = source.ReadInt32();
                     continue;
             }
             // Unknown field numbers are skipped rather than rejected, so data carrying extra
             // fields still loads. The instance is still created first, so the result is never
             // null.
-            if (object_instance == null)
+            if (instance == null)
             {
-                ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+                ProtoReader.NoteObject(instance = new SerializedMapData(), source);
             }
             source.SkipField();
         }
         // A message with no fields at all, such as a zero-length sub-item, still yields a new
         // instance holding only its default values.
-        if (object_instance == null)
+        if (instance == null)
         {
-            ProtoReader.NoteObject(object_instance = new SerializedMapData(), source);
+            ProtoReader.NoteObject(instance = new SerializedMapData(), source);
         }
 
-        return object_instance;
+        return instance;
     }
     /// <summary>
     /// Encodes a MasterMapData as fields 1 to 6. These field numbers are the saved file format:
@@ -695,10 +695,10 @@ public sealed partial class ProtoSerializer : TypeModel
         }
     }
     /// <summary>
-    /// Decodes a MasterMapData, merging into object_instance when it is non-null. Repeated
+    /// Decodes a MasterMapData, merging into instance when it is non-null. Repeated
     /// sub-message fields append to existing lists, and the scalar max_uid is overwritten.
     /// </summary>
-    private static MasterMapData Read(MasterMapData object_instance, ProtoReader source)
+    private static MasterMapData Read(MasterMapData instance, ProtoReader source)
     {
         int fieldNumber;
         while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -706,12 +706,12 @@ public sealed partial class ProtoSerializer : TypeModel
             switch (fieldNumber)
             {
                 case 1:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = object_instance;
+                        MasterMapData target = instance;
                         List<SerializedMapData> result = target.map_data;
                         List<SerializedMapData> original = result;
                         // When the target already has a list, the decoded items are added to it in
@@ -749,21 +749,21 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 2:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     // If field 2 repeats, the last value wins. If it is absent, max_uid keeps the
                     // value the instance already had.
-                    object_instance.max_uid = source.ReadInt32();
+                    instance.max_uid = source.ReadInt32();
                     continue;
                 case 3:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = object_instance;
+                        MasterMapData target = instance;
                         List<GridItemPropertyList> result = target.object_property_list;
                         List<GridItemPropertyList> original = result;
                         if (result == null)
@@ -789,12 +789,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 4:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = object_instance;
+                        MasterMapData target = instance;
                         List<DialoguePropertyList> result = target.dialogue_property_list;
                         List<DialoguePropertyList> original = result;
                         if (result == null)
@@ -820,12 +820,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 5:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = object_instance;
+                        MasterMapData target = instance;
                         List<ConditionsPropertyList> result = target.condition_property_list;
                         List<ConditionsPropertyList> original = result;
                         if (result == null)
@@ -851,12 +851,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         continue;
                     }
                 case 6:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                        ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = object_instance;
+                        MasterMapData target = instance;
                         List<BehaviourDefinitionList> result = target.behaviour_definition_list;
                         List<BehaviourDefinitionList> original = result;
                         if (result == null)
@@ -884,19 +884,19 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             // Unknown fields are skipped, but the instance is still created so the caller never
             // receives null.
-            if (object_instance == null)
+            if (instance == null)
             {
-                ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+                ProtoReader.NoteObject(instance = new MasterMapData(), source);
             }
             source.SkipField();
         }
         // An empty message still returns a new MasterMapData instance, with its list members as
         // the constructor left them.
-        if (object_instance == null)
+        if (instance == null)
         {
-            ProtoReader.NoteObject(object_instance = new MasterMapData(), source);
+            ProtoReader.NoteObject(instance = new MasterMapData(), source);
         }
-        return object_instance;
+        return instance;
     }
     /// <summary>
     /// Encodes a GridItemPropertyList as its properties under field 1, followed by uid under field
@@ -946,10 +946,10 @@ public sealed partial class ProtoSerializer : TypeModel
         }
     }
     /// <summary>
-    /// Decodes a GridItemPropertyList, merging into object_instance when it is non-null. Properties
+    /// Decodes a GridItemPropertyList, merging into instance when it is non-null. Properties
     /// are appended and uid is overwritten.
     /// </summary>
-    private static GridItemPropertyList Read(GridItemPropertyList object_instance, ProtoReader source)
+    private static GridItemPropertyList Read(GridItemPropertyList instance, ProtoReader source)
     {
         int fieldNumber;
         while ((fieldNumber = source.ReadFieldHeader()) > 0)
@@ -959,15 +959,15 @@ public sealed partial class ProtoSerializer : TypeModel
                 case 1:
                     // The instance is created on the first field and registered with the reader
                     // before any member is set.
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new GridItemPropertyList(), source);
+                        ProtoReader.NoteObject(instance = new GridItemPropertyList(), source);
                     }
                     {
                         // This uses the same append rule as the MasterMapData lists: an existing
                         // list is extended in place, and only a newly created list is assigned
                         // back.
-                        List<GridItemProperty> result = object_instance.properties;
+                        List<GridItemProperty> result = instance.properties;
                         List<GridItemProperty> original = result;
                         if (result == null)
                         {
@@ -989,32 +989,32 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        object_instance.properties = destination;
+                        instance.properties = destination;
                         continue;
                     }
                 case 2:
-                    if (object_instance == null)
+                    if (instance == null)
                     {
-                        ProtoReader.NoteObject(object_instance = new GridItemPropertyList(), source);
+                        ProtoReader.NoteObject(instance = new GridItemPropertyList(), source);
                     }
                     // If field 2 repeats, the last uid wins.
-                    object_instance.uid = source.ReadInt32();
+                    instance.uid = source.ReadInt32();
                     continue;
             }
             // Unknown fields are skipped after making sure the instance exists.
-            if(object_instance == null)
+            if(instance == null)
             {
-                ProtoReader.NoteObject(object_instance = new GridItemPropertyList(), source);
+                ProtoReader.NoteObject(instance = new GridItemPropertyList(), source);
             }
             source.SkipField();
         }
         // A message with no fields still yields a new, default GridItemPropertyList rather than
         // null.
-        if(object_instance == null)
+        if(instance == null)
         {
-            ProtoReader.NoteObject(object_instance = new GridItemPropertyList(), source);
+            ProtoReader.NoteObject(instance = new GridItemPropertyList(), source);
         }
-        return object_instance;
+        return instance;
     }
     /// <summary>
     /// Encodes one GridItemProperty using fields 1 to 4: id, prop_type, int_values and

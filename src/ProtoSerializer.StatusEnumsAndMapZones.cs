@@ -351,7 +351,7 @@ public sealed partial class ProtoSerializer : TypeModel
     /// The incoming value is ignored. The result depends only on the number read. Numbers above 63
     /// or below 0 throw, so data from a writer with more members cannot be loaded here.
     /// </summary>
-    private static SaveTransactionType Read(SaveTransactionType enumValueName, ProtoReader source)
+    private static SaveTransactionType Read(SaveTransactionType value, ProtoReader source)
     {
         SaveTransactionType result = default(SaveTransactionType);
         int num = source.ReadInt32();
@@ -650,7 +650,7 @@ public sealed partial class ProtoSerializer : TypeModel
     /// <summary>
     /// Values outside 0 to 2 throw rather than falling back to Sending.
     /// </summary>
-    private static TransactionPacketSendStatus Read(TransactionPacketSendStatus enumValueName, ProtoReader source)
+    private static TransactionPacketSendStatus Read(TransactionPacketSendStatus value, ProtoReader source)
     {
         TransactionPacketSendStatus result = default(TransactionPacketSendStatus);
         int num = source.ReadInt32();
@@ -704,7 +704,7 @@ public sealed partial class ProtoSerializer : TypeModel
     /// <summary>
     /// The incoming value is ignored. Only the wire number decides the result.
     /// </summary>
-    private static CachedPhotoData.Status Read(CachedPhotoData.Status enumValueName, ProtoReader source)
+    private static CachedPhotoData.Status Read(CachedPhotoData.Status value, ProtoReader source)
     {
         CachedPhotoData.Status result = default(CachedPhotoData.Status);
         int num = source.ReadInt32();
