@@ -63,12 +63,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static AccessoryDefinition Read(AccessoryDefinition obj, ProtoReader source)
 	{
-		int num;
+		int field;
 		// A header of zero or less means the end of this message or sub-message, which ends the
 		// loop.
-		while ((num = source.ReadFieldHeader()) > 0)
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				// The object is created lazily on the first field and registered with the reader
@@ -95,10 +95,10 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 6:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryDefinition(), source);
-				string str = source.ReadString();
+				string pathPrefix = source.ReadString();
 				// ReadString is checked for null so that an existing value is only overwritten by
 				// a value actually read.
-				if (str != null) obj.path_prefix = str;
+				if (pathPrefix != null) obj.path_prefix = pathPrefix;
 				continue;
 			}
 			case 7:
@@ -256,10 +256,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static AccessoryAssetDefinition Read(AccessoryAssetDefinition obj, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
@@ -268,15 +268,15 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 2:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
-				string str = source.ReadString();
-				if (str != null) obj.title_key = str;
+				string titleKey = source.ReadString();
+				if (titleKey != null) obj.title_key = titleKey;
 				continue;
 			}
 			case 3:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
-				string str = source.ReadString();
-				if (str != null) obj.asset = str;
+				string asset = source.ReadString();
+				if (asset != null) obj.asset = asset;
 				continue;
 			}
 			case 4:
@@ -463,10 +463,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static AccessoryAsset Read(AccessoryAsset obj, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAsset(), source);
@@ -475,8 +475,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 2:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAsset(), source);
-				string str = source.ReadString();
-				if (str != null) obj.name = str;
+				string name = source.ReadString();
+				if (name != null) obj.name = name;
 				continue;
 			}
 			case 3:
@@ -579,10 +579,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static RaceAccessoryDefinition Read(RaceAccessoryDefinition obj, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 			{

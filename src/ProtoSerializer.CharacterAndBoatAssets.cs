@@ -12,9 +12,9 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::GridItemProperty Read(global::GridItemProperty value, ProtoReader source)
    {
-      int num;
+      int field;
       // ReadFieldHeader returns zero at the end of the message or sub-item, which ends the loop.
-      while ((num = source.ReadFieldHeader()) > 0)
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          // Created lazily so that a passed-in instance is reused. NoteObject registers the new
          // object with the reader before any nested data is read.
@@ -23,7 +23,7 @@ public sealed partial class ProtoSerializer : TypeModel
             value = new global::GridItemProperty();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
             {
@@ -163,15 +163,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::CharacterDefinition Read(global::CharacterDefinition value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::CharacterDefinition();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
                value.race = source.ReadInt32();
@@ -255,15 +255,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::CharacterAccessoryDefinition Read(global::CharacterAccessoryDefinition value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::CharacterAccessoryDefinition();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
                value.variation = source.ReadInt32();
@@ -325,15 +325,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::BoatData Read(global::BoatData value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::BoatData();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
                value.boat_id = source.ReadInt32();
@@ -430,15 +430,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::BoatAccessoriesData Read(global::BoatAccessoriesData value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::BoatAccessoriesData();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
             {
@@ -535,15 +535,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::BoatAssetCategoryDefinition Read(global::BoatAssetCategoryDefinition value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::BoatAssetCategoryDefinition();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
                value.category = source.ReadInt32();
@@ -657,15 +657,15 @@ public sealed partial class ProtoSerializer : TypeModel
    /// </summary>
    private static global::BoatAssetDefinition Read(global::BoatAssetDefinition value, ProtoReader source)
    {
-      int num;
-      while ((num = source.ReadFieldHeader()) > 0)
+      int field;
+      while ((field = source.ReadFieldHeader()) > 0)
       {
          if (value == null)
          {
             value = new global::BoatAssetDefinition();
             ProtoReader.NoteObject(value, source);
          }
-         switch (num)
+         switch (field)
          {
             case 1:
                value.id = source.ReadInt32();

@@ -14,13 +14,13 @@ using System.Collections.Generic;
         /// </summary>
         private static CreatureSet Read(CreatureSet obj, ProtoReader reader)
         {
-            int num;
+            int field;
             // ReadFieldHeader returns 0 at the end of the message or sub-message, which ends the
             // loop. Fields may arrive in any order, and a repeated scalar field keeps the last
             // value read.
-            while ((num = reader.ReadFieldHeader()) > 0)
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -31,8 +31,8 @@ using System.Collections.Generic;
                             // as it exists.
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int val = reader.ReadInt32();
-                        obj.creature_set_id = val;
+                        int creatureSetId = reader.ReadInt32();
+                        obj.creature_set_id = creatureSetId;
                         break;
                     case 2:
                         if (obj == null)
@@ -40,11 +40,11 @@ using System.Collections.Generic;
                             obj = new CreatureSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        string str = reader.ReadString();
+                        string creatureSetTitle = reader.ReadString();
                         // A null string leaves the existing title as it was instead of clearing
                         // it.
-                        if (str != null)
-                            obj.creature_set_title = str;
+                        if (creatureSetTitle != null)
+                            obj.creature_set_title = creatureSetTitle;
                         break;
                     case 3:
                         if (obj == null)
@@ -164,10 +164,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CreatureData Read(CreatureData obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -333,10 +333,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CreatureDefinition Read(CreatureDefinition obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -344,8 +344,8 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num3 = reader.ReadInt32();
-                        obj.id = num3;
+                        int id = reader.ReadInt32();
+                        obj.id = id;
                         break;
                     case 2:
                         if (obj == null)
@@ -353,11 +353,11 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        string text = reader.ReadString();
+                        string title = reader.ReadString();
                         // A null result keeps the current title. The same rule applies to prefab
                         // in field 3.
-                        if (text != null)
-                            obj.title = text;
+                        if (title != null)
+                            obj.title = title;
                         break;
                     case 3:
                         if (obj == null)
@@ -365,9 +365,9 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        string text2 = reader.ReadString();
-                        if (text2 != null)
-                            obj.prefab = text2;
+                        string prefab = reader.ReadString();
+                        if (prefab != null)
+                            obj.prefab = prefab;
                         break;
                     case 4:
                         if (obj == null)
@@ -375,8 +375,8 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num4 = reader.ReadInt32();
-                        obj.item = num4;
+                        int item = reader.ReadInt32();
+                        obj.item = item;
                         break;
                     case 5:
                         if (obj == null)
@@ -384,8 +384,8 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num5 = reader.ReadInt32();
-                        obj.level = num5;
+                        int level = reader.ReadInt32();
+                        obj.level = level;
                         break;
                     case 6:
                         if (obj == null)
@@ -428,8 +428,8 @@ using System.Collections.Generic;
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // Field 7 is read as a 32-bit float to match the Fixed32 write.
-                        float num6 = reader.ReadSingle();
-                        obj.rarity = num6;
+                        float rarity = reader.ReadSingle();
+                        obj.rarity = rarity;
                         break;
                     default:
                         if (obj == null)
@@ -534,10 +534,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CraftingCombination Read(CraftingCombination obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -591,8 +591,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num3 = reader.ReadInt32();
-                        obj.output = num3;
+                        int output = reader.ReadInt32();
+                        obj.output = output;
                         break;
                     case 3:
                         if (obj == null)
@@ -600,8 +600,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num4 = reader.ReadInt32();
-                        obj.time = num4;
+                        int time = reader.ReadInt32();
+                        obj.time = time;
                         break;
                     case 4:
                         if (obj == null)
@@ -609,8 +609,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num5 = reader.ReadInt32();
-                        obj.level = num5;
+                        int level = reader.ReadInt32();
+                        obj.level = level;
                         break;
                     case 5:
                         if (obj == null)
@@ -619,8 +619,8 @@ using System.Collections.Generic;
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // Any non-zero varint reads as true.
-                        bool flag = reader.ReadBoolean();
-                        obj.recipe = flag;
+                        bool recipe = reader.ReadBoolean();
+                        obj.recipe = recipe;
                         break;
                     case 6:
                         if (obj == null)
@@ -628,8 +628,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num6 = reader.ReadInt32();
-                        obj.cost = num6;
+                        int cost = reader.ReadInt32();
+                        obj.cost = cost;
                         break;
                     case 7:
                         if (obj == null)
@@ -637,8 +637,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num7 = reader.ReadInt32();
-                        obj.currency = num7;
+                        int currency = reader.ReadInt32();
+                        obj.currency = currency;
                         break;
                     case 8:
                         if (obj == null)
@@ -646,8 +646,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num8 = reader.ReadInt32();
-                        obj.group = num8;
+                        int group = reader.ReadInt32();
+                        obj.group = group;
                         break;
                     case 9:
                         if (obj == null)
@@ -655,8 +655,8 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num9 = reader.ReadInt32();
-                        obj.source = num9;
+                        int source = reader.ReadInt32();
+                        obj.source = source;
                         break;
                     default:
                         if (obj == null)
@@ -742,10 +742,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CraftingSet Read(CraftingSet obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -753,8 +753,8 @@ using System.Collections.Generic;
                             obj = new CraftingSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num3 = reader.ReadInt32();
-                        obj.index = num3;
+                        int index = reader.ReadInt32();
+                        obj.index = index;
                         break;
                     case 2:
                         if (obj == null)
@@ -795,9 +795,9 @@ using System.Collections.Generic;
                             obj = new CraftingSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        string text = reader.ReadString();
-                        if (text != null)
-                            obj.title = text;
+                        string title = reader.ReadString();
+                        if (title != null)
+                            obj.title = title;
                         break;
                     case 4:
                         if (obj == null)
@@ -879,10 +879,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CraftingCombinationData Read(CraftingCombinationData obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -972,10 +972,10 @@ using System.Collections.Generic;
         /// </summary>
         private static CombinationSourceData Read(CombinationSourceData obj, ProtoReader reader)
         {
-            int num;
-            while ((num = reader.ReadFieldHeader()) > 0)
+            int field;
+            while ((field = reader.ReadFieldHeader()) > 0)
             {
-                switch (num)
+                switch (field)
                 {
                     case 1:
                         if (obj == null)
@@ -983,8 +983,8 @@ using System.Collections.Generic;
                             obj = new CombinationSourceData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int num3 = reader.ReadInt32();
-                        obj.source = num3;
+                        int source = reader.ReadInt32();
+                        obj.source = source;
                         break;
                     case 2:
                         if (obj == null)

@@ -13,10 +13,10 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static BuildingAvailabilityData Read(BuildingAvailabilityData instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -84,10 +84,10 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             while (source.TryReadFieldHeader(fieldNumber2));
           }
-          List<int> list3 = materials == constructionMaterials ? null : constructionMaterials;
-          if (list3 == null)
+          List<int> newConstructionMaterials = materials == constructionMaterials ? null : constructionMaterials;
+          if (newConstructionMaterials == null)
             continue;
-          instance.construction_materials = list3;
+          instance.construction_materials = newConstructionMaterials;
           continue;
         case 5:
           if (instance == null)
@@ -179,11 +179,11 @@ public sealed partial class ProtoSerializer : TypeModel
     IslandAssetTargetSet instance,
     ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
       int fieldNumber;
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -193,11 +193,11 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
-          string str = source.ReadString();
+          string title = source.ReadString();
           // The null check keeps the existing title when the reader yields no string.
-          if (str == null)
+          if (title == null)
             break;
-          instance.title = str;
+          instance.title = title;
           break;
         case 3:
           if (instance == null)
@@ -351,11 +351,11 @@ public sealed partial class ProtoSerializer : TypeModel
     IAPProductDetailsData instance,
     ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
       int fieldNumber;
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -365,10 +365,10 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          string str1 = source.ReadString();
-          if (str1 == null)
+          string iapProduct = source.ReadString();
+          if (iapProduct == null)
             break;
-          instance.iap_product = str1;
+          instance.iap_product = iapProduct;
           break;
         case 3:
           if (instance == null)
@@ -431,26 +431,26 @@ public sealed partial class ProtoSerializer : TypeModel
         case 6:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          string str2 = source.ReadString();
-          if (str2 == null)
+          string title = source.ReadString();
+          if (title == null)
             break;
-          instance.title = str2;
+          instance.title = title;
           break;
         case 7:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          string str3 = source.ReadString();
-          if (str3 == null)
+          string description = source.ReadString();
+          if (description == null)
             break;
-          instance.description = str3;
+          instance.description = description;
           break;
         case 8:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          string str4 = source.ReadString();
-          if (str4 == null)
+          string asset = source.ReadString();
+          if (asset == null)
             break;
-          instance.asset = str4;
+          instance.asset = asset;
           break;
         case 9:
           if (instance == null)
@@ -498,10 +498,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
   private static FeaturedIsland Read(FeaturedIsland instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -513,10 +513,10 @@ public sealed partial class ProtoSerializer : TypeModel
         case 2:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new FeaturedIsland(), source);
-          string str = source.ReadString();
-          if (str == null)
+          string name = source.ReadString();
+          if (name == null)
             continue;
-          instance.name = str;
+          instance.name = name;
           continue;
         default:
           if (instance == null)
@@ -580,11 +580,11 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static DailyRewardData Read(DailyRewardData instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
       int fieldNumber;
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -626,10 +626,10 @@ public sealed partial class ProtoSerializer : TypeModel
             ((ICollection<KeyValuePair<string, RewardDataSet>>) rewardDataSets).Add(source2);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          Dictionary<string, RewardDataSet> dictionary3 = dataSets == rewardDataSets ? null : rewardDataSets;
-          if (dictionary3 == null)
+          Dictionary<string, RewardDataSet> newRewardDataSets = dataSets == rewardDataSets ? null : rewardDataSets;
+          if (newRewardDataSets == null)
             break;
-          instance.reward_data_sets = dictionary3;
+          instance.reward_data_sets = newRewardDataSets;
           break;
         default:
           if (instance == null)
@@ -697,10 +697,10 @@ public sealed partial class ProtoSerializer : TypeModel
     DailyRewardSingleDayReward instance,
     ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)
@@ -785,11 +785,11 @@ public sealed partial class ProtoSerializer : TypeModel
   /// </summary>
   private static RewardDataSet Read(RewardDataSet instance, ProtoBuf.ProtoReader source)
   {
-    int num;
-    while ((num = source.ReadFieldHeader()) > 0)
+    int field;
+    while ((field = source.ReadFieldHeader()) > 0)
     {
       int fieldNumber;
-      switch (num)
+      switch (field)
       {
         case 1:
           if (instance == null)

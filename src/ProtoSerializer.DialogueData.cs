@@ -539,10 +539,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoReader.NoteObject(value = new DialogueData(), reader);
           // A string field that is present is stored. When it is absent, any existing CharName is
           // left unchanged.
-          string str = reader.ReadString();
-          if (str == null)
+          string charName = reader.ReadString();
+          if (charName == null)
             continue;
-          value.CharName = str;
+          value.CharName = charName;
           continue;
         default:
           // An instance is created even for unknown fields, so input made up only of unknown
@@ -686,10 +686,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
           if (value == null)
             ProtoBuf.ProtoReader.NoteObject(value = new DialogueCondition(), reader);
           // An absent string field leaves ConditionStringData unchanged.
-          string str = reader.ReadString();
-          if (str == null)
+          string conditionStringData = reader.ReadString();
+          if (conditionStringData == null)
             continue;
-          value.ConditionStringData = str;
+          value.ConditionStringData = conditionStringData;
           continue;
         case 4:
           if (value == null)

@@ -138,12 +138,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		string key = entry.Key;
 		RewardDataSet value = entry.Value;
-		int num;
+		int field;
 		// ReadFieldHeader returns 0 at the end of this message or sub-item, which ends the loop.
 		// Fields may arrive in any order or more than once, and the last occurrence wins.
-		while ((num = reader.ReadFieldHeader()) > 0)
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 			{

@@ -14,45 +14,45 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static GameSaveData Read(GameSaveData instance, ProtoReader source)
 	{
-		int num;
+		int field;
 		// The loop ends when ReadFieldHeader returns 0, at the end of the stream or of the
 		// enclosing sub-item, so a field can appear any number of times and in any order. Each
 		// later scalar overwrites the earlier one, and each later repeated entry appends.
-		while ((num = source.ReadFieldHeader()) > 0)
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
-					if (num != 3)
+					if (field != 3)
 					{
-						if (num != 4)
+						if (field != 4)
 						{
-							if (num != 5)
+							if (field != 5)
 							{
-								if (num != 6)
+								if (field != 6)
 								{
-									if (num != 7)
+									if (field != 7)
 									{
-										if (num != 8)
+										if (field != 8)
 										{
-											if (num != 9)
+											if (field != 9)
 											{
-												if (num != 10)
+												if (field != 10)
 												{
-													if (num != 11)
+													if (field != 11)
 													{
-														if (num != 12)
+														if (field != 12)
 														{
-															if (num != 13)
+															if (field != 13)
 															{
-																if (num != 14)
+																if (field != 14)
 																{
-																	if (num != 15)
+																	if (field != 15)
 																	{
-																		if (num != 16)
+																		if (field != 16)
 																		{
-																			if (num == 17)
+																			if (field == 17)
 																			{
 																				// The instance is only built once a field arrives,
 																				// and it is noted with the reader straight after it
@@ -67,7 +67,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.IslandId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 18)
+																			if (field == 18)
 																			{
 																				if (instance == null)
 																				{
@@ -77,7 +77,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.DropRotation = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 19)
+																			if (field == 19)
 																			{
 																				if (instance == null)
 																				{
@@ -87,7 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.LastRegeneration = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 20)
+																			if (field == 20)
 																			{
 																				if (instance == null)
 																				{
@@ -97,7 +97,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.SaveTimestamp = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 21)
+																			if (field == 21)
 																			{
 																				if (instance == null)
 																				{
@@ -142,7 +142,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				}
 																				continue;
 																			}
-																			if (num == 22)
+																			if (field == 22)
 																			{
 																				if (instance == null)
 																				{
@@ -152,7 +152,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.ActiveJourneyState = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 23)
+																			if (field == 23)
 																			{
 																				if (instance == null)
 																				{
@@ -162,7 +162,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.MaxModificationId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 24)
+																			if (field == 24)
 																			{
 																				if (instance == null)
 																				{
@@ -172,7 +172,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.MaxDialogueId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 25)
+																			if (field == 25)
 																			{
 																				if (instance == null)
 																				{
@@ -182,7 +182,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.MaxItemId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 26)
+																			if (field == 26)
 																			{
 																				if (instance == null)
 																				{
@@ -192,21 +192,21 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.MaxCrewId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 27)
+																			if (field == 27)
 																			{
 																				if (instance == null)
 																				{
 																					instance = new GameSaveData();
 																					ProtoReader.NoteObject(instance, source);
 																				}
-																				string text = source.ReadString();
-																				if (text != null)
+																				string homeIslandTitle = source.ReadString();
+																				if (homeIslandTitle != null)
 																				{
-																					instance.HomeIslandTitle = text;
+																					instance.HomeIslandTitle = homeIslandTitle;
 																				}
 																				continue;
 																			}
-																			if (num == 28)
+																			if (field == 28)
 																			{
 																				if (instance == null)
 																				{
@@ -216,7 +216,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.GameStartTimestamp = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 29)
+																			if (field == 29)
 																			{
 																				if (instance == null)
 																				{
@@ -263,7 +263,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				}
 																				continue;
 																			}
-																			if (num == 30)
+																			if (field == 30)
 																			{
 																				if (instance == null)
 																				{
@@ -299,7 +299,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				}
 																				continue;
 																			}
-																			if (num == 31)
+																			if (field == 31)
 																			{
 																				if (instance == null)
 																				{
@@ -309,7 +309,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.MaxSailingModificationId = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 32)
+																			if (field == 32)
 																			{
 																				if (instance == null)
 																				{
@@ -321,7 +321,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.PhotoEnergy = source.ReadSingle();
 																				continue;
 																			}
-																			if (num == 33)
+																			if (field == 33)
 																			{
 																				if (instance == null)
 																				{
@@ -352,7 +352,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				}
 																				continue;
 																			}
-																			if (num == 34)
+																			if (field == 34)
 																			{
 																				if (instance == null)
 																				{
@@ -383,7 +383,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				}
 																				continue;
 																			}
-																			if (num == 35)
+																			if (field == 35)
 																			{
 																				if (instance == null)
 																				{
@@ -393,7 +393,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				instance.Reputation = source.ReadInt32();
 																				continue;
 																			}
-																			if (num == 36)
+																			if (field == 36)
 																			{
 																				if (instance == null)
 																				{
@@ -861,16 +861,16 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static ServerGameState Read(ServerGameState instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
-					if (num != 3)
+					if (field != 3)
 					{
-						if (num != 4)
+						if (field != 4)
 						{
 							if (instance == null)
 							{
@@ -906,10 +906,10 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new ServerGameState();
 							ProtoReader.NoteObject(instance, source);
 						}
-						string text = source.ReadString();
-						if (text != null)
+						string userName = source.ReadString();
+						if (userName != null)
 						{
-							instance.user_name = text;
+							instance.user_name = userName;
 						}
 					}
 				}
@@ -930,10 +930,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new ServerGameState();
 					ProtoReader.NoteObject(instance, source);
 				}
-				string text2 = source.ReadString();
-				if (text2 != null)
+				string gameCenterId = source.ReadString();
+				if (gameCenterId != null)
 				{
-					instance.game_center_id = text2;
+					instance.game_center_id = gameCenterId;
 				}
 			}
 		}
@@ -995,16 +995,16 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static InventoryItem Read(InventoryItem instance, ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
-					if (num != 3)
+					if (field != 3)
 					{
-						if (num != 4)
+						if (field != 4)
 						{
 							if (instance == null)
 							{

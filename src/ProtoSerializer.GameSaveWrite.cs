@@ -11,12 +11,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static CraftingSourceGroup Read(CraftingSourceGroup instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
 					// Unknown field numbers are skipped so that data carrying newer fields can
 					// still be read. The instance is still created, so the result is never null.
@@ -34,12 +34,12 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new CraftingSourceGroup();
 						ProtoBuf.ProtoReader.NoteObject(instance, source);
 					}
-					string text = source.ReadString();
+					string lockKey = source.ReadString();
 					// A null string read from the stream leaves lock_key at whatever value it
 					// already has.
-					if (text != null)
+					if (lockKey != null)
 					{
-						instance.lock_key = text;
+						instance.lock_key = lockKey;
 					}
 				}
 			}
@@ -115,12 +115,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static IslandDataMap Read(IslandDataMap instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
 					if (instance == null)
 					{
@@ -243,10 +243,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static ExperienceLevelData Read(ExperienceLevelData instance, ProtoBuf.ProtoReader source)
 	{
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
 				if (instance == null)
 				{

@@ -13,9 +13,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	static PurchasedClothingDefinition Read(PurchasedClothingDefinition obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int field;
+		while((field = source.ReadFieldHeader()) > 0)
+			switch(field)
 			{
 				case 1:
 					// The object is created lazily on the first field and registered with
@@ -141,9 +141,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	}
 	static MiniGameBoostData Read(MiniGameBoostData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int field;
+		while((field = source.ReadFieldHeader()) > 0)
+			switch(field)
 			{
 				case 1:
 					if(obj == null) { obj = new MiniGameBoostData(); ProtoReader.NoteObject(obj, source); }
@@ -191,9 +191,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	}
 	static InventorySizeData Read(InventorySizeData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int field;
+		while((field = source.ReadFieldHeader()) > 0)
+			switch(field)
 			{
 				case 1:
 					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
@@ -258,9 +258,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	}
 	static IAPProductData Read(IAPProductData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int field;
+		while((field = source.ReadFieldHeader()) > 0)
+			switch(field)
 			{
 				case 1:
 					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }

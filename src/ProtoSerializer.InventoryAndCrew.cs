@@ -370,8 +370,8 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				global::CharacterData target = obj;
 				// A string field that is present always overwrites name. A zero-length string is
 				// still assigned, because only null is filtered out.
-				string text = reader.ReadString();
-				if(text!=null) target.name = text;
+				string name = reader.ReadString();
+				if(name!=null) target.name = name;
 				break;
 			}
 			case 3: {
@@ -527,15 +527,15 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			case 1: {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				global::PhotoDataSaveState target = obj;
-				string text = reader.ReadString();
-				if(text!=null) target.ThumbnailPath = text;
+				string thumbnailPath = reader.ReadString();
+				if(thumbnailPath!=null) target.ThumbnailPath = thumbnailPath;
 				break;
 			}
 			case 2: {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				global::PhotoDataSaveState target = obj;
-				string text = reader.ReadString();
-				if(text!=null) target.PhotoPath = text;
+				string photoPath = reader.ReadString();
+				if(photoPath!=null) target.PhotoPath = photoPath;
 				break;
 			}
 			case 3: {

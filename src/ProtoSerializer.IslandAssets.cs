@@ -12,10 +12,10 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static ServerHandShakeData Read(ServerHandShakeData value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (num == 1)
+            if (field == 1)
             {
                 if (value == null)
                 {
@@ -259,10 +259,10 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static IslandAssetData Read(IslandAssetData value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (num == 1)
+            if (field == 1)
             {
                 if (value == null)
                 {
@@ -275,7 +275,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 2)
+            if (field == 2)
             {
                 if (value == null)
                 {
@@ -287,7 +287,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 3)
+            if (field == 3)
             {
                 if (value == null)
                 {
@@ -296,16 +296,16 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 // A null string leaves any previous value in place.
-                string text = source.ReadString();
-                if (text != null)
+                string asset = source.ReadString();
+                if (asset != null)
                 {
-                    value.asset = text;
+                    value.asset = asset;
                 }
 
                 continue;
             }
 
-            if (num == 4)
+            if (field == 4)
             {
                 if (value == null)
                 {
@@ -313,16 +313,16 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                string text = source.ReadString();
-                if (text != null)
+                string mapasset = source.ReadString();
+                if (mapasset != null)
                 {
-                    value.mapasset = text;
+                    value.mapasset = mapasset;
                 }
 
                 continue;
             }
 
-            if (num == 5)
+            if (field == 5)
             {
                 if (value == null)
                 {
@@ -334,7 +334,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 6)
+            if (field == 6)
             {
                 if (value == null)
                 {
@@ -342,16 +342,16 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                string text = source.ReadString();
-                if (text != null)
+                string title = source.ReadString();
+                if (title != null)
                 {
-                    value.title = text;
+                    value.title = title;
                 }
 
                 continue;
             }
 
-            if (num == 7)
+            if (field == 7)
             {
                 if (value == null)
                 {
@@ -363,7 +363,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 8)
+            if (field == 8)
             {
                 if (value == null)
                 {
@@ -416,7 +416,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 9)
+            if (field == 9)
             {
                 if (value == null)
                 {
@@ -428,7 +428,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 10)
+            if (field == 10)
             {
                 if (value == null)
                 {
@@ -440,7 +440,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 11)
+            if (field == 11)
             {
                 if (value == null)
                 {
@@ -452,7 +452,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 12)
+            if (field == 12)
             {
                 if (value == null)
                 {
@@ -495,7 +495,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 13)
+            if (field == 13)
             {
                 if (value == null)
                 {
@@ -538,7 +538,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 14)
+            if (field == 14)
             {
                 if (value == null)
                 {
@@ -550,7 +550,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 15)
+            if (field == 15)
             {
                 if (value == null)
                 {
@@ -593,7 +593,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 16)
+            if (field == 16)
             {
                 if (value == null)
                 {
@@ -636,7 +636,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 17)
+            if (field == 17)
             {
                 if (value == null)
                 {
@@ -648,7 +648,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 18)
+            if (field == 18)
             {
                 if (value == null)
                 {
@@ -660,7 +660,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 19)
+            if (field == 19)
             {
                 if (value == null)
                 {
@@ -752,10 +752,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
     private static IslandAssetList Read(IslandAssetList value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (num == 1)
+            if (field == 1)
             {
                 if (value == null)
                 {
@@ -838,10 +838,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
     private static UnlockedCraftingRecipesData Read(UnlockedCraftingRecipesData value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (num == 1)
+            if (field == 1)
             {
                 if (value == null)
                 {
@@ -931,10 +931,10 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static UnlockedCraftingCategoryData Read(UnlockedCraftingCategoryData value, ProtoReader source)
     {
-        int num;
-        while ((num = source.ReadFieldHeader()) > 0)
+        int field;
+        while ((field = source.ReadFieldHeader()) > 0)
         {
-            if (num == 1)
+            if (field == 1)
             {
                 if (value == null)
                 {
@@ -946,7 +946,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 continue;
             }
 
-            if (num == 2)
+            if (field == 2)
             {
                 if (value == null)
                 {

@@ -294,11 +294,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSet target = value;
-				string text = reader.ReadString();
+				string itemSetTitle = reader.ReadString();
 				// A field that is absent leaves the current title unchanged.
-				if (text != null)
+				if (itemSetTitle != null)
 				{
-					target.item_set_title = text;
+					target.item_set_title = itemSetTitle;
 				}
 				break;
 			}
@@ -571,10 +571,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				WallpaperData target = value;
-				string text = reader.ReadString();
-				if (text != null)
+				string texture = reader.ReadString();
+				if (texture != null)
 				{
-					target.texture = text;
+					target.texture = texture;
 				}
 				break;
 			}
@@ -586,10 +586,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				WallpaperData target = value;
-				string text = reader.ReadString();
-				if (text != null)
+				string title = reader.ReadString();
+				if (title != null)
 				{
-					target.title = text;
+					target.title = title;
 				}
 				break;
 			}

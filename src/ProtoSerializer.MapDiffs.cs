@@ -29,9 +29,9 @@
   /// A field seen twice keeps its last value.
   /// </summary>
   private static global::CollectionCount Read(global::CollectionCount value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         // Every branch creates the object on first use and registers it with NoteObject before
         // reading into it. That way an empty message still yields a non-null instance with default
@@ -127,9 +127,9 @@
   }
 
   private static global::MasterMapDiffData Read(global::MasterMapDiffData value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         // The existing list is kept in original so that a fresh list is assigned back only when
@@ -229,9 +229,9 @@
   }
 
   private static global::MapSubsectionDiffData Read(global::MapSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.refuid = reader.ReadInt32();
@@ -321,9 +321,9 @@
   }
 
   private static global::MapTileDiff Read(global::MapTileDiff value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         // Tiles at x 0 and y 0 omit both coordinate fields entirely, and read back as 0.
         if(value == null) { value = new global::MapTileDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
@@ -384,9 +384,9 @@
   }
 
   private static global::AddedSubsectionDiffData Read(global::AddedSubsectionDiffData value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         if(value == null) { value = new global::AddedSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.refuid = reader.ReadInt32();
@@ -438,9 +438,9 @@
   }
 
   private static global::MapTileTerrainDiff Read(global::MapTileTerrainDiff value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.x = reader.ReadInt32();
@@ -492,9 +492,9 @@
   }
 
   private static global::TemplateData Read(global::TemplateData value, global::ProtoBuf.ProtoReader reader){
-    int num;
-    while((num = reader.ReadFieldHeader()) > 0)
-      switch(num){
+    int field;
+    while((field = reader.ReadFieldHeader()) > 0)
+      switch(field){
       case 1: {
         if(value == null) { value = new global::TemplateData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         value.id = reader.ReadInt32();

@@ -5,9 +5,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// into it.
 	/// </summary>
 	private static AllMandatesData Read(AllMandatesData value, ProtoBuf.ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			if (num != 1) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			if (field != 1) {
 				if (value == null) {
 					AllMandatesData obj = new AllMandatesData();
 					// The object is created lazily, on the first field of any kind, and registered
@@ -85,9 +85,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	private static System.Collections.Generic.KeyValuePair<string , PlatformAssetBundleData> Read(System.Collections.Generic.KeyValuePair<string , PlatformAssetBundleData> kvp, ProtoBuf.ProtoReader source) {
 		string key = kvp.Key;
 		PlatformAssetBundleData value = kvp.Value;
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			switch (field) {
 			case 1:
 				// read string
 				string text = source.ReadString();
@@ -174,9 +174,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	private static System.Collections.Generic.KeyValuePair<string , string> Read(System.Collections.Generic.KeyValuePair<string , string> kvp, ProtoBuf.ProtoReader source) {
 		string key = kvp.Key;
 		string value = kvp.Value;
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			switch (field) {
 			case 1:
 				// read string
 				string text = source.ReadString();
@@ -241,11 +241,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static WorldFloorSetsData Read(WorldFloorSetsData value, ProtoBuf.ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			if (num != 1) {
-				if (num != 2) {
-					if (num != 3) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			if (field != 1) {
+				if (field != 2) {
+					if (field != 3) {
 						if (value == null) {
 							WorldFloorSetsData obj = new WorldFloorSetsData();
 							ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -351,11 +351,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static SeaData Read(SeaData value, ProtoBuf.ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			if (num != 1) {
-				if (num != 2) {
-					if (num != 3) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			if (field != 1) {
+				if (field != 2) {
+					if (field != 3) {
 						if (value == null) {
 							SeaData obj = new SeaData();
 							ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -477,9 +477,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	private static System.Collections.Generic.KeyValuePair<string , int> Read(System.Collections.Generic.KeyValuePair<string , int> kvp, ProtoBuf.ProtoReader source) {
 		string key = kvp.Key;
 		int value = kvp.Value;
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			switch (field) {
 			case 1:
 				// read string
 				string text = source.ReadString();
@@ -566,9 +566,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	private static System.Collections.Generic.KeyValuePair<string , float> Read(System.Collections.Generic.KeyValuePair<string , float> kvp, ProtoBuf.ProtoReader source) {
 		string key = kvp.Key;
 		float value = kvp.Value;
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			switch (num) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			switch (field) {
 			case 1:
 				// read string
 				string text = source.ReadString();
@@ -615,10 +615,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	}
 
 	private static InventorySizeCollection Read(InventorySizeCollection value, ProtoBuf.ProtoReader source) {
-		int num;
-		while ((num = source.ReadFieldHeader()) > 0) {
-			if (num != 1) {
-				if (num != 2) {
+		int field;
+		while ((field = source.ReadFieldHeader()) > 0) {
+			if (field != 1) {
+				if (field != 2) {
 					if (value == null) {
 						InventorySizeCollection obj = new InventorySizeCollection();
 						ProtoBuf.ProtoReader.NoteObject(obj, source);
@@ -655,9 +655,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					value = obj3;
 				}
 				// read string
-				string text = source.ReadString();
-				if (text != null) {
-					value.id = text;
+				string id = source.ReadString();
+				if (id != null) {
+					value.id = id;
 				}
 			}
 		}

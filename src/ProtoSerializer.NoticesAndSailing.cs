@@ -101,12 +101,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static NoticeData Read(NoticeData obj, ProtoReader reader)
 	{
-		int num;
+		int field;
 		// ReadFieldHeader returns 0 at the end of the stream or the current sub-item, which ends
 		// the loop.
-		while ((num = reader.ReadFieldHeader()) > 0)
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				// The instance is created only on the first field and registered with NoteObject
@@ -384,10 +384,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static SailingPathAsset Read(SailingPathAsset obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null)
@@ -473,10 +473,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static Vec3Data Read(Vec3Data obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null)
@@ -559,10 +559,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static SailingPath Read(SailingPath obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null)
@@ -774,10 +774,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static SmallSeaObject Read(SmallSeaObject obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null)
@@ -940,10 +940,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static SocialIslandFriendData Read(SocialIslandFriendData obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			switch (num)
+			switch (field)
 			{
 			case 1:
 				if (obj == null)

@@ -86,17 +86,17 @@ public sealed partial class ProtoSerializer : TypeModel
         /// skipped, which keeps older readers working with newer data.
         /// </summary>
         private static PhotoObjectData Read(PhotoObjectData obj, ProtoReader source) {
-            int num;
-            while ((num = source.ReadFieldHeader()) > 0) {
-                if (num != 1) {
-                    if (num != 2) {
-                        if (num != 3) {
-                            if (num != 4) {
-                                if (num != 5) {
-                                    if (num != 6) {
-                                        if (num != 7) {
-                                            if (num != 8) {
-                                                if (num != 9) {
+            int field;
+            while ((field = source.ReadFieldHeader()) > 0) {
+                if (field != 1) {
+                    if (field != 2) {
+                        if (field != 3) {
+                            if (field != 4) {
+                                if (field != 5) {
+                                    if (field != 6) {
+                                        if (field != 7) {
+                                            if (field != 8) {
+                                                if (field != 9) {
                                                     if (obj == null) {
                                                         obj = new PhotoObjectData();
                                                         ProtoReader.NoteObject(obj, source);
@@ -314,9 +314,9 @@ public sealed partial class ProtoSerializer : TypeModel
         /// Reads field 1 repeatedly into the photos list; other fields are skipped.
         /// </summary>
         private static PhotoSetDataSaveState Read(PhotoSetDataSaveState obj, ProtoReader source) {
-            int num;
-            while ((num = source.ReadFieldHeader()) > 0) {
-                if (num != 1) {
+            int field;
+            while ((field = source.ReadFieldHeader()) > 0) {
+                if (field != 1) {
                     if (obj == null) {
                         obj = new PhotoSetDataSaveState();
                         ProtoReader.NoteObject(obj, source);
@@ -344,9 +344,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     } while (source.TryReadFieldHeader(1));
                     // When the list already existed, items were added to it directly and
                     // reassigning would be redundant; list3 is null in that case.
-                    List<PhotoDataSaveState> list3 = (list2 == photos) ? null : photos;
-                    if (list3 != null) {
-                        obj.photos = list3;
+                    List<PhotoDataSaveState> newPhotos = (list2 == photos) ? null : photos;
+                    if (newPhotos != null) {
+                        obj.photos = newPhotos;
                     }
                 }
             }

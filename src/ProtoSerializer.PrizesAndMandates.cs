@@ -63,11 +63,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static AllPrizeData Read(AllPrizeData obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
+        int field;
         // ReadFieldHeader returns 0 at the end of the current message or sub-item, which ends the
         // loop.
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -192,9 +192,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
     /// </summary>
     private static PrizePool Read(PrizePool obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -203,12 +203,12 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str1 = reader.ReadString();
+                    string id = reader.ReadString();
                     // The string is assigned only when the read gives a value, so a null result
                     // leaves any existing id in place.
-                    if (str1 == null)
+                    if (id == null)
                         break;
-                    obj.id = str1;
+                    obj.id = id;
                     break;
                 case 2:
                     if (obj == null)
@@ -346,9 +346,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static PrizeGroup Read(PrizeGroup obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -357,10 +357,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str1 = reader.ReadString();
-                    if (str1 == null)
+                    string id = reader.ReadString();
+                    if (id == null)
                         break;
-                    obj.id = str1;
+                    obj.id = id;
                     break;
                 case 2:
                     if (obj == null)
@@ -456,9 +456,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static PrizeSet Read(PrizeSet obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -467,10 +467,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str1 = reader.ReadString();
-                    if (str1 == null)
+                    string id = reader.ReadString();
+                    if (id == null)
                         break;
-                    obj.id = str1;
+                    obj.id = id;
                     break;
                 case 2:
                     if (obj == null)
@@ -583,9 +583,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static PrizeDefinition Read(PrizeDefinition obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -641,10 +641,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str = reader.ReadString();
-                    if (str == null)
+                    string source = reader.ReadString();
+                    if (source == null)
                         break;
-                    obj.source = str;
+                    obj.source = source;
                     break;
                 default:
                     if (obj == null)
@@ -732,9 +732,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static MandateData Read(MandateData obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -754,10 +754,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str1 = reader.ReadString();
-                    if (str1 == null)
+                    string title = reader.ReadString();
+                    if (title == null)
                         break;
-                    obj.title = str1;
+                    obj.title = title;
                     break;
                 case 3:
                     if (obj == null)
@@ -766,10 +766,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str2 = reader.ReadString();
-                    if (str2 == null)
+                    string description = reader.ReadString();
+                    if (description == null)
                         break;
-                    obj.description = str2;
+                    obj.description = description;
                     break;
                 case 4:
                     if (obj == null)
@@ -924,9 +924,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 
     private static MandateCollection Read(MandateCollection obj, ProtoBuf.ProtoReader reader)
     {
-        int num;
-        while ((num = reader.ReadFieldHeader()) > 0)
-            switch (num)
+        int field;
+        while ((field = reader.ReadFieldHeader()) > 0)
+            switch (field)
             {
                 case 1:
                     if (obj == null)
@@ -935,10 +935,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         ProtoBuf.ProtoReader.NoteObject(instance, reader);
                         obj = instance;
                     }
-                    string str1 = reader.ReadString();
-                    if (str1 == null)
+                    string id = reader.ReadString();
+                    if (id == null)
                         break;
-                    obj.id = str1;
+                    obj.id = id;
                     break;
                 case 2:
                     if (obj == null)

@@ -144,28 +144,28 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		// Shared across all field-1 occurrences; if the field repeats, the last valid value wins.
 		SaveTransactionType saveTransactionType = SaveTransactionType.AddInventoryItem;
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
-				if (num != 2)
+				if (field != 2)
 				{
-					if (num != 3)
+					if (field != 3)
 					{
-						if (num != 4)
+						if (field != 4)
 						{
-							if (num != 5)
+							if (field != 5)
 							{
-								if (num != 6)
+								if (field != 6)
 								{
-									if (num != 7)
+									if (field != 7)
 									{
-										if (num != 8)
+										if (field != 8)
 										{
-											if (num != 9)
+											if (field != 9)
 											{
-												if (num != 10)
+												if (field != 10)
 												{
 													bool flag = instance == null;
 													if (flag)
@@ -498,10 +498,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
 	private static SaveTransactionQueue Read(SaveTransactionQueue instance, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num != 1)
+			if (field != 1)
 			{
 				bool flag = instance == null;
 				if (flag)

@@ -724,10 +724,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     CachedFriendData obj = value;
-                    string tmp = source.ReadString();
-                    if(tmp != null)
+                    string facebookId = source.ReadString();
+                    if(facebookId != null)
                     {
-                        obj.facebook_id = tmp;
+                        obj.facebook_id = facebookId;
                     }
                 }
                 break;
@@ -739,10 +739,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     CachedFriendData obj = value;
-                    string tmp = source.ReadString();
-                    if(tmp != null)
+                    string gamecenterId = source.ReadString();
+                    if(gamecenterId != null)
                     {
-                        obj.gamecenter_id = tmp;
+                        obj.gamecenter_id = gamecenterId;
                     }
                 }
                 break;
@@ -754,10 +754,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     CachedFriendData obj = value;
-                    string tmp = source.ReadString();
-                    if(tmp != null)
+                    string imageUrl = source.ReadString();
+                    if(imageUrl != null)
                     {
-                        obj.image_url = tmp;
+                        obj.image_url = imageUrl;
                     }
                 }
                 break;

@@ -216,12 +216,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static TrinityInstalledApp Read(TrinityInstalledApp obj, ProtoReader reader)
 	{
-		int num;
+		int field;
 		// A field number of 0 or less means the end of this message or sub-item, which ends the
 		// loop.
-		while ((num = reader.ReadFieldHeader()) > 0)
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -229,34 +229,30 @@ public sealed partial class ProtoSerializer : TypeModel
 					// in, as protobuf-net requires when it tracks objects by reference.
 					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
-				string text = reader.ReadString();
+				string urlScheme = reader.ReadString();
 				// The null check keeps the previous value when the reader yields no string.
-				if (text != null)
+				if (urlScheme != null)
 				{
-					obj.urlScheme = text;
+					obj.urlScheme = urlScheme;
 				}
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					TrinityInstalledApp tmp3;
-					ProtoReader.NoteObject(tmp3 = new TrinityInstalledApp(), reader);
-					obj = tmp3;
+					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string appCode = reader.ReadString();
+				if (appCode != null)
 				{
-					obj.appCode = text;
+					obj.appCode = appCode;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					TrinityInstalledApp tmp5;
-					ProtoReader.NoteObject(tmp5 = new TrinityInstalledApp(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
 				obj.isInstalled = reader.ReadBoolean();
 			}
@@ -264,9 +260,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					TrinityInstalledApp tmp6;
-					ProtoReader.NoteObject(tmp6 = new TrinityInstalledApp(), reader);
-					obj = tmp6;
+					ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 				}
 				// Unknown field numbers are skipped, so data written with extra fields can still
 				// be read here. Those values are then lost on re-write.
@@ -276,9 +270,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// An empty message still produces an instance rather than returning null.
 		if (obj == null)
 		{
-			TrinityInstalledApp tmp7;
-			ProtoReader.NoteObject(tmp7 = new TrinityInstalledApp(), reader);
-			obj = tmp7;
+			ProtoReader.NoteObject(obj = new TrinityInstalledApp(), reader);
 		}
 		return obj;
 	}
@@ -303,10 +295,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static TrinityInstalledAppList Read(TrinityInstalledAppList obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -336,28 +328,24 @@ public sealed partial class ProtoSerializer : TypeModel
 				// If the list already existed, it was filled in place and needs no reassignment.
 				// Only a newly created list is stored back, so an absent field leaves the property
 				// untouched.
-				List<TrinityInstalledApp> tmp4 = (oldInstalledApps == installedApps) ? null : installedApps;
-				if (tmp4 != null)
+				List<TrinityInstalledApp> newInstalledApps = (oldInstalledApps == installedApps) ? null : installedApps;
+				if (newInstalledApps != null)
 				{
-					obj.installedApps = tmp4;
+					obj.installedApps = newInstalledApps;
 				}
 			}
 			else
 			{
 				if (obj == null)
 				{
-					TrinityInstalledAppList tmp5;
-					ProtoReader.NoteObject(tmp5 = new TrinityInstalledAppList(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new TrinityInstalledAppList(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			TrinityInstalledAppList tmp6;
-			ProtoReader.NoteObject(tmp6 = new TrinityInstalledAppList(), reader);
-			obj = tmp6;
+			ProtoReader.NoteObject(obj = new TrinityInstalledAppList(), reader);
 		}
 		return obj;
 	}
@@ -382,10 +370,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static AssetBundleData Read(AssetBundleData obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -411,28 +399,24 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Same rule as the lists: an existing dictionary is filled in place, and only a
 				// freshly created one is assigned.
-				Dictionary<string, PlatformAssetBundleData> tmp3 = (oldPlatformAssetBundleData == platformAssetBundleData) ? null : platformAssetBundleData;
-				if (tmp3 != null)
+				Dictionary<string, PlatformAssetBundleData> newPlatformAssetBundleData = (oldPlatformAssetBundleData == platformAssetBundleData) ? null : platformAssetBundleData;
+				if (newPlatformAssetBundleData != null)
 				{
-					obj.platform_asset_bundle_data = tmp3;
+					obj.platform_asset_bundle_data = newPlatformAssetBundleData;
 				}
 			}
 			else
 			{
 				if (obj == null)
 				{
-					AssetBundleData tmp4;
-					ProtoReader.NoteObject(tmp4 = new AssetBundleData(), reader);
-					obj = tmp4;
+					ProtoReader.NoteObject(obj = new AssetBundleData(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			AssetBundleData tmp5;
-			ProtoReader.NoteObject(tmp5 = new AssetBundleData(), reader);
-			obj = tmp5;
+			ProtoReader.NoteObject(obj = new AssetBundleData(), reader);
 		}
 		return obj;
 	}
@@ -456,10 +440,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static PlatformAssetBundleData Read(PlatformAssetBundleData obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -480,28 +464,24 @@ public sealed partial class ProtoSerializer : TypeModel
 					bundleDataItems.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<AssetBundleDataItem> tmp4 = (oldBundleDataItems == bundleDataItems) ? null : bundleDataItems;
-				if (tmp4 != null)
+				List<AssetBundleDataItem> newBundleDataItems = (oldBundleDataItems == bundleDataItems) ? null : bundleDataItems;
+				if (newBundleDataItems != null)
 				{
-					obj.bundle_data_items = tmp4;
+					obj.bundle_data_items = newBundleDataItems;
 				}
 			}
 			else
 			{
 				if (obj == null)
 				{
-					PlatformAssetBundleData tmp5;
-					ProtoReader.NoteObject(tmp5 = new PlatformAssetBundleData(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new PlatformAssetBundleData(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			PlatformAssetBundleData tmp6;
-			ProtoReader.NoteObject(tmp6 = new PlatformAssetBundleData(), reader);
-			obj = tmp6;
+			ProtoReader.NoteObject(obj = new PlatformAssetBundleData(), reader);
 		}
 		return obj;
 	}
@@ -537,42 +517,38 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static AssetBundleDataItem Read(AssetBundleDataItem obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
 					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string bundleName = reader.ReadString();
+				if (bundleName != null)
 				{
-					obj.bundle_name = text;
+					obj.bundle_name = bundleName;
 				}
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					AssetBundleDataItem tmp3;
-					ProtoReader.NoteObject(tmp3 = new AssetBundleDataItem(), reader);
-					obj = tmp3;
+					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string char1Hash = reader.ReadString();
+				if (char1Hash != null)
 				{
-					obj.char1_hash = text;
+					obj.char1_hash = char1Hash;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					AssetBundleDataItem tmp5;
-					ProtoReader.NoteObject(tmp5 = new AssetBundleDataItem(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
 				List<string> resourceFullPaths = obj.resource_full_paths;
 				List<string> oldResourceFullPaths = resourceFullPaths;
@@ -589,28 +565,24 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// A new list is assigned only when the property was null. Otherwise the strings
 				// were appended to the existing list.
-				List<string> tmp7 = (oldResourceFullPaths == resourceFullPaths) ? null : resourceFullPaths;
-				if (tmp7 != null)
+				List<string> newResourceFullPaths = (oldResourceFullPaths == resourceFullPaths) ? null : resourceFullPaths;
+				if (newResourceFullPaths != null)
 				{
-					obj.resource_full_paths = tmp7;
+					obj.resource_full_paths = newResourceFullPaths;
 				}
 			}
 			else
 			{
 				if (obj == null)
 				{
-					AssetBundleDataItem tmp8;
-					ProtoReader.NoteObject(tmp8 = new AssetBundleDataItem(), reader);
-					obj = tmp8;
+					ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			AssetBundleDataItem tmp9;
-			ProtoReader.NoteObject(tmp9 = new AssetBundleDataItem(), reader);
-			obj = tmp9;
+			ProtoReader.NoteObject(obj = new AssetBundleDataItem(), reader);
 		}
 		return obj;
 	}
@@ -661,10 +633,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static RaceAccessorySet Read(RaceAccessorySet obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -673,13 +645,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Varint int32. Negative values are allowed but take ten bytes on the wire.
 				obj.race = reader.ReadInt32();
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					RaceAccessorySet tmp2;
-					ProtoReader.NoteObject(tmp2 = new RaceAccessorySet(), reader);
-					obj = tmp2;
+					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
 				AccessoryVariation[] accessories = obj.accessories;
 				AccessoryVariation[] array2;
@@ -715,50 +685,42 @@ public sealed partial class ProtoSerializer : TypeModel
 					obj.accessories = array2;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					RaceAccessorySet tmp5;
-					ProtoReader.NoteObject(tmp5 = new RaceAccessorySet(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string pathSuffix = reader.ReadString();
+				if (pathSuffix != null)
 				{
-					obj.path_suffix = text;
+					obj.path_suffix = pathSuffix;
 				}
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					RaceAccessorySet tmp7;
-					ProtoReader.NoteObject(tmp7 = new RaceAccessorySet(), reader);
-					obj = tmp7;
+					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string name = reader.ReadString();
+				if (name != null)
 				{
-					obj.name = text;
+					obj.name = name;
 				}
 			}
 			else
 			{
 				if (obj == null)
 				{
-					RaceAccessorySet tmp9;
-					ProtoReader.NoteObject(tmp9 = new RaceAccessorySet(), reader);
-					obj = tmp9;
+					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			RaceAccessorySet tmp10;
-			ProtoReader.NoteObject(tmp10 = new RaceAccessorySet(), reader);
-			obj = tmp10;
+			ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 		}
 		return obj;
 	}
@@ -829,10 +791,10 @@ public sealed partial class ProtoSerializer : TypeModel
 	}
 	private static AccessoryVariation Read(AccessoryVariation obj, ProtoReader reader)
 	{
-		int num;
-		while ((num = reader.ReadFieldHeader()) > 0)
+		int field;
+		while ((field = reader.ReadFieldHeader()) > 0)
 		{
-			if (num == 1)
+			if (field == 1)
 			{
 				if (obj == null)
 				{
@@ -840,67 +802,55 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				obj.index = reader.ReadInt32();
 			}
-			else if (num == 2)
+			else if (field == 2)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp2;
-					ProtoReader.NoteObject(tmp2 = new AccessoryVariation(), reader);
-					obj = tmp2;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
-				string text = reader.ReadString();
-				if (text != null)
+				string titleKey = reader.ReadString();
+				if (titleKey != null)
 				{
-					obj.title_key = text;
+					obj.title_key = titleKey;
 				}
 			}
-			else if (num == 3)
+			else if (field == 3)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp4;
-					ProtoReader.NoteObject(tmp4 = new AccessoryVariation(), reader);
-					obj = tmp4;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				obj.only_for_sex = reader.ReadInt32();
 			}
-			else if (num == 4)
+			else if (field == 4)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp5;
-					ProtoReader.NoteObject(tmp5 = new AccessoryVariation(), reader);
-					obj = tmp5;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				obj.only_for_age = reader.ReadInt32();
 			}
-			else if (num == 5)
+			else if (field == 5)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp6;
-					ProtoReader.NoteObject(tmp6 = new AccessoryVariation(), reader);
-					obj = tmp6;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				obj.probability = reader.ReadInt32();
 			}
-			else if (num == 6)
+			else if (field == 6)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp7;
-					ProtoReader.NoteObject(tmp7 = new AccessoryVariation(), reader);
-					obj = tmp7;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				obj.category = reader.ReadInt32();
 			}
-			else if (num == 7)
+			else if (field == 7)
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp8;
-					ProtoReader.NoteObject(tmp8 = new AccessoryVariation(), reader);
-					obj = tmp8;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				AccessoryDefinition[] accessories = obj.accessories;
 				AccessoryDefinition[] array2;
@@ -933,18 +883,14 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AccessoryVariation tmp11;
-					ProtoReader.NoteObject(tmp11 = new AccessoryVariation(), reader);
-					obj = tmp11;
+					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				reader.SkipField();
 			}
 		}
 		if (obj == null)
 		{
-			AccessoryVariation tmp12;
-			ProtoReader.NoteObject(tmp12 = new AccessoryVariation(), reader);
-			obj = tmp12;
+			ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 		}
 		return obj;
 	}
