@@ -14,14 +14,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	{
 		// Only the exact type is supported; a derived instance would lose its extra fields, so it
 		// is rejected instead of silently truncated.
-		bool flag = instance.GetType() != typeof(SaveTransaction);
-		if (flag)
+		if (instance.GetType() != typeof(SaveTransaction))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransaction), instance.GetType());
 		}
 		SaveTransactionType transactionType = instance.TransactionType;
-		bool flag2 = transactionType != SaveTransactionType.AddInventoryItem;
-		if (flag2)
+		if (transactionType != SaveTransactionType.AddInventoryItem)
 		{
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			int typeValue = (int)transactionType;
@@ -37,15 +35,13 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		int timestamp = instance.timestamp;
-		bool flag3 = timestamp != 0;
-		if (flag3)
+		if (timestamp != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(timestamp, writer);
 		}
 		int[] intArgs = instance.IntArgs;
-		bool flag4 = intArgs != null;
-		if (flag4)
+		if (intArgs != null)
 		{
 			// Each element gets its own field header (unpacked repeated field), e.g. {5, 7}
 			// becomes two field-3 entries. The reader also accepts the packed form.
@@ -57,8 +53,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		float[] floatArgs = instance.FloatArgs;
-		bool flag5 = floatArgs != null;
-		if (flag5)
+		if (floatArgs != null)
 		{
 			for (int i = 0; i < floatArgs.Length; i++)
 			{
@@ -70,16 +65,14 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		string[] stringArgs = instance.StringArgs;
-		bool flag6 = stringArgs != null;
-		if (flag6)
+		if (stringArgs != null)
 		{
 			for (int i = 0; i < stringArgs.Length; i++)
 			{
 				string text = stringArgs[i];
 				// Null entries are dropped, so an array like {"a", null, "b"} reads back as {"a",
 				// "b"}, which is shorter and shifts the indexes.
-				bool flag7 = text != null;
-				if (flag7)
+				if (text != null)
 				{
 					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
 					ProtoWriter.WriteString(text, writer);
@@ -87,8 +80,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		CharacterData charDataArg = instance.CharDataArg;
-		bool flag8 = charDataArg != null;
-		if (flag8)
+		if (charDataArg != null)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.String, writer);
 			// Nested objects are length-delimited; the start/end token pair must bracket exactly
@@ -98,8 +90,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		DialogueData dialogueDataArg = instance.DialogueDataArg;
-		bool flag9 = dialogueDataArg != null;
-		if (flag9)
+		if (dialogueDataArg != null)
 		{
 			ProtoWriter.WriteFieldHeader(7, WireType.String, writer);
 			SubItemToken token = ProtoWriter.StartSubItem(dialogueDataArg, writer);
@@ -107,8 +98,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		PhotoDataSaveState photoDataSaveStateArg = instance.PhotoDataSaveStateArg;
-		bool flag10 = photoDataSaveStateArg != null;
-		if (flag10)
+		if (photoDataSaveStateArg != null)
 		{
 			ProtoWriter.WriteFieldHeader(8, WireType.String, writer);
 			SubItemToken token = ProtoWriter.StartSubItem(photoDataSaveStateArg, writer);
@@ -116,8 +106,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.EndSubItem(token, writer);
 		}
 		SerializedMapData serializedMapDataArg = instance.SerializedMapDataArg;
-		bool flag11 = serializedMapDataArg != null;
-		if (flag11)
+		if (serializedMapDataArg != null)
 		{
 			ProtoWriter.WriteFieldHeader(9, WireType.String, writer);
 			SubItemToken token = ProtoWriter.StartSubItem(serializedMapDataArg, writer);
@@ -127,8 +116,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		// The checksum is written last but is only an ordinary field here; nothing in this method
 		// computes or verifies it.
 		int checksum = instance.checksum;
-		bool flag12 = checksum != 0;
-		if (flag12)
+		if (checksum != 0)
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(checksum, writer);
@@ -167,8 +155,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											{
 												if (field != 10)
 												{
-													bool flag = instance == null;
-													if (flag)
+													if (instance == null)
 													{
 														instance = new SaveTransaction();
 														// Registers the new object with the reader before
@@ -181,8 +168,7 @@ public sealed partial class ProtoSerializer : TypeModel
 												}
 												else
 												{
-													bool flag2 = instance == null;
-													if (flag2)
+													if (instance == null)
 													{
 														instance = new SaveTransaction();
 														ProtoReader.NoteObject(instance, reader);
@@ -192,8 +178,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											}
 											else
 											{
-												bool flag3 = instance == null;
-												if (flag3)
+												if (instance == null)
 												{
 													instance = new SaveTransaction();
 													ProtoReader.NoteObject(instance, reader);
@@ -205,8 +190,7 @@ public sealed partial class ProtoSerializer : TypeModel
 												SubItemToken token = ProtoReader.StartSubItem(reader);
 												SerializedMapData serializedMapData = ProtoSerializer.Read(arg, reader);
 												ProtoReader.EndSubItem(token, reader);
-												bool flag4 = serializedMapData != null;
-												if (flag4)
+												if (serializedMapData != null)
 												{
 													instance.SerializedMapDataArg = serializedMapData;
 												}
@@ -214,8 +198,7 @@ public sealed partial class ProtoSerializer : TypeModel
 										}
 										else
 										{
-											bool flag5 = instance == null;
-											if (flag5)
+											if (instance == null)
 											{
 												instance = new SaveTransaction();
 												ProtoReader.NoteObject(instance, reader);
@@ -224,8 +207,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											SubItemToken token = ProtoReader.StartSubItem(reader);
 											PhotoDataSaveState photoDataSaveState = ProtoSerializer.Read(photoDataSaveStateArg, reader);
 											ProtoReader.EndSubItem(token, reader);
-											bool flag6 = photoDataSaveState != null;
-											if (flag6)
+											if (photoDataSaveState != null)
 											{
 												instance.PhotoDataSaveStateArg = photoDataSaveState;
 											}
@@ -233,8 +215,7 @@ public sealed partial class ProtoSerializer : TypeModel
 									}
 									else
 									{
-										bool flag7 = instance == null;
-										if (flag7)
+										if (instance == null)
 										{
 											instance = new SaveTransaction();
 											ProtoReader.NoteObject(instance, reader);
@@ -243,8 +224,7 @@ public sealed partial class ProtoSerializer : TypeModel
 										SubItemToken token = ProtoReader.StartSubItem(reader);
 										DialogueData dialogueData = ProtoSerializer.Read(dialogueDataArg, reader);
 										ProtoReader.EndSubItem(token, reader);
-										bool flag8 = dialogueData != null;
-										if (flag8)
+										if (dialogueData != null)
 										{
 											instance.DialogueDataArg = dialogueData;
 										}
@@ -252,8 +232,7 @@ public sealed partial class ProtoSerializer : TypeModel
 								}
 								else
 								{
-									bool flag9 = instance == null;
-									if (flag9)
+									if (instance == null)
 									{
 										instance = new SaveTransaction();
 										ProtoReader.NoteObject(instance, reader);
@@ -262,8 +241,7 @@ public sealed partial class ProtoSerializer : TypeModel
 									SubItemToken token = ProtoReader.StartSubItem(reader);
 									CharacterData characterData = ProtoSerializer.Read(charDataArg, reader);
 									ProtoReader.EndSubItem(token, reader);
-									bool flag10 = characterData != null;
-									if (flag10)
+									if (characterData != null)
 									{
 										instance.CharDataArg = characterData;
 									}
@@ -271,8 +249,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							}
 							else
 							{
-								bool flag11 = instance == null;
-								if (flag11)
+								if (instance == null)
 								{
 									instance = new SaveTransaction();
 									ProtoReader.NoteObject(instance, reader);
@@ -308,8 +285,7 @@ public sealed partial class ProtoSerializer : TypeModel
 									stringArgs.CopyTo(array2, 0);
 								}
 								list.CopyTo(array2, fieldNumber);
-								bool flag12 = array2 != null;
-								if (flag12)
+								if (array2 != null)
 								{
 									instance.StringArgs = array2;
 								}
@@ -317,8 +293,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						}
 						else
 						{
-							bool flag13 = instance == null;
-							if (flag13)
+							if (instance == null)
 							{
 								instance = new SaveTransaction();
 								ProtoReader.NoteObject(instance, reader);
@@ -329,8 +304,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							// Accepts both encodings: a packed block (length-delimited, wire type
 							// String) holding raw fixed32 floats, or individually tagged values as
 							// Write produces.
-							bool flag14 = reader.WireType == WireType.String;
-							if (flag14)
+							if (reader.WireType == WireType.String)
 							{
 								SubItemToken token = ProtoReader.StartSubItem(reader);
 								while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
@@ -364,8 +338,7 @@ public sealed partial class ProtoSerializer : TypeModel
 								floatArgs.CopyTo(array4, 0);
 							}
 							list2.CopyTo(array4, fieldNumber2);
-							bool flag15 = array4 != null;
-							if (flag15)
+							if (array4 != null)
 							{
 								instance.FloatArgs = array4;
 							}
@@ -373,8 +346,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					else
 					{
-						bool flag16 = instance == null;
-						if (flag16)
+						if (instance == null)
 						{
 							instance = new SaveTransaction();
 							ProtoReader.NoteObject(instance, reader);
@@ -384,8 +356,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						int fieldNumber3;
 						// Same dual handling for ints. Packed varints are read until the
 						// sub-item's length is exhausted.
-						bool flag17 = reader.WireType == WireType.String;
-						if (flag17)
+						if (reader.WireType == WireType.String)
 						{
 							SubItemToken token = ProtoReader.StartSubItem(reader);
 							while (ProtoReader.HasSubValue(WireType.Variant, reader))
@@ -419,8 +390,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							intArgs.CopyTo(array6, 0);
 						}
 						list3.CopyTo(array6, fieldNumber3);
-						bool flag18 = array6 != null;
-						if (flag18)
+						if (array6 != null)
 						{
 							instance.IntArgs = array6;
 						}
@@ -428,8 +398,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				else
 				{
-					bool flag19 = instance == null;
-					if (flag19)
+					if (instance == null)
 					{
 						instance = new SaveTransaction();
 						ProtoReader.NoteObject(instance, reader);
@@ -439,8 +408,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 			else
 			{
-				bool flag20 = instance == null;
-				if (flag20)
+				if (instance == null)
 				{
 					instance = new SaveTransaction();
 					ProtoReader.NoteObject(instance, reader);
@@ -459,8 +427,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				instance.TransactionType = saveTransactionType;
 			}
 		}
-		bool flag21 = instance == null;
-		if (flag21)
+		if (instance == null)
 		{
 			instance = new SaveTransaction();
 			ProtoReader.NoteObject(instance, reader);
@@ -474,14 +441,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(SaveTransactionQueue instance, ProtoWriter writer)
 	{
-		bool flag = instance.GetType() != typeof(SaveTransactionQueue);
-		if (flag)
+		if (instance.GetType() != typeof(SaveTransactionQueue))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransactionQueue), instance.GetType());
 		}
 		List<SaveTransaction> saveTransactions = instance.SaveTransactions;
-		bool flag2 = saveTransactions != null;
-		if (flag2)
+		if (saveTransactions != null)
 		{
 			for (int i = 0; i < saveTransactions.Count; i++)
 			{
@@ -503,8 +468,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			if (field != 1)
 			{
-				bool flag = instance == null;
-				if (flag)
+				if (instance == null)
 				{
 					instance = new SaveTransactionQueue();
 					ProtoReader.NoteObject(instance, reader);
@@ -513,8 +477,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 			else
 			{
-				bool flag2 = instance == null;
-				if (flag2)
+				if (instance == null)
 				{
 					instance = new SaveTransactionQueue();
 					ProtoReader.NoteObject(instance, reader);
@@ -523,8 +486,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Keeps the original reference so the property is only reassigned when a new list
 				// had to be created. Otherwise items are added in place to the existing list.
 				List<SaveTransaction> list2 = saveTransactions;
-				bool flag3 = saveTransactions == null;
-				if (flag3)
+				if (saveTransactions == null)
 				{
 					saveTransactions = new List<SaveTransaction>();
 				}
@@ -540,15 +502,13 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				List<SaveTransaction> value = (list2 != saveTransactions) ? saveTransactions : null;
-				bool flag4 = value != null;
-				if (flag4)
+				if (value != null)
 				{
 					instance.SaveTransactions = value;
 				}
 			}
 		}
-		bool flag5 = instance == null;
-		if (flag5)
+		if (instance == null)
 		{
 			instance = new SaveTransactionQueue();
 			ProtoReader.NoteObject(instance, reader);
@@ -562,14 +522,12 @@ public sealed partial class ProtoSerializer : TypeModel
 	/// </summary>
 	private static void Write(SaveTransactionData instance, ProtoWriter writer)
 	{
-		bool flag = instance.GetType() != typeof(SaveTransactionData);
-		if (flag)
+		if (instance.GetType() != typeof(SaveTransactionData))
 		{
 			TypeModel.ThrowUnexpectedSubtype(typeof(SaveTransactionData), instance.GetType());
 		}
 		List<SaveTransaction> saveTransactions = instance.SaveTransactions;
-		bool flag2 = saveTransactions != null;
-		if (flag2)
+		if (saveTransactions != null)
 		{
 			for (int i = 0; i < saveTransactions.Count; i++)
 			{
@@ -581,8 +539,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			}
 		}
 		int transactionPacketId = instance.TransactionPacketId;
-		bool flag3 = transactionPacketId != 0;
-		if (flag3)
+		if (transactionPacketId != 0)
 		{
 			ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(transactionPacketId, writer);
