@@ -47,9 +47,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			// becomes two field-3 entries. The reader also accepts the packed form.
 			for (int i = 0; i < intArgs.Length; i++)
 			{
-				int num = intArgs[i];
+				int intArg = intArgs[i];
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, writer);
-				ProtoWriter.WriteInt32(num, writer);
+				ProtoWriter.WriteInt32(intArg, writer);
 			}
 		}
 		float[] floatArgs = instance.FloatArgs;
@@ -57,11 +57,11 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			for (int i = 0; i < floatArgs.Length; i++)
 			{
-				float num2 = floatArgs[i];
+				float floatArg = floatArgs[i];
 				// Floats go out as fixed 4-byte values, so every element costs 5 bytes including
 				// its header regardless of magnitude.
 				ProtoWriter.WriteFieldHeader(4, WireType.Fixed32, writer);
-				ProtoWriter.WriteSingle(num2, writer);
+				ProtoWriter.WriteSingle(floatArg, writer);
 			}
 		}
 		string[] stringArgs = instance.StringArgs;
@@ -69,13 +69,13 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			for (int i = 0; i < stringArgs.Length; i++)
 			{
-				string text = stringArgs[i];
+				string stringArg = stringArgs[i];
 				// Null entries are dropped, so an array like {"a", null, "b"} reads back as {"a",
 				// "b"}, which is shorter and shifts the indexes.
-				if (text != null)
+				if (stringArg != null)
 				{
 					ProtoWriter.WriteFieldHeader(5, WireType.String, writer);
-					ProtoWriter.WriteString(text, writer);
+					ProtoWriter.WriteString(stringArg, writer);
 				}
 			}
 		}
@@ -255,39 +255,38 @@ public sealed partial class ProtoSerializer : TypeModel
 									ProtoReader.NoteObject(instance, reader);
 								}
 								string[] stringArgs = instance.StringArgs;
-								List<string> list = new List<string>();
+								List<string> values = new List<string>();
 								int fieldNumber = reader.FieldNumber;
 								// Consumes consecutive field-5 entries in one pass.
 								// TryReadFieldHeader stops at the first different field number,
 								// leaving that header for the outer loop.
 								do
 								{
-									list.Add(reader.ReadString());
+									values.Add(reader.ReadString());
 								}
 								while (reader.TryReadFieldHeader(fieldNumber));
-								int num2;
+								int oldLength;
 								if (stringArgs == null)
 								{
-									num2 = 0;
+									oldLength = 0;
 								}
 								else
 								{
-									num2 = stringArgs.Length;
+									oldLength = stringArgs.Length;
 								}
-								fieldNumber = num2;
 								// Appends to any existing array rather than replacing it, e.g. 2
 								// existing strings plus 3 read gives a 5-element array with the
 								// old values first. This keeps repeated-field merge semantics when
 								// field 5 entries are separated by other fields.
-								string[] array2 = new string[fieldNumber + list.Count];
-								if (fieldNumber != 0)
+								string[] merged = new string[oldLength + values.Count];
+								if (oldLength != 0)
 								{
-									stringArgs.CopyTo(array2, 0);
+									stringArgs.CopyTo(merged, 0);
 								}
-								list.CopyTo(array2, fieldNumber);
-								if (array2 != null)
+								values.CopyTo(merged, oldLength);
+								if (merged != null)
 								{
-									instance.StringArgs = array2;
+									instance.StringArgs = merged;
 								}
 							}
 						}
@@ -299,8 +298,8 @@ public sealed partial class ProtoSerializer : TypeModel
 								ProtoReader.NoteObject(instance, reader);
 							}
 							float[] floatArgs = instance.FloatArgs;
-							List<float> list2 = new List<float>();
-							int fieldNumber2;
+							List<float> values = new List<float>();
+							int fieldNumber;
 							// Accepts both encodings: a packed block (length-delimited, wire type
 							// String) holding raw fixed32 floats, or individually tagged values as
 							// Write produces.
@@ -309,38 +308,37 @@ public sealed partial class ProtoSerializer : TypeModel
 								SubItemToken token = ProtoReader.StartSubItem(reader);
 								while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 								{
-									list2.Add(reader.ReadSingle());
+									values.Add(reader.ReadSingle());
 								}
 								ProtoReader.EndSubItem(token, reader);
 							}
 							else
 							{
-								fieldNumber2 = reader.FieldNumber;
+								fieldNumber = reader.FieldNumber;
 								do
 								{
-									list2.Add(reader.ReadSingle());
+									values.Add(reader.ReadSingle());
 								}
-								while (reader.TryReadFieldHeader(fieldNumber2));
+								while (reader.TryReadFieldHeader(fieldNumber));
 							}
-							int num3;
+							int oldLength;
 							if (floatArgs == null)
 							{
-								num3 = 0;
+								oldLength = 0;
 							}
 							else
 							{
-								num3 = floatArgs.Length;
+								oldLength = floatArgs.Length;
 							}
-							fieldNumber2 = num3;
-							float[] array4 = new float[fieldNumber2 + list2.Count];
-							if (fieldNumber2 != 0)
+							float[] merged = new float[oldLength + values.Count];
+							if (oldLength != 0)
 							{
-								floatArgs.CopyTo(array4, 0);
+								floatArgs.CopyTo(merged, 0);
 							}
-							list2.CopyTo(array4, fieldNumber2);
-							if (array4 != null)
+							values.CopyTo(merged, oldLength);
+							if (merged != null)
 							{
-								instance.FloatArgs = array4;
+								instance.FloatArgs = merged;
 							}
 						}
 					}
@@ -352,8 +350,8 @@ public sealed partial class ProtoSerializer : TypeModel
 							ProtoReader.NoteObject(instance, reader);
 						}
 						int[] intArgs = instance.IntArgs;
-						List<int> list3 = new List<int>();
-						int fieldNumber3;
+						List<int> values = new List<int>();
+						int fieldNumber;
 						// Same dual handling for ints. Packed varints are read until the
 						// sub-item's length is exhausted.
 						if (reader.WireType == WireType.String)
@@ -361,38 +359,37 @@ public sealed partial class ProtoSerializer : TypeModel
 							SubItemToken token = ProtoReader.StartSubItem(reader);
 							while (ProtoReader.HasSubValue(WireType.Variant, reader))
 							{
-								list3.Add(reader.ReadInt32());
+								values.Add(reader.ReadInt32());
 							}
 							ProtoReader.EndSubItem(token, reader);
 						}
 						else
 						{
-							fieldNumber3 = reader.FieldNumber;
+							fieldNumber = reader.FieldNumber;
 							do
 							{
-								list3.Add(reader.ReadInt32());
+								values.Add(reader.ReadInt32());
 							}
-							while (reader.TryReadFieldHeader(fieldNumber3));
+							while (reader.TryReadFieldHeader(fieldNumber));
 						}
-						int num4;
+						int oldLength;
 						if (intArgs == null)
 						{
-							num4 = 0;
+							oldLength = 0;
 						}
 						else
 						{
-							num4 = intArgs.Length;
+							oldLength = intArgs.Length;
 						}
-						fieldNumber3 = num4;
-						int[] array6 = new int[fieldNumber3 + list3.Count];
-						if (fieldNumber3 != 0)
+						int[] merged = new int[oldLength + values.Count];
+						if (oldLength != 0)
 						{
-							intArgs.CopyTo(array6, 0);
+							intArgs.CopyTo(merged, 0);
 						}
-						list3.CopyTo(array6, fieldNumber3);
-						if (array6 != null)
+						values.CopyTo(merged, oldLength);
+						if (merged != null)
 						{
-							instance.IntArgs = array6;
+							instance.IntArgs = merged;
 						}
 					}
 				}
@@ -485,7 +482,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<SaveTransaction> saveTransactions = instance.SaveTransactions;
 				// Keeps the original reference so the property is only reassigned when a new list
 				// had to be created. Otherwise items are added in place to the existing list.
-				List<SaveTransaction> list2 = saveTransactions;
+				List<SaveTransaction> oldSaveTransactions = saveTransactions;
 				if (saveTransactions == null)
 				{
 					saveTransactions = new List<SaveTransaction>();
@@ -501,10 +498,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					saveTransactions.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<SaveTransaction> value = (list2 != saveTransactions) ? saveTransactions : null;
-				if (value != null)
+				List<SaveTransaction> newSaveTransactions = (oldSaveTransactions != saveTransactions) ? saveTransactions : null;
+				if (newSaveTransactions != null)
 				{
-					instance.SaveTransactions = value;
+					instance.SaveTransactions = newSaveTransactions;
 				}
 			}
 		}
