@@ -339,9 +339,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Repeated occurrences of a repeated field append rather than replace: existing
 				// elements are kept first and the newly read ones follow, e.g. 2 old tags plus 3
 				// read gives a 5-element array in that order.
-				int num3 = (oldVal == null) ? 0 : oldVal.Length;
-				int num2 = num3;
-				int[] array = new int[num3 + list.Count];
+				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				int num2 = oldLength;
+				int[] array = new int[oldLength + list.Count];
 				if (num2 != 0)
 				{
 					oldVal.CopyTo(array, 0);
@@ -498,14 +498,13 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (source.TryReadFieldHeader(fieldNumber));
 				// New elements are appended after any already present, e.g. 1 existing asset plus
 				// 2 read gives 3 in that order.
-				int num3 = (oldVal == null) ? 0 : oldVal.Length;
-				fieldNumber = num3;
-				AccessoryAssetDefinition[] array = new AccessoryAssetDefinition[num3 + list.Count];
-				if (fieldNumber != 0)
+				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				AccessoryAssetDefinition[] array = new AccessoryAssetDefinition[oldLength + list.Count];
+				if (oldLength != 0)
 				{
 					oldVal.CopyTo(array, 0);
 				}
-				list.CopyTo(array, fieldNumber);
+				list.CopyTo(array, oldLength);
 				if (array != null) obj.assets = array;
 				continue;
 			}
@@ -599,14 +598,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				int num3 = (oldVal == null) ? 0 : oldVal.Length;
-				fieldNumber = num3;
-				RaceAccessorySet[] array = new RaceAccessorySet[num3 + list.Count];
-				if (fieldNumber != 0)
+				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				RaceAccessorySet[] array = new RaceAccessorySet[oldLength + list.Count];
+				if (oldLength != 0)
 				{
 					oldVal.CopyTo(array, 0);
 				}
-				list.CopyTo(array, fieldNumber);
+				list.CopyTo(array, oldLength);
 				if (array != null) obj.race_accessory_sets = array;
 				continue;
 			}
@@ -624,13 +622,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				fieldNumber = num3;
 				AccessoryAsset[] array2 = new AccessoryAsset[num3 + list2.Count];
-				if (fieldNumber != 0)
+				if (num3 != 0)
 				{
 					oldVal2.CopyTo(array2, 0);
 				}
-				list2.CopyTo(array2, fieldNumber);
+				list2.CopyTo(array2, num3);
 				if (array2 != null) obj.accessory_assets = array2;
 				continue;
 			}
@@ -648,13 +645,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal3 == null) ? 0 : oldVal3.Length;
-				fieldNumber = num3;
 				AccessoryTag[] array3 = new AccessoryTag[num3 + list3.Count];
-				if (fieldNumber != 0)
+				if (num3 != 0)
 				{
 					oldVal3.CopyTo(array3, 0);
 				}
-				list3.CopyTo(array3, fieldNumber);
+				list3.CopyTo(array3, num3);
 				if (array3 != null) obj.accessory_tags = array3;
 				continue;
 			}

@@ -204,11 +204,11 @@ public sealed partial class ProtoSerializer : TypeModel
                } while (source.TryReadFieldHeader(fieldNumber));
                // The old array is copied first and the new items after it. With 2 existing and 3
                // read, the result has 5 entries in that order.
-               int num2 = ((v_accessories_ != null) ? v_accessories_.Length : 0);
-               global::CharacterAccessoryDefinition[] value2 = new global::CharacterAccessoryDefinition[num2 + list.Count];
-               if (num2 != 0)
+               int oldLength = ((v_accessories_ != null) ? v_accessories_.Length : 0);
+               global::CharacterAccessoryDefinition[] value2 = new global::CharacterAccessoryDefinition[oldLength + list.Count];
+               if (oldLength != 0)
                   v_accessories_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
+               list.CopyTo(value2, oldLength);
                value.accessories = value2;
                break;
             }
@@ -361,11 +361,11 @@ public sealed partial class ProtoSerializer : TypeModel
                }
                // Existing ids come first, then the newly read ones. [4] plus [5, 6] becomes [4, 5,
                // 6].
-               int num2 = ((v_boat_accessories_ != null) ? v_boat_accessories_.Length : 0);
-               int[] value2 = new int[num2 + list.Count];
-               if (num2 != 0)
+               int oldLength = ((v_boat_accessories_ != null) ? v_boat_accessories_.Length : 0);
+               int[] value2 = new int[oldLength + list.Count];
+               if (oldLength != 0)
                   v_boat_accessories_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
+               list.CopyTo(value2, oldLength);
                value.boat_accessories = value2;
                break;
             }
@@ -452,11 +452,11 @@ public sealed partial class ProtoSerializer : TypeModel
                   ProtoReader.EndSubItem(token, source);
                   list.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
-               int num2 = ((v_boat_definitions_ != null) ? v_boat_definitions_.Length : 0);
-               global::BoatDefinition[] value2 = new global::BoatDefinition[num2 + list.Count];
-               if (num2 != 0)
+               int oldLength = ((v_boat_definitions_ != null) ? v_boat_definitions_.Length : 0);
+               global::BoatDefinition[] value2 = new global::BoatDefinition[oldLength + list.Count];
+               if (oldLength != 0)
                   v_boat_definitions_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
+               list.CopyTo(value2, oldLength);
                value.boat_definitions = value2;
                break;
             }
@@ -567,11 +567,11 @@ public sealed partial class ProtoSerializer : TypeModel
                   ProtoReader.EndSubItem(token, source);
                   list.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
-               int num2 = ((v_assets_ != null) ? v_assets_.Length : 0);
-               global::BoatAssetDefinition[] value2 = new global::BoatAssetDefinition[num2 + list.Count];
-               if (num2 != 0)
+               int oldLength = ((v_assets_ != null) ? v_assets_.Length : 0);
+               global::BoatAssetDefinition[] value2 = new global::BoatAssetDefinition[oldLength + list.Count];
+               if (oldLength != 0)
                   v_assets_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
+               list.CopyTo(value2, oldLength);
                value.assets = value2;
                break;
             }
@@ -699,11 +699,11 @@ public sealed partial class ProtoSerializer : TypeModel
                }
                // Existing colours first, then the ones just read. Reading into a reused instance
                // therefore grows the array rather than replacing it.
-               int num2 = ((v_colours_ != null) ? v_colours_.Length : 0);
-               int[] value2 = new int[num2 + list.Count];
-               if (num2 != 0)
+               int oldLength = ((v_colours_ != null) ? v_colours_.Length : 0);
+               int[] value2 = new int[oldLength + list.Count];
+               if (oldLength != 0)
                   v_colours_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
+               list.CopyTo(value2, oldLength);
                value.colours = value2;
                break;
             }

@@ -1055,21 +1055,21 @@ public sealed partial class ProtoSerializer : TypeModel
 							}
 							ProtoReader.EndSubItem(token, source);
 						}
-						int num2;
+						int oldLength;
 						if (itemData == null)
 						{
-							num2 = 0;
+							oldLength = 0;
 						}
 						else
 						{
-							num2 = itemData.Length;
+							oldLength = itemData.Length;
 						}
-						int[] array2 = new int[num2 + list.Count];
-						if (num2 != 0)
+						int[] array2 = new int[oldLength + list.Count];
+						if (oldLength != 0)
 						{
 							itemData.CopyTo(array2, 0);
 						}
-						list.CopyTo(array2, num2);
+						list.CopyTo(array2, oldLength);
 						if (array2 != null)
 						{
 							instance.item_data = array2;

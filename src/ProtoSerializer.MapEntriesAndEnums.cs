@@ -435,16 +435,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				// New elements are appended after any array already on the object. For example,
 				// existing [3, 7] plus a read of [9] gives [3, 7, 9]. A second occurrence of field
 				// 1 later in the same message also appends rather than replaces.
-				int num2 = active_regions_current == null ? 0 : active_regions_current.Length;
-				if (num2 == 0) {
+				int oldLength = active_regions_current == null ? 0 : active_regions_current.Length;
+				if (oldLength == 0) {
 					// Nothing to keep, so the read list becomes the array as is. An empty read
 					// gives an empty array, not null.
 					array2 = list5.ToArray();
 				} else {
 					int num3;
-					array2 = new int[num2 + (num3 = list5.Count)];
+					array2 = new int[oldLength + (num3 = list5.Count)];
 					active_regions_current.CopyTo(array2, 0);
-					list5.CopyTo(array2, num2);
+					list5.CopyTo(array2, oldLength);
 				}
 				if (array2 != null) {
 					value.active_regions = array2;

@@ -834,13 +834,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					// Read values are appended to any existing array instead of replacing it. For
 					// example, an existing pos of length 3 plus 3 floats read gives a new array of
 					// 6. Separate runs of field 3 with other fields between them also concatenate.
-					int num3 = (pos == null) ? 0 : pos.Length;
-					float[] array2 = new float[num3 + list.Count];
-					if (num3 != 0)
+					int oldLength = (pos == null) ? 0 : pos.Length;
+					float[] array2 = new float[oldLength + list.Count];
+					if (oldLength != 0)
 					{
 						pos.CopyTo(array2, 0);
 					}
-					list.CopyTo(array2, num3);
+					list.CopyTo(array2, oldLength);
 					obj.pos = array2;
 					break;
 				}

@@ -51,8 +51,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] object_data = obj.object_data;
             if (object_data != null) {
                 int i = 0;
-                int num = object_data.Length;
-                while (i < num) {
+                int oldLength = object_data.Length;
+                while (i < oldLength) {
                     int value = object_data[i];
                     ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -135,20 +135,20 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     // an existing [1,2] plus read values [3] gives
                                                     // [1,2,3]. Fields split by other fields in the
                                                     // stream are also concatenated this way.
-                                                    int num2;
+                                                    int oldLength;
                                                     if (screenBounds == null) {
-                                                        num2 = 0;
+                                                        oldLength = 0;
                                                     } else {
-                                                        num2 = screenBounds.Length;
+                                                        oldLength = screenBounds.Length;
                                                     }
                                                     // Sized exactly to old length plus new count; the
                                                     // old array is left untouched and the field is
                                                     // swapped to the new one.
-                                                    float[] array3 = new float[num2 + list.Count];
-                                                    if (num2 != 0) {
+                                                    float[] array3 = new float[oldLength + list.Count];
+                                                    if (oldLength != 0) {
                                                         screenBounds.CopyTo(array3, 0);
                                                     }
-                                                    list.CopyTo(array3, num2);
+                                                    list.CopyTo(array3, oldLength);
                                                     if (array3 != null) {
                                                         obj.screen_bounds = array3;
                                                     }
@@ -407,8 +407,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] itemData = obj.item_data;
             if (itemData != null) {
                 int i = 0;
-                int num = itemData.Length;
-                while (i < num) {
+                int oldLength = itemData.Length;
+                while (i < oldLength) {
                     int value = itemData[i];
                     ProtoWriter.WriteFieldHeader(9, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);

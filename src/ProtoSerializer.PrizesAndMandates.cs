@@ -244,13 +244,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     // Repeated occurrences of field 2 are joined rather than overwritten. If
                     // relative already holds 2 values and this occurrence yields 3, a new array of
                     // 5 is built: old values at indexes 0 and 1, new values at 2 to 4.
-                    int num2 = relative == null ? 0 : relative.Length;
+                    int oldLength = relative == null ? 0 : relative.Length;
                     // The new array is always allocated, even when list is empty. An empty packed
                     // block therefore still replaces the field with a same-length copy.
-                    float[] floatArray = new float[num2 + list.Count];
-                    if (num2 != 0)
+                    float[] floatArray = new float[oldLength + list.Count];
+                    if (oldLength != 0)
                         relative.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, num2);
+                    list.CopyTo(floatArray, oldLength);
                     if (floatArray == null)
                         break;
                     obj.relative = floatArray;
@@ -805,13 +805,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                             list.Add(reader.ReadSingle());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    int num2 = tuningData == null ? 0 : tuningData.Length;
+                    int oldLength = tuningData == null ? 0 : tuningData.Length;
                     // Tuning data from every occurrence of field 5 is concatenated onto what the
                     // object already held, in stream order.
-                    float[] floatArray = new float[num2 + list.Count];
-                    if (num2 != 0)
+                    float[] floatArray = new float[oldLength + list.Count];
+                    if (oldLength != 0)
                         tuningData.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, num2);
+                    list.CopyTo(floatArray, oldLength);
                     if (floatArray == null)
                         break;
                     obj.tuning_data = floatArray;

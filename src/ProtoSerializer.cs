@@ -665,21 +665,18 @@ public sealed partial class ProtoSerializer : TypeModel
 					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				// The field number local is reused here as the copy offset, so after this line it
-				// no longer holds the field number.
-				int num2 = (accessories != null) ? accessories.Length : 0;
-				fieldNumber = num2;
+				int oldLength = (accessories != null) ? accessories.Length : 0;
 				// Repeated array fields append rather than replace: with 2 existing accessories
 				// and 3 read items the new array has 5 slots, the old ones at 0..1 and the read
 				// ones at 2..4.
-				array2 = new AccessoryVariation[num2 + list.Count];
+				array2 = new AccessoryVariation[oldLength + list.Count];
 				// Skipped when the existing array is null or empty, so CopyTo is never called on a
 				// null array.
-				if (fieldNumber != 0)
+				if (oldLength != 0)
 				{
 					accessories.CopyTo(array2, 0);
 				}
-				list.CopyTo(array2, fieldNumber);
+				list.CopyTo(array2, oldLength);
 				if (array2 != null)
 				{
 					obj.accessories = array2;
@@ -864,16 +861,15 @@ public sealed partial class ProtoSerializer : TypeModel
 					list.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				int num2 = (accessories != null) ? accessories.Length : 0;
-				fieldNumber = num2;
+				int oldLength = (accessories != null) ? accessories.Length : 0;
 				// Same append rule as the race accessory array: 1 existing definition plus 4 read
 				// ones gives a 5-slot array in that order.
-				array2 = new AccessoryDefinition[num2 + list.Count];
-				if (fieldNumber != 0)
+				array2 = new AccessoryDefinition[oldLength + list.Count];
+				if (oldLength != 0)
 				{
 					accessories.CopyTo(array2, 0);
 				}
-				list.CopyTo(array2, fieldNumber);
+				list.CopyTo(array2, oldLength);
 				if (array2 != null)
 				{
 					obj.accessories = array2;
