@@ -187,7 +187,7 @@ public sealed partial class ProtoSerializer : TypeModel
                break;
             case 5:
             {
-               global::CharacterAccessoryDefinition[] v_accessories_ = value.accessories;
+               global::CharacterAccessoryDefinition[] accessories = value.accessories;
                List<global::CharacterAccessoryDefinition> list = new List<global::CharacterAccessoryDefinition>();
                // Consecutive field 5 entries are gathered into one batch. Entries for the same
                // field split apart by other fields produce separate batches, each appended in
@@ -204,12 +204,12 @@ public sealed partial class ProtoSerializer : TypeModel
                } while (source.TryReadFieldHeader(fieldNumber));
                // The old array is copied first and the new items after it. With 2 existing and 3
                // read, the result has 5 entries in that order.
-               int oldLength = ((v_accessories_ != null) ? v_accessories_.Length : 0);
-               global::CharacterAccessoryDefinition[] value2 = new global::CharacterAccessoryDefinition[oldLength + list.Count];
+               int oldLength = ((accessories != null) ? accessories.Length : 0);
+               global::CharacterAccessoryDefinition[] merged = new global::CharacterAccessoryDefinition[oldLength + list.Count];
                if (oldLength != 0)
-                  v_accessories_.CopyTo(value2, 0);
-               list.CopyTo(value2, oldLength);
-               value.accessories = value2;
+                  accessories.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.accessories = merged;
                break;
             }
             case 6:
@@ -340,7 +340,7 @@ public sealed partial class ProtoSerializer : TypeModel
                break;
             case 2:
             {
-               int[] v_boat_accessories_ = value.boat_accessories;
+               int[] boatAccessories = value.boat_accessories;
                List<int> list = new List<int>();
                // Accepts repeated accessory ids in both unpacked and packed (length-delimited)
                // form.
@@ -361,12 +361,12 @@ public sealed partial class ProtoSerializer : TypeModel
                }
                // Existing ids come first, then the newly read ones. [4] plus [5, 6] becomes [4, 5,
                // 6].
-               int oldLength = ((v_boat_accessories_ != null) ? v_boat_accessories_.Length : 0);
-               int[] value2 = new int[oldLength + list.Count];
+               int oldLength = ((boatAccessories != null) ? boatAccessories.Length : 0);
+               int[] merged = new int[oldLength + list.Count];
                if (oldLength != 0)
-                  v_boat_accessories_.CopyTo(value2, 0);
-               list.CopyTo(value2, oldLength);
-               value.boat_accessories = value2;
+                  boatAccessories.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.boat_accessories = merged;
                break;
             }
             case 3:
@@ -442,7 +442,7 @@ public sealed partial class ProtoSerializer : TypeModel
          {
             case 1:
             {
-               global::BoatDefinition[] v_boat_definitions_ = value.boat_definitions;
+               global::BoatDefinition[] boatDefinitions = value.boat_definitions;
                List<global::BoatDefinition> list = new List<global::BoatDefinition>();
                int fieldNumber = source.FieldNumber;
                do
@@ -452,17 +452,17 @@ public sealed partial class ProtoSerializer : TypeModel
                   ProtoReader.EndSubItem(token, source);
                   list.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
-               int oldLength = ((v_boat_definitions_ != null) ? v_boat_definitions_.Length : 0);
-               global::BoatDefinition[] value2 = new global::BoatDefinition[oldLength + list.Count];
+               int oldLength = ((boatDefinitions != null) ? boatDefinitions.Length : 0);
+               global::BoatDefinition[] merged = new global::BoatDefinition[oldLength + list.Count];
                if (oldLength != 0)
-                  v_boat_definitions_.CopyTo(value2, 0);
-               list.CopyTo(value2, oldLength);
-               value.boat_definitions = value2;
+                  boatDefinitions.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.boat_definitions = merged;
                break;
             }
             case 2:
             {
-               global::BoatAssetCategoryDefinition[] v_boat_assets_ = value.boat_assets;
+               global::BoatAssetCategoryDefinition[] boatAssets = value.boat_assets;
                List<global::BoatAssetCategoryDefinition> list = new List<global::BoatAssetCategoryDefinition>();
                int fieldNumber = source.FieldNumber;
                do
@@ -472,12 +472,12 @@ public sealed partial class ProtoSerializer : TypeModel
                   ProtoReader.EndSubItem(token, source);
                   list.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
-               int num2 = ((v_boat_assets_ != null) ? v_boat_assets_.Length : 0);
-               global::BoatAssetCategoryDefinition[] value2 = new global::BoatAssetCategoryDefinition[num2 + list.Count];
-               if (num2 != 0)
-                  v_boat_assets_.CopyTo(value2, 0);
-               list.CopyTo(value2, num2);
-               value.boat_assets = value2;
+               int oldLength = ((boatAssets != null) ? boatAssets.Length : 0);
+               global::BoatAssetCategoryDefinition[] merged = new global::BoatAssetCategoryDefinition[oldLength + list.Count];
+               if (oldLength != 0)
+                  boatAssets.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.boat_assets = merged;
                break;
             }
             default:
@@ -557,7 +557,7 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             case 3:
             {
-               global::BoatAssetDefinition[] v_assets_ = value.assets;
+               global::BoatAssetDefinition[] assets = value.assets;
                List<global::BoatAssetDefinition> list = new List<global::BoatAssetDefinition>();
                int fieldNumber = source.FieldNumber;
                do
@@ -567,12 +567,12 @@ public sealed partial class ProtoSerializer : TypeModel
                   ProtoReader.EndSubItem(token, source);
                   list.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
-               int oldLength = ((v_assets_ != null) ? v_assets_.Length : 0);
-               global::BoatAssetDefinition[] value2 = new global::BoatAssetDefinition[oldLength + list.Count];
+               int oldLength = ((assets != null) ? assets.Length : 0);
+               global::BoatAssetDefinition[] merged = new global::BoatAssetDefinition[oldLength + list.Count];
                if (oldLength != 0)
-                  v_assets_.CopyTo(value2, 0);
-               list.CopyTo(value2, oldLength);
-               value.assets = value2;
+                  assets.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.assets = merged;
                break;
             }
             default:
@@ -679,7 +679,7 @@ public sealed partial class ProtoSerializer : TypeModel
             }
             case 3:
             {
-               int[] v_colours_ = value.colours;
+               int[] colours = value.colours;
                List<int> list = new List<int>();
                // Colours are accepted both unpacked and packed into one length-delimited block.
                if (source.WireType != WireType.String)
@@ -699,12 +699,12 @@ public sealed partial class ProtoSerializer : TypeModel
                }
                // Existing colours first, then the ones just read. Reading into a reused instance
                // therefore grows the array rather than replacing it.
-               int oldLength = ((v_colours_ != null) ? v_colours_.Length : 0);
-               int[] value2 = new int[oldLength + list.Count];
+               int oldLength = ((colours != null) ? colours.Length : 0);
+               int[] merged = new int[oldLength + list.Count];
                if (oldLength != 0)
-                  v_colours_.CopyTo(value2, 0);
-               list.CopyTo(value2, oldLength);
-               value.colours = value2;
+                  colours.CopyTo(merged, 0);
+               list.CopyTo(merged, oldLength);
+               value.colours = merged;
                break;
             }
             case 4:
