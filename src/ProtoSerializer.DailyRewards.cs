@@ -31,27 +31,27 @@ public sealed partial class ProtoSerializer : TypeModel
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new BuildingAvailabilityData(), source);
-          List<DialogueCondition> source1 = instance.conditions;
-          List<DialogueCondition> conditions = source1;
+          List<DialogueCondition> conditions = instance.conditions;
+          List<DialogueCondition> oldConditions = conditions;
           // A null conditions list is replaced only after at least one element is read, so a
           // record with no field 3 keeps conditions as null rather than empty.
-          if (source1 == null)
-            source1 = new List<DialogueCondition>();
+          if (conditions == null)
+            conditions = new List<DialogueCondition>();
           int fieldNumber1 = source.FieldNumber;
           do
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DialogueCondition dialogueCondition = Read((DialogueCondition) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            source1.Add(dialogueCondition);
+            conditions.Add(dialogueCondition);
           }
           while (source.TryReadFieldHeader(fieldNumber1));
           // Appends into the existing list when there is one; a new list is assigned back only
           // when the field was null, so repeated field-3 runs keep adding to the same list.
-          List<DialogueCondition> list1 = conditions == source1 ? null : source1;
-          if (list1 == null)
+          List<DialogueCondition> newConditions = oldConditions == conditions ? null : conditions;
+          if (newConditions == null)
             continue;
-          instance.conditions = list1;
+          instance.conditions = newConditions;
           continue;
         case 4:
           if (instance == null)
@@ -202,15 +202,15 @@ public sealed partial class ProtoSerializer : TypeModel
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IslandAssetTargetSet(), source);
-          List<int> source1 = instance.targets;
-          List<int> targets = source1;
-          if (source1 == null)
-            source1 = new List<int>();
+          List<int> targets = instance.targets;
+          List<int> oldTargets = targets;
+          if (targets == null)
+            targets = new List<int>();
           if (source.WireType == WireType.String)
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
-              source1.Add(source.ReadInt32());
+              targets.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, source);
           }
           else
@@ -218,16 +218,16 @@ public sealed partial class ProtoSerializer : TypeModel
             fieldNumber = source.FieldNumber;
             do
             {
-              source1.Add(source.ReadInt32());
+              targets.Add(source.ReadInt32());
             }
             while (source.TryReadFieldHeader(fieldNumber));
           }
           // If the list already existed it has been filled in place, so no assignment is needed;
           // assignment only happens for a newly created list.
-          List<int> list = targets == source1 ? null : source1;
-          if (list == null)
+          List<int> newTargets = oldTargets == targets ? null : targets;
+          if (newTargets == null)
             break;
-          instance.targets = list;
+          instance.targets = newTargets;
           break;
         default:
           if (instance == null)
@@ -373,15 +373,15 @@ public sealed partial class ProtoSerializer : TypeModel
         case 3:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          List<int> source1 = instance.currency_amounts;
-          List<int> amounts = source1;
-          if (source1 == null)
-            source1 = new List<int>();
+          List<int> currencyAmounts = instance.currency_amounts;
+          List<int> oldCurrencyAmounts = currencyAmounts;
+          if (currencyAmounts == null)
+            currencyAmounts = new List<int>();
           if (source.WireType == WireType.String)
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             while (ProtoBuf.ProtoReader.HasSubValue(WireType.Variant, source))
-              source1.Add(source.ReadInt32());
+              currencyAmounts.Add(source.ReadInt32());
             ProtoBuf.ProtoReader.EndSubItem(token, source);
           }
           else
@@ -389,22 +389,22 @@ public sealed partial class ProtoSerializer : TypeModel
             fieldNumber = source.FieldNumber;
             do
             {
-              source1.Add(source.ReadInt32());
+              currencyAmounts.Add(source.ReadInt32());
             }
             while (source.TryReadFieldHeader(fieldNumber));
           }
-          List<int> list1 = amounts == source1 ? null : source1;
-          if (list1 == null)
+          List<int> newCurrencyAmounts = oldCurrencyAmounts == currencyAmounts ? null : currencyAmounts;
+          if (newCurrencyAmounts == null)
             break;
-          instance.currency_amounts = list1;
+          instance.currency_amounts = newCurrencyAmounts;
           break;
         case 4:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new IAPProductDetailsData(), source);
-          List<InventoryItem> list2 = instance.items;
-          List<InventoryItem> items = list2;
-          if (list2 == null)
-            list2 = new List<InventoryItem>();
+          List<InventoryItem> items = instance.items;
+          List<InventoryItem> oldItems = items;
+          if (items == null)
+            items = new List<InventoryItem>();
           // Items are only read as length-prefixed sub-messages, one per header, and are never
           // read in packed form.
           fieldNumber = source.FieldNumber;
@@ -415,13 +415,13 @@ public sealed partial class ProtoSerializer : TypeModel
             // with earlier ones.
             InventoryItem inventoryItem = Read((InventoryItem) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            list2.Add(inventoryItem);
+            items.Add(inventoryItem);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<InventoryItem> list3 = items == list2 ? null : list2;
-          if (list3 == null)
+          List<InventoryItem> newItems = oldItems == items ? null : items;
+          if (newItems == null)
             break;
-          instance.items = list3;
+          instance.items = newItems;
           break;
         case 5:
           if (instance == null)
@@ -589,23 +589,23 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
-          List<DailyRewardSingleDayReward> source1 = instance.days;
-          List<DailyRewardSingleDayReward> days = source1;
-          if (source1 == null)
-            source1 = new List<DailyRewardSingleDayReward>();
+          List<DailyRewardSingleDayReward> days = instance.days;
+          List<DailyRewardSingleDayReward> oldDays = days;
+          if (days == null)
+            days = new List<DailyRewardSingleDayReward>();
           fieldNumber = source.FieldNumber;
           do
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            source1.Add(dayRewardSingleDayReward);
+            days.Add(dayRewardSingleDayReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<DailyRewardSingleDayReward> list1 = days == source1 ? null : source1;
-          if (list1 == null)
+          List<DailyRewardSingleDayReward> newDays = oldDays == days ? null : days;
+          if (newDays == null)
             break;
-          instance.days = list1;
+          instance.days = newDays;
           break;
         case 2:
           if (instance == null)
@@ -705,23 +705,23 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardSingleDayReward(), source);
-          List<AchievementReward> source1 = instance.reward_choices;
-          List<AchievementReward> rewardChoices = source1;
-          if (source1 == null)
-            source1 = new List<AchievementReward>();
+          List<AchievementReward> rewardChoices = instance.reward_choices;
+          List<AchievementReward> oldRewardChoices = rewardChoices;
+          if (rewardChoices == null)
+            rewardChoices = new List<AchievementReward>();
           int fieldNumber = source.FieldNumber;
           do
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             AchievementReward achievementReward = Read((AchievementReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            source1.Add(achievementReward);
+            rewardChoices.Add(achievementReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          List<AchievementReward> list1 = rewardChoices == source1 ? null : source1;
-          if (list1 == null)
+          List<AchievementReward> newRewardChoices = oldRewardChoices == rewardChoices ? null : rewardChoices;
+          if (newRewardChoices == null)
             continue;
-          instance.reward_choices = list1;
+          instance.reward_choices = newRewardChoices;
           continue;
         case 2:
           if (instance == null)
@@ -794,25 +794,25 @@ public sealed partial class ProtoSerializer : TypeModel
         case 1:
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new RewardDataSet(), source);
-          List<DailyRewardSingleDayReward> source1 = instance.days;
-          List<DailyRewardSingleDayReward> days = source1;
-          if (source1 == null)
-            source1 = new List<DailyRewardSingleDayReward>();
+          List<DailyRewardSingleDayReward> days = instance.days;
+          List<DailyRewardSingleDayReward> oldDays = days;
+          if (days == null)
+            days = new List<DailyRewardSingleDayReward>();
           fieldNumber = source.FieldNumber;
           do
           {
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
             DailyRewardSingleDayReward dayRewardSingleDayReward = Read((DailyRewardSingleDayReward) null, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            source1.Add(dayRewardSingleDayReward);
+            days.Add(dayRewardSingleDayReward);
           }
           while (source.TryReadFieldHeader(fieldNumber));
           // A newly built list is assigned only when the instance had none; an existing list has
           // already been extended in place.
-          List<DailyRewardSingleDayReward> list = days == source1 ? null : source1;
-          if (list == null)
+          List<DailyRewardSingleDayReward> newDays = oldDays == days ? null : days;
+          if (newDays == null)
             continue;
-          instance.days = list;
+          instance.days = newDays;
           continue;
         default:
           if (instance == null)
