@@ -611,7 +611,7 @@ public sealed partial class ProtoSerializer : TypeModel
           if (instance == null)
             ProtoBuf.ProtoReader.NoteObject(instance = new DailyRewardData(), source);
           Dictionary<string, RewardDataSet> rewardDataSets = instance.reward_data_sets;
-          Dictionary<string, RewardDataSet> dataSets = rewardDataSets;
+          Dictionary<string, RewardDataSet> oldRewardDataSets = rewardDataSets;
           if (rewardDataSets == null)
             rewardDataSets = new Dictionary<string, RewardDataSet>();
           fieldNumber = source.FieldNumber;
@@ -621,12 +621,12 @@ public sealed partial class ProtoSerializer : TypeModel
             // the previous entry.
             KeyValuePair<string, RewardDataSet> keyValuePair = new KeyValuePair<string, RewardDataSet>();
             SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
-            KeyValuePair<string, RewardDataSet> source2 = Read(keyValuePair, source);
+            KeyValuePair<string, RewardDataSet> entry = Read(keyValuePair, source);
             ProtoBuf.ProtoReader.EndSubItem(token, source);
-            ((ICollection<KeyValuePair<string, RewardDataSet>>) rewardDataSets).Add(source2);
+            ((ICollection<KeyValuePair<string, RewardDataSet>>) rewardDataSets).Add(entry);
           }
           while (source.TryReadFieldHeader(fieldNumber));
-          Dictionary<string, RewardDataSet> newRewardDataSets = dataSets == rewardDataSets ? null : rewardDataSets;
+          Dictionary<string, RewardDataSet> newRewardDataSets = oldRewardDataSets == rewardDataSets ? null : rewardDataSets;
           if (newRewardDataSets == null)
             break;
           instance.reward_data_sets = newRewardDataSets;
