@@ -340,13 +340,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				// elements are kept first and the newly read ones follow, e.g. 2 old tags plus 3
 				// read gives a 5-element array in that order.
 				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
-				int num2 = oldLength;
 				int[] array = new int[oldLength + list.Count];
-				if (num2 != 0)
+				if (oldLength != 0)
 				{
 					oldVal.CopyTo(array, 0);
 				}
-				list.CopyTo(array, num2);
+				list.CopyTo(array, oldLength);
 				if (array != null) obj.tags = array;
 				continue;
 			}
@@ -404,13 +403,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					while (source.TryReadFieldHeader(num4));
 				}
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				int num2 = num3;
 				int[] array2 = new int[num3 + list2.Count];
-				if (num2 != 0)
+				if (num3 != 0)
 				{
 					oldVal2.CopyTo(array2, 0);
 				}
-				list2.CopyTo(array2, num2);
+				list2.CopyTo(array2, num3);
 				if (array2 != null) obj.power_tags = array2;
 				continue;
 			}

@@ -137,8 +137,7 @@ message ServerHandShakeData {
         if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
         // NoteObject registers the new instance with the reader before any child is read. It is
         // done on first use so that the object exists however the fields are ordered.
-        DialogueSet target = obj;
-        List<DialogueCondition> Conditions = target.Conditions;
+        List<DialogueCondition> Conditions = obj.Conditions;
         List<DialogueCondition> list = Conditions;
         if (Conditions == null) Conditions = new List<DialogueCondition>();
         // The field number is captured so TryReadFieldHeader consumes only a consecutive run of
@@ -160,7 +159,7 @@ message ServerHandShakeData {
         // replacing.
         List<DialogueCondition> conditions = (Conditions == list) ? null : Conditions;
         if (conditions == null) continue;
-        target.Conditions = conditions;
+        obj.Conditions = conditions;
         continue;
       }
       else
@@ -168,8 +167,7 @@ message ServerHandShakeData {
         if (fieldNumber == 2)
         {
           if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
-          DialogueSet target = obj;
-          List<DialogueData> ManualDialogue = target.ManualDialogue;
+          List<DialogueData> ManualDialogue = obj.ManualDialogue;
           List<DialogueData> list = ManualDialogue;
           if (ManualDialogue == null) ManualDialogue = new List<DialogueData>();
           int field = reader.FieldNumber;
@@ -183,7 +181,7 @@ message ServerHandShakeData {
           while (reader.TryReadFieldHeader(field));
           List<DialogueData> manualDialogue = (ManualDialogue == list) ? null : ManualDialogue;
           if (manualDialogue == null) continue;
-          target.ManualDialogue = manualDialogue;
+          obj.ManualDialogue = manualDialogue;
           continue;
         }
         else
@@ -191,8 +189,7 @@ message ServerHandShakeData {
           if (fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
-            DialogueSet target = obj;
-            List<string> ProceduralContentPools = target.ProceduralContentPools;
+            List<string> ProceduralContentPools = obj.ProceduralContentPools;
             List<string> list = ProceduralContentPools;
             if (ProceduralContentPools == null) ProceduralContentPools = new List<string>();
             int field = reader.FieldNumber;
@@ -203,7 +200,7 @@ message ServerHandShakeData {
             while (reader.TryReadFieldHeader(field));
             List<string> proceduralContentPools = (ProceduralContentPools == list) ? null : ProceduralContentPools;
             if (proceduralContentPools == null) continue;
-            target.ProceduralContentPools = proceduralContentPools;
+            obj.ProceduralContentPools = proceduralContentPools;
             continue;
           }
           else
@@ -211,7 +208,6 @@ message ServerHandShakeData {
             if (fieldNumber == 4)
             {
               if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
-              DialogueSet target = obj;
               // The value is checked against the known members before it is converted, so an
               // unknown number never reaches SetType.
               int enumValue = reader.ReadInt32();
@@ -232,7 +228,7 @@ message ServerHandShakeData {
                   SetType = DialogueSet.DialogueSetType.ConsumableSequence;
                 }
               }
-              target.SetType = SetType;
+              obj.SetType = SetType;
               continue;
             }
             else
@@ -301,7 +297,6 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialogueTemplate(), reader);
-        ProceduralDialogueTemplate target = obj;
         DialogueData existingTemplate = obj.DialogueDataTemplate;
         SubItemToken token = ProtoReader.StartSubItem(reader);
         // The existing template is passed in, so a second field-1 occurrence merges into the first
@@ -310,7 +305,7 @@ message ServerHandShakeData {
         DialogueData dialogueDataTemplate = ProtoSerializer.Read(existingTemplate, reader);
         ProtoReader.EndSubItem(token, reader);
         if (dialogueDataTemplate == null) continue;
-        target.DialogueDataTemplate = dialogueDataTemplate;
+        obj.DialogueDataTemplate = dialogueDataTemplate;
         continue;
       } else
       {
@@ -325,7 +320,6 @@ message ServerHandShakeData {
           if(fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialogueTemplate(), reader);
-            ProceduralDialogueTemplate target = obj;
             List<int> ReplacementRequirementOptions = obj.ReplacementRequirementOptions;
             List<int> list = ReplacementRequirementOptions;
             if (ReplacementRequirementOptions == null) ReplacementRequirementOptions = new List<int>();
@@ -356,7 +350,7 @@ message ServerHandShakeData {
             // reassigning.
             List<int> replacementRequirementOptions = (ReplacementRequirementOptions == list) ? null : ReplacementRequirementOptions;
             if (replacementRequirementOptions == null) continue;
-            target.ReplacementRequirementOptions = replacementRequirementOptions;
+            obj.ReplacementRequirementOptions = replacementRequirementOptions;
             continue;
           }
         }
@@ -412,19 +406,17 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialoguePool(), reader);
-        ProceduralDialoguePool target = obj;
         string id = reader.ReadString();
         // This guard leaves any previous id in place when ReadString returns null.
         if (id == null) continue;
-        target.id = id;
+        obj.id = id;
         continue;
       } else
       {
         if(fieldNumber == 2)
         {
           if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialoguePool(), reader);
-          ProceduralDialoguePool target = obj;
-          List<DialogueCondition> Conditions = target.Conditions;
+          List<DialogueCondition> Conditions = obj.Conditions;
           List<DialogueCondition> list = Conditions;
           if (Conditions == null) Conditions = new List<DialogueCondition>();
           int field = reader.FieldNumber;
@@ -438,15 +430,14 @@ message ServerHandShakeData {
           while (reader.TryReadFieldHeader(field));
           List<DialogueCondition> conditions = (Conditions == list) ? null : Conditions;
           if (conditions == null) continue;
-          target.Conditions = conditions;
+          obj.Conditions = conditions;
           continue;
         } else
         {
           if(fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialoguePool(), reader);
-            ProceduralDialoguePool target = obj;
-            List<ProceduralDialogueTemplate> DialogueTemplates = target.DialogueTemplates;
+            List<ProceduralDialogueTemplate> DialogueTemplates = obj.DialogueTemplates;
             List<ProceduralDialogueTemplate> list = DialogueTemplates;
             if (DialogueTemplates == null) DialogueTemplates = new List<ProceduralDialogueTemplate>();
             int field = reader.FieldNumber;
@@ -460,7 +451,7 @@ message ServerHandShakeData {
             while (reader.TryReadFieldHeader(field));
             List<ProceduralDialogueTemplate> dialogueTemplates = (DialogueTemplates == list) ? null : DialogueTemplates;
             if (dialogueTemplates == null) continue;
-            target.DialogueTemplates = dialogueTemplates;
+            obj.DialogueTemplates = dialogueTemplates;
             continue;
           }
         }

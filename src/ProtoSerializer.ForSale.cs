@@ -214,8 +214,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ThemeZoneData();
           ProtoReader.NoteObject(obj, reader);
         }
-        ThemeZoneData target = obj;
-        List<int> list = target.materials_required;
+        List<int> list = obj.materials_required;
         List<int> original = list;
         if (list == null) {
           list = new List<int>();
@@ -235,7 +234,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.materials_required = result;
+          obj.materials_required = result;
         }
         continue;
       }
@@ -263,12 +262,11 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ThemeZoneData();
           ProtoReader.NoteObject(obj, reader);
         }
-        ThemeZoneData target = obj;
         // If the string read back is null, the member is left as it was.
         string value = reader.ReadString();
         if (value == null) {
         } else {
-          target.menu_prefab = value;
+          obj.menu_prefab = value;
         }
         continue;
       }
@@ -362,8 +360,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new FloorTileSetData();
           ProtoReader.NoteObject(obj, reader);
         }
-        FloorTileSetData target = obj;
-        List<int> list = target.tilePositions;
+        List<int> list = obj.tilePositions;
         List<int> original = list;
         if (list == null) {
           list = new List<int>();
@@ -383,7 +380,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         List<int> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.tilePositions = result;
+          obj.tilePositions = result;
         }
         continue;
       }
@@ -402,11 +399,10 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new FloorTileSetData();
           ProtoReader.NoteObject(obj, reader);
         }
-        FloorTileSetData target = obj;
         string value = reader.ReadString();
         if (value == null) {
         } else {
-          target.titleKey = value;
+          obj.titleKey = value;
         }
         continue;
       }
@@ -440,8 +436,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<ForSaleObjectDefinitionSource> clothingSources = obj.clothing_definition_sources;
     if (clothingSources == null) {
     } else {
-      List<ForSaleObjectDefinitionSource> items = clothingSources;
-      foreach (ForSaleObjectDefinitionSource item in items) {
+      foreach (ForSaleObjectDefinitionSource item in clothingSources) {
         ProtoWriter.WriteFieldHeader(1, WireType.String, writer);
         // StartSubItem reserves a length prefix that EndSubItem fills in. The nested Write must
         // run between the two calls, or the length will not match the content.
@@ -454,8 +449,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<ForSaleObjectDefinitionSource> objectSources = obj.object_definition_sources;
     if (objectSources == null) {
     } else {
-      List<ForSaleObjectDefinitionSource> items = objectSources;
-      foreach (ForSaleObjectDefinitionSource item in items) {
+      foreach (ForSaleObjectDefinitionSource item in objectSources) {
         ProtoWriter.WriteFieldHeader(2, WireType.String, writer);
         SubItemToken token = ProtoWriter.StartSubItem(item, writer);
         Write(item, writer);
@@ -465,8 +459,7 @@ public sealed partial class ProtoSerializer : TypeModel {
     List<BuildingAvailabilityData> availability = obj.building_availability;
     if (availability == null) {
     } else {
-      List<BuildingAvailabilityData> items = availability;
-      foreach (BuildingAvailabilityData item in items) {
+      foreach (BuildingAvailabilityData item in availability) {
         ProtoWriter.WriteFieldHeader(3, WireType.String, writer);
         SubItemToken token = ProtoWriter.StartSubItem(item, writer);
         Write(item, writer);
@@ -487,8 +480,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleItemDefinitions target = obj;
-        List<ForSaleObjectDefinitionSource> list = target.clothing_definition_sources;
+        List<ForSaleObjectDefinitionSource> list = obj.clothing_definition_sources;
         List<ForSaleObjectDefinitionSource> original = list;
         if (list == null) {
           list = new List<ForSaleObjectDefinitionSource>();
@@ -497,7 +489,6 @@ public sealed partial class ProtoSerializer : TypeModel {
         // appends to the same list.
         int tag = reader.FieldNumber;
         do {
-          List<ForSaleObjectDefinitionSource> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           // Passing null makes the nested reader create a fresh element. Elements are never merged
           // into ones already in the list.
@@ -505,12 +496,12 @@ public sealed partial class ProtoSerializer : TypeModel {
           // EndSubItem checks that the nested read stopped exactly at the element's length. It
           // then returns the reader to the enclosing message.
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.clothing_definition_sources = result;
+          obj.clothing_definition_sources = result;
         }
         continue;
       }
@@ -520,24 +511,22 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleItemDefinitions target = obj;
-        List<ForSaleObjectDefinitionSource> list = target.object_definition_sources;
+        List<ForSaleObjectDefinitionSource> list = obj.object_definition_sources;
         List<ForSaleObjectDefinitionSource> original = list;
         if (list == null) {
           list = new List<ForSaleObjectDefinitionSource>();
         }
         int tag = reader.FieldNumber;
         do {
-          List<ForSaleObjectDefinitionSource> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleObjectDefinitionSource item = Read((ForSaleObjectDefinitionSource) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.object_definition_sources = result;
+          obj.object_definition_sources = result;
         }
         continue;
       }
@@ -547,24 +536,22 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleItemDefinitions target = obj;
-        List<BuildingAvailabilityData> list = target.building_availability;
+        List<BuildingAvailabilityData> list = obj.building_availability;
         List<BuildingAvailabilityData> original = list;
         if (list == null) {
           list = new List<BuildingAvailabilityData>();
         }
         int tag = reader.FieldNumber;
         do {
-          List<BuildingAvailabilityData> items = list;
           SubItemToken token = ProtoReader.StartSubItem(reader);
           BuildingAvailabilityData item = Read((BuildingAvailabilityData) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          items.Add(item);
+          list.Add(item);
         } while (reader.TryReadFieldHeader(tag));
         List<BuildingAvailabilityData> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.building_availability = result;
+          obj.building_availability = result;
         }
         continue;
       }
@@ -631,11 +618,10 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleObjectDefinitionSource();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleObjectDefinitionSource target = obj;
         string value = reader.ReadString();
         if (value == null) {
         } else {
-          target.title = value;
+          obj.title = value;
         }
         continue;
       }
@@ -645,8 +631,7 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleObjectDefinitionSource();
           ProtoReader.NoteObject(obj, reader);
         }
-        ForSaleObjectDefinitionSource target = obj;
-        List<ForSaleObjectCategoryDefinition> list = target.categories;
+        List<ForSaleObjectCategoryDefinition> list = obj.categories;
         List<ForSaleObjectCategoryDefinition> original = list;
         if (list == null) {
           list = new List<ForSaleObjectCategoryDefinition>();
@@ -661,7 +646,7 @@ public sealed partial class ProtoSerializer : TypeModel {
         List<ForSaleObjectCategoryDefinition> result = original == list ? null : list;
         if (result == null) {
         } else {
-          target.categories = result;
+          obj.categories = result;
         }
         continue;
       }

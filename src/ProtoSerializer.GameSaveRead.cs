@@ -123,12 +123,11 @@ public sealed partial class ProtoSerializer : TypeModel
 																					// present, from this read or from an earlier one
 																					// into the same instance, makes Dictionary throw
 																					// instead of overwriting.
-																					Dictionary<string, int> target = eventKeyDictionary;
 																					KeyValuePair<string, int> item = default(KeyValuePair<string, int>);
 																					SubItemToken token = ProtoReader.StartSubItem(source);
 																					KeyValuePair<string, int> item2 = Read(item, source);
 																					ProtoReader.EndSubItem(token, source);
-																					((ICollection<KeyValuePair<string, int>>)target).Add(item2);
+																					((ICollection<KeyValuePair<string, int>>)eventKeyDictionary).Add(item2);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
 																				// Reference comparison: a new collection is written
@@ -285,11 +284,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																				List<ObjectModification> obj3;
 																				do
 																				{
-																					List<ObjectModification> target = sailingModifications;
 																					SubItemToken token3 = ProtoReader.StartSubItem(source);
 																					ObjectModification item3 = Read((ObjectModification)null, source);
 																					ProtoReader.EndSubItem(token3, source);
-																					target.Add(item3);
+																					sailingModifications.Add(item3);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber3));
 																				obj3 = ((list3 != sailingModifications) ? sailingModifications : null);
@@ -338,11 +336,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																				List<AchievementCollectedStatus> obj4;
 																				do
 																				{
-																					List<AchievementCollectedStatus> target = achievementsCollected;
 																					SubItemToken token4 = ProtoReader.StartSubItem(source);
 																					AchievementCollectedStatus item4 = Read((AchievementCollectedStatus)null, source);
 																					ProtoReader.EndSubItem(token4, source);
-																					target.Add(item4);
+																					achievementsCollected.Add(item4);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber4));
 																				obj4 = ((list4 != achievementsCollected) ? achievementsCollected : null);
@@ -369,11 +366,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																				List<CollectionCount> obj5;
 																				do
 																				{
-																					List<CollectionCount> target = collectedCreatures;
 																					SubItemToken token5 = ProtoReader.StartSubItem(source);
 																					CollectionCount item5 = Read((CollectionCount)null, source);
 																					ProtoReader.EndSubItem(token5, source);
-																					target.Add(item5);
+																					collectedCreatures.Add(item5);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber5));
 																				obj5 = ((list5 != collectedCreatures) ? collectedCreatures : null);
@@ -551,11 +547,10 @@ public sealed partial class ProtoSerializer : TypeModel
 														List<PurchasedClothingDefinition> obj6;
 														do
 														{
-															List<PurchasedClothingDefinition> target = purchasedBoatAccessories;
 															SubItemToken token9 = ProtoReader.StartSubItem(source);
 															PurchasedClothingDefinition item6 = Read((PurchasedClothingDefinition)null, source);
 															ProtoReader.EndSubItem(token9, source);
-															target.Add(item6);
+															purchasedBoatAccessories.Add(item6);
 														}
 														while (source.TryReadFieldHeader(fieldNumber7));
 														obj6 = ((list8 != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
@@ -617,11 +612,10 @@ public sealed partial class ProtoSerializer : TypeModel
 											List<PurchasedClothingDefinition> obj7;
 											do
 											{
-												List<PurchasedClothingDefinition> target = purchasedClothing;
 												SubItemToken token12 = ProtoReader.StartSubItem(source);
 												PurchasedClothingDefinition item7 = Read((PurchasedClothingDefinition)null, source);
 												ProtoReader.EndSubItem(token12, source);
-												target.Add(item7);
+												purchasedClothing.Add(item7);
 											}
 											while (source.TryReadFieldHeader(fieldNumber8));
 											obj7 = ((list10 != purchasedClothing) ? purchasedClothing : null);
@@ -719,11 +713,10 @@ public sealed partial class ProtoSerializer : TypeModel
 						List<CharacterData> obj8;
 						do
 						{
-							List<CharacterData> target = crewData;
 							SubItemToken token17 = ProtoReader.StartSubItem(source);
 							CharacterData item8 = Read((CharacterData)null, source);
 							ProtoReader.EndSubItem(token17, source);
-							target.Add(item8);
+							crewData.Add(item8);
 						}
 						while (source.TryReadFieldHeader(fieldNumber9));
 						obj8 = ((list12 != crewData) ? crewData : null);
@@ -751,11 +744,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					List<ObjectModification> obj9;
 					do
 					{
-						List<ObjectModification> target = islandModifications;
 						SubItemToken token18 = ProtoReader.StartSubItem(source);
 						ObjectModification item9 = Read((ObjectModification)null, source);
 						ProtoReader.EndSubItem(token18, source);
-						target.Add(item9);
+						islandModifications.Add(item9);
 					}
 					while (source.TryReadFieldHeader(fieldNumber10));
 					obj9 = ((list14 != islandModifications) ? islandModifications : null);
@@ -783,11 +775,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<InventoryCollection> obj10;
 				do
 				{
-					List<InventoryCollection> target = inventoryData;
 					SubItemToken token19 = ProtoReader.StartSubItem(source);
 					InventoryCollection item10 = Read((InventoryCollection)null, source);
 					ProtoReader.EndSubItem(token19, source);
-					target.Add(item10);
+					inventoryData.Add(item10);
 				}
 				while (source.TryReadFieldHeader(fieldNumber11));
 				obj10 = ((list16 != inventoryData) ? inventoryData : null);

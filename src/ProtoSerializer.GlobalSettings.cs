@@ -47,13 +47,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 		// Exact-type check: a subclass instance is rejected rather than silently written with only
 		// the base fields.
 		if(obj.GetType() != typeof(MiniGameData)) ThrowUnexpectedSubtype(typeof(MiniGameData), obj.GetType());
-		{ int val = obj.mini_game_type;
+		{ int miniGameType = obj.mini_game_type;
 			// Zero is not written, so a stored 0 and a missing field both read back as the default
 			// 0.
-			if(val != 0)
+			if(miniGameType != 0)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(miniGameType, dest);
 			}}
 		// A null list writes nothing; an empty list also writes nothing, so both read back as a
 		// null list.
@@ -126,17 +126,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	static void Write(MiniGameBoostData obj, ProtoWriter dest)
 	{
 		if(obj.GetType() != typeof(MiniGameBoostData)) ThrowUnexpectedSubtype(typeof(MiniGameBoostData), obj.GetType());
-		{ int val = obj.boost_type;
-			if(val != 0)
+		{ int boostType = obj.boost_type;
+			if(boostType != 0)
 			{
 				ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(boostType, dest);
 			}}
-		{ int val = obj.cost;
-			if(val != 0)
+		{ int cost = obj.cost;
+			if(cost != 0)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(cost, dest);
 			}}
 	}
 	static MiniGameBoostData Read(MiniGameBoostData obj, ProtoReader source)
@@ -176,17 +176,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.WriteString(title, dest);
 			}
 		}
-		{ int val = obj.capacity;
-			if(val != 0)
+		{ int capacity = obj.capacity;
+			if(capacity != 0)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(capacity, dest);
 			}}
-		{ int val = obj.cost;
-			if(val != 0)
+		{ int cost = obj.cost;
+			if(cost != 0)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(cost, dest);
 			}}
 	}
 	static InventorySizeData Read(InventorySizeData obj, ProtoReader source)
@@ -197,7 +197,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			{
 				case 1:
 					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
-				{ string val = source.ReadString(); if(val != null) obj.title = val; }
+				{ string title = source.ReadString(); if(title != null) obj.title = title; }
 					break;
 				case 2:
 					if(obj == null) { obj = new InventorySizeData(); ProtoReader.NoteObject(obj, source); }
@@ -228,32 +228,32 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 				ProtoWriter.WriteString(iapProduct, dest);
 			}
 		}
-		{ int val = obj.amount;
-			if(val != 0)
+		{ int amount = obj.amount;
+			if(amount != 0)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(amount, dest);
 			}}
-		{ int val = obj.purchaseType;
-			if(val != 0)
+		{ int purchaseType = obj.purchaseType;
+			if(purchaseType != 0)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(purchaseType, dest);
 			}}
-		{ int val = obj.purchaseIndex;
-			if(val != 0)
+		{ int purchaseIndex = obj.purchaseIndex;
+			if(purchaseIndex != 0)
 			{
 				ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(val, dest);
+				ProtoWriter.WriteInt32(purchaseIndex, dest);
 			}}
-		{ float val = obj.dollarValue;
+		{ float dollarValue = obj.dollarValue;
 			// Since -0f == 0f, negative zero is skipped too and reads back as positive zero.
-			if(val != 0f)
+			if(dollarValue != 0f)
 			{
 				// Fixed32 must match ReadSingle on the read side; a varint header here would make
 				// the value unreadable.
 				ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, dest);
-				ProtoWriter.WriteSingle(val, dest);
+				ProtoWriter.WriteSingle(dollarValue, dest);
 			}}
 	}
 	static IAPProductData Read(IAPProductData obj, ProtoReader source)
@@ -264,7 +264,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 			{
 				case 1:
 					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
-				{ string val = source.ReadString(); if(val != null) obj.iap_product = val; }
+				{ string iapProduct = source.ReadString(); if(iapProduct != null) obj.iap_product = iapProduct; }
 					break;
 				case 2:
 					if(obj == null) { obj = new IAPProductData(); ProtoReader.NoteObject(obj, source); }
@@ -404,14 +404,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							Dictionary<string, float> item = lookup;
 							// A fresh default pair is read for each entry, so a key or value
 							// missing from the entry stays null or 0.
 							KeyValuePair<string, float> entry = default(KeyValuePair<string, float>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							KeyValuePair<string, float> tmpEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, float>>)item).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, float>>)lookup).Add(tmpEntry);
 						} while (source.TryReadFieldHeader(field));
 						// Skipped when the existing dictionary was filled in place.
 						Dictionary<string, float> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
@@ -427,12 +426,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							Dictionary<string, string> item = lookup;
 							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							KeyValuePair<string, string> tmpEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, string>>)item).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, string>>)lookup).Add(tmpEntry);
 						} while (source.TryReadFieldHeader(field));
 						Dictionary<string, string> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
 						if(finalLookupAssign != null) { obj.string_parameters = finalLookupAssign; }
@@ -448,11 +446,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<IAPProductData> item = list;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							IAPProductData tmpItem = Read((IAPProductData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							list.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						// Existing items come first and new ones follow. Example: 2 existing and 3
 						// read gives a 5-slot array with the new items at 2 to 4.
@@ -478,11 +475,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<InventorySizeCollection> item = inventorySizeData;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							InventorySizeCollection tmpItem = Read((InventorySizeCollection)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							inventorySizeData.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						List<InventorySizeCollection> finalListAssign = (oldList == inventorySizeData) ? null : inventorySizeData;
 						if(finalListAssign != null) { obj.inventory_size_data = finalListAssign; }
@@ -497,11 +493,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<MiniGameData> item = minigameData;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							MiniGameData tmpItem = Read((MiniGameData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							minigameData.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						List<MiniGameData> finalListAssign = (oldList == minigameData) ? null : minigameData;
 						if(finalListAssign != null) { obj.minigame_data = finalListAssign; }
@@ -516,11 +511,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<IAPProductDetailsData> item = iapProductDetails;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							IAPProductDetailsData tmpItem = Read((IAPProductDetailsData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							iapProductDetails.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						List<IAPProductDetailsData> finalListAssign = (oldList == iapProductDetails) ? null : iapProductDetails;
 						if(finalListAssign != null) { obj.iap_product_details = finalListAssign; }
@@ -535,11 +529,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						int field = source.FieldNumber;
 						do
 						{
-							List<FeaturedIsland> item = featuredIslands;
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							FeaturedIsland tmpItem = Read((FeaturedIsland)null, source);
 							ProtoReader.EndSubItem(token, source);
-							item.Add(tmpItem);
+							featuredIslands.Add(tmpItem);
 						} while (source.TryReadFieldHeader(field));
 						List<FeaturedIsland> finalListAssign = (oldList == featuredIslands) ? null : featuredIslands;
 						if(finalListAssign != null) { obj.featured_islands = finalListAssign; }

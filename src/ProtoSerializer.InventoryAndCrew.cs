@@ -367,17 +367,15 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			}
 			case 2: {
 				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
-				global::CharacterData target = obj;
 				// A string field that is present always overwrites name. A zero-length string is
 				// still assigned, because only null is filtered out.
 				string name = reader.ReadString();
-				if(name!=null) target.name = name;
+				if(name!=null) obj.name = name;
 				break;
 			}
 			case 3: {
 				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
-				global::CharacterData target = obj;
-				List<global::CharacterSkill> list = target.skills;
+				List<global::CharacterSkill> list = obj.skills;
 				List<global::CharacterSkill> original = list;
 				if(list == null) list = new List<global::CharacterSkill>();
 				int fieldNumber = reader.FieldNumber;
@@ -388,21 +386,20 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 					list.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				List<global::CharacterSkill> assigned = original==list ? null : list;
-				if(assigned!=null) target.skills = assigned;
+				if(assigned!=null) obj.skills = assigned;
 				break;
 			}
 			case 4: {
 				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
-				global::CharacterData target = obj;
 				// Unlike list items, the existing avatar_definition is passed in as the seed, so
 				// incoming fields merge into it instead of replacing it.
-				global::CharacterDefinition existing = target.avatar_definition;
+				global::CharacterDefinition existing = obj.avatar_definition;
 				SubItemToken token = ProtoReader.StartSubItem(reader);
 				global::CharacterDefinition definition = ProtoSerializer.Read(existing, reader);
 				ProtoReader.EndSubItem(token, reader);
 				// Assigns back only a non-null result. Read always returns an instance, so this
 				// normally keeps or replaces the reference with the merged object.
-				if(definition!=null) target.avatar_definition = definition;
+				if(definition!=null) obj.avatar_definition = definition;
 				break;
 			}
 			case 5: {
@@ -526,24 +523,21 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 		while ((field = reader.ReadFieldHeader()) > 0) switch (field) {
 			case 1: {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
-				global::PhotoDataSaveState target = obj;
 				string thumbnailPath = reader.ReadString();
-				if(thumbnailPath!=null) target.ThumbnailPath = thumbnailPath;
+				if(thumbnailPath!=null) obj.ThumbnailPath = thumbnailPath;
 				break;
 			}
 			case 2: {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
-				global::PhotoDataSaveState target = obj;
 				string photoPath = reader.ReadString();
-				if(photoPath!=null) target.PhotoPath = photoPath;
+				if(photoPath!=null) obj.PhotoPath = photoPath;
 				break;
 			}
 			case 3: {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
-				global::PhotoDataSaveState target = obj;
 				// Found photo objects accumulate onto an existing list, the same as in the other
 				// repeated fields here.
-				List<global::PhotoObjectData> list = target.FoundPhotoObjects;
+				List<global::PhotoObjectData> list = obj.FoundPhotoObjects;
 				List<global::PhotoObjectData> original = list;
 				if(list == null) list = new List<global::PhotoObjectData>();
 				int fieldNumber = reader.FieldNumber;
@@ -554,7 +548,7 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 					list.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				List<global::PhotoObjectData> assigned = original==list ? null : list;
-				if(assigned!=null) target.FoundPhotoObjects = assigned;
+				if(assigned!=null) obj.FoundPhotoObjects = assigned;
 				break;
 			}
 			case 4: {

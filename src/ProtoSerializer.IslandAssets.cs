@@ -147,8 +147,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] tags = value.tags;
         if (tags != null)
         {
-            int[] array = tags;
-            foreach (int num5 in array)
+            foreach (int num5 in tags)
             {
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num5, dest);
@@ -179,8 +178,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] beds = value.beds;
         if (beds != null)
         {
-            int[] array = beds;
-            foreach (int num6 in array)
+            foreach (int num6 in beds)
             {
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num6, dest);
@@ -190,8 +188,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] construction = value.construction;
         if (construction != null)
         {
-            int[] array = construction;
-            foreach (int num7 in array)
+            foreach (int num7 in construction)
             {
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num7, dest);
@@ -208,8 +205,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] data_array = value.data_array;
         if (data_array != null)
         {
-            int[] array = data_array;
-            foreach (int num8 in array)
+            foreach (int num8 in data_array)
             {
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num8, dest);
@@ -219,8 +215,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] source = value.source;
         if (source != null)
         {
-            int[] array = source;
-            foreach (int num9 in array)
+            foreach (int num9 in source)
             {
                 ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num9, dest);
@@ -244,8 +239,7 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] power_tags = value.power_tags;
         if (power_tags != null)
         {
-            int[] array = power_tags;
-            foreach (int num10 in array)
+            foreach (int num10 in power_tags)
             {
                 ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
                 ProtoWriter.WriteInt32(num10, dest);
@@ -371,8 +365,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.tags;
+                int[] existing = value.tags;
                 List<int> items = new List<int>();
                 // Repeated ints may arrive either packed (one length-delimited block,
                 // WireType.String) or as one header per value; both forms are accepted regardless
@@ -412,7 +405,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.tags = merged;
+                value.tags = merged;
                 continue;
             }
 
@@ -460,8 +453,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.beds;
+                int[] existing = value.beds;
                 List<int> items = new List<int>();
                 if (source.WireType != WireType.String)
                 {
@@ -491,7 +483,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.beds = merged;
+                value.beds = merged;
                 continue;
             }
 
@@ -503,8 +495,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.construction;
+                int[] existing = value.construction;
                 List<int> items = new List<int>();
                 if (source.WireType != WireType.String)
                 {
@@ -534,7 +525,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.construction = merged;
+                value.construction = merged;
                 continue;
             }
 
@@ -558,8 +549,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.data_array;
+                int[] existing = value.data_array;
                 List<int> items = new List<int>();
                 if (source.WireType != WireType.String)
                 {
@@ -589,7 +579,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.data_array = merged;
+                value.data_array = merged;
                 continue;
             }
 
@@ -601,8 +591,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.source;
+                int[] existing = value.source;
                 List<int> items = new List<int>();
                 if (source.WireType != WireType.String)
                 {
@@ -632,7 +621,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.source = merged;
+                value.source = merged;
                 continue;
             }
 
@@ -668,8 +657,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.NoteObject(value, source);
                 }
 
-                IslandAssetData data = value;
-                int[] existing = data.power_tags;
+                int[] existing = value.power_tags;
                 List<int> items = new List<int>();
                 if (source.WireType != WireType.String)
                 {
@@ -699,7 +687,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 }
 
                 items.CopyTo(merged, offset);
-                data.power_tags = merged;
+                value.power_tags = merged;
                 continue;
             }
 

@@ -293,12 +293,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new ItemDropSet();
 					ProtoReader.NoteObject(value, reader);
 				}
-				ItemDropSet target = value;
 				string itemSetTitle = reader.ReadString();
 				// A field that is absent leaves the current title unchanged.
 				if (itemSetTitle != null)
 				{
-					target.item_set_title = itemSetTitle;
+					value.item_set_title = itemSetTitle;
 				}
 				break;
 			}
@@ -309,8 +308,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new ItemDropSet();
 					ProtoReader.NoteObject(value, reader);
 				}
-				ItemDropSet target = value;
-				ItemDropSetWorldVariation[] existing = target.world_variations;
+				ItemDropSetWorldVariation[] existing = value.world_variations;
 				List<ItemDropSetWorldVariation> list = new List<ItemDropSetWorldVariation>();
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -338,7 +336,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.world_variations = merged;
+					value.world_variations = merged;
 				}
 				break;
 			}
@@ -417,8 +415,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new ItemDropSets();
 					ProtoReader.NoteObject(value, reader);
 				}
-				ItemDropSets target = value;
-				ItemDropSet[] existing = target.item_drop_sets;
+				ItemDropSet[] existing = value.item_drop_sets;
 				List<ItemDropSet> list = new List<ItemDropSet>();
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -446,7 +443,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				list.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
-					target.item_drop_sets = merged;
+					value.item_drop_sets = merged;
 				}
 				break;
 			}
@@ -457,10 +454,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new ItemDropSets();
 					ProtoReader.NoteObject(value, reader);
 				}
-				ItemDropSets target = value;
 				// Unlike the array fields, a List is appended to in place when one already exists.
 				// A fresh list is made only when the field was null.
-				List<IslandAssetTargetSet> existing = target.island_asset_target_sets;
+				List<IslandAssetTargetSet> existing = value.island_asset_target_sets;
 				List<IslandAssetTargetSet> list = existing;
 				if (existing == null)
 				{
@@ -480,7 +476,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<IslandAssetTargetSet> result = (existing == list) ? null : list;
 				if (result != null)
 				{
-					target.island_asset_target_sets = result;
+					value.island_asset_target_sets = result;
 				}
 				break;
 			}
@@ -570,11 +566,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new WallpaperData();
 					ProtoReader.NoteObject(value, reader);
 				}
-				WallpaperData target = value;
 				string texture = reader.ReadString();
 				if (texture != null)
 				{
-					target.texture = texture;
+					value.texture = texture;
 				}
 				break;
 			}
@@ -585,11 +580,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new WallpaperData();
 					ProtoReader.NoteObject(value, reader);
 				}
-				WallpaperData target = value;
 				string title = reader.ReadString();
 				if (title != null)
 				{
-					target.title = title;
+					value.title = title;
 				}
 				break;
 			}
@@ -691,10 +685,9 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new DecorationsData();
 					ProtoReader.NoteObject(value, reader);
 				}
-				DecorationsData target = value;
 				// The existing list is extended in place, keeping its earlier entries ahead of the
 				// ones read now. A new list is created only when walls is null.
-				List<WallpaperData> existing = target.walls;
+				List<WallpaperData> existing = value.walls;
 				List<WallpaperData> list = existing;
 				if (existing == null)
 				{
@@ -714,7 +707,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<WallpaperData> result = (existing == list) ? null : list;
 				if (result != null)
 				{
-					target.walls = result;
+					value.walls = result;
 				}
 				break;
 			}
@@ -725,8 +718,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new DecorationsData();
 					ProtoReader.NoteObject(value, reader);
 				}
-				DecorationsData target = value;
-				List<TemplateData> existing = target.building_templates;
+				List<TemplateData> existing = value.building_templates;
 				List<TemplateData> list = existing;
 				if (existing == null)
 				{
@@ -744,7 +736,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<TemplateData> result = (existing == list) ? null : list;
 				if (result != null)
 				{
-					target.building_templates = result;
+					value.building_templates = result;
 				}
 				break;
 			}
@@ -755,8 +747,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					value = new DecorationsData();
 					ProtoReader.NoteObject(value, reader);
 				}
-				DecorationsData target = value;
-				List<WorldFloorSetsData> existing = target.floor_world_data;
+				List<WorldFloorSetsData> existing = value.floor_world_data;
 				List<WorldFloorSetsData> list = existing;
 				if (existing == null)
 				{
@@ -774,7 +765,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				List<WorldFloorSetsData> result = (existing == list) ? null : list;
 				if (result != null)
 				{
-					target.floor_world_data = result;
+					value.floor_world_data = result;
 				}
 				break;
 			}

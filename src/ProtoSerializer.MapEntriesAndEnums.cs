@@ -217,8 +217,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<FloorTileSetData> indoorFloorSets = value.indoorFloorSets;
 		if (indoorFloorSets != null) {
-			System.Collections.Generic.List<FloorTileSetData> list = indoorFloorSets;
-			foreach (FloorTileSetData item in list) {
+			foreach (FloorTileSetData item in indoorFloorSets) {
 				// Each tile set is its own length-delimited record under field 2, and outdoor sets
 				// use field 3. Indoor and outdoor sets stay separate only through these numbers.
 				ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.String, dest);
@@ -230,8 +229,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<FloorTileSetData> outdoorFloorSets = value.outdoorFloorSets;
 		if (outdoorFloorSets != null) {
-			System.Collections.Generic.List<FloorTileSetData> list = outdoorFloorSets;
-			foreach (FloorTileSetData item2 in list) {
+			foreach (FloorTileSetData item2 in outdoorFloorSets) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
 				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
 				Write(item2, dest);

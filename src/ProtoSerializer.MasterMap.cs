@@ -87,8 +87,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.item_data;
+                        int[] existing = instance.item_data;
                         List<int> values = new List<int>();
                         // Both repeated encodings are accepted, whichever one the writer used: a
                         // packed block under a single length-delimited header, or one Variant
@@ -123,22 +122,21 @@ public sealed partial class ProtoSerializer : TypeModel
                         // indexes 3 and 4. This covers a field split into several runs and also a
                         // read that merges into a pre-filled instance.
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
                         // A fresh array is allocated and assigned even when nothing was decoded.
                         // An empty packed block therefore turns a null field into a zero-length
                         // array.
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.item_data = destination;
+                            instance.item_data = destination;
                             continue;
                         }
                         continue;
@@ -149,8 +147,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.variation_data;
+                        int[] existing = instance.variation_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -171,19 +168,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.variation_data = destination;
+                            instance.variation_data = destination;
                             continue;
                         }
                         continue;
@@ -194,8 +190,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.terrain_data;
+                        int[] existing = instance.terrain_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -216,19 +211,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.terrain_data = destination;
+                            instance.terrain_data = destination;
                             continue;
                         }
                         continue;
@@ -239,8 +233,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.height_data;
+                        int[] existing = instance.height_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -261,19 +254,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.height_data = destination;
+                            instance.height_data = destination;
                             continue;
                         }
                         continue;
@@ -284,8 +276,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.rotation_data;
+                        int[] existing = instance.rotation_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -306,19 +297,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.rotation_data = destination;
+                            instance.rotation_data = destination;
                             continue;
                         }
                         continue;
@@ -329,8 +319,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.connection_data;
+                        int[] existing = instance.connection_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -351,19 +340,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.connection_data = destination;
+                            instance.connection_data = destination;
                             continue;
                         }
                         continue;
@@ -374,8 +362,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.terrain_tile_data;
+                        int[] existing = instance.terrain_tile_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -396,19 +383,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.terrain_tile_data = destination;
+                            instance.terrain_tile_data = destination;
                             continue;
                         }
                         continue;
@@ -419,8 +405,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.diagonal_data;
+                        int[] existing = instance.diagonal_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -441,19 +426,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.diagonal_data = destination;
+                            instance.diagonal_data = destination;
                             continue;
                         }
                         continue;
@@ -464,8 +448,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.uid_data;
+                        int[] existing = instance.uid_data;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -486,19 +469,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.uid_data = destination;
+                            instance.uid_data = destination;
                             continue;
                         }
                         continue;
@@ -509,8 +491,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new SerializedMapData(), source);
                     }
                     {
-                        SerializedMapData target = instance;
-                        int[] existing = target.stream_direction;
+                        int[] existing = instance.stream_direction;
                         List<int> values = new List<int>();
                         if (source.WireType != WireType.String)
                         {
@@ -531,19 +512,18 @@ public sealed partial class ProtoSerializer : TypeModel
                             ProtoReader.EndSubItem(token, source);
                         }
                         int existingLength = (existing == null) ? 0 : existing.Length;
-                        int offset = existingLength;
-                        int[] destination = new int[offset + values.Count];
+                        int[] destination = new int[existingLength + values.Count];
                         if (existingLength != 0)
                         {
                             existing.CopyTo(destination, 0);
                         }
-                        values.CopyTo(destination, offset);
+                        values.CopyTo(destination, existingLength);
                         if (destination == null)
                         {
                         }
                         else
                         {
-                            target.stream_direction = destination;
+                            instance.stream_direction = destination;
                             continue;
                         }
                         continue;
@@ -711,8 +691,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = instance;
-                        List<SerializedMapData> result = target.map_data;
+                        List<SerializedMapData> result = instance.map_data;
                         List<SerializedMapData> original = result;
                         // When the target already has a list, the decoded items are added to it in
                         // place and the member is not reassigned. Only a list created here is
@@ -729,13 +708,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<SerializedMapData> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             // Passing null makes every element a new instance, so no two elements
                             // share an object.
                             SerializedMapData item = Read((SerializedMapData)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         // destination is null exactly when the existing list was reused and
@@ -745,7 +723,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.map_data = destination;
+                        instance.map_data = destination;
                         continue;
                     }
                 case 2:
@@ -763,8 +741,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = instance;
-                        List<GridItemPropertyList> result = target.object_property_list;
+                        List<GridItemPropertyList> result = instance.object_property_list;
                         List<GridItemPropertyList> original = result;
                         if (result == null)
                         {
@@ -773,11 +750,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<GridItemPropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             GridItemPropertyList item = Read((GridItemPropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         List<GridItemPropertyList> destination = (original == result) ? null : result;
@@ -785,7 +761,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.object_property_list = destination;
+                        instance.object_property_list = destination;
                         continue;
                     }
                 case 4:
@@ -794,8 +770,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = instance;
-                        List<DialoguePropertyList> result = target.dialogue_property_list;
+                        List<DialoguePropertyList> result = instance.dialogue_property_list;
                         List<DialoguePropertyList> original = result;
                         if (result == null)
                         {
@@ -804,11 +779,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<DialoguePropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             DialoguePropertyList item = Read((DialoguePropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         List<DialoguePropertyList> destination = (original == result) ? null : result;
@@ -816,7 +790,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.dialogue_property_list = destination;
+                        instance.dialogue_property_list = destination;
                         continue;
                     }
                 case 5:
@@ -825,8 +799,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = instance;
-                        List<ConditionsPropertyList> result = target.condition_property_list;
+                        List<ConditionsPropertyList> result = instance.condition_property_list;
                         List<ConditionsPropertyList> original = result;
                         if (result == null)
                         {
@@ -835,11 +808,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<ConditionsPropertyList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             ConditionsPropertyList item = Read((ConditionsPropertyList)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         List<ConditionsPropertyList> destination = (original == result) ? null : result;
@@ -847,7 +819,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.condition_property_list = destination;
+                        instance.condition_property_list = destination;
                         continue;
                     }
                 case 6:
@@ -856,8 +828,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(instance = new MasterMapData(), source);
                     }
                     {
-                        MasterMapData target = instance;
-                        List<BehaviourDefinitionList> result = target.behaviour_definition_list;
+                        List<BehaviourDefinitionList> result = instance.behaviour_definition_list;
                         List<BehaviourDefinitionList> original = result;
                         if (result == null)
                         {
@@ -866,11 +837,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         int srcFieldNum = source.FieldNumber;
                         do
                         {
-                            List<BehaviourDefinitionList> list = result;
                             SubItemToken token = ProtoReader.StartSubItem(source);
                             BehaviourDefinitionList item = Read((BehaviourDefinitionList)null, source);
                             ProtoReader.EndSubItem(token, source);
-                            list.Add(item);
+                            result.Add(item);
                         }
                         while (source.TryReadFieldHeader(srcFieldNum));
                         List<BehaviourDefinitionList> destination = (original == result) ? null : result;
@@ -878,7 +848,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         {
                             continue;
                         }
-                        target.behaviour_definition_list = destination;
+                        instance.behaviour_definition_list = destination;
                         continue;
                     }
             }

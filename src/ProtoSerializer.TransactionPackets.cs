@@ -169,7 +169,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new TransactionPacketStatus();
                         ProtoReader.NoteObject(value, source);
                     }
-                    TransactionPacketStatus obj = value;
                     SaveTransactionData transactionData = value.TransactionData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     // The nested message is merged into the existing TransactionData when there is
@@ -178,7 +177,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
-                        obj.TransactionData = _val;
+                        value.TransactionData = _val;
                     }
                 }
                 break;
@@ -189,20 +188,19 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new TransactionPacketStatus();
                         ProtoReader.NoteObject(value, source);
                     }
-                    TransactionPacketStatus obj = value;
                     int enumValue = source.ReadInt32();
                     // Wire numbers are mapped one by one. Only 0, 1 and 2 are accepted, and
                     // anything else throws, so these numbers must match the writer's casts.
                     switch(enumValue)
                     {
                         case 0:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.Sending;
+                            value.ActiveSendStatus = TransactionPacketSendStatus.Sending;
                         break;
                         case 1:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.Sent;
+                            value.ActiveSendStatus = TransactionPacketSendStatus.Sent;
                         break;
                         case 2:
-                            obj.ActiveSendStatus = TransactionPacketSendStatus.Failed;
+                            value.ActiveSendStatus = TransactionPacketSendStatus.Failed;
                         break;
                         default:
                             source.ThrowEnumException(typeof(TransactionPacketSendStatus), enumValue);
@@ -366,14 +364,13 @@ public sealed partial class ProtoSerializer : TypeModel
                     }
                     // The part is merged into any existing gameState. Parts 2 and 3 below follow
                     // the same rule.
-                    AllTransactionProto obj = value;
                     ServerGameState gameState = value.gameState;
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     ServerGameState _val = Read(gameState, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
-                        obj.gameState = _val;
+                        value.gameState = _val;
                     }
                 }
                 break;
@@ -384,14 +381,13 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new AllTransactionProto();
                         ProtoReader.NoteObject(value, source);
                     }
-                    AllTransactionProto obj = value;
                     SaveTransactionData saveTransactionData = value.saveTransactionData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     SaveTransactionData _val = Read(saveTransactionData, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
-                        obj.saveTransactionData = _val;
+                        value.saveTransactionData = _val;
                     }
                 }
                 break;
@@ -402,14 +398,13 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new AllTransactionProto();
                         ProtoReader.NoteObject(value, source);
                     }
-                    AllTransactionProto obj = value;
                     GameSaveData gameSaveData = value.gameSaveData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     GameSaveData _val = Read(gameSaveData, source);
                     ProtoReader.EndSubItem(token, source);
                     if(_val != null)
                     {
-                        obj.gameSaveData = _val;
+                        value.gameSaveData = _val;
                     }
                 }
                 break;
@@ -589,7 +584,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new BehaviourDefinition();
                         ProtoReader.NoteObject(value, source);
                     }
-                    BehaviourDefinition obj = value;
                     List<DialogueCondition> behaviourConditions = value.BehaviourConditions;
                     List<DialogueCondition> oldBehaviourConditions = behaviourConditions;
                     if (behaviourConditions == null)
@@ -599,16 +593,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<DialogueCondition> __tmpList = behaviourConditions;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
                         DialogueCondition item = Read((DialogueCondition) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(item);
+                        behaviourConditions.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     if(!object.ReferenceEquals(oldBehaviourConditions, behaviourConditions))
                     {
-                        obj.BehaviourConditions = behaviourConditions;
+                        value.BehaviourConditions = behaviourConditions;
                     }
                 }
                 break;
@@ -619,7 +612,6 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new BehaviourDefinition();
                         ProtoReader.NoteObject(value, source);
                     }
-                    BehaviourDefinition obj = value;
                     List<GridItemProperty> behaviourProperties = value.BehaviourProperties;
                     List<GridItemProperty> oldBehaviourProperties = behaviourProperties;
                     if (behaviourProperties == null)
@@ -629,16 +621,15 @@ public sealed partial class ProtoSerializer : TypeModel
                     int __fieldNumber = source.FieldNumber;
                     do
                     {
-                        List<GridItemProperty> __tmpList = behaviourProperties;
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
                         GridItemProperty item = Read((GridItemProperty) null, source);
                         ProtoReader.EndSubItem(_token_, source);
-                        __tmpList.Add(item);
+                        behaviourProperties.Add(item);
                     }
                     while(source.TryReadFieldHeader(__fieldNumber));
                     if(!object.ReferenceEquals(oldBehaviourProperties, behaviourProperties))
                     {
-                        obj.BehaviourProperties = behaviourProperties;
+                        value.BehaviourProperties = behaviourProperties;
                     }
                 }
                 break;
@@ -723,11 +714,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CachedFriendData();
                         ProtoReader.NoteObject(value, source);
                     }
-                    CachedFriendData obj = value;
                     string facebookId = source.ReadString();
                     if(facebookId != null)
                     {
-                        obj.facebook_id = facebookId;
+                        value.facebook_id = facebookId;
                     }
                 }
                 break;
@@ -738,11 +728,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CachedFriendData();
                         ProtoReader.NoteObject(value, source);
                     }
-                    CachedFriendData obj = value;
                     string gamecenterId = source.ReadString();
                     if(gamecenterId != null)
                     {
-                        obj.gamecenter_id = gamecenterId;
+                        value.gamecenter_id = gamecenterId;
                     }
                 }
                 break;
@@ -753,11 +742,10 @@ public sealed partial class ProtoSerializer : TypeModel
                         value = new CachedFriendData();
                         ProtoReader.NoteObject(value, source);
                     }
-                    CachedFriendData obj = value;
                     string imageUrl = source.ReadString();
                     if(imageUrl != null)
                     {
-                        obj.image_url = imageUrl;
+                        value.image_url = imageUrl;
                     }
                 }
                 break;
