@@ -214,24 +214,24 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ThemeZoneData();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<int> list = obj.materials_required;
-        List<int> original = list;
-        if (list == null) {
-          list = new List<int>();
+        List<int> materialsRequired = obj.materials_required;
+        List<int> original = materialsRequired;
+        if (materialsRequired == null) {
+          materialsRequired = new List<int>();
         }
         if (reader.WireType != WireType.String) {
           int tag = reader.FieldNumber;
           do {
-            list.Add(reader.ReadInt32());
+            materialsRequired.Add(reader.ReadInt32());
           } while (reader.TryReadFieldHeader(tag));
         } else {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
-            list.Add(reader.ReadInt32());
+            materialsRequired.Add(reader.ReadInt32());
           }
           ProtoReader.EndSubItem(token, reader);
         }
-        List<int> result = original == list ? null : list;
+        List<int> result = original == materialsRequired ? null : materialsRequired;
         if (result == null) {
         } else {
           obj.materials_required = result;
@@ -360,24 +360,24 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new FloorTileSetData();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<int> list = obj.tilePositions;
-        List<int> original = list;
-        if (list == null) {
-          list = new List<int>();
+        List<int> tilePositions = obj.tilePositions;
+        List<int> original = tilePositions;
+        if (tilePositions == null) {
+          tilePositions = new List<int>();
         }
         if (reader.WireType != WireType.String) {
           int tag = reader.FieldNumber;
           do {
-            list.Add(reader.ReadInt32());
+            tilePositions.Add(reader.ReadInt32());
           } while (reader.TryReadFieldHeader(tag));
         } else {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           while (ProtoReader.HasSubValue(WireType.Variant, reader)) {
-            list.Add(reader.ReadInt32());
+            tilePositions.Add(reader.ReadInt32());
           }
           ProtoReader.EndSubItem(token, reader);
         }
-        List<int> result = original == list ? null : list;
+        List<int> result = original == tilePositions ? null : tilePositions;
         if (result == null) {
         } else {
           obj.tilePositions = result;
@@ -480,10 +480,10 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<ForSaleObjectDefinitionSource> list = obj.clothing_definition_sources;
-        List<ForSaleObjectDefinitionSource> original = list;
-        if (list == null) {
-          list = new List<ForSaleObjectDefinitionSource>();
+        List<ForSaleObjectDefinitionSource> clothingDefinitionSources = obj.clothing_definition_sources;
+        List<ForSaleObjectDefinitionSource> original = clothingDefinitionSources;
+        if (clothingDefinitionSources == null) {
+          clothingDefinitionSources = new List<ForSaleObjectDefinitionSource>();
         }
         // Consecutive entries with this tag are read in one pass. A later run with the same tag
         // appends to the same list.
@@ -496,9 +496,9 @@ public sealed partial class ProtoSerializer : TypeModel {
           // EndSubItem checks that the nested read stopped exactly at the element's length. It
           // then returns the reader to the enclosing message.
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          clothingDefinitionSources.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
+        List<ForSaleObjectDefinitionSource> result = original == clothingDefinitionSources ? null : clothingDefinitionSources;
         if (result == null) {
         } else {
           obj.clothing_definition_sources = result;
@@ -511,19 +511,19 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<ForSaleObjectDefinitionSource> list = obj.object_definition_sources;
-        List<ForSaleObjectDefinitionSource> original = list;
-        if (list == null) {
-          list = new List<ForSaleObjectDefinitionSource>();
+        List<ForSaleObjectDefinitionSource> objectDefinitionSources = obj.object_definition_sources;
+        List<ForSaleObjectDefinitionSource> original = objectDefinitionSources;
+        if (objectDefinitionSources == null) {
+          objectDefinitionSources = new List<ForSaleObjectDefinitionSource>();
         }
         int tag = reader.FieldNumber;
         do {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleObjectDefinitionSource item = Read((ForSaleObjectDefinitionSource) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          objectDefinitionSources.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectDefinitionSource> result = original == list ? null : list;
+        List<ForSaleObjectDefinitionSource> result = original == objectDefinitionSources ? null : objectDefinitionSources;
         if (result == null) {
         } else {
           obj.object_definition_sources = result;
@@ -536,19 +536,19 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleItemDefinitions();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<BuildingAvailabilityData> list = obj.building_availability;
-        List<BuildingAvailabilityData> original = list;
-        if (list == null) {
-          list = new List<BuildingAvailabilityData>();
+        List<BuildingAvailabilityData> buildingAvailability = obj.building_availability;
+        List<BuildingAvailabilityData> original = buildingAvailability;
+        if (buildingAvailability == null) {
+          buildingAvailability = new List<BuildingAvailabilityData>();
         }
         int tag = reader.FieldNumber;
         do {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           BuildingAvailabilityData item = Read((BuildingAvailabilityData) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          buildingAvailability.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<BuildingAvailabilityData> result = original == list ? null : list;
+        List<BuildingAvailabilityData> result = original == buildingAvailability ? null : buildingAvailability;
         if (result == null) {
         } else {
           obj.building_availability = result;
@@ -631,19 +631,19 @@ public sealed partial class ProtoSerializer : TypeModel {
           obj = new ForSaleObjectDefinitionSource();
           ProtoReader.NoteObject(obj, reader);
         }
-        List<ForSaleObjectCategoryDefinition> list = obj.categories;
-        List<ForSaleObjectCategoryDefinition> original = list;
-        if (list == null) {
-          list = new List<ForSaleObjectCategoryDefinition>();
+        List<ForSaleObjectCategoryDefinition> categories = obj.categories;
+        List<ForSaleObjectCategoryDefinition> original = categories;
+        if (categories == null) {
+          categories = new List<ForSaleObjectCategoryDefinition>();
         }
         int tag = reader.FieldNumber;
         do {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ForSaleObjectCategoryDefinition item = Read((ForSaleObjectCategoryDefinition) null, reader);
           ProtoReader.EndSubItem(token, reader);
-          list.Add(item);
+          categories.Add(item);
         } while (reader.TryReadFieldHeader(tag));
-        List<ForSaleObjectCategoryDefinition> result = original == list ? null : list;
+        List<ForSaleObjectCategoryDefinition> result = original == categories ? null : categories;
         if (result == null) {
         } else {
           obj.categories = result;

@@ -100,9 +100,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							MiniGameBoostData tmpItem = Read((MiniGameBoostData)null, source);
+							MiniGameBoostData item = Read((MiniGameBoostData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							boostData.Add(tmpItem);
+							boostData.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						// Assign back only when a new list was created here; an existing list was
 						// already changed in place.
@@ -408,9 +408,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 							// missing from the entry stays null or 0.
 							KeyValuePair<string, float> entry = default(KeyValuePair<string, float>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							KeyValuePair<string, float> tmpEntry = Read(entry, source);
+							KeyValuePair<string, float> readEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, float>>)lookup).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, float>>)lookup).Add(readEntry);
 						} while (source.TryReadFieldHeader(field));
 						// Skipped when the existing dictionary was filled in place.
 						Dictionary<string, float> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
@@ -428,9 +428,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						{
 							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							KeyValuePair<string, string> tmpEntry = Read(entry, source);
+							KeyValuePair<string, string> readEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, string>>)lookup).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, string>>)lookup).Add(readEntry);
 						} while (source.TryReadFieldHeader(field));
 						Dictionary<string, string> finalLookupAssign = (oldLookup == lookup) ? null : lookup;
 						if(finalLookupAssign != null) { obj.string_parameters = finalLookupAssign; }
@@ -441,29 +441,25 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 					{
 						// Arrays cannot grow, so items are collected in a list first and copied
 						// into a new array afterwards.
-						IAPProductData[] old = obj.iap_products, tmp;
+						IAPProductData[] old = obj.iap_products, merged;
 						List<IAPProductData> list = new List<IAPProductData>();
 						int field = source.FieldNumber;
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							IAPProductData tmpItem = Read((IAPProductData)null, source);
+							IAPProductData item = Read((IAPProductData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							list.Add(tmpItem);
+							list.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						// Existing items come first and new ones follow. Example: 2 existing and 3
 						// read gives a 5-slot array with the new items at 2 to 4.
 						int oldLen = old == null ? 0 : old.Length;
-						// field is reused as the start offset for the new items; the field number
-						// is no longer needed here.
-						field = oldLen;
-						tmp = new IAPProductData[oldLen + list.Count];
+						merged = new IAPProductData[oldLen + list.Count];
 						// Skipped when there is nothing old, which also avoids calling CopyTo on a
 						// null array.
-						if(field != 0) {old.CopyTo(tmp, 0);}
-						list.CopyTo(tmp, field);
-						IAPProductData[] finalArrayAssign = tmp;
-						if(finalArrayAssign != null) { obj.iap_products = finalArrayAssign; }
+						if(oldLen != 0) {old.CopyTo(merged, 0);}
+						list.CopyTo(merged, oldLen);
+						if(merged != null) { obj.iap_products = merged; }
 					}
 					break;
 				case 5:
@@ -476,9 +472,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							InventorySizeCollection tmpItem = Read((InventorySizeCollection)null, source);
+							InventorySizeCollection item = Read((InventorySizeCollection)null, source);
 							ProtoReader.EndSubItem(token, source);
-							inventorySizeData.Add(tmpItem);
+							inventorySizeData.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						List<InventorySizeCollection> finalListAssign = (oldList == inventorySizeData) ? null : inventorySizeData;
 						if(finalListAssign != null) { obj.inventory_size_data = finalListAssign; }
@@ -494,9 +490,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							MiniGameData tmpItem = Read((MiniGameData)null, source);
+							MiniGameData item = Read((MiniGameData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							minigameData.Add(tmpItem);
+							minigameData.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						List<MiniGameData> finalListAssign = (oldList == minigameData) ? null : minigameData;
 						if(finalListAssign != null) { obj.minigame_data = finalListAssign; }
@@ -512,9 +508,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							IAPProductDetailsData tmpItem = Read((IAPProductDetailsData)null, source);
+							IAPProductDetailsData item = Read((IAPProductDetailsData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							iapProductDetails.Add(tmpItem);
+							iapProductDetails.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						List<IAPProductDetailsData> finalListAssign = (oldList == iapProductDetails) ? null : iapProductDetails;
 						if(finalListAssign != null) { obj.iap_product_details = finalListAssign; }
@@ -530,9 +526,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							FeaturedIsland tmpItem = Read((FeaturedIsland)null, source);
+							FeaturedIsland item = Read((FeaturedIsland)null, source);
 							ProtoReader.EndSubItem(token, source);
-							featuredIslands.Add(tmpItem);
+							featuredIslands.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						List<FeaturedIsland> finalListAssign = (oldList == featuredIslands) ? null : featuredIslands;
 						if(finalListAssign != null) { obj.featured_islands = finalListAssign; }
@@ -586,9 +582,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						{
 							KeyValuePair<string, string> entry = default(KeyValuePair<string, string>);
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
-							KeyValuePair<string, string> tmpEntry = Read(entry, source);
+							KeyValuePair<string, string> readEntry = Read(entry, source);
 							ProtoReader.EndSubItem(token, source);
-							((ICollection<KeyValuePair<string, string>>)lookup).Add(tmpEntry);
+							((ICollection<KeyValuePair<string, string>>)lookup).Add(readEntry);
 						} while (source.TryReadFieldHeader(field));
 						// The dictionary is assigned back only when it was created during this
 						// read.

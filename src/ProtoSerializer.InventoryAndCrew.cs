@@ -375,17 +375,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 			}
 			case 3: {
 				if(obj == null) { obj = new global::CharacterData(); ProtoReader.NoteObject(obj, reader); }
-				List<global::CharacterSkill> list = obj.skills;
-				List<global::CharacterSkill> original = list;
-				if(list == null) list = new List<global::CharacterSkill>();
+				List<global::CharacterSkill> skills = obj.skills;
+				List<global::CharacterSkill> original = skills;
+				if(skills == null) skills = new List<global::CharacterSkill>();
 				int fieldNumber = reader.FieldNumber;
 				do {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					global::CharacterSkill item = ProtoSerializer.Read((global::CharacterSkill)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					skills.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
-				List<global::CharacterSkill> assigned = original==list ? null : list;
+				List<global::CharacterSkill> assigned = original==skills ? null : skills;
 				if(assigned!=null) obj.skills = assigned;
 				break;
 			}
@@ -537,17 +537,17 @@ public sealed partial class ProtoSerializer : global::ProtoBuf.Meta.TypeModel {
 				if(obj == null) { obj = new global::PhotoDataSaveState(); ProtoReader.NoteObject(obj, reader); }
 				// Found photo objects accumulate onto an existing list, the same as in the other
 				// repeated fields here.
-				List<global::PhotoObjectData> list = obj.FoundPhotoObjects;
-				List<global::PhotoObjectData> original = list;
-				if(list == null) list = new List<global::PhotoObjectData>();
+				List<global::PhotoObjectData> foundPhotoObjects = obj.FoundPhotoObjects;
+				List<global::PhotoObjectData> original = foundPhotoObjects;
+				if(foundPhotoObjects == null) foundPhotoObjects = new List<global::PhotoObjectData>();
 				int fieldNumber = reader.FieldNumber;
 				do {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					global::PhotoObjectData item = ProtoSerializer.Read((global::PhotoObjectData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					foundPhotoObjects.Add(item);
 				} while(reader.TryReadFieldHeader(fieldNumber));
-				List<global::PhotoObjectData> assigned = original==list ? null : list;
+				List<global::PhotoObjectData> assigned = original==foundPhotoObjects ? null : foundPhotoObjects;
 				if(assigned!=null) obj.FoundPhotoObjects = assigned;
 				break;
 			}
