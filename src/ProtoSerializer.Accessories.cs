@@ -384,12 +384,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				System.Collections.Generic.List<int> list2 = new System.Collections.Generic.List<int>();
 				if (source.WireType == global::ProtoBuf.WireType.String)
 				{
-					SubItemToken token2 = ProtoReader.StartSubItem(source);
+					SubItemToken token = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 					{
 						list2.Add(source.ReadInt32());
 					}
-					ProtoReader.EndSubItem(token2, source);
+					ProtoReader.EndSubItem(token, source);
 				}
 				else
 				{
@@ -547,9 +547,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (accessoryAsset != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(2, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token2 = global::ProtoBuf.ProtoWriter.StartSubItem(accessoryAsset, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(accessoryAsset, dest);
 					Write(accessoryAsset, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
@@ -562,9 +562,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				if (accessoryTag != null)
 				{
 					global::ProtoBuf.ProtoWriter.WriteFieldHeader(3, global::ProtoBuf.WireType.String, dest);
-					global::ProtoBuf.SubItemToken token3 = global::ProtoBuf.ProtoWriter.StartSubItem(accessoryTag, dest);
+					global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoWriter.StartSubItem(accessoryTag, dest);
 					Write(accessoryTag, dest);
-					global::ProtoBuf.ProtoWriter.EndSubItem(token3, dest);
+					global::ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 				}
 			}
 		}
@@ -614,9 +614,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = source.FieldNumber;
 				do
 				{
-					SubItemToken token2 = ProtoReader.StartSubItem(source);
+					SubItemToken token = ProtoReader.StartSubItem(source);
 					list2.Add(Read((AccessoryAsset)null, source));
-					ProtoReader.EndSubItem(token2, source);
+					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
@@ -637,9 +637,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				int fieldNumber = source.FieldNumber;
 				do
 				{
-					SubItemToken token3 = ProtoReader.StartSubItem(source);
+					SubItemToken token = ProtoReader.StartSubItem(source);
 					list3.Add(Read((AccessoryTag)null, source));
-					ProtoReader.EndSubItem(token3, source);
+					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal3 == null) ? 0 : oldVal3.Length;

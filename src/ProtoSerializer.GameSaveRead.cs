@@ -236,16 +236,16 @@ public sealed partial class ProtoSerializer : TypeModel
 																				List<int> obj2;
 																				if (wireType != WireType.String)
 																				{
-																					int fieldNumber2 = source.FieldNumber;
+																					int fieldNumber = source.FieldNumber;
 																					do
 																					{
 																						socialFriends.Add(source.ReadInt32());
 																					}
-																					while (source.TryReadFieldHeader(fieldNumber2));
+																					while (source.TryReadFieldHeader(fieldNumber));
 																				}
 																				else
 																				{
-																					SubItemToken token2 = ProtoReader.StartSubItem(source);
+																					SubItemToken token = ProtoReader.StartSubItem(source);
 																					// Inside a packed block, values are read until the
 																					// sub-item's length is used up, so an empty block
 																					// adds nothing.
@@ -253,7 +253,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					{
 																						socialFriends.Add(source.ReadInt32());
 																					}
-																					ProtoReader.EndSubItem(token2, source);
+																					ProtoReader.EndSubItem(token, source);
 																				}
 																				obj2 = ((oldSocialFriends != socialFriends) ? socialFriends : null);
 																				if (obj2 != null)
@@ -280,16 +280,16 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// null instance so a new element is created for each
 																				// one. Elements are appended after any already in
 																				// the list; they are not matched against them.
-																				int fieldNumber3 = source.FieldNumber;
+																				int fieldNumber = source.FieldNumber;
 																				List<ObjectModification> obj3;
 																				do
 																				{
-																					SubItemToken token3 = ProtoReader.StartSubItem(source);
-																					ObjectModification item3 = Read((ObjectModification)null, source);
-																					ProtoReader.EndSubItem(token3, source);
-																					sailingModifications.Add(item3);
+																					SubItemToken token = ProtoReader.StartSubItem(source);
+																					ObjectModification item = Read((ObjectModification)null, source);
+																					ProtoReader.EndSubItem(token, source);
+																					sailingModifications.Add(item);
 																				}
-																				while (source.TryReadFieldHeader(fieldNumber3));
+																				while (source.TryReadFieldHeader(fieldNumber));
 																				obj3 = ((list3 != sailingModifications) ? sailingModifications : null);
 																				if (obj3 != null)
 																				{
@@ -332,16 +332,16 @@ public sealed partial class ProtoSerializer : TypeModel
 																				{
 																					achievementsCollected = new List<AchievementCollectedStatus>();
 																				}
-																				int fieldNumber4 = source.FieldNumber;
+																				int fieldNumber = source.FieldNumber;
 																				List<AchievementCollectedStatus> obj4;
 																				do
 																				{
-																					SubItemToken token4 = ProtoReader.StartSubItem(source);
-																					AchievementCollectedStatus item4 = Read((AchievementCollectedStatus)null, source);
-																					ProtoReader.EndSubItem(token4, source);
-																					achievementsCollected.Add(item4);
+																					SubItemToken token = ProtoReader.StartSubItem(source);
+																					AchievementCollectedStatus item = Read((AchievementCollectedStatus)null, source);
+																					ProtoReader.EndSubItem(token, source);
+																					achievementsCollected.Add(item);
 																				}
-																				while (source.TryReadFieldHeader(fieldNumber4));
+																				while (source.TryReadFieldHeader(fieldNumber));
 																				obj4 = ((list4 != achievementsCollected) ? achievementsCollected : null);
 																				if (obj4 != null)
 																				{
@@ -362,16 +362,16 @@ public sealed partial class ProtoSerializer : TypeModel
 																				{
 																					collectedCreatures = new List<CollectionCount>();
 																				}
-																				int fieldNumber5 = source.FieldNumber;
+																				int fieldNumber = source.FieldNumber;
 																				List<CollectionCount> obj5;
 																				do
 																				{
-																					SubItemToken token5 = ProtoReader.StartSubItem(source);
-																					CollectionCount item5 = Read((CollectionCount)null, source);
-																					ProtoReader.EndSubItem(token5, source);
-																					collectedCreatures.Add(item5);
+																					SubItemToken token = ProtoReader.StartSubItem(source);
+																					CollectionCount item = Read((CollectionCount)null, source);
+																					ProtoReader.EndSubItem(token, source);
+																					collectedCreatures.Add(item);
 																				}
-																				while (source.TryReadFieldHeader(fieldNumber5));
+																				while (source.TryReadFieldHeader(fieldNumber));
 																				obj5 = ((list5 != collectedCreatures) ? collectedCreatures : null);
 																				if (obj5 != null)
 																				{
@@ -403,9 +403,9 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// here. The other single sub-message fields of this
 																				// method follow the same pattern.
 																				MasterMapDiffData masterMapDiffData = instance.HomeIslandMapDiff;
-																				SubItemToken token6 = ProtoReader.StartSubItem(source);
+																				SubItemToken token = ProtoReader.StartSubItem(source);
 																				MasterMapDiffData masterMapDiffData2 = ProtoSerializer.Read(masterMapDiffData, source);
-																				ProtoReader.EndSubItem(token6, source);
+																				ProtoReader.EndSubItem(token, source);
 																				if (masterMapDiffData2 != null)
 																				{
 																					instance.HomeIslandMapDiff = masterMapDiffData2;
@@ -473,21 +473,21 @@ public sealed partial class ProtoSerializer : TypeModel
 																WireType wireType2 = source.WireType;
 																if (wireType2 != WireType.String)
 																{
-																	int fieldNumber6 = source.FieldNumber;
+																	int fieldNumber = source.FieldNumber;
 																	do
 																	{
 																		list6.Add(source.ReadInt32());
 																	}
-																	while (source.TryReadFieldHeader(fieldNumber6));
+																	while (source.TryReadFieldHeader(fieldNumber));
 																}
 																else
 																{
-																	SubItemToken token7 = ProtoReader.StartSubItem(source);
+																	SubItemToken token = ProtoReader.StartSubItem(source);
 																	while (ProtoReader.HasSubValue(WireType.Variant, source))
 																	{
 																		list6.Add(source.ReadInt32());
 																	}
-																	ProtoReader.EndSubItem(token7, source);
+																	ProtoReader.EndSubItem(token, source);
 																}
 																int num2;
 																// A null array counts as length 0, so the result
@@ -520,9 +520,9 @@ public sealed partial class ProtoSerializer : TypeModel
 																ProtoReader.NoteObject(instance, source);
 															}
 															UnlockedCraftingRecipesData unlockedCraftingRecipesData = instance.UnlockedCraftingRecipes;
-															SubItemToken token8 = ProtoReader.StartSubItem(source);
+															SubItemToken token = ProtoReader.StartSubItem(source);
 															UnlockedCraftingRecipesData unlockedCraftingRecipesData2 = ProtoSerializer.Read(unlockedCraftingRecipesData, source);
-															ProtoReader.EndSubItem(token8, source);
+															ProtoReader.EndSubItem(token, source);
 															if (unlockedCraftingRecipesData2 != null)
 															{
 																instance.UnlockedCraftingRecipes = unlockedCraftingRecipesData2;
@@ -543,16 +543,16 @@ public sealed partial class ProtoSerializer : TypeModel
 														{
 															purchasedBoatAccessories = new List<PurchasedClothingDefinition>();
 														}
-														int fieldNumber7 = source.FieldNumber;
+														int fieldNumber = source.FieldNumber;
 														List<PurchasedClothingDefinition> obj6;
 														do
 														{
-															SubItemToken token9 = ProtoReader.StartSubItem(source);
-															PurchasedClothingDefinition item6 = Read((PurchasedClothingDefinition)null, source);
-															ProtoReader.EndSubItem(token9, source);
-															purchasedBoatAccessories.Add(item6);
+															SubItemToken token = ProtoReader.StartSubItem(source);
+															PurchasedClothingDefinition item = Read((PurchasedClothingDefinition)null, source);
+															ProtoReader.EndSubItem(token, source);
+															purchasedBoatAccessories.Add(item);
 														}
-														while (source.TryReadFieldHeader(fieldNumber7));
+														while (source.TryReadFieldHeader(fieldNumber));
 														obj6 = ((list8 != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
 														if (obj6 != null)
 														{
@@ -568,9 +568,9 @@ public sealed partial class ProtoSerializer : TypeModel
 														ProtoReader.NoteObject(instance, source);
 													}
 													PlayerDialogueData playerDialogueData = instance.ActiveDialogueData;
-													SubItemToken token10 = ProtoReader.StartSubItem(source);
+													SubItemToken token = ProtoReader.StartSubItem(source);
 													PlayerDialogueData playerDialogueData2 = ProtoSerializer.Read(playerDialogueData, source);
-													ProtoReader.EndSubItem(token10, source);
+													ProtoReader.EndSubItem(token, source);
 													if (playerDialogueData2 != null)
 													{
 														instance.ActiveDialogueData = playerDialogueData2;
@@ -585,9 +585,9 @@ public sealed partial class ProtoSerializer : TypeModel
 													ProtoReader.NoteObject(instance, source);
 												}
 												MasterMapData masterMapData = instance.HomeIsland;
-												SubItemToken token11 = ProtoReader.StartSubItem(source);
+												SubItemToken token = ProtoReader.StartSubItem(source);
 												MasterMapData masterMapData2 = ProtoSerializer.Read(masterMapData, source);
-												ProtoReader.EndSubItem(token11, source);
+												ProtoReader.EndSubItem(token, source);
 												if (masterMapData2 != null)
 												{
 													instance.HomeIsland = masterMapData2;
@@ -608,16 +608,16 @@ public sealed partial class ProtoSerializer : TypeModel
 											{
 												purchasedClothing = new List<PurchasedClothingDefinition>();
 											}
-											int fieldNumber8 = source.FieldNumber;
+											int fieldNumber = source.FieldNumber;
 											List<PurchasedClothingDefinition> obj7;
 											do
 											{
-												SubItemToken token12 = ProtoReader.StartSubItem(source);
-												PurchasedClothingDefinition item7 = Read((PurchasedClothingDefinition)null, source);
-												ProtoReader.EndSubItem(token12, source);
-												purchasedClothing.Add(item7);
+												SubItemToken token = ProtoReader.StartSubItem(source);
+												PurchasedClothingDefinition item = Read((PurchasedClothingDefinition)null, source);
+												ProtoReader.EndSubItem(token, source);
+												purchasedClothing.Add(item);
 											}
-											while (source.TryReadFieldHeader(fieldNumber8));
+											while (source.TryReadFieldHeader(fieldNumber));
 											obj7 = ((list10 != purchasedClothing) ? purchasedClothing : null);
 											if (obj7 != null)
 											{
@@ -633,9 +633,9 @@ public sealed partial class ProtoSerializer : TypeModel
 											ProtoReader.NoteObject(instance, source);
 										}
 										SeaData seaData = instance.SeaData;
-										SubItemToken token13 = ProtoReader.StartSubItem(source);
+										SubItemToken token = ProtoReader.StartSubItem(source);
 										SeaData seaData2 = ProtoSerializer.Read(seaData, source);
-										ProtoReader.EndSubItem(token13, source);
+										ProtoReader.EndSubItem(token, source);
 										if (seaData2 != null)
 										{
 											instance.SeaData = seaData2;
@@ -650,9 +650,9 @@ public sealed partial class ProtoSerializer : TypeModel
 										ProtoReader.NoteObject(instance, source);
 									}
 									BoatData boatData = instance.BoatData;
-									SubItemToken token14 = ProtoReader.StartSubItem(source);
+									SubItemToken token = ProtoReader.StartSubItem(source);
 									BoatData boatData2 = ProtoSerializer.Read(boatData, source);
-									ProtoReader.EndSubItem(token14, source);
+									ProtoReader.EndSubItem(token, source);
 									if (boatData2 != null)
 									{
 										instance.BoatData = boatData2;
@@ -667,9 +667,9 @@ public sealed partial class ProtoSerializer : TypeModel
 									ProtoReader.NoteObject(instance, source);
 								}
 								SerializedMapData serializedMapData = instance.BoatMapData;
-								SubItemToken token15 = ProtoReader.StartSubItem(source);
+								SubItemToken token = ProtoReader.StartSubItem(source);
 								SerializedMapData serializedMapData2 = ProtoSerializer.Read(serializedMapData, source);
-								ProtoReader.EndSubItem(token15, source);
+								ProtoReader.EndSubItem(token, source);
 								if (serializedMapData2 != null)
 								{
 									instance.BoatMapData = serializedMapData2;
@@ -686,9 +686,9 @@ public sealed partial class ProtoSerializer : TypeModel
 							// This branch reads PhotoData through instance and assigns through
 							// gameSaveData17; both refer to the same object.
 							PhotoSetDataSaveState photoSetDataSaveState = instance.PhotoData;
-							SubItemToken token16 = ProtoReader.StartSubItem(source);
+							SubItemToken token = ProtoReader.StartSubItem(source);
 							PhotoSetDataSaveState photoSetDataSaveState2 = ProtoSerializer.Read(photoSetDataSaveState, source);
-							ProtoReader.EndSubItem(token16, source);
+							ProtoReader.EndSubItem(token, source);
 							if (photoSetDataSaveState2 != null)
 							{
 								instance.PhotoData = photoSetDataSaveState2;
@@ -709,16 +709,16 @@ public sealed partial class ProtoSerializer : TypeModel
 						{
 							crewData = new List<CharacterData>();
 						}
-						int fieldNumber9 = source.FieldNumber;
+						int fieldNumber = source.FieldNumber;
 						List<CharacterData> obj8;
 						do
 						{
-							SubItemToken token17 = ProtoReader.StartSubItem(source);
-							CharacterData item8 = Read((CharacterData)null, source);
-							ProtoReader.EndSubItem(token17, source);
-							crewData.Add(item8);
+							SubItemToken token = ProtoReader.StartSubItem(source);
+							CharacterData item = Read((CharacterData)null, source);
+							ProtoReader.EndSubItem(token, source);
+							crewData.Add(item);
 						}
-						while (source.TryReadFieldHeader(fieldNumber9));
+						while (source.TryReadFieldHeader(fieldNumber));
 						obj8 = ((list12 != crewData) ? crewData : null);
 						if (obj8 != null)
 						{
@@ -740,16 +740,16 @@ public sealed partial class ProtoSerializer : TypeModel
 					{
 						islandModifications = new List<ObjectModification>();
 					}
-					int fieldNumber10 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					List<ObjectModification> obj9;
 					do
 					{
-						SubItemToken token18 = ProtoReader.StartSubItem(source);
-						ObjectModification item9 = Read((ObjectModification)null, source);
-						ProtoReader.EndSubItem(token18, source);
-						islandModifications.Add(item9);
+						SubItemToken token = ProtoReader.StartSubItem(source);
+						ObjectModification item = Read((ObjectModification)null, source);
+						ProtoReader.EndSubItem(token, source);
+						islandModifications.Add(item);
 					}
-					while (source.TryReadFieldHeader(fieldNumber10));
+					while (source.TryReadFieldHeader(fieldNumber));
 					obj9 = ((list14 != islandModifications) ? islandModifications : null);
 					if (obj9 != null)
 					{
@@ -771,16 +771,16 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					inventoryData = new List<InventoryCollection>();
 				}
-				int fieldNumber11 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				List<InventoryCollection> obj10;
 				do
 				{
-					SubItemToken token19 = ProtoReader.StartSubItem(source);
-					InventoryCollection item10 = Read((InventoryCollection)null, source);
-					ProtoReader.EndSubItem(token19, source);
-					inventoryData.Add(item10);
+					SubItemToken token = ProtoReader.StartSubItem(source);
+					InventoryCollection item = Read((InventoryCollection)null, source);
+					ProtoReader.EndSubItem(token, source);
+					inventoryData.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber11));
+				while (source.TryReadFieldHeader(fieldNumber));
 				obj10 = ((list16 != inventoryData) ? inventoryData : null);
 				if (obj10 != null)
 				{

@@ -100,9 +100,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					SmallSeaObject smallSeaObject = enumerator2.Current;
 					ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-					SubItemToken subItemToken2 = ProtoWriter.StartSubItem(smallSeaObject, dest);
+					SubItemToken subItemToken = ProtoWriter.StartSubItem(smallSeaObject, dest);
 					ProtoSerializer.Write(smallSeaObject, dest);
-					ProtoWriter.EndSubItem(subItemToken2, dest);
+					ProtoWriter.EndSubItem(subItemToken, dest);
 				}
 			}
 		}
@@ -185,15 +185,15 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					seaRegions = new List<SeaRegionData>();
 				}
-				int fieldNumber2 = source.FieldNumber;
+				int fieldNumber = source.FieldNumber;
 				do
 				{
-					SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-					SeaRegionData item2 = ProtoSerializer.Read((SeaRegionData)null, source);
-					ProtoBuf.ProtoReader.EndSubItem(token2, source);
-					seaRegions.Add(item2);
+					SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+					SeaRegionData item = ProtoSerializer.Read((SeaRegionData)null, source);
+					ProtoBuf.ProtoReader.EndSubItem(token, source);
+					seaRegions.Add(item);
 				}
-				while (source.TryReadFieldHeader(fieldNumber2));
+				while (source.TryReadFieldHeader(fieldNumber));
 				List<SeaRegionData> list4;
 				if ((list4 = seaRegions) != null && originalList2 == list4)
 				{
@@ -340,9 +340,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (ObjectModification objectModification in islandModifications)
 			{
 				ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-				SubItemToken subItemToken2 = ProtoWriter.StartSubItem(objectModification, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(objectModification, dest);
 				ProtoSerializer.Write(objectModification, dest);
-				ProtoWriter.EndSubItem(subItemToken2, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		List<CharacterData> crewData = instance.CrewData;
@@ -351,42 +351,42 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (CharacterData characterData in crewData)
 			{
 				ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-				SubItemToken subItemToken3 = ProtoWriter.StartSubItem(characterData, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(characterData, dest);
 				ProtoSerializer.Write(characterData, dest);
-				ProtoWriter.EndSubItem(subItemToken3, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		PhotoSetDataSaveState photoData = instance.PhotoData;
 		if (photoData != null)
 		{
 			ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-			SubItemToken subItemToken4 = ProtoWriter.StartSubItem(photoData, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(photoData, dest);
 			ProtoSerializer.Write(photoData, dest);
-			ProtoWriter.EndSubItem(subItemToken4, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		SerializedMapData boatMapData = instance.BoatMapData;
 		if (boatMapData != null)
 		{
 			ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-			SubItemToken subItemToken5 = ProtoWriter.StartSubItem(boatMapData, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(boatMapData, dest);
 			ProtoSerializer.Write(boatMapData, dest);
-			ProtoWriter.EndSubItem(subItemToken5, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		BoatData boatData = instance.BoatData;
 		if (boatData != null)
 		{
 			ProtoWriter.WriteFieldHeader(6, WireType.String, dest);
-			SubItemToken subItemToken6 = ProtoWriter.StartSubItem(boatData, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(boatData, dest);
 			ProtoSerializer.Write(boatData, dest);
-			ProtoWriter.EndSubItem(subItemToken6, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		SeaData seaData = instance.SeaData;
 		if (seaData != null)
 		{
 			ProtoWriter.WriteFieldHeader(7, WireType.String, dest);
-			SubItemToken subItemToken7 = ProtoWriter.StartSubItem(seaData, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(seaData, dest);
 			ProtoSerializer.Write(seaData, dest);
-			ProtoWriter.EndSubItem(subItemToken7, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		List<PurchasedClothingDefinition> purchasedClothing = instance.PurchasedClothing;
 		if (purchasedClothing != null)
@@ -394,26 +394,26 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (PurchasedClothingDefinition purchasedClothingDefinition in purchasedClothing)
 			{
 				ProtoWriter.WriteFieldHeader(8, WireType.String, dest);
-				SubItemToken subItemToken8 = ProtoWriter.StartSubItem(purchasedClothingDefinition, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(purchasedClothingDefinition, dest);
 				ProtoSerializer.Write(purchasedClothingDefinition, dest);
-				ProtoWriter.EndSubItem(subItemToken8, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		MasterMapData homeIsland = instance.HomeIsland;
 		if (homeIsland != null)
 		{
 			ProtoWriter.WriteFieldHeader(9, WireType.String, dest);
-			SubItemToken subItemToken9 = ProtoWriter.StartSubItem(homeIsland, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(homeIsland, dest);
 			ProtoSerializer.Write(homeIsland, dest);
-			ProtoWriter.EndSubItem(subItemToken9, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		PlayerDialogueData activeDialogueData = instance.ActiveDialogueData;
 		if (activeDialogueData != null)
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.String, dest);
-			SubItemToken subItemToken10 = ProtoWriter.StartSubItem(activeDialogueData, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(activeDialogueData, dest);
 			ProtoSerializer.Write(activeDialogueData, dest);
-			ProtoWriter.EndSubItem(subItemToken10, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		List<PurchasedClothingDefinition> purchasedBoatAccessories = instance.PurchasedBoatAccessories;
 		if (purchasedBoatAccessories != null)
@@ -423,18 +423,18 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (PurchasedClothingDefinition purchasedClothingDefinition2 in purchasedBoatAccessories)
 			{
 				ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
-				SubItemToken subItemToken11 = ProtoWriter.StartSubItem(purchasedClothingDefinition2, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(purchasedClothingDefinition2, dest);
 				ProtoSerializer.Write(purchasedClothingDefinition2, dest);
-				ProtoWriter.EndSubItem(subItemToken11, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		UnlockedCraftingRecipesData unlockedCraftingRecipes = instance.UnlockedCraftingRecipes;
 		if (unlockedCraftingRecipes != null)
 		{
 			ProtoWriter.WriteFieldHeader(12, WireType.String, dest);
-			SubItemToken subItemToken12 = ProtoWriter.StartSubItem(unlockedCraftingRecipes, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(unlockedCraftingRecipes, dest);
 			ProtoSerializer.Write(unlockedCraftingRecipes, dest);
-			ProtoWriter.EndSubItem(subItemToken12, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 		// Currencies are written unpacked, one field-13 varint per element. A zero element is
 		// still written, so the array length and positions survive the round trip.
@@ -500,9 +500,9 @@ public sealed partial class ProtoSerializer : TypeModel
 				// passed to StartSubItem because a key/value pair is a struct and has no identity
 				// to track. Entries follow the dictionary's enumeration order, which is not
 				// guaranteed to be stable.
-				SubItemToken subItemToken13 = ProtoWriter.StartSubItem(null, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(null, dest);
 				ProtoSerializer.Write(current, dest);
-				ProtoWriter.EndSubItem(subItemToken13, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		int activeJourneyState = instance.ActiveJourneyState;
@@ -565,9 +565,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (ObjectModification objectModification2 in sailingModifications)
 			{
 				ProtoWriter.WriteFieldHeader(30, WireType.String, dest);
-				SubItemToken subItemToken14 = ProtoWriter.StartSubItem(objectModification2, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(objectModification2, dest);
 				ProtoSerializer.Write(objectModification2, dest);
-				ProtoWriter.EndSubItem(subItemToken14, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		int maxSailingModificationId = instance.MaxSailingModificationId;
@@ -588,9 +588,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (AchievementCollectedStatus achievementCollectedStatus in achievementsCollected)
 			{
 				ProtoWriter.WriteFieldHeader(33, WireType.String, dest);
-				SubItemToken subItemToken15 = ProtoWriter.StartSubItem(achievementCollectedStatus, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(achievementCollectedStatus, dest);
 				ProtoSerializer.Write(achievementCollectedStatus, dest);
-				ProtoWriter.EndSubItem(subItemToken15, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		List<CollectionCount> collectedCreatures = instance.CollectedCreatures;
@@ -599,9 +599,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			foreach (CollectionCount collectionCount in collectedCreatures)
 			{
 				ProtoWriter.WriteFieldHeader(34, WireType.String, dest);
-				SubItemToken subItemToken16 = ProtoWriter.StartSubItem(collectionCount, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(collectionCount, dest);
 				ProtoSerializer.Write(collectionCount, dest);
-				ProtoWriter.EndSubItem(subItemToken16, dest);
+				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
 		int reputation = instance.Reputation;
@@ -614,9 +614,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		if (homeIslandMapDiff != null)
 		{
 			ProtoWriter.WriteFieldHeader(36, WireType.String, dest);
-			SubItemToken subItemToken17 = ProtoWriter.StartSubItem(homeIslandMapDiff, dest);
+			SubItemToken subItemToken = ProtoWriter.StartSubItem(homeIslandMapDiff, dest);
 			ProtoSerializer.Write(homeIslandMapDiff, dest);
-			ProtoWriter.EndSubItem(subItemToken17, dest);
+			ProtoWriter.EndSubItem(subItemToken, dest);
 		}
 	}
 }

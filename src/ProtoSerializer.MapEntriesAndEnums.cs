@@ -229,11 +229,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<FloorTileSetData> outdoorFloorSets = value.outdoorFloorSets;
 		if (outdoorFloorSets != null) {
-			foreach (FloorTileSetData item2 in outdoorFloorSets) {
+			foreach (FloorTileSetData item in outdoorFloorSets) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
-				Write(item2, dest);
-				ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
 	}
@@ -283,13 +283,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					if (indoorFloorSets == null) {
 						indoorFloorSets = new System.Collections.Generic.List<FloorTileSetData>();
 					}
-					int fieldNumber2 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do {
-						ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoReader.StartSubItem(source);
-						FloorTileSetData item2 = Read((FloorTileSetData)null, source);
-						ProtoBuf.ProtoReader.EndSubItem(token2, source);
-						indoorFloorSets.Add(item2);
-					} while (source.TryReadFieldHeader(fieldNumber2));
+						ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
+						FloorTileSetData item = Read((FloorTileSetData)null, source);
+						ProtoBuf.ProtoReader.EndSubItem(token, source);
+						indoorFloorSets.Add(item);
+					} while (source.TryReadFieldHeader(fieldNumber));
 					if (oldIndoorFloorSets != indoorFloorSets) {
 						value.indoorFloorSets = indoorFloorSets;
 					}
@@ -339,11 +339,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// write repeated
 		System.Collections.Generic.List<SocialIslandFriendData> social_island_friends = value.social_island_friends;
 		if (social_island_friends != null) {
-			foreach (SocialIslandFriendData item2 in social_island_friends) {
+			foreach (SocialIslandFriendData item in social_island_friends) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.String, dest);
-				ProtoBuf.SubItemToken token2 = ProtoBuf.ProtoWriter.StartSubItem(item2, dest);
-				Write(item2, dest);
-				ProtoBuf.ProtoWriter.EndSubItem(token2, dest);
+				ProtoBuf.SubItemToken token = ProtoBuf.ProtoWriter.StartSubItem(item, dest);
+				Write(item, dest);
+				ProtoBuf.ProtoWriter.EndSubItem(token, dest);
 			}
 		}
 	}
@@ -393,13 +393,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					if (visitedSeaObjects == null) {
 						visitedSeaObjects = new System.Collections.Generic.List<VisitedSeaObjectData>();
 					}
-					int fieldNumber2 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do {
 						ProtoBuf.SubItemToken visitedToken = ProtoBuf.ProtoReader.StartSubItem(source);
 						VisitedSeaObjectData visited = Read((VisitedSeaObjectData)null, source);
 						ProtoBuf.ProtoReader.EndSubItem(visitedToken, source);
 						visitedSeaObjects.Add(visited);
-					} while (source.TryReadFieldHeader(fieldNumber2));
+					} while (source.TryReadFieldHeader(fieldNumber));
 					if (oldVisitedSeaObjects != visitedSeaObjects) {
 						value.visited_sea_objects = visitedSeaObjects;
 					}
@@ -419,10 +419,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				// Variants. The writer above only produces the unpacked form, but the reader must
 				// still take packed data.
 				if (source.WireType != ProtoBuf.WireType.String) {
-					int fieldNumber3 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do {
 						list5.Add(source.ReadInt32());
-					} while (source.TryReadFieldHeader(fieldNumber3));
+					} while (source.TryReadFieldHeader(fieldNumber));
 				} else {
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {

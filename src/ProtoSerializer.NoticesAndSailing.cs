@@ -867,21 +867,21 @@ public sealed partial class ProtoSerializer : TypeModel
 					List<float> list3 = new List<float>();
 					if (reader.WireType != WireType.String)
 					{
-						int fieldNumber2 = reader.FieldNumber;
+						int fieldNumber = reader.FieldNumber;
 						do
 						{
 							list3.Add(reader.ReadSingle());
 						}
-						while (reader.TryReadFieldHeader(fieldNumber2));
+						while (reader.TryReadFieldHeader(fieldNumber));
 					}
 					else
 					{
-						SubItemToken token2 = ProtoReader.StartSubItem(reader);
+						SubItemToken token = ProtoReader.StartSubItem(reader);
 						while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 						{
 							list3.Add(reader.ReadSingle());
 						}
-						ProtoReader.EndSubItem(token2, reader);
+						ProtoReader.EndSubItem(token, reader);
 					}
 					int num5 = (scale == null) ? 0 : scale.Length;
 					float[] array5 = new float[num5 + list3.Count];

@@ -161,11 +161,11 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 float[] screenPos = obj.screen_pos;
                                                 List<float> list2 = new List<float>();
                                                 if (source.WireType == WireType.String) {
-                                                    SubItemToken token2 = ProtoReader.StartSubItem(source);
+                                                    SubItemToken token = ProtoReader.StartSubItem(source);
                                                     while (ProtoReader.HasSubValue(WireType.Fixed32, source)) {
                                                         list2.Add(source.ReadSingle());
                                                     }
-                                                    ProtoReader.EndSubItem(token2, source);
+                                                    ProtoReader.EndSubItem(token, source);
                                                 } else {
                                                     // Same merge as field 9: consecutive unpacked
                                                     // field-8 entries are read together, then appended
@@ -197,14 +197,14 @@ public sealed partial class ProtoSerializer : TypeModel
                                             int[] objectData = obj.object_data;
                                             List<int> list3 = new List<int>();
                                             if (source.WireType == WireType.String) {
-                                                SubItemToken token3 = ProtoReader.StartSubItem(source);
+                                                SubItemToken token = ProtoReader.StartSubItem(source);
                                                 // Packed object_data holds varints, so HasSubValue
                                                 // is checked with WireType.Variant, unlike the
                                                 // Fixed32 float fields.
                                                 while (ProtoReader.HasSubValue(WireType.Variant, source)) {
                                                     list3.Add(source.ReadInt32());
                                                 }
-                                                ProtoReader.EndSubItem(token3, source);
+                                                ProtoReader.EndSubItem(token, source);
                                             } else {
                                                 do {
                                                     list3.Add(source.ReadInt32());
@@ -234,9 +234,9 @@ public sealed partial class ProtoSerializer : TypeModel
                                         // merge into it; Read returns the same or a new instance,
                                         // and only a non-null result is stored.
                                         CharacterData character_data = obj.character_data;
-                                        SubItemToken token4 = ProtoReader.StartSubItem(source);
+                                        SubItemToken token = ProtoReader.StartSubItem(source);
                                         CharacterData result = Read(character_data, source);
-                                        ProtoReader.EndSubItem(token4, source);
+                                        ProtoReader.EndSubItem(token, source);
                                         if (result != null) {
                                             obj.character_data = result;
                                         }
