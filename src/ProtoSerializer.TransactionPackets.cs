@@ -38,7 +38,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     // Consecutive entries of this repeated field are consumed in one pass. If
                     // other fields come in between, this case runs again and the same list keeps
                     // growing, so wire order is kept.
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         // StartSubItem and EndSubItem must pair. Between them the reader stops at
@@ -52,7 +52,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         saveTransactions.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     // An existing list is filled in place and never reassigned. The property is
                     // set only when a new list had to be created here. Reading into an object
                     // whose list already holds items appends to them.
@@ -173,11 +173,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     SubItemToken token = ProtoReader.StartSubItem(source);
                     // The nested message is merged into the existing TransactionData when there is
                     // one, instead of replacing it.
-                    SaveTransactionData _val = Read(transactionData, source);
+                    SaveTransactionData merged = Read(transactionData, source);
                     ProtoReader.EndSubItem(token, source);
-                    if(_val != null)
+                    if(merged != null)
                     {
-                        value.TransactionData = _val;
+                        value.TransactionData = merged;
                     }
                 }
                 break;
@@ -249,11 +249,11 @@ public sealed partial class ProtoSerializer : TypeModel
         {
             // Each element becomes its own field-1 entry. An empty list writes nothing, exactly
             // like null, so a reader keeps whatever list it already had.
-            foreach(object obj in transactionStatuses)
+            foreach(TransactionPacketStatus obj in transactionStatuses)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((TransactionPacketStatus) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -281,7 +281,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         transactionStatuses = new List<TransactionPacketStatus>();
                     }
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
@@ -289,7 +289,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         transactionStatuses.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     if(!object.ReferenceEquals(oldTransactionStatuses, transactionStatuses))
                     {
                         value.TransactionStatuses = transactionStatuses;
@@ -366,11 +366,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     // the same rule.
                     ServerGameState gameState = value.gameState;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    ServerGameState _val = Read(gameState, source);
+                    ServerGameState merged = Read(gameState, source);
                     ProtoReader.EndSubItem(token, source);
-                    if(_val != null)
+                    if(merged != null)
                     {
-                        value.gameState = _val;
+                        value.gameState = merged;
                     }
                 }
                 break;
@@ -383,11 +383,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     }
                     SaveTransactionData saveTransactionData = value.saveTransactionData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    SaveTransactionData _val = Read(saveTransactionData, source);
+                    SaveTransactionData merged = Read(saveTransactionData, source);
                     ProtoReader.EndSubItem(token, source);
-                    if(_val != null)
+                    if(merged != null)
                     {
-                        value.saveTransactionData = _val;
+                        value.saveTransactionData = merged;
                     }
                 }
                 break;
@@ -400,11 +400,11 @@ public sealed partial class ProtoSerializer : TypeModel
                     }
                     GameSaveData gameSaveData = value.gameSaveData;
                     SubItemToken token = ProtoReader.StartSubItem(source);
-                    GameSaveData _val = Read(gameSaveData, source);
+                    GameSaveData merged = Read(gameSaveData, source);
                     ProtoReader.EndSubItem(token, source);
-                    if(_val != null)
+                    if(merged != null)
                     {
-                        value.gameSaveData = _val;
+                        value.gameSaveData = merged;
                     }
                 }
                 break;
@@ -437,11 +437,11 @@ public sealed partial class ProtoSerializer : TypeModel
         List<BehaviourDefinition> behaviourDefinitions = value.BehaviourDefinitions;
         if(behaviourDefinitions != null)
         {
-            foreach(object obj in behaviourDefinitions)
+            foreach(BehaviourDefinition obj in behaviourDefinitions)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((BehaviourDefinition) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -476,7 +476,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         behaviourDefinitions = new List<BehaviourDefinition>();
                     }
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
@@ -484,7 +484,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         behaviourDefinitions.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     if(!object.ReferenceEquals(oldBehaviourDefinitions, behaviourDefinitions))
                     {
                         value.BehaviourDefinitions = behaviourDefinitions;
@@ -537,22 +537,22 @@ public sealed partial class ProtoSerializer : TypeModel
         List<DialogueCondition> behaviourConditions = value.BehaviourConditions;
         if(behaviourConditions != null)
         {
-            foreach(object obj in behaviourConditions)
+            foreach(DialogueCondition obj in behaviourConditions)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((DialogueCondition) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
         List<GridItemProperty> behaviourProperties = value.BehaviourProperties;
         if(behaviourProperties != null)
         {
-            foreach(object obj in behaviourProperties)
+            foreach(GridItemProperty obj in behaviourProperties)
             {
                 ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((GridItemProperty) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -590,7 +590,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         behaviourConditions = new List<DialogueCondition>();
                     }
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
@@ -598,7 +598,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         behaviourConditions.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     if(!object.ReferenceEquals(oldBehaviourConditions, behaviourConditions))
                     {
                         value.BehaviourConditions = behaviourConditions;
@@ -618,7 +618,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         behaviourProperties = new List<GridItemProperty>();
                     }
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
@@ -626,7 +626,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         behaviourProperties.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     if(!object.ReferenceEquals(oldBehaviourProperties, behaviourProperties))
                     {
                         value.BehaviourProperties = behaviourProperties;
@@ -778,11 +778,11 @@ public sealed partial class ProtoSerializer : TypeModel
         List<CachedFriendData> cachedFriends = value.cached_friends;
         if(cachedFriends != null)
         {
-            foreach(object obj in cachedFriends)
+            foreach(CachedFriendData obj in cachedFriends)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((CachedFriendData) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
@@ -810,7 +810,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     {
                         cachedFriends = new List<CachedFriendData>();
                     }
-                    int __fieldNumber = source.FieldNumber;
+                    int field = source.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
@@ -818,7 +818,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.EndSubItem(_token_, source);
                         cachedFriends.Add(item);
                     }
-                    while(source.TryReadFieldHeader(__fieldNumber));
+                    while(source.TryReadFieldHeader(field));
                     if(!object.ReferenceEquals(oldCachedFriends, cachedFriends))
                     {
                         value.cached_friends = cachedFriends;
@@ -860,12 +860,12 @@ public sealed partial class ProtoSerializer : TypeModel
         float[] position = value.Position;
         if(position != null)
         {
-            foreach(object obj in position)
+            foreach(float obj in position)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
                 // Every float gets its own field-2 header: one tag byte plus 4 data bytes. A
                 // 3-element Position therefore costs 15 bytes.
-                ProtoWriter.WriteSingle((float) obj, dest);
+                ProtoWriter.WriteSingle(obj, dest);
             }
         }
     }
@@ -898,18 +898,18 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(value, source);
                     }
                     float[] position = value.Position;
-                    float[] arr;
-                    List<float> tmpList = new List<float>();
+                    float[] merged;
+                    List<float> values = new List<float>();
                     // Both float encodings are accepted: a length-delimited packed block, or one
                     // Fixed32 field per value. The writer only ever produces the second form.
                     if(source.WireType != WireType.String)
                     {
-                        int __fieldNumber = source.FieldNumber;
+                        int field = source.FieldNumber;
                         do
                         {
-                            tmpList.Add(source.ReadSingle());
+                            values.Add(source.ReadSingle());
                         }
-                        while(source.TryReadFieldHeader(__fieldNumber));
+                        while(source.TryReadFieldHeader(field));
                     }
                     else
                     {
@@ -917,7 +917,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         // In a packed block, floats are taken until the block's bytes run out.
                         // Each one is 4 bytes, so a 12-byte block yields 3 values.
                         while(ProtoReader.HasSubValue(WireType.Fixed32, source))
-                            tmpList.Add(source.ReadSingle());
+                            values.Add(source.ReadSingle());
                         ProtoReader.EndSubItem(token, source);
                     }
                     // Position is appended to, not replaced. Existing elements stay in front and
@@ -926,12 +926,12 @@ public sealed partial class ProtoSerializer : TypeModel
                     // Reading into an already filled object therefore grows the array on every
                     // call.
                     int oldLen = position == null ? 0 : position.Length;
-                    arr = new float[oldLen + tmpList.Count];
-                    if (oldLen != 0) position.CopyTo(arr, 0);
-                    tmpList.CopyTo(arr, oldLen);
-                    if(arr != null)
+                    merged = new float[oldLen + values.Count];
+                    if (oldLen != 0) position.CopyTo(merged, 0);
+                    values.CopyTo(merged, oldLen);
+                    if(merged != null)
                     {
-                        value.Position = arr;
+                        value.Position = merged;
                     }
                 }
                 break;
@@ -965,11 +965,11 @@ public sealed partial class ProtoSerializer : TypeModel
         List<CourseObjectItem> objectItems = value.ObjectItems;
         if(objectItems != null)
         {
-            foreach(object obj in objectItems)
+            foreach(CourseObjectItem obj in objectItems)
             {
                 ProtoWriter.WriteFieldHeader(1, WireType.String, dest);
                 SubItemToken token = ProtoWriter.StartSubItem(obj, dest);
-                Write((CourseObjectItem) obj, dest);
+                Write(obj, dest);
                 ProtoWriter.EndSubItem(token, dest);
             }
         }
