@@ -19,322 +19,322 @@ public sealed partial class ProtoSerializer : TypeModel
         // AddInventoryItem still writes a 0 rather than being omitted, so it is always present on the wire.
         if(instance == SaveTransactionType.AddInventoryItem)
         {
-            ProtoWriter.WriteInt32((int) 0, dest);
+            ProtoWriter.WriteInt32(0, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveInventoryItem)
         {
-            ProtoWriter.WriteInt32((int) 1, dest);
+            ProtoWriter.WriteInt32(1, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyCurrency)
         {
-            ProtoWriter.WriteInt32((int) 2, dest);
+            ProtoWriter.WriteInt32(2, dest);
         }
 
         else if(instance == SaveTransactionType.SetFuelLevel)
         {
-            ProtoWriter.WriteInt32((int) 3, dest);
+            ProtoWriter.WriteInt32(3, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyXp)
         {
-            ProtoWriter.WriteInt32((int) 4, dest);
+            ProtoWriter.WriteInt32(4, dest);
         }
 
         else if(instance == SaveTransactionType.SetXpLevel)
         {
-            ProtoWriter.WriteInt32((int) 5, dest);
+            ProtoWriter.WriteInt32(5, dest);
         }
 
         else if(instance == SaveTransactionType.SetEventKey)
         {
-            ProtoWriter.WriteInt32((int) 6, dest);
+            ProtoWriter.WriteInt32(6, dest);
         }
 
         else if(instance == SaveTransactionType.AddModification)
         {
-            ProtoWriter.WriteInt32((int) 7, dest);
+            ProtoWriter.WriteInt32(7, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveModification)
         {
-            ProtoWriter.WriteInt32((int) 8, dest);
+            ProtoWriter.WriteInt32(8, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyModification)
         {
-            ProtoWriter.WriteInt32((int) 9, dest);
+            ProtoWriter.WriteInt32(9, dest);
         }
 
         else if(instance == SaveTransactionType.SetActiveSeaObject)
         {
-            ProtoWriter.WriteInt32((int) 10, dest);
+            ProtoWriter.WriteInt32(10, dest);
         }
 
         else if(instance == SaveTransactionType.SetActiveJourneyState)
         {
-            ProtoWriter.WriteInt32((int) 11, dest);
+            ProtoWriter.WriteInt32(11, dest);
         }
 
         else if(instance == SaveTransactionType.UnlockSeaRegion)
         {
-            ProtoWriter.WriteInt32((int) 12, dest);
+            ProtoWriter.WriteInt32(12, dest);
         }
 
         else if(instance == SaveTransactionType.VisitSeaObject)
         {
-            ProtoWriter.WriteInt32((int) 13, dest);
+            ProtoWriter.WriteInt32(13, dest);
         }
 
         else if(instance == SaveTransactionType.SetSocialIslandFriend)
         {
-            ProtoWriter.WriteInt32((int) 14, dest);
+            ProtoWriter.WriteInt32(14, dest);
         }
 
         else if(instance == SaveTransactionType.UnlockCraftingRecipe)
         {
-            ProtoWriter.WriteInt32((int) 15, dest);
+            ProtoWriter.WriteInt32(15, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyPurchasedClothingCount)
         {
-            ProtoWriter.WriteInt32((int) 16, dest);
+            ProtoWriter.WriteInt32(16, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyPurchasedBoatAccessory)
         {
-            ProtoWriter.WriteInt32((int) 17, dest);
+            ProtoWriter.WriteInt32(17, dest);
         }
 
         else if(instance == SaveTransactionType.SetBoatType)
         {
-            ProtoWriter.WriteInt32((int) 18, dest);
+            ProtoWriter.WriteInt32(18, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharName)
         {
-            ProtoWriter.WriteInt32((int) 19, dest);
+            ProtoWriter.WriteInt32(19, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharAccessory)
         {
-            ProtoWriter.WriteInt32((int) 20, dest);
+            ProtoWriter.WriteInt32(20, dest);
         }
 
         else if(instance == SaveTransactionType.AddChar)
         {
-            ProtoWriter.WriteInt32((int) 21, dest);
+            ProtoWriter.WriteInt32(21, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveChar)
         {
-            ProtoWriter.WriteInt32((int) 22, dest);
+            ProtoWriter.WriteInt32(22, dest);
         }
 
         else if(instance == SaveTransactionType.SetRetired)
         {
-            ProtoWriter.WriteInt32((int) 23, dest);
+            ProtoWriter.WriteInt32(23, dest);
         }
 
         else if(instance == SaveTransactionType.AddPhoto)
         {
-            ProtoWriter.WriteInt32((int) 24, dest);
+            ProtoWriter.WriteInt32(24, dest);
         }
 
         else if(instance == SaveTransactionType.RemovePhoto)
         {
-            ProtoWriter.WriteInt32((int) 25, dest);
+            ProtoWriter.WriteInt32(25, dest);
         }
 
         else if(instance == SaveTransactionType.AddDialogue)
         {
-            ProtoWriter.WriteInt32((int) 26, dest);
+            ProtoWriter.WriteInt32(26, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveDialogue)
         {
-            ProtoWriter.WriteInt32((int) 27, dest);
+            ProtoWriter.WriteInt32(27, dest);
         }
 
         else if(instance == SaveTransactionType.SetDialogueTargetCompleted)
         {
-            ProtoWriter.WriteInt32((int) 28, dest);
+            ProtoWriter.WriteInt32(28, dest);
         }
 
         else if(instance == SaveTransactionType.SetAccepted)
         {
-            ProtoWriter.WriteInt32((int) 29, dest);
+            ProtoWriter.WriteInt32(29, dest);
         }
 
         else if(instance == SaveTransactionType.SetRewardGiven)
         {
-            ProtoWriter.WriteInt32((int) 30, dest);
+            ProtoWriter.WriteInt32(30, dest);
         }
 
         else if(instance == SaveTransactionType.AddGridItem)
         {
-            ProtoWriter.WriteInt32((int) 31, dest);
+            ProtoWriter.WriteInt32(31, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveGridItem)
         {
-            ProtoWriter.WriteInt32((int) 32, dest);
+            ProtoWriter.WriteInt32(32, dest);
         }
 
         else if(instance == SaveTransactionType.MoveGridItem)
         {
-            ProtoWriter.WriteInt32((int) 33, dest);
+            ProtoWriter.WriteInt32(33, dest);
         }
 
         else if(instance == SaveTransactionType.SetWallpaper)
         {
-            ProtoWriter.WriteInt32((int) 34, dest);
+            ProtoWriter.WriteInt32(34, dest);
         }
 
         else if(instance == SaveTransactionType.SetGridHeight)
         {
-            ProtoWriter.WriteInt32((int) 35, dest);
+            ProtoWriter.WriteInt32(35, dest);
         }
 
         else if(instance == SaveTransactionType.SetGridTerrain)
         {
-            ProtoWriter.WriteInt32((int) 36, dest);
+            ProtoWriter.WriteInt32(36, dest);
         }
 
         else if(instance == SaveTransactionType.SetObjectProperty)
         {
-            ProtoWriter.WriteInt32((int) 37, dest);
+            ProtoWriter.WriteInt32(37, dest);
         }
 
         else if(instance == SaveTransactionType.AddSubsection)
         {
-            ProtoWriter.WriteInt32((int) 38, dest);
+            ProtoWriter.WriteInt32(38, dest);
         }
 
         else if(instance == SaveTransactionType.SetHomeIslandName)
         {
-            ProtoWriter.WriteInt32((int) 39, dest);
+            ProtoWriter.WriteInt32(39, dest);
         }
 
         else if(instance == SaveTransactionType.ReplaceChar)
         {
-            ProtoWriter.WriteInt32((int) 40, dest);
+            ProtoWriter.WriteInt32(40, dest);
         }
 
         else if(instance == SaveTransactionType.SetDialogueSourceCompleted)
         {
-            ProtoWriter.WriteInt32((int) 41, dest);
+            ProtoWriter.WriteInt32(41, dest);
         }
 
         else if(instance == SaveTransactionType.SetActiveMissionId)
         {
-            ProtoWriter.WriteInt32((int) 42, dest);
+            ProtoWriter.WriteInt32(42, dest);
         }
 
         else if(instance == SaveTransactionType.AddSailingObjectModification)
         {
-            ProtoWriter.WriteInt32((int) 43, dest);
+            ProtoWriter.WriteInt32(43, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveSailingObjectModification)
         {
-            ProtoWriter.WriteInt32((int) 44, dest);
+            ProtoWriter.WriteInt32(44, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharacterHitPoints)
         {
-            ProtoWriter.WriteInt32((int) 45, dest);
+            ProtoWriter.WriteInt32(45, dest);
         }
 
         else if(instance == SaveTransactionType.SetBoatHitPoints)
         {
-            ProtoWriter.WriteInt32((int) 46, dest);
+            ProtoWriter.WriteInt32(46, dest);
         }
 
         else if(instance == SaveTransactionType.SetRegenerationTime)
         {
-            ProtoWriter.WriteInt32((int) 47, dest);
+            ProtoWriter.WriteInt32(47, dest);
         }
 
         else if(instance == SaveTransactionType.SetBoatAccessory)
         {
-            ProtoWriter.WriteInt32((int) 48, dest);
+            ProtoWriter.WriteInt32(48, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharacterSkillExperience)
         {
-            ProtoWriter.WriteInt32((int) 49, dest);
+            ProtoWriter.WriteInt32(49, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharacterSkillLevel)
         {
-            ProtoWriter.WriteInt32((int) 50, dest);
+            ProtoWriter.WriteInt32(50, dest);
         }
 
         else if(instance == SaveTransactionType.SetPhotoEnergy)
         {
-            ProtoWriter.WriteInt32((int) 51, dest);
+            ProtoWriter.WriteInt32(51, dest);
         }
 
         else if(instance == SaveTransactionType.SetCharacterStatus)
         {
-            ProtoWriter.WriteInt32((int) 52, dest);
+            ProtoWriter.WriteInt32(52, dest);
         }
 
         else if(instance == SaveTransactionType.SetAchievementCollectionStatus)
         {
-            ProtoWriter.WriteInt32((int) 53, dest);
+            ProtoWriter.WriteInt32(53, dest);
         }
 
         else if(instance == SaveTransactionType.SetCreatureCollected)
         {
-            ProtoWriter.WriteInt32((int) 54, dest);
+            ProtoWriter.WriteInt32(54, dest);
         }
 
         else if(instance == SaveTransactionType.SetReputation)
         {
-            ProtoWriter.WriteInt32((int) 55, dest);
+            ProtoWriter.WriteInt32(55, dest);
         }
 
         else if(instance == SaveTransactionType.SetGridItemDiff)
         {
-            ProtoWriter.WriteInt32((int) 56, dest);
+            ProtoWriter.WriteInt32(56, dest);
         }
 
         else if(instance == SaveTransactionType.RemoveGridItemDiff)
         {
-            ProtoWriter.WriteInt32((int) 57, dest);
+            ProtoWriter.WriteInt32(57, dest);
         }
 
         else if(instance == SaveTransactionType.SetPropertyDiff)
         {
-            ProtoWriter.WriteInt32((int) 58, dest);
+            ProtoWriter.WriteInt32(58, dest);
         }
 
         else if(instance == SaveTransactionType.AddSubsectionDiff)
         {
-            ProtoWriter.WriteInt32((int) 59, dest);
+            ProtoWriter.WriteInt32(59, dest);
         }
 
         else if(instance == SaveTransactionType.SetWallpaperDiff)
         {
-            ProtoWriter.WriteInt32((int) 60, dest);
+            ProtoWriter.WriteInt32(60, dest);
         }
 
         else if(instance == SaveTransactionType.SetGridTerrainDiff)
         {
-            ProtoWriter.WriteInt32((int) 61, dest);
+            ProtoWriter.WriteInt32(61, dest);
         }
 
         else if(instance == SaveTransactionType.AddInventoryCollection)
         {
-            ProtoWriter.WriteInt32((int) 62, dest);
+            ProtoWriter.WriteInt32(62, dest);
         }
 
         else if(instance == SaveTransactionType.ModifyInventoryCollection)
         {
-            ProtoWriter.WriteInt32((int) 63, dest);
+            ProtoWriter.WriteInt32(63, dest);
         }
 
         else
@@ -353,267 +353,266 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static SaveTransactionType Read(SaveTransactionType value, ProtoReader source)
     {
-        SaveTransactionType result = default(SaveTransactionType);
-        int num = source.ReadInt32();
-        if(num == 0)
+        int wireValue = source.ReadInt32();
+        if(wireValue == 0)
         {
             return SaveTransactionType.AddInventoryItem;
         }
-        if(num == 1)
+        if(wireValue == 1)
         {
             return SaveTransactionType.RemoveInventoryItem;
         }
-        if(num == 2)
+        if(wireValue == 2)
         {
             return SaveTransactionType.ModifyCurrency;
         }
-        if(num == 3)
+        if(wireValue == 3)
         {
             return SaveTransactionType.SetFuelLevel;
         }
-        if(num == 4)
+        if(wireValue == 4)
         {
             return SaveTransactionType.ModifyXp;
         }
-        if(num == 5)
+        if(wireValue == 5)
         {
             return SaveTransactionType.SetXpLevel;
         }
-        if(num == 6)
+        if(wireValue == 6)
         {
             return SaveTransactionType.SetEventKey;
         }
-        if(num == 7)
+        if(wireValue == 7)
         {
             return SaveTransactionType.AddModification;
         }
-        if(num == 8)
+        if(wireValue == 8)
         {
             return SaveTransactionType.RemoveModification;
         }
-        if(num == 9)
+        if(wireValue == 9)
         {
             return SaveTransactionType.ModifyModification;
         }
-        if(num == 10)
+        if(wireValue == 10)
         {
             return SaveTransactionType.SetActiveSeaObject;
         }
-        if(num == 11)
+        if(wireValue == 11)
         {
             return SaveTransactionType.SetActiveJourneyState;
         }
-        if(num == 12)
+        if(wireValue == 12)
         {
             return SaveTransactionType.UnlockSeaRegion;
         }
-        if(num == 13)
+        if(wireValue == 13)
         {
             return SaveTransactionType.VisitSeaObject;
         }
-        if(num == 14)
+        if(wireValue == 14)
         {
             return SaveTransactionType.SetSocialIslandFriend;
         }
-        if(num == 15)
+        if(wireValue == 15)
         {
             return SaveTransactionType.UnlockCraftingRecipe;
         }
-        if(num == 16)
+        if(wireValue == 16)
         {
             return SaveTransactionType.ModifyPurchasedClothingCount;
         }
-        if(num == 17)
+        if(wireValue == 17)
         {
             return SaveTransactionType.ModifyPurchasedBoatAccessory;
         }
-        if(num == 18)
+        if(wireValue == 18)
         {
             return SaveTransactionType.SetBoatType;
         }
-        if(num == 19)
+        if(wireValue == 19)
         {
             return SaveTransactionType.SetCharName;
         }
-        if(num == 20)
+        if(wireValue == 20)
         {
             return SaveTransactionType.SetCharAccessory;
         }
-        if(num == 21)
+        if(wireValue == 21)
         {
             return SaveTransactionType.AddChar;
         }
-        if(num == 22)
+        if(wireValue == 22)
         {
             return SaveTransactionType.RemoveChar;
         }
-        if(num == 23)
+        if(wireValue == 23)
         {
             return SaveTransactionType.SetRetired;
         }
-        if(num == 24)
+        if(wireValue == 24)
         {
             return SaveTransactionType.AddPhoto;
         }
-        if(num == 25)
+        if(wireValue == 25)
         {
             return SaveTransactionType.RemovePhoto;
         }
-        if(num == 26)
+        if(wireValue == 26)
         {
             return SaveTransactionType.AddDialogue;
         }
-        if(num == 27)
+        if(wireValue == 27)
         {
             return SaveTransactionType.RemoveDialogue;
         }
-        if(num == 28)
+        if(wireValue == 28)
         {
             return SaveTransactionType.SetDialogueTargetCompleted;
         }
-        if(num == 29)
+        if(wireValue == 29)
         {
             return SaveTransactionType.SetAccepted;
         }
-        if(num == 30)
+        if(wireValue == 30)
         {
             return SaveTransactionType.SetRewardGiven;
         }
-        if(num == 31)
+        if(wireValue == 31)
         {
             return SaveTransactionType.AddGridItem;
         }
-        if(num == 32)
+        if(wireValue == 32)
         {
             return SaveTransactionType.RemoveGridItem;
         }
-        if(num == 33)
+        if(wireValue == 33)
         {
             return SaveTransactionType.MoveGridItem;
         }
-        if(num == 34)
+        if(wireValue == 34)
         {
             return SaveTransactionType.SetWallpaper;
         }
-        if(num == 35)
+        if(wireValue == 35)
         {
             return SaveTransactionType.SetGridHeight;
         }
-        if(num == 36)
+        if(wireValue == 36)
         {
             return SaveTransactionType.SetGridTerrain;
         }
-        if(num == 37)
+        if(wireValue == 37)
         {
             return SaveTransactionType.SetObjectProperty;
         }
-        if(num == 38)
+        if(wireValue == 38)
         {
             return SaveTransactionType.AddSubsection;
         }
-        if(num == 39)
+        if(wireValue == 39)
         {
             return SaveTransactionType.SetHomeIslandName;
         }
-        if(num == 40)
+        if(wireValue == 40)
         {
             return SaveTransactionType.ReplaceChar;
         }
-        if(num == 41)
+        if(wireValue == 41)
         {
             return SaveTransactionType.SetDialogueSourceCompleted;
         }
-        if(num == 42)
+        if(wireValue == 42)
         {
             return SaveTransactionType.SetActiveMissionId;
         }
-        if(num == 43)
+        if(wireValue == 43)
         {
             return SaveTransactionType.AddSailingObjectModification;
         }
-        if(num == 44)
+        if(wireValue == 44)
         {
             return SaveTransactionType.RemoveSailingObjectModification;
         }
-        if(num == 45)
+        if(wireValue == 45)
         {
             return SaveTransactionType.SetCharacterHitPoints;
         }
-        if(num == 46)
+        if(wireValue == 46)
         {
             return SaveTransactionType.SetBoatHitPoints;
         }
-        if(num == 47)
+        if(wireValue == 47)
         {
             return SaveTransactionType.SetRegenerationTime;
         }
-        if(num == 48)
+        if(wireValue == 48)
         {
             return SaveTransactionType.SetBoatAccessory;
         }
-        if(num == 49)
+        if(wireValue == 49)
         {
             return SaveTransactionType.SetCharacterSkillExperience;
         }
-        if(num == 50)
+        if(wireValue == 50)
         {
             return SaveTransactionType.SetCharacterSkillLevel;
         }
-        if(num == 51)
+        if(wireValue == 51)
         {
             return SaveTransactionType.SetPhotoEnergy;
         }
-        if(num == 52)
+        if(wireValue == 52)
         {
             return SaveTransactionType.SetCharacterStatus;
         }
-        if(num == 53)
+        if(wireValue == 53)
         {
             return SaveTransactionType.SetAchievementCollectionStatus;
         }
-        if(num == 54)
+        if(wireValue == 54)
         {
             return SaveTransactionType.SetCreatureCollected;
         }
-        if(num == 55)
+        if(wireValue == 55)
         {
             return SaveTransactionType.SetReputation;
         }
-        if(num == 56)
+        if(wireValue == 56)
         {
             return SaveTransactionType.SetGridItemDiff;
         }
-        if(num == 57)
+        if(wireValue == 57)
         {
             return SaveTransactionType.RemoveGridItemDiff;
         }
-        if(num == 58)
+        if(wireValue == 58)
         {
             return SaveTransactionType.SetPropertyDiff;
         }
-        if(num == 59)
+        if(wireValue == 59)
         {
             return SaveTransactionType.AddSubsectionDiff;
         }
-        if(num == 60)
+        if(wireValue == 60)
         {
             return SaveTransactionType.SetWallpaperDiff;
         }
-        if(num == 61)
+        if(wireValue == 61)
         {
             return SaveTransactionType.SetGridTerrainDiff;
         }
-        if(num == 62)
+        if(wireValue == 62)
         {
             return SaveTransactionType.AddInventoryCollection;
         }
-        if(num == 63)
+        if(wireValue == 63)
         {
             return SaveTransactionType.ModifyInventoryCollection;
         }
-        source.ThrowEnumException(typeof(SaveTransactionType), num);
+        source.ThrowEnumException(typeof(SaveTransactionType), wireValue);
         // Reached only if ThrowEnumException returns. That branch yields the enum's default.
-        return result;
+        return default(SaveTransactionType);
     }
 
     /// <summary>
@@ -626,17 +625,17 @@ public sealed partial class ProtoSerializer : TypeModel
 
         if(instance == TransactionPacketSendStatus.Sending)
         {
-            ProtoWriter.WriteInt32((int) 0, dest);
+            ProtoWriter.WriteInt32(0, dest);
         }
 
         else if(instance == TransactionPacketSendStatus.Sent)
         {
-            ProtoWriter.WriteInt32((int) 1, dest);
+            ProtoWriter.WriteInt32(1, dest);
         }
 
         else if(instance == TransactionPacketSendStatus.Failed)
         {
-            ProtoWriter.WriteInt32((int) 2, dest);
+            ProtoWriter.WriteInt32(2, dest);
         }
 
         else
@@ -652,22 +651,21 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static TransactionPacketSendStatus Read(TransactionPacketSendStatus value, ProtoReader source)
     {
-        TransactionPacketSendStatus result = default(TransactionPacketSendStatus);
-        int num = source.ReadInt32();
-        if(num == 0)
+        int wireValue = source.ReadInt32();
+        if(wireValue == 0)
         {
             return TransactionPacketSendStatus.Sending;
         }
-        if(num == 1)
+        if(wireValue == 1)
         {
             return TransactionPacketSendStatus.Sent;
         }
-        if(num == 2)
+        if(wireValue == 2)
         {
             return TransactionPacketSendStatus.Failed;
         }
-        source.ThrowEnumException(typeof(TransactionPacketSendStatus), num);
-        return result;
+        source.ThrowEnumException(typeof(TransactionPacketSendStatus), wireValue);
+        return default(TransactionPacketSendStatus);
     }
 
     /// <summary>
@@ -680,17 +678,17 @@ public sealed partial class ProtoSerializer : TypeModel
 
         if(instance == CachedPhotoData.Status.Idle)
         {
-            ProtoWriter.WriteInt32((int) 0, dest);
+            ProtoWriter.WriteInt32(0, dest);
         }
 
         else if(instance == CachedPhotoData.Status.NeedsUpload)
         {
-            ProtoWriter.WriteInt32((int) 1, dest);
+            ProtoWriter.WriteInt32(1, dest);
         }
 
         else if(instance == CachedPhotoData.Status.NeedsDownload)
         {
-            ProtoWriter.WriteInt32((int) 2, dest);
+            ProtoWriter.WriteInt32(2, dest);
         }
 
         else
@@ -706,22 +704,21 @@ public sealed partial class ProtoSerializer : TypeModel
     /// </summary>
     private static CachedPhotoData.Status Read(CachedPhotoData.Status value, ProtoReader source)
     {
-        CachedPhotoData.Status result = default(CachedPhotoData.Status);
-        int num = source.ReadInt32();
-        if(num == 0)
+        int wireValue = source.ReadInt32();
+        if(wireValue == 0)
         {
             return CachedPhotoData.Status.Idle;
         }
-        if(num == 1)
+        if(wireValue == 1)
         {
             return CachedPhotoData.Status.NeedsUpload;
         }
-        if(num == 2)
+        if(wireValue == 2)
         {
             return CachedPhotoData.Status.NeedsDownload;
         }
-        source.ThrowEnumException(typeof(CachedPhotoData.Status), num);
-        return result;
+        source.ThrowEnumException(typeof(CachedPhotoData.Status), wireValue);
+        return default(CachedPhotoData.Status);
     }
 
     /// <summary>
