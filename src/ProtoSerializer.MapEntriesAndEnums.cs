@@ -19,9 +19,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				source.SkipField();
 			} else {
 				if (value == null) {
-					AllMandatesData obj2 = new AllMandatesData();
-					ProtoBuf.ProtoReader.NoteObject(obj2, source);
-					value = obj2;
+					value = new AllMandatesData();
+					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
 				// The existing list is kept and appended to. Reading into an object that already
 				// has collections merges the entries instead of replacing them.
@@ -52,9 +51,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// An empty message still yields a new, registered instance, so callers never get null back
 		// from this method.
 		if (value == null) {
-			AllMandatesData obj3 = new AllMandatesData();
-			ProtoBuf.ProtoReader.NoteObject(obj3, source);
-			return obj3;
+			value = new AllMandatesData();
+			ProtoBuf.ProtoReader.NoteObject(value, source);
+			return value;
 		}
 		return value;
 	}
@@ -90,10 +89,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			switch (field) {
 			case 1:
 				// read string
-				string text = source.ReadString();
+				string readKey = source.ReadString();
 				// A null string from the reader does not overwrite the key already held.
-				if (text != null) {
-					key = text;
+				if (readKey != null) {
+					key = readKey;
 				}
 				break;
 			case 2:
@@ -141,16 +140,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// other than 0 to 2 throw.
 	/// </summary>
 	private static InventoryItemDefinition.ItemBehaviour Read(InventoryItemDefinition.ItemBehaviour value, ProtoBuf.ProtoReader source) {
-		int num = source.ReadInt32();
+		int wireValue = source.ReadInt32();
 		InventoryItemDefinition.ItemBehaviour result;
-		if (num == 0) {
+		if (wireValue == 0) {
 			result = InventoryItemDefinition.ItemBehaviour.Standard;
-		} else if (num == 1) {
+		} else if (wireValue == 1) {
 			result = InventoryItemDefinition.ItemBehaviour.Insect;
-		} else if (num == 2) {
+		} else if (wireValue == 2) {
 			result = InventoryItemDefinition.ItemBehaviour.SmallAnimal;
 		} else {
-			source.ThrowEnumException(typeof(InventoryItemDefinition.ItemBehaviour), num);
+			source.ThrowEnumException(typeof(InventoryItemDefinition.ItemBehaviour), wireValue);
 			// This assignment only satisfies definite assignment, because the compiler cannot see
 			// that the call above throws.
 			result = default(InventoryItemDefinition.ItemBehaviour);
@@ -179,16 +178,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			switch (field) {
 			case 1:
 				// read string
-				string text = source.ReadString();
-				if (text != null) {
-					key = text;
+				string readKey = source.ReadString();
+				if (readKey != null) {
+					key = readKey;
 				}
 				break;
 			case 2:
 				// read string
-				string text2 = source.ReadString();
-				if (text2 != null) {
-					value = text2;
+				string readValue = source.ReadString();
+				if (readValue != null) {
+					value = readValue;
 				}
 				break;
 			default:
@@ -252,9 +251,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						source.SkipField();
 					} else {
 						if (value == null) {
-							WorldFloorSetsData obj2 = new WorldFloorSetsData();
-							ProtoBuf.ProtoReader.NoteObject(obj2, source);
-							value = obj2;
+							value = new WorldFloorSetsData();
+							ProtoBuf.ProtoReader.NoteObject(value, source);
 						}
 						System.Collections.Generic.List<FloorTileSetData> outdoorFloorSets = value.outdoorFloorSets;
 						System.Collections.Generic.List<FloorTileSetData> oldOutdoorFloorSets = outdoorFloorSets;
@@ -274,9 +272,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					}
 				} else {
 					if (value == null) {
-						WorldFloorSetsData obj3 = new WorldFloorSetsData();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						value = obj3;
+						value = new WorldFloorSetsData();
+						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
 					System.Collections.Generic.List<FloorTileSetData> indoorFloorSets = value.indoorFloorSets;
 					System.Collections.Generic.List<FloorTileSetData> oldIndoorFloorSets = indoorFloorSets;
@@ -296,18 +293,17 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				}
 			} else {
 				if (value == null) {
-					WorldFloorSetsData obj4 = new WorldFloorSetsData();
-					ProtoBuf.ProtoReader.NoteObject(obj4, source);
-					value = obj4;
+					value = new WorldFloorSetsData();
+					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
 				// A repeated field 1 overwrites earlier values; the last one read wins.
 				value.worldId = source.ReadInt32();
 			}
 		}
 		if (value == null) {
-			WorldFloorSetsData obj5 = new WorldFloorSetsData();
-			ProtoBuf.ProtoReader.NoteObject(obj5, source);
-			return obj5;
+			value = new WorldFloorSetsData();
+			ProtoBuf.ProtoReader.NoteObject(value, source);
+			return value;
 		}
 		return value;
 	}
@@ -321,9 +317,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		// Each region is written unpacked, with its own field-1 header. The reader accepts this as
 		// well as the packed form, so the layout could change without breaking old data.
 		if (active_regions != null) {
-			foreach (int value2 in active_regions) {
+			foreach (int activeRegion in active_regions) {
 				ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, dest);
-				ProtoBuf.ProtoWriter.WriteInt32(value2, dest);
+				ProtoBuf.ProtoWriter.WriteInt32(activeRegion, dest);
 			}
 		}
 		// write repeated
@@ -362,9 +358,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 						source.SkipField();
 					} else {
 						if (value == null) {
-							SeaData obj2 = new SeaData();
-							ProtoBuf.ProtoReader.NoteObject(obj2, source);
-							value = obj2;
+							value = new SeaData();
+							ProtoBuf.ProtoReader.NoteObject(value, source);
 						}
 						System.Collections.Generic.List<SocialIslandFriendData> socialIslandFriends = value.social_island_friends;
 						System.Collections.Generic.List<SocialIslandFriendData> oldSocialIslandFriends = socialIslandFriends;
@@ -384,9 +379,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					}
 				} else {
 					if (value == null) {
-						SeaData obj3 = new SeaData();
-						ProtoBuf.ProtoReader.NoteObject(obj3, source);
-						value = obj3;
+						value = new SeaData();
+						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
 					System.Collections.Generic.List<VisitedSeaObjectData> visitedSeaObjects = value.visited_sea_objects;
 					System.Collections.Generic.List<VisitedSeaObjectData> oldVisitedSeaObjects = visitedSeaObjects;
@@ -406,14 +400,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				}
 			} else {
 				if (value == null) {
-					SeaData obj4 = new SeaData();
-					ProtoBuf.ProtoReader.NoteObject(obj4, source);
-					value = obj4;
+					value = new SeaData();
+					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
-				int[] active_regions_current = value.active_regions;
-				int[] array2;
+				int[] activeRegions = value.active_regions;
+				int[] merged;
 				// read array
-				System.Collections.Generic.List<int> list5 = new System.Collections.Generic.List<int>();
+				System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
 				// Both encodings of the repeated int field are accepted: unpacked, with one
 				// Variant header per element, and packed, with one length-delimited block of
 				// Variants. The writer above only produces the unpacked form, but the reader must
@@ -421,38 +414,37 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				if (source.WireType != ProtoBuf.WireType.String) {
 					int fieldNumber = source.FieldNumber;
 					do {
-						list5.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					} while (source.TryReadFieldHeader(fieldNumber));
 				} else {
 					ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(source);
 					while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, source)) {
-						list5.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					}
 					ProtoBuf.ProtoReader.EndSubItem(token, source);
 				}
 				// New elements are appended after any array already on the object. For example,
 				// existing [3, 7] plus a read of [9] gives [3, 7, 9]. A second occurrence of field
 				// 1 later in the same message also appends rather than replaces.
-				int oldLength = active_regions_current == null ? 0 : active_regions_current.Length;
+				int oldLength = activeRegions == null ? 0 : activeRegions.Length;
 				if (oldLength == 0) {
 					// Nothing to keep, so the read list becomes the array as is. An empty read
 					// gives an empty array, not null.
-					array2 = list5.ToArray();
+					merged = values.ToArray();
 				} else {
-					int num3;
-					array2 = new int[oldLength + (num3 = list5.Count)];
-					active_regions_current.CopyTo(array2, 0);
-					list5.CopyTo(array2, oldLength);
+					merged = new int[oldLength + values.Count];
+					activeRegions.CopyTo(merged, 0);
+					values.CopyTo(merged, oldLength);
 				}
-				if (array2 != null) {
-					value.active_regions = array2;
+				if (merged != null) {
+					value.active_regions = merged;
 				}
 			}
 		}
 		if (value == null) {
-			SeaData obj5 = new SeaData();
-			ProtoBuf.ProtoReader.NoteObject(obj5, source);
-			return obj5;
+			value = new SeaData();
+			ProtoBuf.ProtoReader.NoteObject(value, source);
+			return value;
 		}
 		return value;
 	}
@@ -480,9 +472,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			switch (field) {
 			case 1:
 				// read string
-				string text = source.ReadString();
-				if (text != null) {
-					key = text;
+				string readKey = source.ReadString();
+				if (readKey != null) {
+					key = readKey;
 				}
 				break;
 			case 2:
@@ -528,22 +520,22 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// this method.
 	/// </summary>
 	private static SeaObjectType Read(SeaObjectType value, ProtoBuf.ProtoReader source) {
-		int num = source.ReadInt32();
+		int wireValue = source.ReadInt32();
 		SeaObjectType result;
-		if (num == 0) {
+		if (wireValue == 0) {
 			result = SeaObjectType.SeaObjectIsland;
-		} else if (num == 1) {
+		} else if (wireValue == 1) {
 			result = SeaObjectType.SeaObjectMonster;
-		} else if (num == 2) {
+		} else if (wireValue == 2) {
 			result = SeaObjectType.SeaObjectShip;
-		} else if (num == 3) {
+		} else if (wireValue == 3) {
 			result = SeaObjectType.SeaObjectBirds;
-		} else if (num == 4) {
+		} else if (wireValue == 4) {
 			result = SeaObjectType.SeaObjectSocialIsland;
-		} else if (num == 5) {
+		} else if (wireValue == 5) {
 			result = SeaObjectType.SeaObjectObstacle;
 		} else {
-			source.ThrowEnumException(typeof(SeaObjectType), num);
+			source.ThrowEnumException(typeof(SeaObjectType), wireValue);
 			result = default(SeaObjectType);
 		}
 		return result;
@@ -569,9 +561,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			switch (field) {
 			case 1:
 				// read string
-				string text = source.ReadString();
-				if (text != null) {
-					key = text;
+				string readKey = source.ReadString();
+				if (readKey != null) {
+					key = readKey;
 				}
 				break;
 			case 2:
@@ -625,9 +617,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 					source.SkipField();
 				} else {
 					if (value == null) {
-						InventorySizeCollection obj2 = new InventorySizeCollection();
-						ProtoBuf.ProtoReader.NoteObject(obj2, source);
-						value = obj2;
+						value = new InventorySizeCollection();
+						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
 					// Inventory entries are appended to any list already on the object.
 					System.Collections.Generic.List<InventorySizeData> inventoryData = value.inventory_data;
@@ -648,9 +639,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				}
 			} else {
 				if (value == null) {
-					InventorySizeCollection obj3 = new InventorySizeCollection();
-					ProtoBuf.ProtoReader.NoteObject(obj3, source);
-					value = obj3;
+					value = new InventorySizeCollection();
+					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
 				// read string
 				string id = source.ReadString();
@@ -660,9 +650,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			}
 		}
 		if (value == null) {
-			InventorySizeCollection obj4 = new InventorySizeCollection();
-			ProtoBuf.ProtoReader.NoteObject(obj4, source);
-			return obj4;
+			value = new InventorySizeCollection();
+			ProtoBuf.ProtoReader.NoteObject(value, source);
+			return value;
 		}
 		return value;
 	}
@@ -687,14 +677,14 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// Only 0 and 1 are accepted; any other number throws.
 	/// </summary>
 	private static DialogueSet.DialogueSetType Read(DialogueSet.DialogueSetType value, ProtoBuf.ProtoReader source) {
-		int num = source.ReadInt32();
+		int wireValue = source.ReadInt32();
 		DialogueSet.DialogueSetType result;
-		if (num == 0) {
+		if (wireValue == 0) {
 			result = DialogueSet.DialogueSetType.RandomPool;
-		} else if (num == 1) {
+		} else if (wireValue == 1) {
 			result = DialogueSet.DialogueSetType.ConsumableSequence;
 		} else {
-			source.ThrowEnumException(typeof(DialogueSet.DialogueSetType), num);
+			source.ThrowEnumException(typeof(DialogueSet.DialogueSetType), wireValue);
 			result = default(DialogueSet.DialogueSetType);
 		}
 		return result;
@@ -731,24 +721,24 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 	/// Numbers outside 0 to 6 throw instead of falling back to a default category.
 	/// </summary>
 	private static NoticeData.NoticeType Read(NoticeData.NoticeType value, ProtoBuf.ProtoReader source) {
-		int num = source.ReadInt32();
+		int wireValue = source.ReadInt32();
 		NoticeData.NoticeType result;
-		if (num == 0) {
+		if (wireValue == 0) {
 			result = NoticeData.NoticeType.TextOnly;
-		} else if (num == 1) {
+		} else if (wireValue == 1) {
 			result = NoticeData.NoticeType.ImageOnly;
-		} else if (num == 2) {
+		} else if (wireValue == 2) {
 			result = NoticeData.NoticeType.ImageWithCaption;
-		} else if (num == 3) {
+		} else if (wireValue == 3) {
 			result = NoticeData.NoticeType.ItemWithCaption;
-		} else if (num == 4) {
+		} else if (wireValue == 4) {
 			result = NoticeData.NoticeType.TextOnlyWithQuest;
-		} else if (num == 5) {
+		} else if (wireValue == 5) {
 			result = NoticeData.NoticeType.ImageOnlyWithQuest;
-		} else if (num == 6) {
+		} else if (wireValue == 6) {
 			result = NoticeData.NoticeType.ImageWithCaptionWithQuest;
 		} else {
-			source.ThrowEnumException(typeof(NoticeData.NoticeType), num);
+			source.ThrowEnumException(typeof(NoticeData.NoticeType), wireValue);
 			result = default(NoticeData.NoticeType);
 		}
 		return result;
