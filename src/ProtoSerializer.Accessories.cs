@@ -311,7 +311,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
 				int[] oldVal = obj.tags;
-				System.Collections.Generic.List<int> list = new System.Collections.Generic.List<int>();
+				System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
 				// A repeated int field may arrive packed (one length-delimited block of varints)
 				// or unpacked (one header per value); both forms are accepted here even though
 				// Write only emits the unpacked form.
@@ -320,7 +320,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 					{
-						list.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, source);
 				}
@@ -332,7 +332,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					int fieldNumber = source.FieldNumber;
 					do
 					{
-						list.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 				}
@@ -340,13 +340,13 @@ public sealed partial class ProtoSerializer : TypeModel
 				// elements are kept first and the newly read ones follow, e.g. 2 old tags plus 3
 				// read gives a 5-element array in that order.
 				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
-				int[] array = new int[oldLength + list.Count];
+				int[] merged = new int[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(array, 0);
+					oldVal.CopyTo(merged, 0);
 				}
-				list.CopyTo(array, oldLength);
-				if (array != null) obj.tags = array;
+				values.CopyTo(merged, oldLength);
+				if (merged != null) obj.tags = merged;
 				continue;
 			}
 			case 12:
@@ -381,13 +381,13 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
 				int[] oldVal2 = obj.power_tags;
-				System.Collections.Generic.List<int> list2 = new System.Collections.Generic.List<int>();
+				System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
 				if (source.WireType == global::ProtoBuf.WireType.String)
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					while (ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, source))
 					{
-						list2.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					}
 					ProtoReader.EndSubItem(token, source);
 				}
@@ -398,18 +398,18 @@ public sealed partial class ProtoSerializer : TypeModel
 					int num4 = source.FieldNumber;
 					do
 					{
-						list2.Add(source.ReadInt32());
+						values.Add(source.ReadInt32());
 					}
 					while (source.TryReadFieldHeader(num4));
 				}
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				int[] array2 = new int[num3 + list2.Count];
+				int[] merged = new int[num3 + values.Count];
 				if (num3 != 0)
 				{
-					oldVal2.CopyTo(array2, 0);
+					oldVal2.CopyTo(merged, 0);
 				}
-				list2.CopyTo(array2, num3);
-				if (array2 != null) obj.power_tags = array2;
+				values.CopyTo(merged, num3);
+				if (merged != null) obj.power_tags = merged;
 				continue;
 			}
 			}
@@ -481,7 +481,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAsset(), source);
 				AccessoryAssetDefinition[] oldVal = obj.assets;
-				System.Collections.Generic.List<AccessoryAssetDefinition> list = new System.Collections.Generic.List<AccessoryAssetDefinition>();
+				System.Collections.Generic.List<AccessoryAssetDefinition> values = new System.Collections.Generic.List<AccessoryAssetDefinition>();
 				// Sub-messages are always length-delimited, so no packed form exists here; each
 				// element is read as a fresh object, never merged into an existing one.
 				int fieldNumber = source.FieldNumber;
@@ -490,20 +490,20 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(source);
 					// Passing null makes the nested Read create a new instance, so elements
 					// already in the array are left untouched.
-					list.Add(Read((AccessoryAssetDefinition)null, source));
+					values.Add(Read((AccessoryAssetDefinition)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				// New elements are appended after any already present, e.g. 1 existing asset plus
 				// 2 read gives 3 in that order.
 				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
-				AccessoryAssetDefinition[] array = new AccessoryAssetDefinition[oldLength + list.Count];
+				AccessoryAssetDefinition[] merged = new AccessoryAssetDefinition[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(array, 0);
+					oldVal.CopyTo(merged, 0);
 				}
-				list.CopyTo(array, oldLength);
-				if (array != null) obj.assets = array;
+				values.CopyTo(merged, oldLength);
+				if (merged != null) obj.assets = merged;
 				continue;
 			}
 			}
@@ -585,71 +585,71 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				RaceAccessorySet[] oldVal = obj.race_accessory_sets;
-				System.Collections.Generic.List<RaceAccessorySet> list = new System.Collections.Generic.List<RaceAccessorySet>();
+				System.Collections.Generic.List<RaceAccessorySet> values = new System.Collections.Generic.List<RaceAccessorySet>();
 				int fieldNumber = source.FieldNumber;
 				do
 				{
 					// The token from StartSubItem must be passed back to EndSubItem so the reader
 					// can check that the nested read consumed exactly its declared length.
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					list.Add(Read((RaceAccessorySet)null, source));
+					values.Add(Read((RaceAccessorySet)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
-				RaceAccessorySet[] array = new RaceAccessorySet[oldLength + list.Count];
+				RaceAccessorySet[] merged = new RaceAccessorySet[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(array, 0);
+					oldVal.CopyTo(merged, 0);
 				}
-				list.CopyTo(array, oldLength);
-				if (array != null) obj.race_accessory_sets = array;
+				values.CopyTo(merged, oldLength);
+				if (merged != null) obj.race_accessory_sets = merged;
 				continue;
 			}
 			case 2:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				AccessoryAsset[] oldVal2 = obj.accessory_assets;
-				System.Collections.Generic.List<AccessoryAsset> list2 = new System.Collections.Generic.List<AccessoryAsset>();
+				System.Collections.Generic.List<AccessoryAsset> values = new System.Collections.Generic.List<AccessoryAsset>();
 				int fieldNumber = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					list2.Add(Read((AccessoryAsset)null, source));
+					values.Add(Read((AccessoryAsset)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				AccessoryAsset[] array2 = new AccessoryAsset[num3 + list2.Count];
+				AccessoryAsset[] merged = new AccessoryAsset[num3 + values.Count];
 				if (num3 != 0)
 				{
-					oldVal2.CopyTo(array2, 0);
+					oldVal2.CopyTo(merged, 0);
 				}
-				list2.CopyTo(array2, num3);
-				if (array2 != null) obj.accessory_assets = array2;
+				values.CopyTo(merged, num3);
+				if (merged != null) obj.accessory_assets = merged;
 				continue;
 			}
 			case 3:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
 				AccessoryTag[] oldVal3 = obj.accessory_tags;
-				System.Collections.Generic.List<AccessoryTag> list3 = new System.Collections.Generic.List<AccessoryTag>();
+				System.Collections.Generic.List<AccessoryTag> values = new System.Collections.Generic.List<AccessoryTag>();
 				int fieldNumber = source.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
-					list3.Add(Read((AccessoryTag)null, source));
+					values.Add(Read((AccessoryTag)null, source));
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
 				int num3 = (oldVal3 == null) ? 0 : oldVal3.Length;
-				AccessoryTag[] array3 = new AccessoryTag[num3 + list3.Count];
+				AccessoryTag[] merged = new AccessoryTag[num3 + values.Count];
 				if (num3 != 0)
 				{
-					oldVal3.CopyTo(array3, 0);
+					oldVal3.CopyTo(merged, 0);
 				}
-				list3.CopyTo(array3, num3);
-				if (array3 != null) obj.accessory_tags = array3;
+				values.CopyTo(merged, num3);
+				if (merged != null) obj.accessory_tags = merged;
 				continue;
 			}
 			}

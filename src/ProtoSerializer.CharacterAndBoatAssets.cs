@@ -188,7 +188,7 @@ public sealed partial class ProtoSerializer : TypeModel
             case 5:
             {
                global::CharacterAccessoryDefinition[] accessories = value.accessories;
-               List<global::CharacterAccessoryDefinition> list = new List<global::CharacterAccessoryDefinition>();
+               List<global::CharacterAccessoryDefinition> values = new List<global::CharacterAccessoryDefinition>();
                // Consecutive field 5 entries are gathered into one batch. Entries for the same
                // field split apart by other fields produce separate batches, each appended in
                // turn.
@@ -200,15 +200,15 @@ public sealed partial class ProtoSerializer : TypeModel
                   // returns null, so the resulting array holds no null entries.
                   global::CharacterAccessoryDefinition item = Read((global::CharacterAccessoryDefinition)null, source);
                   ProtoReader.EndSubItem(token, source);
-                  list.Add(item);
+                  values.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
                // The old array is copied first and the new items after it. With 2 existing and 3
                // read, the result has 5 entries in that order.
                int oldLength = ((accessories != null) ? accessories.Length : 0);
-               global::CharacterAccessoryDefinition[] merged = new global::CharacterAccessoryDefinition[oldLength + list.Count];
+               global::CharacterAccessoryDefinition[] merged = new global::CharacterAccessoryDefinition[oldLength + values.Count];
                if (oldLength != 0)
                   accessories.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.accessories = merged;
                break;
             }
@@ -341,7 +341,7 @@ public sealed partial class ProtoSerializer : TypeModel
             case 2:
             {
                int[] boatAccessories = value.boat_accessories;
-               List<int> list = new List<int>();
+               List<int> values = new List<int>();
                // Accepts repeated accessory ids in both unpacked and packed (length-delimited)
                // form.
                if (source.WireType != WireType.String)
@@ -349,23 +349,23 @@ public sealed partial class ProtoSerializer : TypeModel
                   int fieldNumber = source.FieldNumber;
                   do
                   {
-                     list.Add(source.ReadInt32());
+                     values.Add(source.ReadInt32());
                   } while (source.TryReadFieldHeader(fieldNumber));
                }
                else
                {
                   SubItemToken token = ProtoReader.StartSubItem(source);
                   while (ProtoReader.HasSubValue(WireType.Variant, source))
-                     list.Add(source.ReadInt32());
+                     values.Add(source.ReadInt32());
                   ProtoReader.EndSubItem(token, source);
                }
                // Existing ids come first, then the newly read ones. [4] plus [5, 6] becomes [4, 5,
                // 6].
                int oldLength = ((boatAccessories != null) ? boatAccessories.Length : 0);
-               int[] merged = new int[oldLength + list.Count];
+               int[] merged = new int[oldLength + values.Count];
                if (oldLength != 0)
                   boatAccessories.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.boat_accessories = merged;
                break;
             }
@@ -443,40 +443,40 @@ public sealed partial class ProtoSerializer : TypeModel
             case 1:
             {
                global::BoatDefinition[] boatDefinitions = value.boat_definitions;
-               List<global::BoatDefinition> list = new List<global::BoatDefinition>();
+               List<global::BoatDefinition> values = new List<global::BoatDefinition>();
                int fieldNumber = source.FieldNumber;
                do
                {
                   SubItemToken token = ProtoReader.StartSubItem(source);
                   global::BoatDefinition item = Read((global::BoatDefinition)null, source);
                   ProtoReader.EndSubItem(token, source);
-                  list.Add(item);
+                  values.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
                int oldLength = ((boatDefinitions != null) ? boatDefinitions.Length : 0);
-               global::BoatDefinition[] merged = new global::BoatDefinition[oldLength + list.Count];
+               global::BoatDefinition[] merged = new global::BoatDefinition[oldLength + values.Count];
                if (oldLength != 0)
                   boatDefinitions.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.boat_definitions = merged;
                break;
             }
             case 2:
             {
                global::BoatAssetCategoryDefinition[] boatAssets = value.boat_assets;
-               List<global::BoatAssetCategoryDefinition> list = new List<global::BoatAssetCategoryDefinition>();
+               List<global::BoatAssetCategoryDefinition> values = new List<global::BoatAssetCategoryDefinition>();
                int fieldNumber = source.FieldNumber;
                do
                {
                   SubItemToken token = ProtoReader.StartSubItem(source);
                   global::BoatAssetCategoryDefinition item = Read((global::BoatAssetCategoryDefinition)null, source);
                   ProtoReader.EndSubItem(token, source);
-                  list.Add(item);
+                  values.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
                int oldLength = ((boatAssets != null) ? boatAssets.Length : 0);
-               global::BoatAssetCategoryDefinition[] merged = new global::BoatAssetCategoryDefinition[oldLength + list.Count];
+               global::BoatAssetCategoryDefinition[] merged = new global::BoatAssetCategoryDefinition[oldLength + values.Count];
                if (oldLength != 0)
                   boatAssets.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.boat_assets = merged;
                break;
             }
@@ -558,20 +558,20 @@ public sealed partial class ProtoSerializer : TypeModel
             case 3:
             {
                global::BoatAssetDefinition[] assets = value.assets;
-               List<global::BoatAssetDefinition> list = new List<global::BoatAssetDefinition>();
+               List<global::BoatAssetDefinition> values = new List<global::BoatAssetDefinition>();
                int fieldNumber = source.FieldNumber;
                do
                {
                   SubItemToken token = ProtoReader.StartSubItem(source);
                   global::BoatAssetDefinition item = Read((global::BoatAssetDefinition)null, source);
                   ProtoReader.EndSubItem(token, source);
-                  list.Add(item);
+                  values.Add(item);
                } while (source.TryReadFieldHeader(fieldNumber));
                int oldLength = ((assets != null) ? assets.Length : 0);
-               global::BoatAssetDefinition[] merged = new global::BoatAssetDefinition[oldLength + list.Count];
+               global::BoatAssetDefinition[] merged = new global::BoatAssetDefinition[oldLength + values.Count];
                if (oldLength != 0)
                   assets.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.assets = merged;
                break;
             }
@@ -680,30 +680,30 @@ public sealed partial class ProtoSerializer : TypeModel
             case 3:
             {
                int[] colours = value.colours;
-               List<int> list = new List<int>();
+               List<int> values = new List<int>();
                // Colours are accepted both unpacked and packed into one length-delimited block.
                if (source.WireType != WireType.String)
                {
                   int fieldNumber = source.FieldNumber;
                   do
                   {
-                     list.Add(source.ReadInt32());
+                     values.Add(source.ReadInt32());
                   } while (source.TryReadFieldHeader(fieldNumber));
                }
                else
                {
                   SubItemToken token = ProtoReader.StartSubItem(source);
                   while (ProtoReader.HasSubValue(WireType.Variant, source))
-                     list.Add(source.ReadInt32());
+                     values.Add(source.ReadInt32());
                   ProtoReader.EndSubItem(token, source);
                }
                // Existing colours first, then the ones just read. Reading into a reused instance
                // therefore grows the array rather than replacing it.
                int oldLength = ((colours != null) ? colours.Length : 0);
-               int[] merged = new int[oldLength + list.Count];
+               int[] merged = new int[oldLength + values.Count];
                if (oldLength != 0)
                   colours.CopyTo(merged, 0);
-               list.CopyTo(merged, oldLength);
+               values.CopyTo(merged, oldLength);
                value.colours = merged;
                break;
             }

@@ -93,13 +93,13 @@ message ServerHandShakeData {
         ProtoWriter.WriteString(pool, writer);
       }
     }
-    DialogueSet.DialogueSetType SetType = obj.SetType;
+    DialogueSet.DialogueSetType setType = obj.SetType;
     // RandomPool is the zero value and is never written, so a reader that sees no field 4 falls back
     // to RandomPool. The RandomPool case in the switch below can therefore never run.
-    if (SetType != DialogueSet.DialogueSetType.RandomPool)
+    if (setType != DialogueSet.DialogueSetType.RandomPool)
     {
       ProtoWriter.WriteFieldHeader(4, WireType.Variant, writer);
-      switch (SetType)
+      switch (setType)
       {
         case DialogueSet.DialogueSetType.RandomPool:
           ProtoWriter.WriteInt32(0, writer);
@@ -110,17 +110,17 @@ message ServerHandShakeData {
         default:
           // Any value other than RandomPool or ConsumableSequence throws here rather than writing a number the
           // reader would reject.
-          ProtoWriter.ThrowEnumException(writer, SetType);
+          ProtoWriter.ThrowEnumException(writer, setType);
           break;
       }
     }
     // Zero is omitted and reads back as zero. A negative Priority still round-trips, but
     // WriteInt32 encodes it as a ten-byte varint.
-    int Priority = obj.Priority;
-    if (Priority != 0)
+    int priority = obj.Priority;
+    if (priority != 0)
     {
       ProtoWriter.WriteFieldHeader(5, WireType.Variant, writer);
-      ProtoWriter.WriteInt32(Priority, writer);
+      ProtoWriter.WriteInt32(priority, writer);
     }
   }
 
@@ -128,7 +128,7 @@ message ServerHandShakeData {
   {
     // This starts at RandomPool so that a message without field 4 leaves SetType at the zero value.
     // Only field 4 assigns SetType to the target.
-    DialogueSet.DialogueSetType SetType = DialogueSet.DialogueSetType.RandomPool;
+    DialogueSet.DialogueSetType setType = DialogueSet.DialogueSetType.RandomPool;
     int fieldNumber;
     while ((fieldNumber = reader.ReadFieldHeader()) > 0)
     {
@@ -137,9 +137,9 @@ message ServerHandShakeData {
         if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
         // NoteObject registers the new instance with the reader before any child is read. It is
         // done on first use so that the object exists however the fields are ordered.
-        List<DialogueCondition> Conditions = obj.Conditions;
-        List<DialogueCondition> list = Conditions;
-        if (Conditions == null) Conditions = new List<DialogueCondition>();
+        List<DialogueCondition> conditions = obj.Conditions;
+        List<DialogueCondition> oldConditions = conditions;
+        if (conditions == null) conditions = new List<DialogueCondition>();
         // The field number is captured so TryReadFieldHeader consumes only a consecutive run of
         // the same field. Interleaved fields come back through the outer loop and append to the
         // same list.
@@ -151,15 +151,15 @@ message ServerHandShakeData {
           // earlier one.
           DialogueCondition item = ProtoSerializer.Read((DialogueCondition)null, reader);
           ProtoReader.EndSubItem(token, reader);
-          Conditions.Add(item);
+          conditions.Add(item);
         }
         while (reader.TryReadFieldHeader(field));
         // The list is assigned back only when a new one was created here. An existing list was
         // filled in place, so repeated field-1 runs in the same message keep appending rather than
         // replacing.
-        List<DialogueCondition> conditions = (Conditions == list) ? null : Conditions;
-        if (conditions == null) continue;
-        obj.Conditions = conditions;
+        List<DialogueCondition> newConditions = (conditions == oldConditions) ? null : conditions;
+        if (newConditions == null) continue;
+        obj.Conditions = newConditions;
         continue;
       }
       else
@@ -167,21 +167,21 @@ message ServerHandShakeData {
         if (fieldNumber == 2)
         {
           if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
-          List<DialogueData> ManualDialogue = obj.ManualDialogue;
-          List<DialogueData> list = ManualDialogue;
-          if (ManualDialogue == null) ManualDialogue = new List<DialogueData>();
+          List<DialogueData> manualDialogue = obj.ManualDialogue;
+          List<DialogueData> oldManualDialogue = manualDialogue;
+          if (manualDialogue == null) manualDialogue = new List<DialogueData>();
           int field = reader.FieldNumber;
           do
           {
             SubItemToken token = ProtoReader.StartSubItem(reader);
             DialogueData item = ProtoSerializer.Read((DialogueData)null, reader);
             ProtoReader.EndSubItem(token, reader);
-            ManualDialogue.Add(item);
+            manualDialogue.Add(item);
           }
           while (reader.TryReadFieldHeader(field));
-          List<DialogueData> manualDialogue = (ManualDialogue == list) ? null : ManualDialogue;
-          if (manualDialogue == null) continue;
-          obj.ManualDialogue = manualDialogue;
+          List<DialogueData> newManualDialogue = (manualDialogue == oldManualDialogue) ? null : manualDialogue;
+          if (newManualDialogue == null) continue;
+          obj.ManualDialogue = newManualDialogue;
           continue;
         }
         else
@@ -189,18 +189,18 @@ message ServerHandShakeData {
           if (fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new DialogueSet(), reader);
-            List<string> ProceduralContentPools = obj.ProceduralContentPools;
-            List<string> list = ProceduralContentPools;
-            if (ProceduralContentPools == null) ProceduralContentPools = new List<string>();
+            List<string> proceduralContentPools = obj.ProceduralContentPools;
+            List<string> oldProceduralContentPools = proceduralContentPools;
+            if (proceduralContentPools == null) proceduralContentPools = new List<string>();
             int field = reader.FieldNumber;
             do
             {
-              ProceduralContentPools.Add(reader.ReadString());
+              proceduralContentPools.Add(reader.ReadString());
             }
             while (reader.TryReadFieldHeader(field));
-            List<string> proceduralContentPools = (ProceduralContentPools == list) ? null : ProceduralContentPools;
-            if (proceduralContentPools == null) continue;
-            obj.ProceduralContentPools = proceduralContentPools;
+            List<string> newProceduralContentPools = (proceduralContentPools == oldProceduralContentPools) ? null : proceduralContentPools;
+            if (newProceduralContentPools == null) continue;
+            obj.ProceduralContentPools = newProceduralContentPools;
             continue;
           }
           else
@@ -213,7 +213,7 @@ message ServerHandShakeData {
               int enumValue = reader.ReadInt32();
               if (enumValue == 0)
               {
-                SetType = DialogueSet.DialogueSetType.RandomPool;
+                setType = DialogueSet.DialogueSetType.RandomPool;
               }
               else
               {
@@ -225,10 +225,10 @@ message ServerHandShakeData {
                 }
                 else
                 {
-                  SetType = DialogueSet.DialogueSetType.ConsumableSequence;
+                  setType = DialogueSet.DialogueSetType.ConsumableSequence;
                 }
               }
-              obj.SetType = SetType;
+              obj.SetType = setType;
               continue;
             }
             else
@@ -258,22 +258,22 @@ message ServerHandShakeData {
   private static void Write(ProceduralDialogueTemplate obj, ProtoWriter writer)
   {
     if (obj.GetType() != typeof(ProceduralDialogueTemplate)) ProtoBuf.Meta.TypeModel.ThrowUnexpectedSubtype(typeof(ProceduralDialogueTemplate), obj.GetType());
-    DialogueData DialogueDataTemplate = obj.DialogueDataTemplate;
-    if(DialogueDataTemplate != null)
+    DialogueData dialogueDataTemplate = obj.DialogueDataTemplate;
+    if(dialogueDataTemplate != null)
     {
       ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.String, writer);
-      SubItemToken token = ProtoWriter.StartSubItem(DialogueDataTemplate, writer);
-      ProtoSerializer.Write(DialogueDataTemplate, writer);
+      SubItemToken token = ProtoWriter.StartSubItem(dialogueDataTemplate, writer);
+      ProtoSerializer.Write(dialogueDataTemplate, writer);
       ProtoWriter.EndSubItem(token, writer);
     }
-    float Probability = obj.Probability;
+    float probability = obj.Probability;
     // A zero probability is omitted and reads back as 0. Negative zero compares equal to zero and
     // is also omitted, while NaN is not equal to zero and is written.
-    if(Probability != 0f)
+    if(probability != 0f)
     {
       // Fixed32 means exactly four bytes on the wire. This matches the ReadSingle call in Read.
       ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, writer);
-      ProtoWriter.WriteSingle(Probability, writer);
+      ProtoWriter.WriteSingle(probability, writer);
     }
     // Each option is written with its own header, in the unpacked form. Read also accepts the
     // packed form.
@@ -320,9 +320,9 @@ message ServerHandShakeData {
           if(fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialogueTemplate(), reader);
-            List<int> ReplacementRequirementOptions = obj.ReplacementRequirementOptions;
-            List<int> list = ReplacementRequirementOptions;
-            if (ReplacementRequirementOptions == null) ReplacementRequirementOptions = new List<int>();
+            List<int> replacementRequirementOptions = obj.ReplacementRequirementOptions;
+            List<int> oldReplacementRequirementOptions = replacementRequirementOptions;
+            if (replacementRequirementOptions == null) replacementRequirementOptions = new List<int>();
             // Field 3 may arrive in either of two encodings, and both are accepted.
             // Non-length-delimited means one varint per header, so consecutive entries are
             // gathered here. A length-delimited header means a packed block, whose varints are
@@ -333,7 +333,7 @@ message ServerHandShakeData {
               int field = reader.FieldNumber;
               do
               {
-                ReplacementRequirementOptions.Add(reader.ReadInt32());
+                replacementRequirementOptions.Add(reader.ReadInt32());
               } while (reader.TryReadFieldHeader(field));
             } else
             {
@@ -341,16 +341,16 @@ message ServerHandShakeData {
               // HasSubValue reads varints until the end of the packed block.
               while(ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
               {
-                ReplacementRequirementOptions.Add(reader.ReadInt32());
+                replacementRequirementOptions.Add(reader.ReadInt32());
               }
               ProtoReader.EndSubItem(token, reader);
             }
             // The list is assigned back only when a new one was created here. When the object
             // already had a list, the items were appended to it in place, so nothing needs
             // reassigning.
-            List<int> replacementRequirementOptions = (ReplacementRequirementOptions == list) ? null : ReplacementRequirementOptions;
-            if (replacementRequirementOptions == null) continue;
-            obj.ReplacementRequirementOptions = replacementRequirementOptions;
+            List<int> newReplacementRequirementOptions = (replacementRequirementOptions == oldReplacementRequirementOptions) ? null : replacementRequirementOptions;
+            if (newReplacementRequirementOptions == null) continue;
+            obj.ReplacementRequirementOptions = newReplacementRequirementOptions;
             continue;
           }
         }
@@ -416,42 +416,42 @@ message ServerHandShakeData {
         if(fieldNumber == 2)
         {
           if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialoguePool(), reader);
-          List<DialogueCondition> Conditions = obj.Conditions;
-          List<DialogueCondition> list = Conditions;
-          if (Conditions == null) Conditions = new List<DialogueCondition>();
+          List<DialogueCondition> conditions = obj.Conditions;
+          List<DialogueCondition> oldConditions = conditions;
+          if (conditions == null) conditions = new List<DialogueCondition>();
           int field = reader.FieldNumber;
           do
           {
             SubItemToken token = ProtoReader.StartSubItem(reader);
             DialogueCondition item = ProtoSerializer.Read((DialogueCondition)null, reader);
             ProtoReader.EndSubItem(token, reader);
-            Conditions.Add(item);
+            conditions.Add(item);
           }
           while (reader.TryReadFieldHeader(field));
-          List<DialogueCondition> conditions = (Conditions == list) ? null : Conditions;
-          if (conditions == null) continue;
-          obj.Conditions = conditions;
+          List<DialogueCondition> newConditions = (conditions == oldConditions) ? null : conditions;
+          if (newConditions == null) continue;
+          obj.Conditions = newConditions;
           continue;
         } else
         {
           if(fieldNumber == 3)
           {
             if (obj == null) ProtoReader.NoteObject(obj = new ProceduralDialoguePool(), reader);
-            List<ProceduralDialogueTemplate> DialogueTemplates = obj.DialogueTemplates;
-            List<ProceduralDialogueTemplate> list = DialogueTemplates;
-            if (DialogueTemplates == null) DialogueTemplates = new List<ProceduralDialogueTemplate>();
+            List<ProceduralDialogueTemplate> dialogueTemplates = obj.DialogueTemplates;
+            List<ProceduralDialogueTemplate> oldDialogueTemplates = dialogueTemplates;
+            if (dialogueTemplates == null) dialogueTemplates = new List<ProceduralDialogueTemplate>();
             int field = reader.FieldNumber;
             do
             {
               SubItemToken token = ProtoReader.StartSubItem(reader);
               ProceduralDialogueTemplate item = ProtoSerializer.Read((ProceduralDialogueTemplate)null, reader);
               ProtoReader.EndSubItem(token, reader);
-              DialogueTemplates.Add(item);
+              dialogueTemplates.Add(item);
             }
             while (reader.TryReadFieldHeader(field));
-            List<ProceduralDialogueTemplate> dialogueTemplates = (DialogueTemplates == list) ? null : DialogueTemplates;
-            if (dialogueTemplates == null) continue;
-            obj.DialogueTemplates = dialogueTemplates;
+            List<ProceduralDialogueTemplate> newDialogueTemplates = (dialogueTemplates == oldDialogueTemplates) ? null : dialogueTemplates;
+            if (newDialogueTemplates == null) continue;
+            obj.DialogueTemplates = newDialogueTemplates;
             continue;
           }
         }
@@ -488,23 +488,23 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new AllDialogueData(), reader);
-        List<ProceduralDialoguePool> DialoguePools = obj.DialoguePools;
-        List<ProceduralDialoguePool> list = DialoguePools;
-        if (DialoguePools == null) DialoguePools = new List<ProceduralDialoguePool>();
+        List<ProceduralDialoguePool> dialoguePools = obj.DialoguePools;
+        List<ProceduralDialoguePool> oldDialoguePools = dialoguePools;
+        if (dialoguePools == null) dialoguePools = new List<ProceduralDialoguePool>();
         int field = reader.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           ProceduralDialoguePool item = ProtoSerializer.Read((ProceduralDialoguePool)null, reader);
           ProtoReader.EndSubItem(token, reader);
-          DialoguePools.Add(item);
+          dialoguePools.Add(item);
         }
         while (reader.TryReadFieldHeader(field));
         // As elsewhere, only a newly created list is assigned. An existing list is appended to in
         // place.
-        List<ProceduralDialoguePool> dialoguePools = (DialoguePools == list) ? null : DialoguePools;
-        if (dialoguePools == null) continue;
-        obj.DialoguePools = dialoguePools;
+        List<ProceduralDialoguePool> newDialoguePools = (dialoguePools == oldDialoguePools) ? null : dialoguePools;
+        if (newDialoguePools == null) continue;
+        obj.DialoguePools = newDialoguePools;
         continue;
       }
       else
@@ -550,22 +550,22 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new DialoguePropertyList(), reader);
-        List<DialogueSet> DialogueSets = obj.DialogueSets;
-        List<DialogueSet> list = DialogueSets;
-        if (DialogueSets == null) DialogueSets = new List<DialogueSet>();
+        List<DialogueSet> dialogueSets = obj.DialogueSets;
+        List<DialogueSet> oldDialogueSets = dialogueSets;
+        if (dialogueSets == null) dialogueSets = new List<DialogueSet>();
         int field = reader.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           DialogueSet item = ProtoSerializer.Read((DialogueSet)null, reader);
           ProtoReader.EndSubItem(token, reader);
-          DialogueSets.Add(item);
+          dialogueSets.Add(item);
         }
         while (reader.TryReadFieldHeader(field));
         // A newly created list is assigned back. An existing one was filled in place.
-        List<DialogueSet> dialogueSets = (DialogueSets == list) ? null : DialogueSets;
-        if (dialogueSets == null) continue;
-        obj.DialogueSets = dialogueSets;
+        List<DialogueSet> newDialogueSets = (dialogueSets == oldDialogueSets) ? null : dialogueSets;
+        if (newDialogueSets == null) continue;
+        obj.DialogueSets = newDialogueSets;
         continue;
       } else
       {
@@ -615,21 +615,21 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new PlayerDialogueData(), reader);
-        List<DialogueData> ActiveDialogue = obj.ActiveDialogue;
-        List<DialogueData> list = ActiveDialogue;
-        if (ActiveDialogue == null) ActiveDialogue = new List<DialogueData>();
+        List<DialogueData> activeDialogue = obj.ActiveDialogue;
+        List<DialogueData> oldActiveDialogue = activeDialogue;
+        if (activeDialogue == null) activeDialogue = new List<DialogueData>();
         int field = reader.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           DialogueData item = ProtoSerializer.Read((DialogueData)null, reader);
           ProtoReader.EndSubItem(token, reader);
-          ActiveDialogue.Add(item);
+          activeDialogue.Add(item);
         }
         while (reader.TryReadFieldHeader(field));
-        List<DialogueData> activeDialogue = (ActiveDialogue == list) ? null : ActiveDialogue;
-        if (activeDialogue == null) continue;
-        obj.ActiveDialogue = activeDialogue;
+        List<DialogueData> newActiveDialogue = (activeDialogue == oldActiveDialogue) ? null : activeDialogue;
+        if (newActiveDialogue == null) continue;
+        obj.ActiveDialogue = newActiveDialogue;
         continue;
       } else
       {
@@ -678,22 +678,22 @@ message ServerHandShakeData {
       if(fieldNumber == 1)
       {
         if (obj == null) ProtoReader.NoteObject(obj = new ConditionsPropertyList(), reader);
-        List<DialogueCondition> DialogueConditions = obj.DialogueConditions;
-        List<DialogueCondition> list = DialogueConditions;
-        if (DialogueConditions == null) DialogueConditions = new List<DialogueCondition>();
+        List<DialogueCondition> dialogueConditions = obj.DialogueConditions;
+        List<DialogueCondition> oldDialogueConditions = dialogueConditions;
+        if (dialogueConditions == null) dialogueConditions = new List<DialogueCondition>();
         int field = reader.FieldNumber;
         do
         {
           SubItemToken token = ProtoReader.StartSubItem(reader);
           DialogueCondition item = ProtoSerializer.Read((DialogueCondition)null, reader);
           ProtoReader.EndSubItem(token, reader);
-          DialogueConditions.Add(item);
+          dialogueConditions.Add(item);
         }
         while (reader.TryReadFieldHeader(field));
         // The same rule applies here: only a newly created list is assigned back to the target.
-        List<DialogueCondition> dialogueConditions = (DialogueConditions == list) ? null : DialogueConditions;
-        if (dialogueConditions == null) continue;
-        obj.DialogueConditions = dialogueConditions;
+        List<DialogueCondition> newDialogueConditions = (dialogueConditions == oldDialogueConditions) ? null : dialogueConditions;
+        if (newDialogueConditions == null) continue;
+        obj.DialogueConditions = newDialogueConditions;
         continue;
       } else
       {

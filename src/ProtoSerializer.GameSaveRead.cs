@@ -270,7 +270,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					ProtoReader.NoteObject(instance, source);
 																				}
 																				List<ObjectModification> sailingModifications = instance.SailingModifications;
-																				List<ObjectModification> list3 = sailingModifications;
+																				List<ObjectModification> oldSailingModifications = sailingModifications;
 																				if (sailingModifications == null)
 																				{
 																					sailingModifications = new List<ObjectModification>();
@@ -290,7 +290,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					sailingModifications.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj3 = ((list3 != sailingModifications) ? sailingModifications : null);
+																				obj3 = ((oldSailingModifications != sailingModifications) ? sailingModifications : null);
 																				if (obj3 != null)
 																				{
 																					instance.SailingModifications = obj3;
@@ -327,7 +327,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					ProtoReader.NoteObject(instance, source);
 																				}
 																				List<AchievementCollectedStatus> achievementsCollected = instance.AchievementsCollected;
-																				List<AchievementCollectedStatus> list4 = achievementsCollected;
+																				List<AchievementCollectedStatus> oldAchievementsCollected = achievementsCollected;
 																				if (achievementsCollected == null)
 																				{
 																					achievementsCollected = new List<AchievementCollectedStatus>();
@@ -342,7 +342,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					achievementsCollected.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj4 = ((list4 != achievementsCollected) ? achievementsCollected : null);
+																				obj4 = ((oldAchievementsCollected != achievementsCollected) ? achievementsCollected : null);
 																				if (obj4 != null)
 																				{
 																					instance.AchievementsCollected = obj4;
@@ -357,7 +357,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					ProtoReader.NoteObject(instance, source);
 																				}
 																				List<CollectionCount> collectedCreatures = instance.CollectedCreatures;
-																				List<CollectionCount> list5 = collectedCreatures;
+																				List<CollectionCount> oldCollectedCreatures = collectedCreatures;
 																				if (collectedCreatures == null)
 																				{
 																					collectedCreatures = new List<CollectionCount>();
@@ -372,7 +372,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					collectedCreatures.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj5 = ((list5 != collectedCreatures) ? collectedCreatures : null);
+																				obj5 = ((oldCollectedCreatures != collectedCreatures) ? collectedCreatures : null);
 																				if (obj5 != null)
 																				{
 																					instance.CollectedCreatures = obj5;
@@ -469,14 +469,14 @@ public sealed partial class ProtoSerializer : TypeModel
 																// that already holds currencies therefore lengthens
 																// the array; it does not replace it.
 																int[] currencies = instance.Currencies;
-																List<int> list6 = new List<int>();
+																List<int> values = new List<int>();
 																WireType wireType2 = source.WireType;
 																if (wireType2 != WireType.String)
 																{
 																	int fieldNumber = source.FieldNumber;
 																	do
 																	{
-																		list6.Add(source.ReadInt32());
+																		values.Add(source.ReadInt32());
 																	}
 																	while (source.TryReadFieldHeader(fieldNumber));
 																}
@@ -485,7 +485,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																	SubItemToken token = ProtoReader.StartSubItem(source);
 																	while (ProtoReader.HasSubValue(WireType.Variant, source))
 																	{
-																		list6.Add(source.ReadInt32());
+																		values.Add(source.ReadInt32());
 																	}
 																	ProtoReader.EndSubItem(token, source);
 																}
@@ -500,15 +500,15 @@ public sealed partial class ProtoSerializer : TypeModel
 																{
 																	num2 = currencies.Length;
 																}
-																int[] array2 = new int[num2 + list6.Count];
+																int[] merged = new int[num2 + values.Count];
 																if (num2 != 0)
 																{
-																	currencies.CopyTo(array2, 0);
+																	currencies.CopyTo(merged, 0);
 																}
-																list6.CopyTo(array2, num2);
-																if (array2 != null)
+																values.CopyTo(merged, num2);
+																if (merged != null)
 																{
-																	instance.Currencies = array2;
+																	instance.Currencies = merged;
 																}
 															}
 														}
@@ -538,7 +538,7 @@ public sealed partial class ProtoSerializer : TypeModel
 														}
 														List<PurchasedClothingDefinition> list7;
 														List<PurchasedClothingDefinition> purchasedBoatAccessories = list7 = instance.PurchasedBoatAccessories;
-														List<PurchasedClothingDefinition> list8 = purchasedBoatAccessories;
+														List<PurchasedClothingDefinition> oldPurchasedBoatAccessories = purchasedBoatAccessories;
 														if ((purchasedBoatAccessories = list7) == null)
 														{
 															purchasedBoatAccessories = new List<PurchasedClothingDefinition>();
@@ -553,7 +553,7 @@ public sealed partial class ProtoSerializer : TypeModel
 															purchasedBoatAccessories.Add(item);
 														}
 														while (source.TryReadFieldHeader(fieldNumber));
-														obj6 = ((list8 != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
+														obj6 = ((oldPurchasedBoatAccessories != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
 														if (obj6 != null)
 														{
 															instance.PurchasedBoatAccessories = obj6;
@@ -603,7 +603,7 @@ public sealed partial class ProtoSerializer : TypeModel
 											}
 											List<PurchasedClothingDefinition> list9;
 											List<PurchasedClothingDefinition> purchasedClothing = list9 = instance.PurchasedClothing;
-											List<PurchasedClothingDefinition> list10 = purchasedClothing;
+											List<PurchasedClothingDefinition> oldPurchasedClothing = purchasedClothing;
 											if ((purchasedClothing = list9) == null)
 											{
 												purchasedClothing = new List<PurchasedClothingDefinition>();
@@ -618,7 +618,7 @@ public sealed partial class ProtoSerializer : TypeModel
 												purchasedClothing.Add(item);
 											}
 											while (source.TryReadFieldHeader(fieldNumber));
-											obj7 = ((list10 != purchasedClothing) ? purchasedClothing : null);
+											obj7 = ((oldPurchasedClothing != purchasedClothing) ? purchasedClothing : null);
 											if (obj7 != null)
 											{
 												instance.PurchasedClothing = obj7;
@@ -704,7 +704,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						}
 						List<CharacterData> list11;
 						List<CharacterData> crewData = list11 = instance.CrewData;
-						List<CharacterData> list12 = crewData;
+						List<CharacterData> oldCrewData = crewData;
 						if ((crewData = list11) == null)
 						{
 							crewData = new List<CharacterData>();
@@ -719,7 +719,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							crewData.Add(item);
 						}
 						while (source.TryReadFieldHeader(fieldNumber));
-						obj8 = ((list12 != crewData) ? crewData : null);
+						obj8 = ((oldCrewData != crewData) ? crewData : null);
 						if (obj8 != null)
 						{
 							instance.CrewData = obj8;
@@ -735,7 +735,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					List<ObjectModification> list13;
 					List<ObjectModification> islandModifications = list13 = instance.IslandModifications;
-					List<ObjectModification> list14 = islandModifications;
+					List<ObjectModification> oldIslandModifications = islandModifications;
 					if ((islandModifications = list13) == null)
 					{
 						islandModifications = new List<ObjectModification>();
@@ -750,7 +750,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						islandModifications.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
-					obj9 = ((list14 != islandModifications) ? islandModifications : null);
+					obj9 = ((oldIslandModifications != islandModifications) ? islandModifications : null);
 					if (obj9 != null)
 					{
 						instance.IslandModifications = obj9;
@@ -766,7 +766,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				List<InventoryCollection> list15;
 				List<InventoryCollection> inventoryData = list15 = instance.InventoryData;
-				List<InventoryCollection> list16 = inventoryData;
+				List<InventoryCollection> oldInventoryData = inventoryData;
 				if ((inventoryData = list15) == null)
 				{
 					inventoryData = new List<InventoryCollection>();
@@ -781,7 +781,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					inventoryData.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				obj10 = ((list16 != inventoryData) ? inventoryData : null);
+				obj10 = ((oldInventoryData != inventoryData) ? inventoryData : null);
 				if (obj10 != null)
 				{
 					instance.InventoryData = obj10;
@@ -1026,14 +1026,14 @@ public sealed partial class ProtoSerializer : TypeModel
 						// [3] that reads packed [4, 9] ends with [3, 4, 9]. Reading into a reused
 						// instance therefore does not reset item_data.
 						int[] itemData = instance.item_data;
-						List<int> list = new List<int>();
+						List<int> values = new List<int>();
 						WireType wireType = source.WireType;
 						if (wireType != WireType.String)
 						{
 							int fieldNumber = source.FieldNumber;
 							do
 							{
-								list.Add(source.ReadInt32());
+								values.Add(source.ReadInt32());
 							}
 							while (source.TryReadFieldHeader(fieldNumber));
 						}
@@ -1042,7 +1042,7 @@ public sealed partial class ProtoSerializer : TypeModel
 							SubItemToken token = ProtoReader.StartSubItem(source);
 							while (ProtoReader.HasSubValue(WireType.Variant, source))
 							{
-								list.Add(source.ReadInt32());
+								values.Add(source.ReadInt32());
 							}
 							ProtoReader.EndSubItem(token, source);
 						}
@@ -1055,15 +1055,15 @@ public sealed partial class ProtoSerializer : TypeModel
 						{
 							oldLength = itemData.Length;
 						}
-						int[] array2 = new int[oldLength + list.Count];
+						int[] merged = new int[oldLength + values.Count];
 						if (oldLength != 0)
 						{
-							itemData.CopyTo(array2, 0);
+							itemData.CopyTo(merged, 0);
 						}
-						list.CopyTo(array2, oldLength);
-						if (array2 != null)
+						values.CopyTo(merged, oldLength);
+						if (merged != null)
 						{
-							instance.item_data = array2;
+							instance.item_data = merged;
 						}
 					}
 				}

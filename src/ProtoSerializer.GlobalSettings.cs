@@ -442,23 +442,23 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 						// Arrays cannot grow, so items are collected in a list first and copied
 						// into a new array afterwards.
 						IAPProductData[] old = obj.iap_products, merged;
-						List<IAPProductData> list = new List<IAPProductData>();
+						List<IAPProductData> values = new List<IAPProductData>();
 						int field = source.FieldNumber;
 						do
 						{
 							ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
 							IAPProductData item = Read((IAPProductData)null, source);
 							ProtoReader.EndSubItem(token, source);
-							list.Add(item);
+							values.Add(item);
 						} while (source.TryReadFieldHeader(field));
 						// Existing items come first and new ones follow. Example: 2 existing and 3
 						// read gives a 5-slot array with the new items at 2 to 4.
 						int oldLen = old == null ? 0 : old.Length;
-						merged = new IAPProductData[oldLen + list.Count];
+						merged = new IAPProductData[oldLen + values.Count];
 						// Skipped when there is nothing old, which also avoids calling CopyTo on a
 						// null array.
 						if(oldLen != 0) {old.CopyTo(merged, 0);}
-						list.CopyTo(merged, oldLen);
+						values.CopyTo(merged, oldLen);
 						if(merged != null) { obj.iap_products = merged; }
 					}
 					break;

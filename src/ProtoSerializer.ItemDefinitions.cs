@@ -193,38 +193,38 @@ public sealed partial class ProtoSerializer : TypeModel {
 			}
 			if(field == 1) {
 				InventoryItemDefinition[] existing = definitions.item_definitions;
-				List<InventoryItemDefinition> list = new List<InventoryItemDefinition>();
+				List<InventoryItemDefinition> values = new List<InventoryItemDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// Each element is read into a new object, never into one already in the array.
 					InventoryItemDefinition element = Read((InventoryItemDefinition)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(element);
+					values.Add(element);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				// New elements are appended after any array already on the object; with 3 existing
 				// and 2 read, combined has 5, the old ones at 0 to 2 and the new at 3 and 4.
 				int offset = existing == null ? 0 : existing.Length;
-				InventoryItemDefinition[] combined = new InventoryItemDefinition[offset + list.Count];
+				InventoryItemDefinition[] combined = new InventoryItemDefinition[offset + values.Count];
 				if(offset != 0) { existing.CopyTo(combined, 0); }
-				list.CopyTo(combined, offset);
+				values.CopyTo(combined, offset);
 				definitions.item_definitions = combined;
 				continue;
 			}
 			if(field == 2) {
 				ItemTagDefinition[] existing = definitions.item_tags;
-				List<ItemTagDefinition> list = new List<ItemTagDefinition>();
+				List<ItemTagDefinition> values = new List<ItemTagDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					ItemTagDefinition element = Read((ItemTagDefinition)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(element);
+					values.Add(element);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				int offset = existing == null ? 0 : existing.Length;
-				ItemTagDefinition[] combined = new ItemTagDefinition[offset + list.Count];
+				ItemTagDefinition[] combined = new ItemTagDefinition[offset + values.Count];
 				if(offset != 0) { existing.CopyTo(combined, 0); }
-				list.CopyTo(combined, offset);
+				values.CopyTo(combined, offset);
 				definitions.item_tags = combined;
 				continue;
 			}
@@ -402,18 +402,18 @@ public sealed partial class ProtoSerializer : TypeModel {
 			}
 			if(field == 1) {
 				IslandObjectData[] existing = variations.island_object_definitions;
-				List<IslandObjectData> list = new List<IslandObjectData>();
+				List<IslandObjectData> values = new List<IslandObjectData>();
 				int fieldNumber = reader.FieldNumber;
 				do {
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					IslandObjectData element = Read((IslandObjectData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(element);
+					values.Add(element);
 				} while(reader.TryReadFieldHeader(fieldNumber));
 				int offset = existing == null ? 0 : existing.Length;
-				IslandObjectData[] combined = new IslandObjectData[offset + list.Count];
+				IslandObjectData[] combined = new IslandObjectData[offset + values.Count];
 				if(offset != 0) { existing.CopyTo(combined, 0); }
-				list.CopyTo(combined, offset);
+				values.CopyTo(combined, offset);
 				variations.island_object_definitions = combined;
 				continue;
 			}

@@ -33,7 +33,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				float[] existing = value.p;
-				List<float> list = new List<float>();
+				List<float> values = new List<float>();
 				// Wire type String here means the floats arrived packed: one length-delimited
 				// block of Fixed32 values under a single header. Any other wire type means one
 				// header per float.
@@ -45,7 +45,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					// consecutive field-2 entries is gathered into one batch.
 					do
 					{
-						list.Add(reader.ReadSingle());
+						values.Add(reader.ReadSingle());
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 				}
@@ -56,7 +56,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 					{
-						list.Add(reader.ReadSingle());
+						values.Add(reader.ReadSingle());
 					}
 					ProtoReader.EndSubItem(token, reader);
 				}
@@ -73,12 +73,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					existingLength = 0;
 				}
-				float[] merged = new float[existingLength + list.Count];
+				float[] merged = new float[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.p = merged;
@@ -171,7 +171,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				DropItemDefinition[] existing = value.items;
-				List<DropItemDefinition> list = new List<DropItemDefinition>();
+				List<DropItemDefinition> values = new List<DropItemDefinition>();
 				// Consecutive headers with this field number are read as one batch. A later
 				// non-adjacent run is merged again on top of this one.
 				int fieldNumber = reader.FieldNumber;
@@ -182,7 +182,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					DropItemDefinition item = Read((DropItemDefinition)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int existingLength;
@@ -196,12 +196,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				// The new elements are appended after any existing ones, for example 2 existing
 				// plus 1 read gives 3.
-				DropItemDefinition[] merged = new DropItemDefinition[existingLength + list.Count];
+				DropItemDefinition[] merged = new DropItemDefinition[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.items = merged;
@@ -309,14 +309,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSetWorldVariation[] existing = value.world_variations;
-				List<ItemDropSetWorldVariation> list = new List<ItemDropSetWorldVariation>();
+				List<ItemDropSetWorldVariation> values = new List<ItemDropSetWorldVariation>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					ItemDropSetWorldVariation item = Read((ItemDropSetWorldVariation)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int existingLength;
@@ -328,12 +328,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					existingLength = 0;
 				}
-				ItemDropSetWorldVariation[] merged = new ItemDropSetWorldVariation[existingLength + list.Count];
+				ItemDropSetWorldVariation[] merged = new ItemDropSetWorldVariation[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.world_variations = merged;
@@ -416,14 +416,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				ItemDropSet[] existing = value.item_drop_sets;
-				List<ItemDropSet> list = new List<ItemDropSet>();
+				List<ItemDropSet> values = new List<ItemDropSet>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					ItemDropSet item = Read((ItemDropSet)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int existingLength;
@@ -435,12 +435,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					existingLength = 0;
 				}
-				ItemDropSet[] merged = new ItemDropSet[existingLength + list.Count];
+				ItemDropSet[] merged = new ItemDropSet[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.item_drop_sets = merged;
@@ -457,10 +457,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Unlike the array fields, a List is appended to in place when one already exists.
 				// A fresh list is made only when the field was null.
 				List<IslandAssetTargetSet> existing = value.island_asset_target_sets;
-				List<IslandAssetTargetSet> list = existing;
+				List<IslandAssetTargetSet> oldExisting = existing;
 				if (existing == null)
 				{
-					list = new List<IslandAssetTargetSet>();
+					oldExisting = new List<IslandAssetTargetSet>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -468,12 +468,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					IslandAssetTargetSet item = Read((IslandAssetTargetSet)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					oldExisting.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// The result is non-null only when a new list was created. An existing list was
 				// already extended in place and needs no reassignment.
-				List<IslandAssetTargetSet> result = (existing == list) ? null : list;
+				List<IslandAssetTargetSet> result = (existing == oldExisting) ? null : oldExisting;
 				if (result != null)
 				{
 					value.island_asset_target_sets = result;
@@ -688,10 +688,10 @@ public sealed partial class ProtoSerializer : TypeModel
 				// The existing list is extended in place, keeping its earlier entries ahead of the
 				// ones read now. A new list is created only when walls is null.
 				List<WallpaperData> existing = value.walls;
-				List<WallpaperData> list = existing;
+				List<WallpaperData> oldExisting = existing;
 				if (existing == null)
 				{
-					list = new List<WallpaperData>();
+					oldExisting = new List<WallpaperData>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -699,12 +699,12 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					WallpaperData item = Read((WallpaperData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					oldExisting.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				// Assigns only a newly created list. An existing one has already received the new
 				// items.
-				List<WallpaperData> result = (existing == list) ? null : list;
+				List<WallpaperData> result = (existing == oldExisting) ? null : oldExisting;
 				if (result != null)
 				{
 					value.walls = result;
@@ -719,10 +719,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				List<TemplateData> existing = value.building_templates;
-				List<TemplateData> list = existing;
+				List<TemplateData> oldExisting = existing;
 				if (existing == null)
 				{
-					list = new List<TemplateData>();
+					oldExisting = new List<TemplateData>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -730,10 +730,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					TemplateData item = Read((TemplateData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					oldExisting.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<TemplateData> result = (existing == list) ? null : list;
+				List<TemplateData> result = (existing == oldExisting) ? null : oldExisting;
 				if (result != null)
 				{
 					value.building_templates = result;
@@ -748,10 +748,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				List<WorldFloorSetsData> existing = value.floor_world_data;
-				List<WorldFloorSetsData> list = existing;
+				List<WorldFloorSetsData> oldExisting = existing;
 				if (existing == null)
 				{
-					list = new List<WorldFloorSetsData>();
+					oldExisting = new List<WorldFloorSetsData>();
 				}
 				int fieldNumber = reader.FieldNumber;
 				do
@@ -759,10 +759,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					WorldFloorSetsData item = Read((WorldFloorSetsData)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					oldExisting.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<WorldFloorSetsData> result = (existing == list) ? null : list;
+				List<WorldFloorSetsData> result = (existing == oldExisting) ? null : oldExisting;
 				if (result != null)
 				{
 					value.floor_world_data = result;
@@ -844,7 +844,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(value, reader);
 				}
 				float[] existing = value.p;
-				List<float> list = new List<float>();
+				List<float> values = new List<float>();
 				// Wire type String means a packed block of Fixed32 floats under one header.
 				// Otherwise each float carries its own header. Both encodings are accepted, so
 				// data written either way reads back the same.
@@ -853,7 +853,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					int fieldNumber = reader.FieldNumber;
 					do
 					{
-						list.Add(reader.ReadSingle());
+						values.Add(reader.ReadSingle());
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
 				}
@@ -862,7 +862,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 					{
-						list.Add(reader.ReadSingle());
+						values.Add(reader.ReadSingle());
 					}
 					ProtoReader.EndSubItem(token, reader);
 				}
@@ -877,12 +877,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				// The new array holds the old values first, then the new ones. For example, p of
 				// length 4 plus 1 packed block of 3 gives 7.
-				float[] merged = new float[existingLength + list.Count];
+				float[] merged = new float[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.p = merged;
@@ -968,14 +968,14 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				// Creature entries are appended to the existing array, never replacing it.
 				CreatureProbabilityDefinition[] existing = value.creatures;
-				List<CreatureProbabilityDefinition> list = new List<CreatureProbabilityDefinition>();
+				List<CreatureProbabilityDefinition> values = new List<CreatureProbabilityDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					CreatureProbabilityDefinition item = Read((CreatureProbabilityDefinition)null, reader);
 					ProtoReader.EndSubItem(token, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int existingLength;
@@ -987,12 +987,12 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					existingLength = 0;
 				}
-				CreatureProbabilityDefinition[] merged = new CreatureProbabilityDefinition[existingLength + list.Count];
+				CreatureProbabilityDefinition[] merged = new CreatureProbabilityDefinition[existingLength + values.Count];
 				if (existingLength != 0)
 				{
 					existing.CopyTo(merged, 0);
 				}
-				list.CopyTo(merged, existingLength);
+				values.CopyTo(merged, existingLength);
 				if (merged != null)
 				{
 					value.creatures = merged;

@@ -806,7 +806,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						obj = smallSeaObject3;
 					}
 					float[] pos = obj.pos;
-					List<float> list = new List<float>();
+					List<float> values = new List<float>();
 					// Packed (one length-delimited block of 4-byte floats) and unpacked (one
 					// header per float) encodings are both accepted here. The writer emits only
 					// the unpacked form, so this matters only for streams produced by other
@@ -816,7 +816,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							list.Add(reader.ReadSingle());
+							values.Add(reader.ReadSingle());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -827,7 +827,7 @@ public sealed partial class ProtoSerializer : TypeModel
 						// that the block was consumed exactly.
 						while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 						{
-							list.Add(reader.ReadSingle());
+							values.Add(reader.ReadSingle());
 						}
 						ProtoReader.EndSubItem(token, reader);
 					}
@@ -835,13 +835,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					// example, an existing pos of length 3 plus 3 floats read gives a new array of
 					// 6. Separate runs of field 3 with other fields between them also concatenate.
 					int oldLength = (pos == null) ? 0 : pos.Length;
-					float[] array2 = new float[oldLength + list.Count];
+					float[] merged = new float[oldLength + values.Count];
 					if (oldLength != 0)
 					{
-						pos.CopyTo(array2, 0);
+						pos.CopyTo(merged, 0);
 					}
-					list.CopyTo(array2, oldLength);
-					obj.pos = array2;
+					values.CopyTo(merged, oldLength);
+					obj.pos = merged;
 					break;
 				}
 			case 4:
@@ -864,13 +864,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					// Same append rule as pos: the existing scale values come first and the newly
 					// read floats follow.
 					float[] scale = obj.scale;
-					List<float> list3 = new List<float>();
+					List<float> values = new List<float>();
 					if (reader.WireType != WireType.String)
 					{
 						int fieldNumber = reader.FieldNumber;
 						do
 						{
-							list3.Add(reader.ReadSingle());
+							values.Add(reader.ReadSingle());
 						}
 						while (reader.TryReadFieldHeader(fieldNumber));
 					}
@@ -879,18 +879,18 @@ public sealed partial class ProtoSerializer : TypeModel
 						SubItemToken token = ProtoReader.StartSubItem(reader);
 						while (ProtoReader.HasSubValue(WireType.Fixed32, reader))
 						{
-							list3.Add(reader.ReadSingle());
+							values.Add(reader.ReadSingle());
 						}
 						ProtoReader.EndSubItem(token, reader);
 					}
 					int num5 = (scale == null) ? 0 : scale.Length;
-					float[] array5 = new float[num5 + list3.Count];
+					float[] merged = new float[num5 + values.Count];
 					if (num5 != 0)
 					{
-						scale.CopyTo(array5, 0);
+						scale.CopyTo(merged, 0);
 					}
-					list3.CopyTo(array5, num5);
-					obj.scale = array5;
+					values.CopyTo(merged, num5);
+					obj.scale = merged;
 					break;
 				}
 			default:

@@ -108,7 +108,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                         ProtoReader.NoteObject(obj, source);
                                                     }
                                                     float[] screenBounds = obj.screen_bounds;
-                                                    List<float> list = new List<float>();
+                                                    List<float> values = new List<float>();
                                                     // Repeated fields are accepted in both encodings:
                                                     // packed (one length-delimited block of Fixed32
                                                     // values) or unpacked (repeated headers). Write only
@@ -117,7 +117,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     if (source.WireType == WireType.String) {
                                                         SubItemToken token = ProtoReader.StartSubItem(source);
                                                         while (ProtoReader.HasSubValue(WireType.Fixed32, source)) {
-                                                            list.Add(source.ReadSingle());
+                                                            values.Add(source.ReadSingle());
                                                         }
                                                         ProtoReader.EndSubItem(token, source);
                                                     } else {
@@ -126,7 +126,7 @@ public sealed partial class ProtoSerializer : TypeModel
                                                         // while the next field is also 9, so consecutive
                                                         // unpacked elements are gathered in one pass.
                                                         do {
-                                                            list.Add(source.ReadSingle());
+                                                            values.Add(source.ReadSingle());
                                                         } while (source.TryReadFieldHeader(9));
                                                     }
                                                     // New values are appended after any existing array
@@ -144,13 +144,13 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     // Sized exactly to old length plus new count; the
                                                     // old array is left untouched and the field is
                                                     // swapped to the new one.
-                                                    float[] array3 = new float[oldLength + list.Count];
+                                                    float[] merged = new float[oldLength + values.Count];
                                                     if (oldLength != 0) {
-                                                        screenBounds.CopyTo(array3, 0);
+                                                        screenBounds.CopyTo(merged, 0);
                                                     }
-                                                    list.CopyTo(array3, oldLength);
-                                                    if (array3 != null) {
-                                                        obj.screen_bounds = array3;
+                                                    values.CopyTo(merged, oldLength);
+                                                    if (merged != null) {
+                                                        obj.screen_bounds = merged;
                                                     }
                                                 }
                                             } else {
@@ -159,11 +159,11 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     ProtoReader.NoteObject(obj, source);
                                                 }
                                                 float[] screenPos = obj.screen_pos;
-                                                List<float> list2 = new List<float>();
+                                                List<float> values = new List<float>();
                                                 if (source.WireType == WireType.String) {
                                                     SubItemToken token = ProtoReader.StartSubItem(source);
                                                     while (ProtoReader.HasSubValue(WireType.Fixed32, source)) {
-                                                        list2.Add(source.ReadSingle());
+                                                        values.Add(source.ReadSingle());
                                                     }
                                                     ProtoReader.EndSubItem(token, source);
                                                 } else {
@@ -171,22 +171,22 @@ public sealed partial class ProtoSerializer : TypeModel
                                                     // field-8 entries are read together, then appended
                                                     // to the existing screen_pos.
                                                     do {
-                                                        list2.Add(source.ReadSingle());
+                                                        values.Add(source.ReadSingle());
                                                     } while (source.TryReadFieldHeader(8));
                                                 }
-                                                int num4;
+                                                int oldLength;
                                                 if (screenPos == null) {
-                                                    num4 = 0;
+                                                    oldLength = 0;
                                                 } else {
-                                                    num4 = screenPos.Length;
+                                                    oldLength = screenPos.Length;
                                                 }
-                                                float[] array7 = new float[num4 + list2.Count];
-                                                if (num4 != 0) {
-                                                    screenPos.CopyTo(array7, 0);
+                                                float[] merged = new float[oldLength + values.Count];
+                                                if (oldLength != 0) {
+                                                    screenPos.CopyTo(merged, 0);
                                                 }
-                                                list2.CopyTo(array7, num4);
-                                                if (array7 != null) {
-                                                    obj.screen_pos = array7;
+                                                values.CopyTo(merged, oldLength);
+                                                if (merged != null) {
+                                                    obj.screen_pos = merged;
                                                 }
                                             }
                                         } else {
@@ -195,34 +195,34 @@ public sealed partial class ProtoSerializer : TypeModel
                                                 ProtoReader.NoteObject(obj, source);
                                             }
                                             int[] objectData = obj.object_data;
-                                            List<int> list3 = new List<int>();
+                                            List<int> values = new List<int>();
                                             if (source.WireType == WireType.String) {
                                                 SubItemToken token = ProtoReader.StartSubItem(source);
                                                 // Packed object_data holds varints, so HasSubValue
                                                 // is checked with WireType.Variant, unlike the
                                                 // Fixed32 float fields.
                                                 while (ProtoReader.HasSubValue(WireType.Variant, source)) {
-                                                    list3.Add(source.ReadInt32());
+                                                    values.Add(source.ReadInt32());
                                                 }
                                                 ProtoReader.EndSubItem(token, source);
                                             } else {
                                                 do {
-                                                    list3.Add(source.ReadInt32());
+                                                    values.Add(source.ReadInt32());
                                                 } while (source.TryReadFieldHeader(7));
                                             }
-                                            int num6;
+                                            int oldLength;
                                             if (objectData == null) {
-                                                num6 = 0;
+                                                oldLength = 0;
                                             } else {
-                                                num6 = objectData.Length;
+                                                oldLength = objectData.Length;
                                             }
-                                            int[] array11 = new int[num6 + list3.Count];
-                                            if (num6 != 0) {
-                                                objectData.CopyTo(array11, 0);
+                                            int[] merged = new int[oldLength + values.Count];
+                                            if (oldLength != 0) {
+                                                objectData.CopyTo(merged, 0);
                                             }
-                                            list3.CopyTo(array11, num6);
-                                            if (array11 != null) {
-                                                obj.object_data = array11;
+                                            values.CopyTo(merged, oldLength);
+                                            if (merged != null) {
+                                                obj.object_data = merged;
                                             }
                                         }
                                     } else {
@@ -330,7 +330,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     List<PhotoDataSaveState> photos = obj.photos;
                     // list2 remembers the original reference so the assignment below only happens
                     // when a new list had to be created; an existing list is appended to in place.
-                    List<PhotoDataSaveState> list2 = photos;
+                    List<PhotoDataSaveState> oldPhotos = photos;
                     if (photos == null) {
                         photos = new List<PhotoDataSaveState>();
                     }
@@ -344,7 +344,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     } while (source.TryReadFieldHeader(1));
                     // When the list already existed, items were added to it directly and
                     // reassigning would be redundant; list3 is null in that case.
-                    List<PhotoDataSaveState> newPhotos = (list2 == photos) ? null : photos;
+                    List<PhotoDataSaveState> newPhotos = (oldPhotos == photos) ? null : photos;
                     if (newPhotos != null) {
                         obj.photos = newPhotos;
                     }
@@ -418,8 +418,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] variationData = obj.variation_data;
             if (variationData != null) {
                 int i = 0;
-                int num2 = variationData.Length;
-                while (i < num2) {
+                int length = variationData.Length;
+                while (i < length) {
                     int value = variationData[i];
                     ProtoWriter.WriteFieldHeader(10, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -429,8 +429,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] terrainData = obj.terrain_data;
             if (terrainData != null) {
                 int i = 0;
-                int num3 = terrainData.Length;
-                while (i < num3) {
+                int length = terrainData.Length;
+                while (i < length) {
                     int value = terrainData[i];
                     ProtoWriter.WriteFieldHeader(11, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -440,8 +440,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] heightData = obj.height_data;
             if (heightData != null) {
                 int i = 0;
-                int num4 = heightData.Length;
-                while (i < num4) {
+                int length = heightData.Length;
+                while (i < length) {
                     int value = heightData[i];
                     ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -451,8 +451,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] rotationData = obj.rotation_data;
             if (rotationData != null) {
                 int i = 0;
-                int num5 = rotationData.Length;
-                while (i < num5) {
+                int length = rotationData.Length;
+                while (i < length) {
                     int value = rotationData[i];
                     ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -462,8 +462,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] connectionData = obj.connection_data;
             if (connectionData != null) {
                 int i = 0;
-                int num6 = connectionData.Length;
-                while (i < num6) {
+                int length = connectionData.Length;
+                while (i < length) {
                     int value = connectionData[i];
                     ProtoWriter.WriteFieldHeader(14, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -473,8 +473,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] terrainTileData = obj.terrain_tile_data;
             if (terrainTileData != null) {
                 int i = 0;
-                int num7 = terrainTileData.Length;
-                while (i < num7) {
+                int length = terrainTileData.Length;
+                while (i < length) {
                     int value = terrainTileData[i];
                     ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -484,8 +484,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] diagonalData = obj.diagonal_data;
             if (diagonalData != null) {
                 int i = 0;
-                int num8 = diagonalData.Length;
-                while (i < num8) {
+                int length = diagonalData.Length;
+                while (i < length) {
                     int value = diagonalData[i];
                     ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -495,8 +495,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] uidData = obj.uid_data;
             if (uidData != null) {
                 int i = 0;
-                int num9 = uidData.Length;
-                while (i < num9) {
+                int length = uidData.Length;
+                while (i < length) {
                     int value = uidData[i];
                     ProtoWriter.WriteFieldHeader(17, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);
@@ -506,8 +506,8 @@ public sealed partial class ProtoSerializer : TypeModel
             int[] streamDirection = obj.stream_direction;
             if (streamDirection != null) {
                 int i = 0;
-                int num10 = streamDirection.Length;
-                while (i < num10) {
+                int length = streamDirection.Length;
+                while (i < length) {
                     int value = streamDirection[i];
                     ProtoWriter.WriteFieldHeader(18, WireType.Variant, dest);
                     ProtoWriter.WriteInt32(value, dest);

@@ -652,34 +652,34 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(obj = new RaceAccessorySet(), reader);
 				}
 				AccessoryVariation[] accessories = obj.accessories;
-				AccessoryVariation[] array2;
+				AccessoryVariation[] merged;
 				// Items are gathered in a list first because the array length is only known once
 				// the run of repeated fields ends.
-				List<AccessoryVariation> list = new List<AccessoryVariation>();
+				List<AccessoryVariation> values = new List<AccessoryVariation>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					AccessoryVariation item = Read((AccessoryVariation)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int oldLength = (accessories != null) ? accessories.Length : 0;
 				// Repeated array fields append rather than replace: with 2 existing accessories
 				// and 3 read items the new array has 5 slots, the old ones at 0..1 and the read
 				// ones at 2..4.
-				array2 = new AccessoryVariation[oldLength + list.Count];
+				merged = new AccessoryVariation[oldLength + values.Count];
 				// Skipped when the existing array is null or empty, so CopyTo is never called on a
 				// null array.
 				if (oldLength != 0)
 				{
-					accessories.CopyTo(array2, 0);
+					accessories.CopyTo(merged, 0);
 				}
-				list.CopyTo(array2, oldLength);
-				if (array2 != null)
+				values.CopyTo(merged, oldLength);
+				if (merged != null)
 				{
-					obj.accessories = array2;
+					obj.accessories = merged;
 				}
 			}
 			else if (field == 3)
@@ -850,29 +850,29 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.NoteObject(obj = new AccessoryVariation(), reader);
 				}
 				AccessoryDefinition[] accessories = obj.accessories;
-				AccessoryDefinition[] array2;
-				List<AccessoryDefinition> list = new List<AccessoryDefinition>();
+				AccessoryDefinition[] merged;
+				List<AccessoryDefinition> values = new List<AccessoryDefinition>();
 				int fieldNumber = reader.FieldNumber;
 				do
 				{
 					SubItemToken subItemToken = ProtoReader.StartSubItem(reader);
 					AccessoryDefinition item = Read((AccessoryDefinition)null, reader);
 					ProtoReader.EndSubItem(subItemToken, reader);
-					list.Add(item);
+					values.Add(item);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
 				int oldLength = (accessories != null) ? accessories.Length : 0;
 				// Same append rule as the race accessory array: 1 existing definition plus 4 read
 				// ones gives a 5-slot array in that order.
-				array2 = new AccessoryDefinition[oldLength + list.Count];
+				merged = new AccessoryDefinition[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					accessories.CopyTo(array2, 0);
+					accessories.CopyTo(merged, 0);
 				}
-				list.CopyTo(array2, oldLength);
-				if (array2 != null)
+				values.CopyTo(merged, oldLength);
+				if (merged != null)
 				{
-					obj.accessories = array2;
+					obj.accessories = merged;
 				}
 			}
 			else
