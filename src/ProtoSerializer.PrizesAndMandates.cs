@@ -72,16 +72,15 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        AllPrizeData instance = new AllPrizeData();
+                        obj = new AllPrizeData();
                         // The new instance is registered with the reader before its fields are
                         // read, so reference tracking can resolve to this object.
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<PrizePool> list1 = obj.prize_pools;
+                    System.Collections.Generic.List<PrizePool> oldPrizePools = obj.prize_pools;
                     // The existing list is reused when present, so repeated occurrences of field
                     // 1, split by other fields, all land in one list.
-                    System.Collections.Generic.List<PrizePool> list2 = list1 ?? new System.Collections.Generic.List<PrizePool>();
+                    System.Collections.Generic.List<PrizePool> prizePools = oldPrizePools ?? new System.Collections.Generic.List<PrizePool>();
                     int fieldNumber1 = reader.FieldNumber;
                     do
                     {
@@ -90,48 +89,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         // never share an instance.
                         PrizePool item = Read((PrizePool) null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        list2.Add(item);
+                        prizePools.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber1));
                     // If an existing list was found, items were appended to it in place and no
                     // assignment is needed. A new list is assigned only when the field was null
                     // before.
-                    System.Collections.Generic.List<PrizePool> prizePools = list1 == list2 ? null : list2;
-                    if (prizePools == null)
+                    System.Collections.Generic.List<PrizePool> newPrizePools = oldPrizePools == prizePools ? null : prizePools;
+                    if (newPrizePools == null)
                         break;
-                    obj.prize_pools = prizePools;
+                    obj.prize_pools = newPrizePools;
                     break;
                 case 2:
                     if (obj == null)
                     {
-                        AllPrizeData instance = new AllPrizeData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new AllPrizeData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<PrizeGroup> list3 = obj.prize_groups;
-                    System.Collections.Generic.List<PrizeGroup> list4 = list3 ?? new System.Collections.Generic.List<PrizeGroup>();
+                    System.Collections.Generic.List<PrizeGroup> oldPrizeGroups = obj.prize_groups;
+                    System.Collections.Generic.List<PrizeGroup> prizeGroups = oldPrizeGroups ?? new System.Collections.Generic.List<PrizeGroup>();
                     int fieldNumber2 = reader.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         PrizeGroup item = Read((PrizeGroup) null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        list4.Add(item);
+                        prizeGroups.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber2));
-                    System.Collections.Generic.List<PrizeGroup> prizeGroups = list3 == list4 ? null : list4;
-                    if (prizeGroups == null)
+                    System.Collections.Generic.List<PrizeGroup> newPrizeGroups = oldPrizeGroups == prizeGroups ? null : prizeGroups;
+                    if (newPrizeGroups == null)
                         break;
-                    obj.prize_groups = prizeGroups;
+                    obj.prize_groups = newPrizeGroups;
                     break;
                 // Unknown field numbers are skipped, not rejected. Data written with extra fields
                 // still loads, but those fields are lost on the next Write.
                 default:
                     if (obj == null)
                     {
-                        AllPrizeData instance = new AllPrizeData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new AllPrizeData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     // The object is created before skipping so that a message holding only unknown
                     // fields still produces a registered instance.
@@ -142,9 +139,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         // caller passed null.
         if (obj == null)
         {
-            AllPrizeData instance = new AllPrizeData();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new AllPrizeData();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -166,10 +162,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         {
             // Each float goes out with its own Fixed32 header (unpacked). Read accepts this form
             // and the packed form alike.
-            foreach (float num in relative)
+            foreach (float item in relative)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(item, writer);
             }
         }
         // A null increment array writes no entries, while a zero-length array writes none as well.
@@ -177,10 +173,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         float[] increment = obj.increment;
         if (increment != null)
         {
-            foreach (float num in increment)
+            foreach (float item in increment)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(3, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(item, writer);
             }
         }
     }
@@ -199,9 +195,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        PrizePool instance = new PrizePool();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string id = reader.ReadString();
                     // The string is assigned only when the read gives a value, so a null result
@@ -213,9 +208,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        PrizePool instance = new PrizePool();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     float[] relative = obj.relative;
                     System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
@@ -247,29 +241,28 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     int oldLength = relative == null ? 0 : relative.Length;
                     // The new array is always allocated, even when list is empty. An empty packed
                     // block therefore still replaces the field with a same-length copy.
-                    float[] floatArray = new float[oldLength + list.Count];
+                    float[] merged = new float[oldLength + list.Count];
                     if (oldLength != 0)
-                        relative.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, oldLength);
-                    if (floatArray == null)
+                        relative.CopyTo(merged, 0);
+                    list.CopyTo(merged, oldLength);
+                    if (merged == null)
                         break;
-                    obj.relative = floatArray;
+                    obj.relative = merged;
                     break;
                 case 3:
                     if (obj == null)
                     {
-                        PrizePool instance = new PrizePool();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    float[] all1 = obj.increment;
-                    System.Collections.Generic.List<float> list1 = new System.Collections.Generic.List<float>();
+                    float[] increment = obj.increment;
+                    System.Collections.Generic.List<float> values = new System.Collections.Generic.List<float>();
                     if (reader.WireType != ProtoBuf.WireType.String)
                     {
                         int fieldNumber = reader.FieldNumber;
                         do
                         {
-                            list1.Add(reader.ReadSingle());
+                            values.Add(reader.ReadSingle());
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                     }
@@ -277,35 +270,33 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Fixed32, reader))
-                            list1.Add(reader.ReadSingle());
+                            values.Add(reader.ReadSingle());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
-                    int num3 = all1 == null ? 0 : all1.Length;
-                    float[] floatArray1 = new float[num3 + list1.Count];
+                    int oldIncrementLength = increment == null ? 0 : increment.Length;
+                    float[] mergedIncrement = new float[oldIncrementLength + values.Count];
                     // Previous increment values are copied first, so the values from this
                     // occurrence follow them.
-                    if (num3 != 0)
-                        all1.CopyTo(floatArray1, 0);
-                    list1.CopyTo(floatArray1, num3);
-                    if (floatArray1 == null)
+                    if (oldIncrementLength != 0)
+                        increment.CopyTo(mergedIncrement, 0);
+                    values.CopyTo(mergedIncrement, oldIncrementLength);
+                    if (mergedIncrement == null)
                         break;
-                    obj.increment = floatArray1;
+                    obj.increment = mergedIncrement;
                     break;
                 default:
                     if (obj == null)
                     {
-                        PrizePool instance = new PrizePool();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizePool();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            PrizePool instance = new PrizePool();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new PrizePool();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -353,9 +344,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        PrizeGroup instance = new PrizeGroup();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string id = reader.ReadString();
                     if (id == null)
@@ -365,12 +355,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        PrizeGroup instance = new PrizeGroup();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<PrizeSet> list1 = obj.prize_sets;
-                    System.Collections.Generic.List<PrizeSet> list2 = list1 ?? new System.Collections.Generic.List<PrizeSet>();
+                    System.Collections.Generic.List<PrizeSet> oldPrizeSets = obj.prize_sets;
+                    System.Collections.Generic.List<PrizeSet> prizeSets = oldPrizeSets ?? new System.Collections.Generic.List<PrizeSet>();
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
@@ -379,29 +368,27 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         // existing data.
                         PrizeSet item = Read((PrizeSet) null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        list2.Add(item);
+                        prizeSets.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
-                    System.Collections.Generic.List<PrizeSet> prizeSets = list1 == list2 ? null : list2;
-                    if (prizeSets == null)
+                    System.Collections.Generic.List<PrizeSet> newPrizeSets = oldPrizeSets == prizeSets ? null : prizeSets;
+                    if (newPrizeSets == null)
                         break;
-                    obj.prize_sets = prizeSets;
+                    obj.prize_sets = newPrizeSets;
                     break;
                 default:
                     if (obj == null)
                     {
-                        PrizeGroup instance = new PrizeGroup();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeGroup();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            PrizeGroup instance = new PrizeGroup();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new PrizeGroup();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -463,9 +450,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        PrizeSet instance = new PrizeSet();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string id = reader.ReadString();
                     if (id == null)
@@ -475,9 +461,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        PrizeSet instance = new PrizeSet();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     // Scalar fields overwrite. If field 2 appears twice, the last value wins.
                     obj.modulus = reader.ReadInt32();
@@ -485,50 +470,46 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        PrizeSet instance = new PrizeSet();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.modulus_increment = reader.ReadInt32();
                     break;
                 case 4:
                     if (obj == null)
                     {
-                        PrizeSet instance = new PrizeSet();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<PrizeDefinition> list1 = obj.prizes;
-                    System.Collections.Generic.List<PrizeDefinition> list2 = list1 ?? new System.Collections.Generic.List<PrizeDefinition>();
+                    System.Collections.Generic.List<PrizeDefinition> oldPrizes = obj.prizes;
+                    System.Collections.Generic.List<PrizeDefinition> prizes = oldPrizes ?? new System.Collections.Generic.List<PrizeDefinition>();
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         PrizeDefinition item = Read((PrizeDefinition) null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        list2.Add(item);
+                        prizes.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
-                    System.Collections.Generic.List<PrizeDefinition> prizes = list1 == list2 ? null : list2;
-                    if (prizes == null)
+                    System.Collections.Generic.List<PrizeDefinition> newPrizes = oldPrizes == prizes ? null : prizes;
+                    if (newPrizes == null)
                         break;
-                    obj.prizes = prizes;
+                    obj.prizes = newPrizes;
                     break;
                 default:
                     if (obj == null)
                     {
-                        PrizeSet instance = new PrizeSet();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeSet();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            PrizeSet instance = new PrizeSet();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new PrizeSet();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -545,14 +526,13 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             ProtoBuf.ProtoWriter.WriteFieldHeader(1, ProtoBuf.WireType.Variant, writer);
             ProtoBuf.ProtoWriter.WriteInt32(prizetype, writer);
         }
-        float num1 = obj.value;
-        // The test runs on a double widened from the float. Negative zero compares equal to 0.0
-        // and is not written, so it reads back as positive zero. NaN compares unequal and is
-        // written.
-        if (num1 != 0f)
+        float value = obj.value;
+        // Negative zero compares equal to 0 and is not written, so it reads back as positive
+        // zero. NaN compares unequal and is written.
+        if (value != 0f)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(2, ProtoBuf.WireType.Fixed32, writer);
-            ProtoBuf.ProtoWriter.WriteSingle(num1, writer);
+            ProtoBuf.ProtoWriter.WriteSingle(value, writer);
         }
         float minvalue = obj.minvalue;
         if (minvalue != 0f)
@@ -590,18 +570,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.prizetype = reader.ReadInt32();
                     break;
                 case 2:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     // Fixed32 floats keep their exact bits, so a non-zero value round-trips
                     // unchanged.
@@ -610,36 +588,32 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.minvalue = reader.ReadSingle();
                     break;
                 case 4:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.maxvalue = reader.ReadSingle();
                     break;
                 case 5:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.probability = reader.ReadSingle();
                     break;
                 case 6:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string source = reader.ReadString();
                     if (source == null)
@@ -649,18 +623,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 default:
                     if (obj == null)
                     {
-                        PrizeDefinition instance = new PrizeDefinition();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new PrizeDefinition();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            PrizeDefinition instance = new PrizeDefinition();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new PrizeDefinition();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -698,10 +670,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
         float[] tuningData = obj.tuning_data;
         if (tuningData != null)
         {
-            foreach (float num in tuningData)
+            foreach (float item in tuningData)
             {
                 ProtoBuf.ProtoWriter.WriteFieldHeader(5, ProtoBuf.WireType.Fixed32, writer);
-                ProtoBuf.ProtoWriter.WriteSingle(num, writer);
+                ProtoBuf.ProtoWriter.WriteSingle(item, writer);
             }
         }
         int iconIndex = obj.icon_index;
@@ -723,10 +695,10 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
             return;
         // Costs are Variant-encoded. Negative values take ten bytes each, because WriteInt32
         // sign-extends them to 64 bits.
-        foreach (int num in costs)
+        foreach (int item in costs)
         {
             ProtoBuf.ProtoWriter.WriteFieldHeader(8, ProtoBuf.WireType.Variant, writer);
-            ProtoBuf.ProtoWriter.WriteInt32(num, writer);
+            ProtoBuf.ProtoWriter.WriteInt32(item, writer);
         }
     }
 
@@ -739,9 +711,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     // The ids read here are plain int32 varints, matching the Variant header used
                     // in Write.
@@ -750,9 +721,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string title = reader.ReadString();
                     if (title == null)
@@ -762,9 +732,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 3:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string description = reader.ReadString();
                     if (description == null)
@@ -774,18 +743,16 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 4:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.ui_amount = reader.ReadInt32();
                     break;
                 case 5:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     float[] tuningData = obj.tuning_data;
                     System.Collections.Generic.List<float> list = new System.Collections.Generic.List<float>();
@@ -808,41 +775,38 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                     int oldLength = tuningData == null ? 0 : tuningData.Length;
                     // Tuning data from every occurrence of field 5 is concatenated onto what the
                     // object already held, in stream order.
-                    float[] floatArray = new float[oldLength + list.Count];
+                    float[] merged = new float[oldLength + list.Count];
                     if (oldLength != 0)
-                        tuningData.CopyTo(floatArray, 0);
-                    list.CopyTo(floatArray, oldLength);
-                    if (floatArray == null)
+                        tuningData.CopyTo(merged, 0);
+                    list.CopyTo(merged, oldLength);
+                    if (merged == null)
                         break;
-                    obj.tuning_data = floatArray;
+                    obj.tuning_data = merged;
                     break;
                 case 6:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.icon_index = reader.ReadInt32();
                     break;
                 case 7:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     obj.icon_type = reader.ReadInt32();
                     break;
                 case 8:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<int> list1 = obj.costs;
-                    System.Collections.Generic.List<int> list2 = list1 ?? new System.Collections.Generic.List<int>();
+                    System.Collections.Generic.List<int> oldCosts = obj.costs;
+                    System.Collections.Generic.List<int> costs = oldCosts ?? new System.Collections.Generic.List<int>();
                     // Costs accept both packed Variant blocks and one header per value. Write
                     // always emits the unpacked form.
                     if (reader.WireType != ProtoBuf.WireType.String)
@@ -850,7 +814,7 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         int fieldNumber = reader.FieldNumber;
                         do
                         {
-                            list2.Add(reader.ReadInt32());
+                            costs.Add(reader.ReadInt32());
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
                     }
@@ -860,31 +824,29 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         // checks that the reader ended exactly at that boundary.
                         ProtoBuf.SubItemToken token = ProtoBuf.ProtoReader.StartSubItem(reader);
                         while (ProtoBuf.ProtoReader.HasSubValue(ProtoBuf.WireType.Variant, reader))
-                            list2.Add(reader.ReadInt32());
+                            costs.Add(reader.ReadInt32());
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
                     }
                     // Same rule as the other lists: assign only when a new list had to be created,
                     // because an existing one was filled in place.
-                    System.Collections.Generic.List<int> costs = list1 == list2 ? null : list2;
-                    if (costs == null)
+                    System.Collections.Generic.List<int> newCosts = oldCosts == costs ? null : costs;
+                    if (newCosts == null)
                         break;
-                    obj.costs = costs;
+                    obj.costs = newCosts;
                     break;
                 default:
                     if (obj == null)
                     {
-                        MandateData instance = new MandateData();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateData();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            MandateData instance = new MandateData();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new MandateData();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
@@ -931,9 +893,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 1:
                     if (obj == null)
                     {
-                        MandateCollection instance = new MandateCollection();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     string id = reader.ReadString();
                     if (id == null)
@@ -943,12 +904,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                 case 2:
                     if (obj == null)
                     {
-                        MandateCollection instance = new MandateCollection();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
-                    System.Collections.Generic.List<MandateData> list1 = obj.mandates;
-                    System.Collections.Generic.List<MandateData> list2 = list1 ?? new System.Collections.Generic.List<MandateData>();
+                    System.Collections.Generic.List<MandateData> oldMandates = obj.mandates;
+                    System.Collections.Generic.List<MandateData> mandates = oldMandates ?? new System.Collections.Generic.List<MandateData>();
                     int fieldNumber = reader.FieldNumber;
                     do
                     {
@@ -957,29 +917,27 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
                         // token.
                         MandateData item = Read((MandateData) null, reader);
                         ProtoBuf.ProtoReader.EndSubItem(token, reader);
-                        list2.Add(item);
+                        mandates.Add(item);
                     }
                     while (reader.TryReadFieldHeader(fieldNumber));
-                    System.Collections.Generic.List<MandateData> mandates = list1 == list2 ? null : list2;
-                    if (mandates == null)
+                    System.Collections.Generic.List<MandateData> newMandates = oldMandates == mandates ? null : mandates;
+                    if (newMandates == null)
                         break;
-                    obj.mandates = mandates;
+                    obj.mandates = newMandates;
                     break;
                 default:
                     if (obj == null)
                     {
-                        MandateCollection instance = new MandateCollection();
-                        ProtoBuf.ProtoReader.NoteObject(instance, reader);
-                        obj = instance;
+                        obj = new MandateCollection();
+                        ProtoBuf.ProtoReader.NoteObject(obj, reader);
                     }
                     reader.SkipField();
                     break;
             }
         if (obj == null)
         {
-            MandateCollection instance = new MandateCollection();
-            ProtoBuf.ProtoReader.NoteObject(instance, reader);
-            obj = instance;
+            obj = new MandateCollection();
+            ProtoBuf.ProtoReader.NoteObject(obj, reader);
         }
         return obj;
     }
