@@ -9,12 +9,11 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 		while ((field = source.ReadFieldHeader()) > 0) {
 			if (field != 1) {
 				if (value == null) {
-					AllMandatesData obj = new AllMandatesData();
+					value = new AllMandatesData();
 					// The object is created lazily, on the first field of any kind, and registered
 					// with the reader before it is filled in. Unknown fields still cause an
 					// instance to exist.
-					ProtoBuf.ProtoReader.NoteObject(obj, source);
-					value = obj;
+					ProtoBuf.ProtoReader.NoteObject(value, source);
 				}
 				source.SkipField();
 			} else {
@@ -244,9 +243,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				if (field != 2) {
 					if (field != 3) {
 						if (value == null) {
-							WorldFloorSetsData obj = new WorldFloorSetsData();
-							ProtoBuf.ProtoReader.NoteObject(obj, source);
-							value = obj;
+							value = new WorldFloorSetsData();
+							ProtoBuf.ProtoReader.NoteObject(value, source);
 						}
 						source.SkipField();
 					} else {
@@ -351,9 +349,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 				if (field != 2) {
 					if (field != 3) {
 						if (value == null) {
-							SeaData obj = new SeaData();
-							ProtoBuf.ProtoReader.NoteObject(obj, source);
-							value = obj;
+							value = new SeaData();
+							ProtoBuf.ProtoReader.NoteObject(value, source);
 						}
 						source.SkipField();
 					} else {
@@ -610,9 +607,8 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel {
 			if (field != 1) {
 				if (field != 2) {
 					if (value == null) {
-						InventorySizeCollection obj = new InventorySizeCollection();
-						ProtoBuf.ProtoReader.NoteObject(obj, source);
-						value = obj;
+						value = new InventorySizeCollection();
+						ProtoBuf.ProtoReader.NoteObject(value, source);
 					}
 					source.SkipField();
 				} else {

@@ -114,27 +114,24 @@ public sealed partial class ProtoSerializer : TypeModel
 				// possible.
 				if (obj == null)
 				{
-					NoticeData noticeData = new NoticeData();
-					ProtoReader.NoteObject(noticeData, reader);
-					obj = noticeData;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.text = reader.ReadString();
 				continue;
 			case 2:
 				if (obj == null)
 				{
-					NoticeData noticeData2 = new NoticeData();
-					ProtoReader.NoteObject(noticeData2, reader);
-					obj = noticeData2;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.image_url = reader.ReadString();
 				continue;
 			case 3:
 				if (obj == null)
 				{
-					NoticeData noticeData3 = new NoticeData();
-					ProtoReader.NoteObject(noticeData3, reader);
-					obj = noticeData3;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.link_url = reader.ReadString();
 				continue;
@@ -142,9 +139,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						NoticeData noticeData4 = new NoticeData();
-						ProtoReader.NoteObject(noticeData4, reader);
-						obj = noticeData4;
+						obj = new NoticeData();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					SubItemToken token = ProtoReader.StartSubItem(reader);
 					// The current dialogue_data is passed in, so a second field 4 in the stream
@@ -162,9 +158,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						NoticeData noticeData5 = new NoticeData();
-						ProtoReader.NoteObject(noticeData5, reader);
-						obj = noticeData5;
+						obj = new NoticeData();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					int value = reader.ReadInt32();
 					NoticeData.NoticeType noticeType;
@@ -203,36 +198,32 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 6:
 				if (obj == null)
 				{
-					NoticeData noticeData6 = new NoticeData();
-					ProtoReader.NoteObject(noticeData6, reader);
-					obj = noticeData6;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.thumbnail_url = reader.ReadString();
 				continue;
 			case 7:
 				if (obj == null)
 				{
-					NoticeData noticeData7 = new NoticeData();
-					ProtoReader.NoteObject(noticeData7, reader);
-					obj = noticeData7;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.short_text = reader.ReadString();
 				continue;
 			case 8:
 				if (obj == null)
 				{
-					NoticeData noticeData8 = new NoticeData();
-					ProtoReader.NoteObject(noticeData8, reader);
-					obj = noticeData8;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.time_created = reader.ReadInt32();
 				continue;
 			case 9:
 				if (obj == null)
 				{
-					NoticeData noticeData9 = new NoticeData();
-					ProtoReader.NoteObject(noticeData9, reader);
-					obj = noticeData9;
+					obj = new NoticeData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.item_id = reader.ReadInt32();
 				continue;
@@ -241,9 +232,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			// extra fields still load.
 			if (obj == null)
 			{
-				NoticeData noticeData10 = new NoticeData();
-				ProtoReader.NoteObject(noticeData10, reader);
-				obj = noticeData10;
+				obj = new NoticeData();
+				ProtoReader.NoteObject(obj, reader);
 			}
 			reader.SkipField();
 		}
@@ -251,9 +241,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		// instead of null.
 		if (obj == null)
 		{
-			NoticeData noticeData11 = new NoticeData();
-			ProtoReader.NoteObject(noticeData11, reader);
-			obj = noticeData11;
+			obj = new NoticeData();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -292,9 +281,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					NoticeboardDataSet noticeboardDataSet = new NoticeboardDataSet();
-					ProtoReader.NoteObject(noticeboardDataSet, reader);
-					obj = noticeboardDataSet;
+					obj = new NoticeboardDataSet();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 			}
@@ -302,9 +290,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					NoticeboardDataSet noticeboardDataSet2 = new NoticeboardDataSet();
-					ProtoReader.NoteObject(noticeboardDataSet2, reader);
-					obj = noticeboardDataSet2;
+					obj = new NoticeboardDataSet();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				List<NoticeData> allNotices = obj.all_notices;
 				List<NoticeData> oldAllNotices = allNotices;
@@ -345,9 +332,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			NoticeboardDataSet noticeboardDataSet3 = new NoticeboardDataSet();
-			ProtoReader.NoteObject(noticeboardDataSet3, reader);
-			obj = noticeboardDataSet3;
+			obj = new NoticeboardDataSet();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -392,45 +378,40 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (obj == null)
 				{
-					SailingPathAsset sailingPathAsset = new SailingPathAsset();
-					ProtoReader.NoteObject(sailingPathAsset, reader);
-					obj = sailingPathAsset;
+					obj = new SailingPathAsset();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.id = reader.ReadInt32();
 				break;
 			case 2:
 				if (obj == null)
 				{
-					SailingPathAsset sailingPathAsset2 = new SailingPathAsset();
-					ProtoReader.NoteObject(sailingPathAsset2, reader);
-					obj = sailingPathAsset2;
+					obj = new SailingPathAsset();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.prefab = reader.ReadString();
 				break;
 			case 3:
 				if (obj == null)
 				{
-					SailingPathAsset sailingPathAsset3 = new SailingPathAsset();
-					ProtoReader.NoteObject(sailingPathAsset3, reader);
-					obj = sailingPathAsset3;
+					obj = new SailingPathAsset();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.stick_to_surface = reader.ReadBoolean();
 				break;
 			case 4:
 				if (obj == null)
 				{
-					SailingPathAsset sailingPathAsset4 = new SailingPathAsset();
-					ProtoReader.NoteObject(sailingPathAsset4, reader);
-					obj = sailingPathAsset4;
+					obj = new SailingPathAsset();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.align_to_surface = reader.ReadBoolean();
 				break;
 			default:
 				if (obj == null)
 				{
-					SailingPathAsset sailingPathAsset5 = new SailingPathAsset();
-					ProtoReader.NoteObject(sailingPathAsset5, reader);
-					obj = sailingPathAsset5;
+					obj = new SailingPathAsset();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 				break;
@@ -438,9 +419,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			SailingPathAsset sailingPathAsset6 = new SailingPathAsset();
-			ProtoReader.NoteObject(sailingPathAsset6, reader);
-			obj = sailingPathAsset6;
+			obj = new SailingPathAsset();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -481,36 +461,32 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (obj == null)
 				{
-					Vec3Data vec3Data = new Vec3Data();
-					ProtoReader.NoteObject(vec3Data, reader);
-					obj = vec3Data;
+					obj = new Vec3Data();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.x = reader.ReadSingle();
 				break;
 			case 2:
 				if (obj == null)
 				{
-					Vec3Data vec3Data2 = new Vec3Data();
-					ProtoReader.NoteObject(vec3Data2, reader);
-					obj = vec3Data2;
+					obj = new Vec3Data();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.y = reader.ReadSingle();
 				break;
 			case 3:
 				if (obj == null)
 				{
-					Vec3Data vec3Data3 = new Vec3Data();
-					ProtoReader.NoteObject(vec3Data3, reader);
-					obj = vec3Data3;
+					obj = new Vec3Data();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.z = reader.ReadSingle();
 				break;
 			default:
 				if (obj == null)
 				{
-					Vec3Data vec3Data4 = new Vec3Data();
-					ProtoReader.NoteObject(vec3Data4, reader);
-					obj = vec3Data4;
+					obj = new Vec3Data();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 				break;
@@ -518,9 +494,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			Vec3Data vec3Data5 = new Vec3Data();
-			ProtoReader.NoteObject(vec3Data5, reader);
-			obj = vec3Data5;
+			obj = new Vec3Data();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -567,18 +542,16 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (obj == null)
 				{
-					SailingPath sailingPath = new SailingPath();
-					ProtoReader.NoteObject(sailingPath, reader);
-					obj = sailingPath;
+					obj = new SailingPath();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.start_island = reader.ReadInt32();
 				break;
 			case 2:
 				if (obj == null)
 				{
-					SailingPath sailingPath2 = new SailingPath();
-					ProtoReader.NoteObject(sailingPath2, reader);
-					obj = sailingPath2;
+					obj = new SailingPath();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.end_island = reader.ReadInt32();
 				break;
@@ -586,9 +559,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						SailingPath sailingPath3 = new SailingPath();
-						ProtoReader.NoteObject(sailingPath3, reader);
-						obj = sailingPath3;
+						obj = new SailingPath();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					// points follows the same append rule as the notice list: existing entries are
 					// kept and the read ones are added after them.
@@ -627,9 +599,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (obj == null)
 				{
-					SailingPath sailingPath5 = new SailingPath();
-					ProtoReader.NoteObject(sailingPath5, reader);
-					obj = sailingPath5;
+					obj = new SailingPath();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 				break;
@@ -637,9 +608,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			SailingPath sailingPath6 = new SailingPath();
-			ProtoReader.NoteObject(sailingPath6, reader);
-			obj = sailingPath6;
+			obj = new SailingPath();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -674,9 +644,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AllSailingPathData allSailingPathData = new AllSailingPathData();
-					ProtoReader.NoteObject(allSailingPathData, reader);
-					obj = allSailingPathData;
+					obj = new AllSailingPathData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 			}
@@ -684,9 +653,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				if (obj == null)
 				{
-					AllSailingPathData allSailingPathData2 = new AllSailingPathData();
-					ProtoReader.NoteObject(allSailingPathData2, reader);
-					obj = allSailingPathData2;
+					obj = new AllSailingPathData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				List<SailingPath> sailingPaths = obj.sailing_paths;
 				List<SailingPath> oldSailingPaths = sailingPaths;
@@ -720,9 +688,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			AllSailingPathData allSailingPathData3 = new AllSailingPathData();
-			ProtoReader.NoteObject(allSailingPathData3, reader);
-			obj = allSailingPathData3;
+			obj = new AllSailingPathData();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -782,18 +749,16 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (obj == null)
 				{
-					SmallSeaObject smallSeaObject = new SmallSeaObject();
-					ProtoReader.NoteObject(smallSeaObject, reader);
-					obj = smallSeaObject;
+					obj = new SmallSeaObject();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.id = reader.ReadInt32();
 				break;
 			case 2:
 				if (obj == null)
 				{
-					SmallSeaObject smallSeaObject2 = new SmallSeaObject();
-					ProtoReader.NoteObject(smallSeaObject2, reader);
-					obj = smallSeaObject2;
+					obj = new SmallSeaObject();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.asset_id = reader.ReadInt32();
 				break;
@@ -801,9 +766,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						SmallSeaObject smallSeaObject3 = new SmallSeaObject();
-						ProtoReader.NoteObject(smallSeaObject3, reader);
-						obj = smallSeaObject3;
+						obj = new SmallSeaObject();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					float[] pos = obj.pos;
 					List<float> values = new List<float>();
@@ -847,9 +811,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 4:
 				if (obj == null)
 				{
-					SmallSeaObject smallSeaObject5 = new SmallSeaObject();
-					ProtoReader.NoteObject(smallSeaObject5, reader);
-					obj = smallSeaObject5;
+					obj = new SmallSeaObject();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.rotation = reader.ReadSingle();
 				break;
@@ -857,9 +820,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					if (obj == null)
 					{
-						SmallSeaObject smallSeaObject6 = new SmallSeaObject();
-						ProtoReader.NoteObject(smallSeaObject6, reader);
-						obj = smallSeaObject6;
+						obj = new SmallSeaObject();
+						ProtoReader.NoteObject(obj, reader);
 					}
 					// Same append rule as pos: the existing scale values come first and the newly
 					// read floats follow.
@@ -896,9 +858,8 @@ public sealed partial class ProtoSerializer : TypeModel
 			default:
 				if (obj == null)
 				{
-					SmallSeaObject smallSeaObject8 = new SmallSeaObject();
-					ProtoReader.NoteObject(smallSeaObject8, reader);
-					obj = smallSeaObject8;
+					obj = new SmallSeaObject();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 				break;
@@ -906,9 +867,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			SmallSeaObject smallSeaObject9 = new SmallSeaObject();
-			ProtoReader.NoteObject(smallSeaObject9, reader);
-			obj = smallSeaObject9;
+			obj = new SmallSeaObject();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
@@ -948,36 +908,32 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 				if (obj == null)
 				{
-					SocialIslandFriendData socialIslandFriendData = new SocialIslandFriendData();
-					ProtoReader.NoteObject(socialIslandFriendData, reader);
-					obj = socialIslandFriendData;
+					obj = new SocialIslandFriendData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.island_id = reader.ReadInt32();
 				break;
 			case 2:
 				if (obj == null)
 				{
-					SocialIslandFriendData socialIslandFriendData2 = new SocialIslandFriendData();
-					ProtoReader.NoteObject(socialIslandFriendData2, reader);
-					obj = socialIslandFriendData2;
+					obj = new SocialIslandFriendData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.user_id = reader.ReadInt64();
 				break;
 			case 3:
 				if (obj == null)
 				{
-					SocialIslandFriendData socialIslandFriendData3 = new SocialIslandFriendData();
-					ProtoReader.NoteObject(socialIslandFriendData3, reader);
-					obj = socialIslandFriendData3;
+					obj = new SocialIslandFriendData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				obj.arrival_wait_expire = reader.ReadInt32();
 				break;
 			default:
 				if (obj == null)
 				{
-					SocialIslandFriendData socialIslandFriendData4 = new SocialIslandFriendData();
-					ProtoReader.NoteObject(socialIslandFriendData4, reader);
-					obj = socialIslandFriendData4;
+					obj = new SocialIslandFriendData();
+					ProtoReader.NoteObject(obj, reader);
 				}
 				reader.SkipField();
 				break;
@@ -985,9 +941,8 @@ public sealed partial class ProtoSerializer : TypeModel
 		}
 		if (obj == null)
 		{
-			SocialIslandFriendData socialIslandFriendData5 = new SocialIslandFriendData();
-			ProtoReader.NoteObject(socialIslandFriendData5, reader);
-			obj = socialIslandFriendData5;
+			obj = new SocialIslandFriendData();
+			ProtoReader.NoteObject(obj, reader);
 		}
 		return obj;
 	}
