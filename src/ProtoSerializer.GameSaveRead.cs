@@ -683,8 +683,6 @@ public sealed partial class ProtoSerializer : TypeModel
 								instance = new GameSaveData();
 								ProtoReader.NoteObject(instance, source);
 							}
-							// This branch reads PhotoData through instance and assigns through
-							// gameSaveData17; both refer to the same object.
 							PhotoSetDataSaveState photoSetDataSaveState = instance.PhotoData;
 							SubItemToken token = ProtoReader.StartSubItem(source);
 							PhotoSetDataSaveState photoSetDataSaveState2 = ProtoSerializer.Read(photoSetDataSaveState, source);

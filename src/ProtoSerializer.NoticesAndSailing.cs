@@ -295,7 +295,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				List<NoticeData> allNotices = obj.all_notices;
 				List<NoticeData> oldAllNotices = allNotices;
-				// The read appends to the list already on obj when there is one. list2 keeps the
+				// The read appends to the list already on obj when there is one. oldAllNotices keeps the
 				// original reference so the list is assigned back only when a new one had to be
 				// created.
 				if (allNotices == null)
@@ -315,18 +315,18 @@ public sealed partial class ProtoSerializer : TypeModel
 					allNotices.Add(data);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<NoticeData> list3;
+				List<NoticeData> newAllNotices;
 				if (oldAllNotices == allNotices)
 				{
-					list3 = null;
+					newAllNotices = null;
 				}
 				else
 				{
-					list3 = allNotices;
+					newAllNotices = allNotices;
 				}
-				if (list3 != null)
+				if (newAllNotices != null)
 				{
-					obj.all_notices = list3;
+					obj.all_notices = newAllNotices;
 				}
 			}
 		}
@@ -581,18 +581,18 @@ public sealed partial class ProtoSerializer : TypeModel
 						points.Add(data);
 					}
 					while (reader.TryReadFieldHeader(fieldNumber));
-					List<Vec3Data> list3;
+					List<Vec3Data> newPoints;
 					if (oldPoints == points)
 					{
-						list3 = null;
+						newPoints = null;
 					}
 					else
 					{
-						list3 = points;
+						newPoints = points;
 					}
-					if (list3 != null)
+					if (newPoints != null)
 					{
-						obj.points = list3;
+						obj.points = newPoints;
 					}
 					break;
 				}
@@ -671,18 +671,18 @@ public sealed partial class ProtoSerializer : TypeModel
 					sailingPaths.Add(data);
 				}
 				while (reader.TryReadFieldHeader(fieldNumber));
-				List<SailingPath> list3;
+				List<SailingPath> newSailingPaths;
 				if (oldSailingPaths == sailingPaths)
 				{
-					list3 = null;
+					newSailingPaths = null;
 				}
 				else
 				{
-					list3 = sailingPaths;
+					newSailingPaths = sailingPaths;
 				}
-				if (list3 != null)
+				if (newSailingPaths != null)
 				{
-					obj.sailing_paths = list3;
+					obj.sailing_paths = newSailingPaths;
 				}
 			}
 		}
@@ -845,13 +845,13 @@ public sealed partial class ProtoSerializer : TypeModel
 						}
 						ProtoReader.EndSubItem(token, reader);
 					}
-					int num5 = (scale == null) ? 0 : scale.Length;
-					float[] merged = new float[num5 + values.Count];
-					if (num5 != 0)
+					int oldLength = (scale == null) ? 0 : scale.Length;
+					float[] merged = new float[oldLength + values.Count];
+					if (oldLength != 0)
 					{
 						scale.CopyTo(merged, 0);
 					}
-					values.CopyTo(merged, num5);
+					values.CopyTo(merged, oldLength);
 					obj.scale = merged;
 					break;
 				}

@@ -328,7 +328,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         ProtoReader.NoteObject(obj, source);
                     }
                     List<PhotoDataSaveState> photos = obj.photos;
-                    // list2 remembers the original reference so the assignment below only happens
+                    // oldPhotos remembers the original reference so the assignment below only happens
                     // when a new list had to be created; an existing list is appended to in place.
                     List<PhotoDataSaveState> oldPhotos = photos;
                     if (photos == null) {
@@ -343,7 +343,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         photos.Add(photo);
                     } while (source.TryReadFieldHeader(1));
                     // When the list already existed, items were added to it directly and
-                    // reassigning would be redundant; list3 is null in that case.
+                    // reassigning would be redundant; newPhotos is null in that case.
                     List<PhotoDataSaveState> newPhotos = (oldPhotos == photos) ? null : photos;
                     if (newPhotos != null) {
                         obj.photos = newPhotos;
