@@ -295,8 +295,8 @@ public sealed partial class ProtoSerializer : TypeModel
 				}
 				List<NoticeData> allNotices = obj.all_notices;
 				List<NoticeData> oldAllNotices = allNotices;
-				// The read appends to the list already on obj when there is one. oldAllNotices keeps the
-				// original reference so the list is assigned back only when a new one had to be
+				// The read appends to the list already on obj when there is one. oldAllNotices keeps
+				// the original reference so the list is assigned back only when a new one had to be
 				// created.
 				if (allNotices == null)
 				{
