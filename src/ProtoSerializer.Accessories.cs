@@ -194,9 +194,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			// written, unlike the scalar fields.
 			for (int i = 0; i < tags.Length; i++)
 			{
-				int num2 = tags[i];
+				int tag = tags[i];
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(11, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num2, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(tag, dest);
 			}
 		}
 		id = obj.level;
@@ -248,9 +248,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			for (int i = 0; i < powerTags.Length; i++)
 			{
-				int num3 = powerTags[i];
+				int powerTag = powerTags[i];
 				global::ProtoBuf.ProtoWriter.WriteFieldHeader(19, global::ProtoBuf.WireType.Variant, dest);
-				global::ProtoBuf.ProtoWriter.WriteInt32(num3, dest);
+				global::ProtoBuf.ProtoWriter.WriteInt32(powerTag, dest);
 			}
 		}
 	}
@@ -310,7 +310,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 11:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
-				int[] oldVal = obj.tags;
+				int[] oldTags = obj.tags;
 				System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
 				// A repeated int field may arrive packed (one length-delimited block of varints)
 				// or unpacked (one header per value); both forms are accepted here even though
@@ -339,11 +339,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				// Repeated occurrences of a repeated field append rather than replace: existing
 				// elements are kept first and the newly read ones follow, e.g. 2 old tags plus 3
 				// read gives a 5-element array in that order.
-				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				int oldLength = (oldTags == null) ? 0 : oldTags.Length;
 				int[] merged = new int[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(merged, 0);
+					oldTags.CopyTo(merged, 0);
 				}
 				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.tags = merged;
@@ -380,7 +380,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 19:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAssetDefinition(), source);
-				int[] oldVal2 = obj.power_tags;
+				int[] oldPowerTags = obj.power_tags;
 				System.Collections.Generic.List<int> values = new System.Collections.Generic.List<int>();
 				if (source.WireType == global::ProtoBuf.WireType.String)
 				{
@@ -395,20 +395,20 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					// Collects the adjacent run of field 19 headers in one pass before merging
 					// with the existing array.
-					int num4 = source.FieldNumber;
+					int fieldNumber = source.FieldNumber;
 					do
 					{
 						values.Add(source.ReadInt32());
 					}
-					while (source.TryReadFieldHeader(num4));
+					while (source.TryReadFieldHeader(fieldNumber));
 				}
-				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				int[] merged = new int[num3 + values.Count];
-				if (num3 != 0)
+				int oldLength = (oldPowerTags == null) ? 0 : oldPowerTags.Length;
+				int[] merged = new int[oldLength + values.Count];
+				if (oldLength != 0)
 				{
-					oldVal2.CopyTo(merged, 0);
+					oldPowerTags.CopyTo(merged, 0);
 				}
-				values.CopyTo(merged, num3);
+				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.power_tags = merged;
 				continue;
 			}
@@ -480,7 +480,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 3:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new AccessoryAsset(), source);
-				AccessoryAssetDefinition[] oldVal = obj.assets;
+				AccessoryAssetDefinition[] oldAssets = obj.assets;
 				System.Collections.Generic.List<AccessoryAssetDefinition> values = new System.Collections.Generic.List<AccessoryAssetDefinition>();
 				// Sub-messages are always length-delimited, so no packed form exists here; each
 				// element is read as a fresh object, never merged into an existing one.
@@ -496,11 +496,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				while (source.TryReadFieldHeader(fieldNumber));
 				// New elements are appended after any already present, e.g. 1 existing asset plus
 				// 2 read gives 3 in that order.
-				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				int oldLength = (oldAssets == null) ? 0 : oldAssets.Length;
 				AccessoryAssetDefinition[] merged = new AccessoryAssetDefinition[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(merged, 0);
+					oldAssets.CopyTo(merged, 0);
 				}
 				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.assets = merged;
@@ -584,7 +584,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 1:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
-				RaceAccessorySet[] oldVal = obj.race_accessory_sets;
+				RaceAccessorySet[] oldRaceAccessorySets = obj.race_accessory_sets;
 				System.Collections.Generic.List<RaceAccessorySet> values = new System.Collections.Generic.List<RaceAccessorySet>();
 				int fieldNumber = source.FieldNumber;
 				do
@@ -596,11 +596,11 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				int oldLength = (oldVal == null) ? 0 : oldVal.Length;
+				int oldLength = (oldRaceAccessorySets == null) ? 0 : oldRaceAccessorySets.Length;
 				RaceAccessorySet[] merged = new RaceAccessorySet[oldLength + values.Count];
 				if (oldLength != 0)
 				{
-					oldVal.CopyTo(merged, 0);
+					oldRaceAccessorySets.CopyTo(merged, 0);
 				}
 				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.race_accessory_sets = merged;
@@ -609,7 +609,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			case 2:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
-				AccessoryAsset[] oldVal2 = obj.accessory_assets;
+				AccessoryAsset[] oldAccessoryAssets = obj.accessory_assets;
 				System.Collections.Generic.List<AccessoryAsset> values = new System.Collections.Generic.List<AccessoryAsset>();
 				int fieldNumber = source.FieldNumber;
 				do
@@ -619,20 +619,20 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				int num3 = (oldVal2 == null) ? 0 : oldVal2.Length;
-				AccessoryAsset[] merged = new AccessoryAsset[num3 + values.Count];
-				if (num3 != 0)
+				int oldLength = (oldAccessoryAssets == null) ? 0 : oldAccessoryAssets.Length;
+				AccessoryAsset[] merged = new AccessoryAsset[oldLength + values.Count];
+				if (oldLength != 0)
 				{
-					oldVal2.CopyTo(merged, 0);
+					oldAccessoryAssets.CopyTo(merged, 0);
 				}
-				values.CopyTo(merged, num3);
+				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.accessory_assets = merged;
 				continue;
 			}
 			case 3:
 			{
 				if (obj == null) ProtoReader.NoteObject(obj = new RaceAccessoryDefinition(), source);
-				AccessoryTag[] oldVal3 = obj.accessory_tags;
+				AccessoryTag[] oldAccessoryTags = obj.accessory_tags;
 				System.Collections.Generic.List<AccessoryTag> values = new System.Collections.Generic.List<AccessoryTag>();
 				int fieldNumber = source.FieldNumber;
 				do
@@ -642,13 +642,13 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoReader.EndSubItem(token, source);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				int num3 = (oldVal3 == null) ? 0 : oldVal3.Length;
-				AccessoryTag[] merged = new AccessoryTag[num3 + values.Count];
-				if (num3 != 0)
+				int oldLength = (oldAccessoryTags == null) ? 0 : oldAccessoryTags.Length;
+				AccessoryTag[] merged = new AccessoryTag[oldLength + values.Count];
+				if (oldLength != 0)
 				{
-					oldVal3.CopyTo(merged, 0);
+					oldAccessoryTags.CopyTo(merged, 0);
 				}
-				values.CopyTo(merged, num3);
+				values.CopyTo(merged, oldLength);
 				if (merged != null) obj.accessory_tags = merged;
 				continue;
 			}
