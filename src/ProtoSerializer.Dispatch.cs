@@ -147,9 +147,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 			case 1:
 			{
-				string text = reader.ReadString();
+				string readKey = reader.ReadString();
 				// A null read leaves the earlier key in place, so it is not overwritten with null.
-				if (text != null) { key = text; }
+				if (readKey != null) { key = readKey; }
 				break;
 			}
 			case 2:
@@ -157,11 +157,11 @@ public sealed partial class ProtoSerializer : TypeModel
 				// The nested message is length-delimited. StartSubItem bounds reading to its
 				// length, and EndSubItem must pair with it to restore the outer position even when
 				// the inner read stops early.
-				SubItemToken val = ProtoReader.StartSubItem(reader);
+				SubItemToken token = ProtoReader.StartSubItem(reader);
 				// The current value is passed in so a repeated field 2 merges into the
 				// RewardDataSet read so far, rather than replacing it.
 				RewardDataSet rewardDataSet = Read(value, reader);
-				ProtoReader.EndSubItem(val, reader);
+				ProtoReader.EndSubItem(token, reader);
 				if (rewardDataSet != null) { value = rewardDataSet; }
 				break;
 			}

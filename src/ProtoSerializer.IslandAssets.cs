@@ -147,10 +147,10 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] tags = value.tags;
         if (tags != null)
         {
-            foreach (int num5 in tags)
+            foreach (int tag in tags)
             {
                 ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num5, dest);
+                ProtoWriter.WriteInt32(tag, dest);
             }
         }
 
@@ -178,20 +178,20 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] beds = value.beds;
         if (beds != null)
         {
-            foreach (int num6 in beds)
+            foreach (int bed in beds)
             {
                 ProtoWriter.WriteFieldHeader(12, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num6, dest);
+                ProtoWriter.WriteInt32(bed, dest);
             }
         }
 
         int[] construction = value.construction;
         if (construction != null)
         {
-            foreach (int num7 in construction)
+            foreach (int constructionItem in construction)
             {
                 ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num7, dest);
+                ProtoWriter.WriteInt32(constructionItem, dest);
             }
         }
 
@@ -205,20 +205,20 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] data_array = value.data_array;
         if (data_array != null)
         {
-            foreach (int num8 in data_array)
+            foreach (int data in data_array)
             {
                 ProtoWriter.WriteFieldHeader(15, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num8, dest);
+                ProtoWriter.WriteInt32(data, dest);
             }
         }
 
         int[] source = value.source;
         if (source != null)
         {
-            foreach (int num9 in source)
+            foreach (int sourceItem in source)
             {
                 ProtoWriter.WriteFieldHeader(16, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num9, dest);
+                ProtoWriter.WriteInt32(sourceItem, dest);
             }
         }
 
@@ -239,10 +239,10 @@ public sealed partial class ProtoSerializer : TypeModel
         int[] power_tags = value.power_tags;
         if (power_tags != null)
         {
-            foreach (int num10 in power_tags)
+            foreach (int powerTag in power_tags)
             {
                 ProtoWriter.WriteFieldHeader(19, WireType.Variant, dest);
-                ProtoWriter.WriteInt32(num10, dest);
+                ProtoWriter.WriteInt32(powerTag, dest);
             }
         }
     }

@@ -803,12 +803,12 @@ public sealed partial class ProtoSerializer : TypeModel
 			ProtoWriter.WriteFieldHeader(1, WireType.Variant, writer);
 			ProtoWriter.WriteInt32(id, writer);
 		}
-		float[] p = value.p;
-		if (p == null)
+		float[] probabilities = value.p;
+		if (probabilities == null)
 		{
 			return;
 		}
-		foreach (float probability in p)
+		foreach (float probability in probabilities)
 		{
 			// Float values are written even when zero. Only the array being null suppresses the
 			// field.
