@@ -125,9 +125,9 @@ public sealed partial class ProtoSerializer : TypeModel
 																					// instead of overwriting.
 																					KeyValuePair<string, int> item = default(KeyValuePair<string, int>);
 																					SubItemToken token = ProtoReader.StartSubItem(source);
-																					KeyValuePair<string, int> item2 = Read(item, source);
+																					KeyValuePair<string, int> readItem = Read(item, source);
 																					ProtoReader.EndSubItem(token, source);
-																					((ICollection<KeyValuePair<string, int>>)eventKeyDictionary).Add(item2);
+																					((ICollection<KeyValuePair<string, int>>)eventKeyDictionary).Add(readItem);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
 																				// Reference comparison: a new collection is written
@@ -233,7 +233,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// (WireType.String) is a packed block of varints.
 																				// Any other wire type is one value per field header.
 																				WireType wireType = source.WireType;
-																				List<int> obj2;
+																				List<int> newSocialFriends;
 																				if (wireType != WireType.String)
 																				{
 																					int fieldNumber = source.FieldNumber;
@@ -255,10 +255,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					}
 																					ProtoReader.EndSubItem(token, source);
 																				}
-																				obj2 = ((oldSocialFriends != socialFriends) ? socialFriends : null);
-																				if (obj2 != null)
+																				newSocialFriends = ((oldSocialFriends != socialFriends) ? socialFriends : null);
+																				if (newSocialFriends != null)
 																				{
-																					instance.SocialFriends = obj2;
+																					instance.SocialFriends = newSocialFriends;
 																				}
 																				continue;
 																			}
@@ -281,7 +281,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// one. Elements are appended after any already in
 																				// the list; they are not matched against them.
 																				int fieldNumber = source.FieldNumber;
-																				List<ObjectModification> obj3;
+																				List<ObjectModification> newSailingModifications;
 																				do
 																				{
 																					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -290,10 +290,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					sailingModifications.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj3 = ((oldSailingModifications != sailingModifications) ? sailingModifications : null);
-																				if (obj3 != null)
+																				newSailingModifications = ((oldSailingModifications != sailingModifications) ? sailingModifications : null);
+																				if (newSailingModifications != null)
 																				{
-																					instance.SailingModifications = obj3;
+																					instance.SailingModifications = newSailingModifications;
 																				}
 																				continue;
 																			}
@@ -333,7 +333,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					achievementsCollected = new List<AchievementCollectedStatus>();
 																				}
 																				int fieldNumber = source.FieldNumber;
-																				List<AchievementCollectedStatus> obj4;
+																				List<AchievementCollectedStatus> newAchievementsCollected;
 																				do
 																				{
 																					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -342,10 +342,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					achievementsCollected.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj4 = ((oldAchievementsCollected != achievementsCollected) ? achievementsCollected : null);
-																				if (obj4 != null)
+																				newAchievementsCollected = ((oldAchievementsCollected != achievementsCollected) ? achievementsCollected : null);
+																				if (newAchievementsCollected != null)
 																				{
-																					instance.AchievementsCollected = obj4;
+																					instance.AchievementsCollected = newAchievementsCollected;
 																				}
 																				continue;
 																			}
@@ -363,7 +363,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																					collectedCreatures = new List<CollectionCount>();
 																				}
 																				int fieldNumber = source.FieldNumber;
-																				List<CollectionCount> obj5;
+																				List<CollectionCount> newCollectedCreatures;
 																				do
 																				{
 																					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -372,10 +372,10 @@ public sealed partial class ProtoSerializer : TypeModel
 																					collectedCreatures.Add(item);
 																				}
 																				while (source.TryReadFieldHeader(fieldNumber));
-																				obj5 = ((oldCollectedCreatures != collectedCreatures) ? collectedCreatures : null);
-																				if (obj5 != null)
+																				newCollectedCreatures = ((oldCollectedCreatures != collectedCreatures) ? collectedCreatures : null);
+																				if (newCollectedCreatures != null)
 																				{
-																					instance.CollectedCreatures = obj5;
+																					instance.CollectedCreatures = newCollectedCreatures;
 																				}
 																				continue;
 																			}
@@ -404,11 +404,11 @@ public sealed partial class ProtoSerializer : TypeModel
 																				// method follow the same pattern.
 																				MasterMapDiffData masterMapDiffData = instance.HomeIslandMapDiff;
 																				SubItemToken token = ProtoReader.StartSubItem(source);
-																				MasterMapDiffData masterMapDiffData2 = ProtoSerializer.Read(masterMapDiffData, source);
+																				MasterMapDiffData readMasterMapDiffData = ProtoSerializer.Read(masterMapDiffData, source);
 																				ProtoReader.EndSubItem(token, source);
-																				if (masterMapDiffData2 != null)
+																				if (readMasterMapDiffData != null)
 																				{
-																					instance.HomeIslandMapDiff = masterMapDiffData2;
+																					instance.HomeIslandMapDiff = readMasterMapDiffData;
 																				}
 																				continue;
 																			}
@@ -470,8 +470,7 @@ public sealed partial class ProtoSerializer : TypeModel
 																// the array; it does not replace it.
 																int[] currencies = instance.Currencies;
 																List<int> values = new List<int>();
-																WireType wireType2 = source.WireType;
-																if (wireType2 != WireType.String)
+																if (source.WireType != WireType.String)
 																{
 																	int fieldNumber = source.FieldNumber;
 																	do
@@ -489,23 +488,23 @@ public sealed partial class ProtoSerializer : TypeModel
 																	}
 																	ProtoReader.EndSubItem(token, source);
 																}
-																int num2;
+																int oldLength;
 																// A null array counts as length 0, so the result
 																// holds only the incoming values.
 																if (currencies == null)
 																{
-																	num2 = 0;
+																	oldLength = 0;
 																}
 																else
 																{
-																	num2 = currencies.Length;
+																	oldLength = currencies.Length;
 																}
-																int[] merged = new int[num2 + values.Count];
-																if (num2 != 0)
+																int[] merged = new int[oldLength + values.Count];
+																if (oldLength != 0)
 																{
 																	currencies.CopyTo(merged, 0);
 																}
-																values.CopyTo(merged, num2);
+																values.CopyTo(merged, oldLength);
 																if (merged != null)
 																{
 																	instance.Currencies = merged;
@@ -521,11 +520,11 @@ public sealed partial class ProtoSerializer : TypeModel
 															}
 															UnlockedCraftingRecipesData unlockedCraftingRecipesData = instance.UnlockedCraftingRecipes;
 															SubItemToken token = ProtoReader.StartSubItem(source);
-															UnlockedCraftingRecipesData unlockedCraftingRecipesData2 = ProtoSerializer.Read(unlockedCraftingRecipesData, source);
+															UnlockedCraftingRecipesData readUnlockedCraftingRecipesData = ProtoSerializer.Read(unlockedCraftingRecipesData, source);
 															ProtoReader.EndSubItem(token, source);
-															if (unlockedCraftingRecipesData2 != null)
+															if (readUnlockedCraftingRecipesData != null)
 															{
-																instance.UnlockedCraftingRecipes = unlockedCraftingRecipesData2;
+																instance.UnlockedCraftingRecipes = readUnlockedCraftingRecipesData;
 															}
 														}
 													}
@@ -536,15 +535,14 @@ public sealed partial class ProtoSerializer : TypeModel
 															instance = new GameSaveData();
 															ProtoReader.NoteObject(instance, source);
 														}
-														List<PurchasedClothingDefinition> list7;
-														List<PurchasedClothingDefinition> purchasedBoatAccessories = list7 = instance.PurchasedBoatAccessories;
+														List<PurchasedClothingDefinition> purchasedBoatAccessories = instance.PurchasedBoatAccessories;
 														List<PurchasedClothingDefinition> oldPurchasedBoatAccessories = purchasedBoatAccessories;
-														if ((purchasedBoatAccessories = list7) == null)
+														if (purchasedBoatAccessories == null)
 														{
 															purchasedBoatAccessories = new List<PurchasedClothingDefinition>();
 														}
 														int fieldNumber = source.FieldNumber;
-														List<PurchasedClothingDefinition> obj6;
+														List<PurchasedClothingDefinition> newPurchasedBoatAccessories;
 														do
 														{
 															SubItemToken token = ProtoReader.StartSubItem(source);
@@ -553,10 +551,10 @@ public sealed partial class ProtoSerializer : TypeModel
 															purchasedBoatAccessories.Add(item);
 														}
 														while (source.TryReadFieldHeader(fieldNumber));
-														obj6 = ((oldPurchasedBoatAccessories != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
-														if (obj6 != null)
+														newPurchasedBoatAccessories = ((oldPurchasedBoatAccessories != purchasedBoatAccessories) ? purchasedBoatAccessories : null);
+														if (newPurchasedBoatAccessories != null)
 														{
-															instance.PurchasedBoatAccessories = obj6;
+															instance.PurchasedBoatAccessories = newPurchasedBoatAccessories;
 														}
 													}
 												}
@@ -569,11 +567,11 @@ public sealed partial class ProtoSerializer : TypeModel
 													}
 													PlayerDialogueData playerDialogueData = instance.ActiveDialogueData;
 													SubItemToken token = ProtoReader.StartSubItem(source);
-													PlayerDialogueData playerDialogueData2 = ProtoSerializer.Read(playerDialogueData, source);
+													PlayerDialogueData readPlayerDialogueData = ProtoSerializer.Read(playerDialogueData, source);
 													ProtoReader.EndSubItem(token, source);
-													if (playerDialogueData2 != null)
+													if (readPlayerDialogueData != null)
 													{
-														instance.ActiveDialogueData = playerDialogueData2;
+														instance.ActiveDialogueData = readPlayerDialogueData;
 													}
 												}
 											}
@@ -586,11 +584,11 @@ public sealed partial class ProtoSerializer : TypeModel
 												}
 												MasterMapData masterMapData = instance.HomeIsland;
 												SubItemToken token = ProtoReader.StartSubItem(source);
-												MasterMapData masterMapData2 = ProtoSerializer.Read(masterMapData, source);
+												MasterMapData readMasterMapData = ProtoSerializer.Read(masterMapData, source);
 												ProtoReader.EndSubItem(token, source);
-												if (masterMapData2 != null)
+												if (readMasterMapData != null)
 												{
-													instance.HomeIsland = masterMapData2;
+													instance.HomeIsland = readMasterMapData;
 												}
 											}
 										}
@@ -601,15 +599,14 @@ public sealed partial class ProtoSerializer : TypeModel
 												instance = new GameSaveData();
 												ProtoReader.NoteObject(instance, source);
 											}
-											List<PurchasedClothingDefinition> list9;
-											List<PurchasedClothingDefinition> purchasedClothing = list9 = instance.PurchasedClothing;
+											List<PurchasedClothingDefinition> purchasedClothing = instance.PurchasedClothing;
 											List<PurchasedClothingDefinition> oldPurchasedClothing = purchasedClothing;
-											if ((purchasedClothing = list9) == null)
+											if (purchasedClothing == null)
 											{
 												purchasedClothing = new List<PurchasedClothingDefinition>();
 											}
 											int fieldNumber = source.FieldNumber;
-											List<PurchasedClothingDefinition> obj7;
+											List<PurchasedClothingDefinition> newPurchasedClothing;
 											do
 											{
 												SubItemToken token = ProtoReader.StartSubItem(source);
@@ -618,10 +615,10 @@ public sealed partial class ProtoSerializer : TypeModel
 												purchasedClothing.Add(item);
 											}
 											while (source.TryReadFieldHeader(fieldNumber));
-											obj7 = ((oldPurchasedClothing != purchasedClothing) ? purchasedClothing : null);
-											if (obj7 != null)
+											newPurchasedClothing = ((oldPurchasedClothing != purchasedClothing) ? purchasedClothing : null);
+											if (newPurchasedClothing != null)
 											{
-												instance.PurchasedClothing = obj7;
+												instance.PurchasedClothing = newPurchasedClothing;
 											}
 										}
 									}
@@ -634,11 +631,11 @@ public sealed partial class ProtoSerializer : TypeModel
 										}
 										SeaData seaData = instance.SeaData;
 										SubItemToken token = ProtoReader.StartSubItem(source);
-										SeaData seaData2 = ProtoSerializer.Read(seaData, source);
+										SeaData readSeaData = ProtoSerializer.Read(seaData, source);
 										ProtoReader.EndSubItem(token, source);
-										if (seaData2 != null)
+										if (readSeaData != null)
 										{
-											instance.SeaData = seaData2;
+											instance.SeaData = readSeaData;
 										}
 									}
 								}
@@ -651,11 +648,11 @@ public sealed partial class ProtoSerializer : TypeModel
 									}
 									BoatData boatData = instance.BoatData;
 									SubItemToken token = ProtoReader.StartSubItem(source);
-									BoatData boatData2 = ProtoSerializer.Read(boatData, source);
+									BoatData readBoatData = ProtoSerializer.Read(boatData, source);
 									ProtoReader.EndSubItem(token, source);
-									if (boatData2 != null)
+									if (readBoatData != null)
 									{
-										instance.BoatData = boatData2;
+										instance.BoatData = readBoatData;
 									}
 								}
 							}
@@ -668,11 +665,11 @@ public sealed partial class ProtoSerializer : TypeModel
 								}
 								SerializedMapData serializedMapData = instance.BoatMapData;
 								SubItemToken token = ProtoReader.StartSubItem(source);
-								SerializedMapData serializedMapData2 = ProtoSerializer.Read(serializedMapData, source);
+								SerializedMapData readSerializedMapData = ProtoSerializer.Read(serializedMapData, source);
 								ProtoReader.EndSubItem(token, source);
-								if (serializedMapData2 != null)
+								if (readSerializedMapData != null)
 								{
-									instance.BoatMapData = serializedMapData2;
+									instance.BoatMapData = readSerializedMapData;
 								}
 							}
 						}
@@ -685,11 +682,11 @@ public sealed partial class ProtoSerializer : TypeModel
 							}
 							PhotoSetDataSaveState photoSetDataSaveState = instance.PhotoData;
 							SubItemToken token = ProtoReader.StartSubItem(source);
-							PhotoSetDataSaveState photoSetDataSaveState2 = ProtoSerializer.Read(photoSetDataSaveState, source);
+							PhotoSetDataSaveState readPhotoSetDataSaveState = ProtoSerializer.Read(photoSetDataSaveState, source);
 							ProtoReader.EndSubItem(token, source);
-							if (photoSetDataSaveState2 != null)
+							if (readPhotoSetDataSaveState != null)
 							{
-								instance.PhotoData = photoSetDataSaveState2;
+								instance.PhotoData = readPhotoSetDataSaveState;
 							}
 						}
 					}
@@ -700,15 +697,14 @@ public sealed partial class ProtoSerializer : TypeModel
 							instance = new GameSaveData();
 							ProtoReader.NoteObject(instance, source);
 						}
-						List<CharacterData> list11;
-						List<CharacterData> crewData = list11 = instance.CrewData;
+						List<CharacterData> crewData = instance.CrewData;
 						List<CharacterData> oldCrewData = crewData;
-						if ((crewData = list11) == null)
+						if (crewData == null)
 						{
 							crewData = new List<CharacterData>();
 						}
 						int fieldNumber = source.FieldNumber;
-						List<CharacterData> obj8;
+						List<CharacterData> newCrewData;
 						do
 						{
 							SubItemToken token = ProtoReader.StartSubItem(source);
@@ -717,10 +713,10 @@ public sealed partial class ProtoSerializer : TypeModel
 							crewData.Add(item);
 						}
 						while (source.TryReadFieldHeader(fieldNumber));
-						obj8 = ((oldCrewData != crewData) ? crewData : null);
-						if (obj8 != null)
+						newCrewData = ((oldCrewData != crewData) ? crewData : null);
+						if (newCrewData != null)
 						{
-							instance.CrewData = obj8;
+							instance.CrewData = newCrewData;
 						}
 					}
 				}
@@ -731,15 +727,14 @@ public sealed partial class ProtoSerializer : TypeModel
 						instance = new GameSaveData();
 						ProtoReader.NoteObject(instance, source);
 					}
-					List<ObjectModification> list13;
-					List<ObjectModification> islandModifications = list13 = instance.IslandModifications;
+					List<ObjectModification> islandModifications = instance.IslandModifications;
 					List<ObjectModification> oldIslandModifications = islandModifications;
-					if ((islandModifications = list13) == null)
+					if (islandModifications == null)
 					{
 						islandModifications = new List<ObjectModification>();
 					}
 					int fieldNumber = source.FieldNumber;
-					List<ObjectModification> obj9;
+					List<ObjectModification> newIslandModifications;
 					do
 					{
 						SubItemToken token = ProtoReader.StartSubItem(source);
@@ -748,10 +743,10 @@ public sealed partial class ProtoSerializer : TypeModel
 						islandModifications.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
-					obj9 = ((oldIslandModifications != islandModifications) ? islandModifications : null);
-					if (obj9 != null)
+					newIslandModifications = ((oldIslandModifications != islandModifications) ? islandModifications : null);
+					if (newIslandModifications != null)
 					{
-						instance.IslandModifications = obj9;
+						instance.IslandModifications = newIslandModifications;
 					}
 				}
 			}
@@ -762,15 +757,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					instance = new GameSaveData();
 					ProtoReader.NoteObject(instance, source);
 				}
-				List<InventoryCollection> list15;
-				List<InventoryCollection> inventoryData = list15 = instance.InventoryData;
+				List<InventoryCollection> inventoryData = instance.InventoryData;
 				List<InventoryCollection> oldInventoryData = inventoryData;
-				if ((inventoryData = list15) == null)
+				if (inventoryData == null)
 				{
 					inventoryData = new List<InventoryCollection>();
 				}
 				int fieldNumber = source.FieldNumber;
-				List<InventoryCollection> obj10;
+				List<InventoryCollection> newInventoryData;
 				do
 				{
 					SubItemToken token = ProtoReader.StartSubItem(source);
@@ -779,10 +773,10 @@ public sealed partial class ProtoSerializer : TypeModel
 					inventoryData.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				obj10 = ((oldInventoryData != inventoryData) ? inventoryData : null);
-				if (obj10 != null)
+				newInventoryData = ((oldInventoryData != inventoryData) ? inventoryData : null);
+				if (newInventoryData != null)
 				{
-					instance.InventoryData = obj10;
+					instance.InventoryData = newInventoryData;
 				}
 			}
 		}
