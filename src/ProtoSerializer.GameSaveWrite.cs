@@ -94,11 +94,11 @@ public sealed partial class ProtoSerializer : TypeModel
 		List<SmallSeaObject> small_sea_objects = instance.small_sea_objects;
 		if (small_sea_objects != null)
 		{
-			using (List<SmallSeaObject>.Enumerator enumerator2 = small_sea_objects.GetEnumerator())
+			using (List<SmallSeaObject>.Enumerator enumerator = small_sea_objects.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (enumerator.MoveNext())
 				{
-					SmallSeaObject smallSeaObject = enumerator2.Current;
+					SmallSeaObject smallSeaObject = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
 					SubItemToken subItemToken = ProtoWriter.StartSubItem(smallSeaObject, dest);
 					ProtoSerializer.Write(smallSeaObject, dest);
@@ -158,17 +158,17 @@ public sealed partial class ProtoSerializer : TypeModel
 						smallSeaObjects.Add(item);
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
-					List<SmallSeaObject> list2;
+					List<SmallSeaObject> newSmallSeaObjects;
 					// When the original list was reused, the items are already in it, so the field
 					// is not reassigned. Only a newly allocated list is stored back on the
 					// instance.
-					if ((list2 = smallSeaObjects) != null && originalList == list2)
+					if ((newSmallSeaObjects = smallSeaObjects) != null && originalList == newSmallSeaObjects)
 					{
-						list2 = null;
+						newSmallSeaObjects = null;
 					}
-					if (list2 != null)
+					if (newSmallSeaObjects != null)
 					{
-						instance.small_sea_objects = list2;
+						instance.small_sea_objects = newSmallSeaObjects;
 					}
 				}
 			}
@@ -180,7 +180,7 @@ public sealed partial class ProtoSerializer : TypeModel
 					ProtoBuf.ProtoReader.NoteObject(instance, source);
 				}
 				List<SeaRegionData> seaRegions = instance.sea_regions;
-				List<SeaRegionData> originalList2 = seaRegions;
+				List<SeaRegionData> oldSeaRegions = seaRegions;
 				if (seaRegions == null)
 				{
 					seaRegions = new List<SeaRegionData>();
@@ -194,14 +194,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					seaRegions.Add(item);
 				}
 				while (source.TryReadFieldHeader(fieldNumber));
-				List<SeaRegionData> list4;
-				if ((list4 = seaRegions) != null && originalList2 == list4)
+				List<SeaRegionData> newSeaRegions;
+				if ((newSeaRegions = seaRegions) != null && oldSeaRegions == newSeaRegions)
 				{
-					list4 = null;
+					newSeaRegions = null;
 				}
-				if (list4 != null)
+				if (newSeaRegions != null)
 				{
-					instance.sea_regions = list4;
+					instance.sea_regions = newSeaRegions;
 				}
 			}
 		}
@@ -230,9 +230,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			{
 				while (enumerator.MoveNext())
 				{
-					int num = enumerator.Current;
+					int xpLevel = enumerator.Current;
 					ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-					ProtoWriter.WriteInt32(num, dest);
+					ProtoWriter.WriteInt32(xpLevel, dest);
 				}
 			}
 		}
@@ -290,14 +290,14 @@ public sealed partial class ProtoSerializer : TypeModel
 					}
 					while (source.TryReadFieldHeader(fieldNumber));
 				}
-				List<int> list2;
-				if ((list2 = xpLevels) != null && originalList == list2)
+				List<int> newXpLevels;
+				if ((newXpLevels = xpLevels) != null && originalList == newXpLevels)
 				{
-					list2 = null;
+					newXpLevels = null;
 				}
-				if (list2 != null)
+				if (newXpLevels != null)
 				{
-					instance.xp_levels = list2;
+					instance.xp_levels = newXpLevels;
 				}
 			}
 		}
@@ -420,11 +420,11 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			// Boat accessories reuse the clothing definition writer under field 11. They are kept
 			// apart from field 8 only by their field number.
-			foreach (PurchasedClothingDefinition purchasedClothingDefinition2 in purchasedBoatAccessories)
+			foreach (PurchasedClothingDefinition purchasedClothingDefinition in purchasedBoatAccessories)
 			{
 				ProtoWriter.WriteFieldHeader(11, WireType.String, dest);
-				SubItemToken subItemToken = ProtoWriter.StartSubItem(purchasedClothingDefinition2, dest);
-				ProtoSerializer.Write(purchasedClothingDefinition2, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(purchasedClothingDefinition, dest);
+				ProtoSerializer.Write(purchasedClothingDefinition, dest);
 				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
@@ -443,9 +443,9 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			for (int i = 0; i < currencies.Length; i++)
 			{
-				int num = currencies[i];
+				int currency = currencies[i];
 				ProtoWriter.WriteFieldHeader(13, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num, dest);
+				ProtoWriter.WriteInt32(currency, dest);
 			}
 		}
 		// Fuel is required, so it is written even at zero. The other scalars equal to their default
@@ -553,20 +553,20 @@ public sealed partial class ProtoSerializer : TypeModel
 		List<int> socialFriends = instance.SocialFriends;
 		if (socialFriends != null)
 		{
-			foreach (int num2 in socialFriends)
+			foreach (int socialFriend in socialFriends)
 			{
 				ProtoWriter.WriteFieldHeader(29, WireType.Variant, dest);
-				ProtoWriter.WriteInt32(num2, dest);
+				ProtoWriter.WriteInt32(socialFriend, dest);
 			}
 		}
 		List<ObjectModification> sailingModifications = instance.SailingModifications;
 		if (sailingModifications != null)
 		{
-			foreach (ObjectModification objectModification2 in sailingModifications)
+			foreach (ObjectModification objectModification in sailingModifications)
 			{
 				ProtoWriter.WriteFieldHeader(30, WireType.String, dest);
-				SubItemToken subItemToken = ProtoWriter.StartSubItem(objectModification2, dest);
-				ProtoSerializer.Write(objectModification2, dest);
+				SubItemToken subItemToken = ProtoWriter.StartSubItem(objectModification, dest);
+				ProtoSerializer.Write(objectModification, dest);
 				ProtoWriter.EndSubItem(subItemToken, dest);
 			}
 		}
