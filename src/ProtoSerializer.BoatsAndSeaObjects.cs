@@ -478,7 +478,7 @@ public sealed partial class ProtoSerializer : TypeModel
 		{
 			ProtoWriter.WriteFieldHeader(10, WireType.Variant, writer);
 			int typeValue = (int)objectType;
-			if (typeValue >= 0 && typeValue <= 5)
+			if (typeValue >= 0 && typeValue <= (int)SeaObjectType.SeaObjectObstacle)
 			{
 				ProtoWriter.WriteInt32(typeValue, writer);
 			}
@@ -572,7 +572,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				{
 					int typeValue = reader.ReadInt32();
 					// Values outside 0..5 throw rather than producing an undefined enum value.
-					if (typeValue < 0 || typeValue > 5)
+					if (typeValue < 0 || typeValue > (int)SeaObjectType.SeaObjectObstacle)
 					{
 						reader.ThrowEnumException(typeof(SeaObjectType), typeValue);
 					}

@@ -402,11 +402,11 @@ public sealed partial class ProtoSerializer : TypeModel
         // Status 0 is the default and is omitted. Any other value must fall in 0..2, the same
         // range the reader accepts. Outside that range it throws rather than writing a value the
         // reader would refuse.
-        if (status != (CachedPhotoData.Status) 0)
+        if (status != CachedPhotoData.Status.Idle)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, writer);
             int statusValue = (int) status;
-            if (statusValue >= 0 && statusValue <= 2)
+            if (statusValue >= 0 && statusValue <= (int)CachedPhotoData.Status.NeedsDownload)
             {
                 ProtoWriter.WriteInt32(statusValue, writer);
             }
@@ -443,7 +443,7 @@ public sealed partial class ProtoSerializer : TypeModel
                 int statusValue = reader.ReadInt32();
                 // A status outside 0..2 throws and ends the whole read. For example, 3 is never
                 // stored as an unnamed enum value.
-                if (statusValue >= 0 && statusValue <= 2)
+                if (statusValue >= 0 && statusValue <= (int)CachedPhotoData.Status.NeedsDownload)
                 {
                     status = (CachedPhotoData.Status) statusValue;
                 }

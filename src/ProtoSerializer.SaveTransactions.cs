@@ -25,7 +25,7 @@ public sealed partial class ProtoSerializer : TypeModel
 			int typeValue = (int)transactionType;
 			// Only enum values 0 through 63 are accepted; anything outside that range throws
 			// rather than writing a number the reader would refuse.
-			if (typeValue >= 0 && typeValue <= 63)
+			if (typeValue >= 0 && typeValue <= (int)SaveTransactionType.ModifyInventoryCollection)
 			{
 				ProtoWriter.WriteInt32(typeValue, writer);
 			}
@@ -413,7 +413,7 @@ public sealed partial class ProtoSerializer : TypeModel
 				int rawType = reader.ReadInt32();
 				// Out-of-range enum values throw instead of being cast, so corrupt data never
 				// yields an undefined SaveTransactionType.
-				if (rawType >= 0 && rawType <= 63)
+				if (rawType >= 0 && rawType <= (int)SaveTransactionType.ModifyInventoryCollection)
 				{
 					saveTransactionType = (SaveTransactionType)rawType;
 				}
