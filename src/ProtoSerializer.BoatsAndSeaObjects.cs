@@ -1,8 +1,6 @@
 using System.Collections.Generic;
-using Assets.Scripts.Boat;
 using ProtoBuf;
 using ProtoBuf.Meta;
-using SeaOfThieves.SaveGame;
 
 public sealed partial class ProtoSerializer : TypeModel
 {

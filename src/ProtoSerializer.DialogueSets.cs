@@ -6,7 +6,7 @@ using ProtoBuf;
 
 public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 {
-  /* Original Proto File
+  /* The proto schema of the messages in this file
 
   message DialogueSet {
   repeated DialogueCondition Conditions = 1;
