@@ -108,52 +108,52 @@ public sealed partial class ProtoSerializer : TypeModel
       // rather than written as its base.
       if (value.GetType() != typeof(global::CharacterDefinition))
          ThrowUnexpectedSubtype(typeof(global::CharacterDefinition), value.GetType());
-      int var_race_ = value.race;
-      if (var_race_ != 0)
+      int race = value.race;
+      if (race != 0)
       {
          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_race_, dest);
+         ProtoWriter.WriteInt32(race, dest);
       }
-      int var_age_ = value.age;
-      if (var_age_ != 0)
+      int age = value.age;
+      if (age != 0)
       {
          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_age_, dest);
+         ProtoWriter.WriteInt32(age, dest);
       }
-      int var_sex_ = value.sex;
-      if (var_sex_ != 0)
+      int sex = value.sex;
+      if (sex != 0)
       {
          ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_sex_, dest);
+         ProtoWriter.WriteInt32(sex, dest);
       }
-      int var_colour_ = value.colour;
-      if (var_colour_ != 0)
+      int colour = value.colour;
+      if (colour != 0)
       {
          ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_colour_, dest);
+         ProtoWriter.WriteInt32(colour, dest);
       }
       // Each accessory is written as its own length-prefixed field 5 entry. The reader appends
       // them back in order.
-      global::CharacterAccessoryDefinition[] var_arr = value.accessories;
-      if (var_arr != null)
+      global::CharacterAccessoryDefinition[] accessories = value.accessories;
+      if (accessories != null)
       {
-         foreach (global::CharacterAccessoryDefinition var_value_ in var_arr)
+         foreach (global::CharacterAccessoryDefinition item in accessories)
          {
             // Null entries are skipped. An array [a, null, b] reads back as [a, b], so indices
             // after a null shift down by one.
-            if (var_value_ == null)
+            if (item == null)
                continue;
             ProtoWriter.WriteFieldHeader(5, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(var_value_, dest);
-            Write(var_value_, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+            Write(item, dest);
             ProtoWriter.EndSubItem(token, dest);
          }
       }
-      int var_bodyshape_ = value.bodyshape;
-      if (var_bodyshape_ != 0)
+      int bodyshape = value.bodyshape;
+      if (bodyshape != 0)
       {
          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_bodyshape_, dest);
+         ProtoWriter.WriteInt32(bodyshape, dest);
       }
    }
 
@@ -236,17 +236,17 @@ public sealed partial class ProtoSerializer : TypeModel
    {
       if (value.GetType() != typeof(global::CharacterAccessoryDefinition))
          ThrowUnexpectedSubtype(typeof(global::CharacterAccessoryDefinition), value.GetType());
-      int var_variation_ = value.variation;
-      if (var_variation_ != 0)
+      int variation = value.variation;
+      if (variation != 0)
       {
          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_variation_, dest);
+         ProtoWriter.WriteInt32(variation, dest);
       }
-      int var_accessory_ = value.accessory;
-      if (var_accessory_ != 0)
+      int accessory = value.accessory;
+      if (accessory != 0)
       {
          ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_accessory_, dest);
+         ProtoWriter.WriteInt32(accessory, dest);
       }
    }
 
@@ -292,18 +292,18 @@ public sealed partial class ProtoSerializer : TypeModel
    {
       if (value.GetType() != typeof(global::BoatData))
          ThrowUnexpectedSubtype(typeof(global::BoatData), value.GetType());
-      int var_boat_id_ = value.boat_id;
-      if (var_boat_id_ != 0)
+      int boatId = value.boat_id;
+      if (boatId != 0)
       {
          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_boat_id_, dest);
+         ProtoWriter.WriteInt32(boatId, dest);
       }
-      int[] var_arr = value.boat_accessories;
-      if (var_arr != null)
+      int[] boatAccessories = value.boat_accessories;
+      if (boatAccessories != null)
       {
          // Written unpacked, one header per value. The reader accepts this form as well as the
          // packed form.
-         foreach (int var in var_arr)
+         foreach (int var in boatAccessories)
          {
             ProtoWriter.WriteFieldHeader(2, WireType.Variant, dest);
             ProtoWriter.WriteInt32(var, dest);
@@ -311,11 +311,11 @@ public sealed partial class ProtoSerializer : TypeModel
       }
       // hitpoints is a 4-byte float. Both 0f and -0f compare equal to zero and are omitted, so
       // either reads back as 0f.
-      float var_hitpoints_ = value.hitpoints;
-      if (var_hitpoints_ != 0f)
+      float hitpoints = value.hitpoints;
+      if (hitpoints != 0f)
       {
          ProtoWriter.WriteFieldHeader(3, WireType.Fixed32, dest);
-         ProtoWriter.WriteSingle(var_hitpoints_, dest);
+         ProtoWriter.WriteSingle(hitpoints, dest);
       }
    }
 
@@ -501,29 +501,29 @@ public sealed partial class ProtoSerializer : TypeModel
    {
       if (value.GetType() != typeof(global::BoatAssetCategoryDefinition))
          ThrowUnexpectedSubtype(typeof(global::BoatAssetCategoryDefinition), value.GetType());
-      int var_category_ = value.category;
-      if (var_category_ != 0)
+      int category = value.category;
+      if (category != 0)
       {
          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(var_category_, dest);
+         ProtoWriter.WriteInt32(category, dest);
       }
       // An empty name differs from null. It is written, and it reads back as an empty string.
-      string var_name_ = value.name;
-      if (var_name_ != null)
+      string name = value.name;
+      if (name != null)
       {
          ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-         ProtoWriter.WriteString(var_name_, dest);
+         ProtoWriter.WriteString(name, dest);
       }
-      global::BoatAssetDefinition[] var_assets_ = value.assets;
-      if (var_assets_ != null)
+      global::BoatAssetDefinition[] assets = value.assets;
+      if (assets != null)
       {
-         foreach (global::BoatAssetDefinition var_value_ in var_assets_)
+         foreach (global::BoatAssetDefinition item in assets)
          {
-            if (var_value_ == null)
+            if (item == null)
                continue;
             ProtoWriter.WriteFieldHeader(3, WireType.String, dest);
-            SubItemToken token = ProtoWriter.StartSubItem(var_value_, dest);
-            Write(var_value_, dest);
+            SubItemToken token = ProtoWriter.StartSubItem(item, dest);
+            Write(item, dest);
             ProtoWriter.EndSubItem(token, dest);
          }
       }
@@ -602,52 +602,52 @@ public sealed partial class ProtoSerializer : TypeModel
          ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
          ProtoWriter.WriteInt32(boatasset_id, dest);
       }
-      string asset_ = value.asset;
-      if (asset_ != null)
+      string asset = value.asset;
+      if (asset != null)
       {
          ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-         ProtoWriter.WriteString(asset_, dest);
+         ProtoWriter.WriteString(asset, dest);
       }
       // Each colour is written unpacked, zeros included, so the count and order survive a round
       // trip.
-      int[] colours_ = value.colours;
-      if (colours_ != null)
+      int[] colours = value.colours;
+      if (colours != null)
       {
-         foreach (int colour in colours_)
+         foreach (int colour in colours)
          {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
             ProtoWriter.WriteInt32(colour, dest);
          }
       }
-      string title_ = value.title_key;
-      if (title_ != null)
+      string titleKey = value.title_key;
+      if (titleKey != null)
       {
          ProtoWriter.WriteFieldHeader(4, WireType.String, dest);
-         ProtoWriter.WriteString(title_, dest);
+         ProtoWriter.WriteString(titleKey, dest);
       }
-      int cost_ = value.cost;
-      if (cost_ != 0)
+      int cost = value.cost;
+      if (cost != 0)
       {
          ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(cost_, dest);
+         ProtoWriter.WriteInt32(cost, dest);
       }
-      int boat_ = value.boat;
-      if (boat_ != 0)
+      int boat = value.boat;
+      if (boat != 0)
       {
          ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(boat_, dest);
+         ProtoWriter.WriteInt32(boat, dest);
       }
-      int currency_ = value.currency;
-      if (currency_ != 0)
+      int currency = value.currency;
+      if (currency != 0)
       {
          ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(currency_, dest);
+         ProtoWriter.WriteInt32(currency, dest);
       }
-      int level_ = value.level;
-      if (level_ != 0)
+      int level = value.level;
+      if (level != 0)
       {
          ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-         ProtoWriter.WriteInt32(level_, dest);
+         ProtoWriter.WriteInt32(level, dest);
       }
    }
 

@@ -736,66 +736,66 @@ public sealed partial class ProtoSerializer : TypeModel
             TypeModel.ThrowUnexpectedSubtype(typeof(MapZoneData), instance.GetType());
         }
 
-        int _id = instance.id;
-        if(_id != 0)
+        int id = instance.id;
+        if(id != 0)
         {
             ProtoWriter.WriteFieldHeader(1, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_id, dest);
+            ProtoWriter.WriteInt32(id, dest);
         }
 
-        string _title_key = instance.title_key;
-        if(_title_key != null)
+        string titleKey = instance.title_key;
+        if(titleKey != null)
         {
             ProtoWriter.WriteFieldHeader(2, WireType.String, dest);
-            ProtoWriter.WriteString(_title_key, dest);
+            ProtoWriter.WriteString(titleKey, dest);
         }
 
-        int _grid_x_min = instance.grid_x_min;
-        if(_grid_x_min != 0)
+        int gridXMin = instance.grid_x_min;
+        if(gridXMin != 0)
         {
             ProtoWriter.WriteFieldHeader(3, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_grid_x_min, dest);
+            ProtoWriter.WriteInt32(gridXMin, dest);
         }
 
-        int _grid_y_min = instance.grid_y_min;
-        if(_grid_y_min != 0)
+        int gridYMin = instance.grid_y_min;
+        if(gridYMin != 0)
         {
             ProtoWriter.WriteFieldHeader(4, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_grid_y_min, dest);
+            ProtoWriter.WriteInt32(gridYMin, dest);
         }
 
-        int _grid_x_max = instance.grid_x_max;
-        if(_grid_x_max != 0)
+        int gridXMax = instance.grid_x_max;
+        if(gridXMax != 0)
         {
             ProtoWriter.WriteFieldHeader(5, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_grid_x_max, dest);
+            ProtoWriter.WriteInt32(gridXMax, dest);
         }
 
-        int _grid_y_max = instance.grid_y_max;
-        if(_grid_y_max != 0)
+        int gridYMax = instance.grid_y_max;
+        if(gridYMax != 0)
         {
             ProtoWriter.WriteFieldHeader(6, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_grid_y_max, dest);
+            ProtoWriter.WriteInt32(gridYMax, dest);
         }
 
-        int _focal_grid_x = instance.focal_grid_x;
-        if(_focal_grid_x != 0)
+        int focalGridX = instance.focal_grid_x;
+        if(focalGridX != 0)
         {
             ProtoWriter.WriteFieldHeader(7, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_focal_grid_x, dest);
+            ProtoWriter.WriteInt32(focalGridX, dest);
         }
 
-        int _focal_grid_y = instance.focal_grid_y;
-        if(_focal_grid_y != 0)
+        int focalGridY = instance.focal_grid_y;
+        if(focalGridY != 0)
         {
             ProtoWriter.WriteFieldHeader(8, WireType.Variant, dest);
-            ProtoWriter.WriteInt32(_focal_grid_y, dest);
+            ProtoWriter.WriteInt32(focalGridY, dest);
         }
 
-        List<int> _extra_zone_tiles = instance.extra_zone_tiles;
-        if(_extra_zone_tiles != null)
+        List<int> extraZoneTiles = instance.extra_zone_tiles;
+        if(extraZoneTiles != null)
         {
-            List<int> list = (_extra_zone_tiles);
+            List<int> list = (extraZoneTiles);
             // Each element gets its own header with field 9, which is the unpacked encoding. An
             // empty list writes nothing, so after a read it comes back as null, not as an empty
             // list.
@@ -806,35 +806,35 @@ public sealed partial class ProtoSerializer : TypeModel
             }
         }
 
-        float _focal_camera_offset_x = instance.focal_camera_offset_x;
+        float focalCameraOffsetX = instance.focal_camera_offset_x;
         // A value of -0f compares equal to 0f, so it is not written and reads back as +0. A NaN is
         // not equal to zero, so it is written.
-        if(_focal_camera_offset_x != 0f)
+        if(focalCameraOffsetX != 0f)
         {
             ProtoWriter.WriteFieldHeader(10, WireType.Fixed32, dest);
-            ProtoWriter.WriteSingle(_focal_camera_offset_x, dest);
+            ProtoWriter.WriteSingle(focalCameraOffsetX, dest);
         }
 
-        float _focal_camera_offset_y = instance.focal_camera_offset_y;
-        if(_focal_camera_offset_y != 0f)
+        float focalCameraOffsetY = instance.focal_camera_offset_y;
+        if(focalCameraOffsetY != 0f)
         {
             ProtoWriter.WriteFieldHeader(11, WireType.Fixed32, dest);
-            ProtoWriter.WriteSingle(_focal_camera_offset_y, dest);
+            ProtoWriter.WriteSingle(focalCameraOffsetY, dest);
         }
 
-        float _focal_camera_offset_z = instance.focal_camera_offset_z;
-        if(_focal_camera_offset_z != 0f)
+        float focalCameraOffsetZ = instance.focal_camera_offset_z;
+        if(focalCameraOffsetZ != 0f)
         {
             ProtoWriter.WriteFieldHeader(12, WireType.Fixed32, dest);
-            ProtoWriter.WriteSingle(_focal_camera_offset_z, dest);
+            ProtoWriter.WriteSingle(focalCameraOffsetZ, dest);
         }
 
-        List<float> _preview_camera_positions = instance.preview_camera_positions;
+        List<float> previewCameraPositions = instance.preview_camera_positions;
         // Floats use the Fixed32 wire type, 4 bytes each. A list of 6 positions costs 6 × (1
         // header byte + 4) = 30 bytes.
-        if(_preview_camera_positions != null)
+        if(previewCameraPositions != null)
         {
-            List<float> list = (_preview_camera_positions);
+            List<float> list = (previewCameraPositions);
             foreach(float current in list)
             {
                 ProtoWriter.WriteFieldHeader(13, WireType.Fixed32, dest);
@@ -842,10 +842,10 @@ public sealed partial class ProtoSerializer : TypeModel
             }
         }
 
-        List<DialogueCondition> _conditions = instance.conditions;
-        if(_conditions != null)
+        List<DialogueCondition> conditions = instance.conditions;
+        if(conditions != null)
         {
-            List<DialogueCondition> list = (_conditions);
+            List<DialogueCondition> list = (conditions);
             foreach(DialogueCondition current in list)
             {
                 ProtoWriter.WriteFieldHeader(14, WireType.String, dest);
@@ -883,10 +883,10 @@ public sealed partial class ProtoSerializer : TypeModel
 
                 case 2:
                 {
-                    string _title_key = source.ReadString();
-                    if(_title_key != null)
+                    string titleKey = source.ReadString();
+                    if(titleKey != null)
                     {
-                        instance.title_key = _title_key;
+                        instance.title_key = titleKey;
                     }
                     break;
                 }
@@ -917,8 +917,8 @@ public sealed partial class ProtoSerializer : TypeModel
 
                 case 9:
                 {
-                    List<int> _extra_zone_tiles = instance.extra_zone_tiles;
-                    List<int> list = _extra_zone_tiles ?? new List<int>();
+                    List<int> extraZoneTiles = instance.extra_zone_tiles;
+                    List<int> list = extraZoneTiles ?? new List<int>();
                     // Repeated ints may arrive either packed, as one length-delimited block, or
                     // unpacked, as one tagged value per element. Both forms are accepted so that
                     // data written either way can be read back. The writer above always emits the
@@ -946,7 +946,7 @@ public sealed partial class ProtoSerializer : TypeModel
                     // Assigns only when a new list was made. An existing list is appended to in
                     // place, so values read earlier, or list contents already on a passed-in
                     // instance, are kept rather than replaced.
-                    if(list != _extra_zone_tiles)
+                    if(list != extraZoneTiles)
                     {
                         instance.extra_zone_tiles = list;
                     }
@@ -967,8 +967,8 @@ public sealed partial class ProtoSerializer : TypeModel
 
                 case 13:
                 {
-                    List<float> _preview_camera_positions = instance.preview_camera_positions;
-                    List<float> list = _preview_camera_positions ?? new List<float>();
+                    List<float> previewCameraPositions = instance.preview_camera_positions;
+                    List<float> list = previewCameraPositions ?? new List<float>();
                     // Same packed or unpacked handling as field 9. Packed floats are fixed 4-byte
                     // values, so a block of 12 bytes gives 3 entries.
                     if(source.WireType != WireType.String)
@@ -989,7 +989,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         }
                         ProtoReader.EndSubItem(token, source);
                     }
-                    if(list != _preview_camera_positions)
+                    if(list != previewCameraPositions)
                     {
                         instance.preview_camera_positions = list;
                     }
@@ -1001,8 +1001,8 @@ public sealed partial class ProtoSerializer : TypeModel
                 // run past its length.
                 case 14:
                 {
-                    List<DialogueCondition> _conditions = instance.conditions;
-                    List<DialogueCondition> list = _conditions ?? new List<DialogueCondition>();
+                    List<DialogueCondition> conditions = instance.conditions;
+                    List<DialogueCondition> list = conditions ?? new List<DialogueCondition>();
                     int field = source.FieldNumber;
                     do
                     {
@@ -1014,7 +1014,7 @@ public sealed partial class ProtoSerializer : TypeModel
                         list.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
-                    if(list != _conditions)
+                    if(list != conditions)
                     {
                         instance.conditions = list;
                     }

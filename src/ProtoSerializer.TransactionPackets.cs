@@ -44,12 +44,12 @@ public sealed partial class ProtoSerializer : TypeModel
                         // StartSubItem and EndSubItem must pair. Between them the reader stops at
                         // the end of this element's bytes, which is what ends the nested Read's
                         // loop.
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         // Each element is read starting from null, so every entry is a new object.
                         // Read never returns null, so an empty sub-message still adds one default
                         // element.
                         SaveTransaction item = Read((SaveTransaction) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         saveTransactions.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
@@ -284,9 +284,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     int field = source.FieldNumber;
                     do
                     {
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         TransactionPacketStatus item = Read((TransactionPacketStatus) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         transactionStatuses.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
@@ -479,9 +479,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     int field = source.FieldNumber;
                     do
                     {
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         BehaviourDefinition item = Read((BehaviourDefinition) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         behaviourDefinitions.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
@@ -593,9 +593,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     int field = source.FieldNumber;
                     do
                     {
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         DialogueCondition item = Read((DialogueCondition) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         behaviourConditions.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
@@ -621,9 +621,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     int field = source.FieldNumber;
                     do
                     {
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         GridItemProperty item = Read((GridItemProperty) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         behaviourProperties.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
@@ -813,9 +813,9 @@ public sealed partial class ProtoSerializer : TypeModel
                     int field = source.FieldNumber;
                     do
                     {
-                        ProtoBuf.SubItemToken _token_ = ProtoReader.StartSubItem(source);
+                        ProtoBuf.SubItemToken token = ProtoReader.StartSubItem(source);
                         CachedFriendData item = Read((CachedFriendData) null, source);
-                        ProtoReader.EndSubItem(_token_, source);
+                        ProtoReader.EndSubItem(token, source);
                         cachedFriends.Add(item);
                     }
                     while(source.TryReadFieldHeader(field));
