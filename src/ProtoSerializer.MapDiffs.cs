@@ -136,29 +136,29 @@
         // the object had none. When a list is already present, items are appended to it rather
         // than replacing it.
         global::System.Collections.Generic.List<global::MapSubsectionDiffData> list = value.map_diff_data, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<global::MapSubsectionDiffData>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapSubsectionDiffData>(); }
         { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapSubsectionDiffData item = Read((global::MapSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         // A null here means the items went into the object's own list, so no assignment is needed.
         global::System.Collections.Generic.List<global::MapSubsectionDiffData> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.map_diff_data = newList; };
+        if(newList != null) { value.map_diff_data = newList; }
         break;
       }
       case 2: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::System.Collections.Generic.List<global::AddedSubsectionDiffData> list = value.added_subsections, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<global::AddedSubsectionDiffData>(); }
         { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::AddedSubsectionDiffData item = Read((global::AddedSubsectionDiffData)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         global::System.Collections.Generic.List<global::AddedSubsectionDiffData> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.added_subsections = newList; };
+        if(newList != null) { value.added_subsections = newList; }
         break;
       }
       case 3: {
         if(value == null) { value = new global::MasterMapDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::System.Collections.Generic.List<global::GridItemPropertyList> list = value.properties, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<global::GridItemPropertyList>(); }
         { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::GridItemPropertyList item = Read((global::GridItemPropertyList)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         global::System.Collections.Generic.List<global::GridItemPropertyList> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.properties = newList; };
+        if(newList != null) { value.properties = newList; }
         break;
       }
       case 4: {
@@ -240,10 +240,10 @@
       case 2: {
         if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::System.Collections.Generic.List<global::MapTileDiff> list = value.map_tiles, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileDiff>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileDiff>(); }
         { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileDiff item = Read((global::MapTileDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         global::System.Collections.Generic.List<global::MapTileDiff> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.map_tiles = newList; };
+        if(newList != null) { value.map_tiles = newList; }
         break;
       }
       case 3: {
@@ -254,10 +254,10 @@
       case 4: {
         if(value == null) { value = new global::MapSubsectionDiffData(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::System.Collections.Generic.List<global::MapTileTerrainDiff> list = value.map_terrain_tiles, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<global::MapTileTerrainDiff>(); }
         { int fieldNumber = reader.FieldNumber; do { global::ProtoBuf.SubItemToken token = global::ProtoBuf.ProtoReader.StartSubItem(reader); global::MapTileTerrainDiff item = Read((global::MapTileTerrainDiff)null, reader); global::ProtoBuf.ProtoReader.EndSubItem(token, reader); list.Add(item); } while(reader.TryReadFieldHeader(fieldNumber)); }
         global::System.Collections.Generic.List<global::MapTileTerrainDiff> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.map_terrain_tiles = newList; };
+        if(newList != null) { value.map_terrain_tiles = newList; }
         break;
       }
       default: {
@@ -454,13 +454,13 @@
       case 3: {
         if(value == null) { value = new global::MapTileTerrainDiff(); global::ProtoBuf.ProtoReader.NoteObject(value, reader); }
         global::System.Collections.Generic.List<int> list = value.terrainData, original = list;
-        if(list == null) { list = new global::System.Collections.Generic.List<int>(); };
+        if(list == null) { list = new global::System.Collections.Generic.List<int>(); }
         // terrainData accepts both encodings: a length-delimited packed block of varints, or one
         // unpacked varint per field-3 header. The writer always emits the unpacked form, so the
         // packed branch only handles data written by other producers.
         if(reader.WireType == ProtoBuf.WireType.String) { global::ProtoBuf.SubItemToken subToken = ProtoBuf.ProtoReader.StartSubItem(reader); while (ProtoBuf.ProtoReader.HasSubValue(global::ProtoBuf.WireType.Variant, reader)) { list.Add(reader.ReadInt32()); } global::ProtoBuf.ProtoReader.EndSubItem(subToken, reader); }else { int fieldNumber = reader.FieldNumber; do { list.Add(reader.ReadInt32()); } while(reader.TryReadFieldHeader(fieldNumber)); }
         global::System.Collections.Generic.List<int> newList = ReferenceEquals(original, list) ? null : list;
-        if(newList != null) { value.terrainData = newList; };
+        if(newList != null) { value.terrainData = newList; }
         break;
       }
       default: {
@@ -505,7 +505,7 @@
         string template = reader.ReadString();
         // ReadString returns the decoded text. The null check keeps the existing template if
         // nothing was produced.
-        if(template != null) { value.template = template; };
+        if(template != null) { value.template = template; }
         break;
       }
       default: {
