@@ -31,8 +31,7 @@ using System.Collections.Generic;
                             // as it exists.
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int creatureSetId = reader.ReadInt32();
-                        obj.creature_set_id = creatureSetId;
+                        obj.creature_set_id = reader.ReadInt32();
                         break;
                     case 2:
                         if (obj == null)
@@ -344,8 +343,7 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int id = reader.ReadInt32();
-                        obj.id = id;
+                        obj.id = reader.ReadInt32();
                         break;
                     case 2:
                         if (obj == null)
@@ -375,8 +373,7 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int item = reader.ReadInt32();
-                        obj.item = item;
+                        obj.item = reader.ReadInt32();
                         break;
                     case 5:
                         if (obj == null)
@@ -384,8 +381,7 @@ using System.Collections.Generic;
                             obj = new CreatureDefinition();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int level = reader.ReadInt32();
-                        obj.level = level;
+                        obj.level = reader.ReadInt32();
                         break;
                     case 6:
                         if (obj == null)
@@ -428,8 +424,7 @@ using System.Collections.Generic;
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // Field 7 is read as a 32-bit float to match the Fixed32 write.
-                        float rarity = reader.ReadSingle();
-                        obj.rarity = rarity;
+                        obj.rarity = reader.ReadSingle();
                         break;
                     default:
                         if (obj == null)
@@ -591,8 +586,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int output = reader.ReadInt32();
-                        obj.output = output;
+                        obj.output = reader.ReadInt32();
                         break;
                     case 3:
                         if (obj == null)
@@ -600,8 +594,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int time = reader.ReadInt32();
-                        obj.time = time;
+                        obj.time = reader.ReadInt32();
                         break;
                     case 4:
                         if (obj == null)
@@ -609,8 +602,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int level = reader.ReadInt32();
-                        obj.level = level;
+                        obj.level = reader.ReadInt32();
                         break;
                     case 5:
                         if (obj == null)
@@ -619,8 +611,7 @@ using System.Collections.Generic;
                             ProtoReader.NoteObject(obj, reader);
                         }
                         // Any non-zero varint reads as true.
-                        bool recipe = reader.ReadBoolean();
-                        obj.recipe = recipe;
+                        obj.recipe = reader.ReadBoolean();
                         break;
                     case 6:
                         if (obj == null)
@@ -628,8 +619,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int cost = reader.ReadInt32();
-                        obj.cost = cost;
+                        obj.cost = reader.ReadInt32();
                         break;
                     case 7:
                         if (obj == null)
@@ -637,8 +627,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int currency = reader.ReadInt32();
-                        obj.currency = currency;
+                        obj.currency = reader.ReadInt32();
                         break;
                     case 8:
                         if (obj == null)
@@ -646,8 +635,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int group = reader.ReadInt32();
-                        obj.group = group;
+                        obj.group = reader.ReadInt32();
                         break;
                     case 9:
                         if (obj == null)
@@ -655,8 +643,7 @@ using System.Collections.Generic;
                             obj = new CraftingCombination();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int source = reader.ReadInt32();
-                        obj.source = source;
+                        obj.source = reader.ReadInt32();
                         break;
                     default:
                         if (obj == null)
@@ -753,8 +740,7 @@ using System.Collections.Generic;
                             obj = new CraftingSet();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int index = reader.ReadInt32();
-                        obj.index = index;
+                        obj.index = reader.ReadInt32();
                         break;
                     case 2:
                         if (obj == null)
@@ -983,8 +969,7 @@ using System.Collections.Generic;
                             obj = new CombinationSourceData();
                             ProtoReader.NoteObject(obj, reader);
                         }
-                        int source = reader.ReadInt32();
-                        obj.source = source;
+                        obj.source = reader.ReadInt32();
                         break;
                     case 2:
                         if (obj == null)
