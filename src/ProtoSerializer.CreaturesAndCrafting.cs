@@ -72,19 +72,19 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
 
-                        CreatureSetWorldVariation[] array;
-                        int oldLen =
+                        CreatureSetWorldVariation[] mergedItems;
+                        int oldItemsLength =
                             world_variations == null ? 0 : world_variations.Length;
                         // Example: 2 existing variations plus 3 read gives an array of 5, with the
                         // old ones at 0-1 and the new ones at 2-4.
-                        int newLen = oldLen + items.Count;
-                        array = new CreatureSetWorldVariation[newLen];
+                        int newItemsLength = oldItemsLength + items.Count;
+                        mergedItems = new CreatureSetWorldVariation[newItemsLength];
                         // With no existing array, only the new entries are copied in.
-                        if (oldLen != 0)
-                            world_variations.CopyTo(array, 0);
-                        items.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.world_variations = array;
+                        if (oldItemsLength != 0)
+                            world_variations.CopyTo(mergedItems, 0);
+                        items.CopyTo(mergedItems, oldItemsLength);
+                        if (mergedItems != null)
+                            obj.world_variations = mergedItems;
                         break;
                     default:
                         if (obj == null)
@@ -191,17 +191,17 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
 
-                        CreatureSet[] array;
-                        int oldLen =
+                        CreatureSet[] mergedSets;
+                        int oldSetsLength =
                             creature_sets == null ? 0 : creature_sets.Length;
                         // Example: 4 existing sets and 1 read gives an array of 5.
-                        int newLen = oldLen + sets.Count;
-                        array = new CreatureSet[newLen];
-                        if (oldLen != 0)
-                            creature_sets.CopyTo(array, 0);
-                        sets.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.creature_sets = array;
+                        int newSetsLength = oldSetsLength + sets.Count;
+                        mergedSets = new CreatureSet[newSetsLength];
+                        if (oldSetsLength != 0)
+                            creature_sets.CopyTo(mergedSets, 0);
+                        sets.CopyTo(mergedSets, oldSetsLength);
+                        if (mergedSets != null)
+                            obj.creature_sets = mergedSets;
                         break;
                     case 2:
                         if (obj == null)
@@ -224,17 +224,17 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber2));
 
-                        CreatureDefinition[] array2;
-                        int oldLen2 =
+                        CreatureDefinition[] mergedDefinitions;
+                        int oldDefinitionsLength =
                             creature_definitions == null ? 0 : creature_definitions.Length;
                         // Example: no existing array and 2 definitions read gives an array of 2.
-                        int newLen2 = oldLen2 + definitions.Count;
-                        array2 = new CreatureDefinition[newLen2];
-                        if (oldLen2 != 0)
-                            creature_definitions.CopyTo(array2, 0);
-                        definitions.CopyTo(array2, oldLen2);
-                        if (array2 != null)
-                            obj.creature_definitions = array2;
+                        int newDefinitionsLength = oldDefinitionsLength + definitions.Count;
+                        mergedDefinitions = new CreatureDefinition[newDefinitionsLength];
+                        if (oldDefinitionsLength != 0)
+                            creature_definitions.CopyTo(mergedDefinitions, 0);
+                        definitions.CopyTo(mergedDefinitions, oldDefinitionsLength);
+                        if (mergedDefinitions != null)
+                            obj.creature_definitions = mergedDefinitions;
                         break;
                     default:
                         if (obj == null)
@@ -568,17 +568,17 @@ using System.Collections.Generic;
                             ProtoReader.EndSubItem(token, reader);
                         }
 
-                        int[] array;
-                        int oldLen =
+                        int[] mergedValues;
+                        int oldValuesLength =
                             inputs == null ? 0 : inputs.Length;
                         // Example: existing [3, 7] plus packed [1, 2] gives [3, 7, 1, 2].
-                        int newLen = oldLen + values.Count;
-                        array = new int[newLen];
-                        if (oldLen != 0)
-                            inputs.CopyTo(array, 0);
-                        values.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.inputs = array;
+                        int newValuesLength = oldValuesLength + values.Count;
+                        mergedValues = new int[newValuesLength];
+                        if (oldValuesLength != 0)
+                            inputs.CopyTo(mergedValues, 0);
+                        values.CopyTo(mergedValues, oldValuesLength);
+                        if (mergedValues != null)
+                            obj.inputs = mergedValues;
                         break;
                     case 2:
                         if (obj == null)
@@ -762,18 +762,18 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
 
-                        CraftingCombination[] array;
-                        int oldLen =
+                        CraftingCombination[] mergedItems;
+                        int oldItemsLength =
                             combinations == null ? 0 : combinations.Length;
                         // Example: 1 existing combination and 3 read gives an array of 4, the
                         // existing one first.
-                        int newLen = oldLen + items.Count;
-                        array = new CraftingCombination[newLen];
-                        if (oldLen != 0)
-                            combinations.CopyTo(array, 0);
-                        items.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.combinations = array;
+                        int newItemsLength = oldItemsLength + items.Count;
+                        mergedItems = new CraftingCombination[newItemsLength];
+                        if (oldItemsLength != 0)
+                            combinations.CopyTo(mergedItems, 0);
+                        items.CopyTo(mergedItems, oldItemsLength);
+                        if (mergedItems != null)
+                            obj.combinations = mergedItems;
                         break;
                     case 3:
                         if (obj == null)
@@ -805,17 +805,17 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber3));
 
-                        CombinationSourceData[] array3;
-                        int oldLen3 =
+                        CombinationSourceData[] mergedDetails;
+                        int oldDetailsLength =
                             source_details == null ? 0 : source_details.Length;
                         // Example: no existing details and 2 read gives an array of 2.
-                        int newLen3 = oldLen3 + details.Count;
-                        array3 = new CombinationSourceData[newLen3];
-                        if (oldLen3 != 0)
-                            source_details.CopyTo(array3, 0);
-                        details.CopyTo(array3, oldLen3);
-                        if (array3 != null)
-                            obj.source_details = array3;
+                        int newDetailsLength = oldDetailsLength + details.Count;
+                        mergedDetails = new CombinationSourceData[newDetailsLength];
+                        if (oldDetailsLength != 0)
+                            source_details.CopyTo(mergedDetails, 0);
+                        details.CopyTo(mergedDetails, oldDetailsLength);
+                        if (mergedDetails != null)
+                            obj.source_details = mergedDetails;
                         break;
                     default:
                         if (obj == null)
@@ -889,17 +889,17 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
 
-                        CraftingSet[] array;
-                        int oldLen =
+                        CraftingSet[] mergedSets;
+                        int oldSetsLength =
                             crafting_combinations == null ? 0 : crafting_combinations.Length;
                         // Example: 2 existing sets and 2 read gives an array of 4.
-                        int newLen = oldLen + sets.Count;
-                        array = new CraftingSet[newLen];
-                        if (oldLen != 0)
-                            crafting_combinations.CopyTo(array, 0);
-                        sets.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.crafting_combinations = array;
+                        int newSetsLength = oldSetsLength + sets.Count;
+                        mergedSets = new CraftingSet[newSetsLength];
+                        if (oldSetsLength != 0)
+                            crafting_combinations.CopyTo(mergedSets, 0);
+                        sets.CopyTo(mergedSets, oldSetsLength);
+                        if (mergedSets != null)
+                            obj.crafting_combinations = mergedSets;
                         break;
                     default:
                         if (obj == null)
@@ -990,17 +990,17 @@ using System.Collections.Generic;
                         }
                         while (reader.TryReadFieldHeader(fieldNumber));
 
-                        CraftingSourceGroup[] array;
-                        int oldLen =
+                        CraftingSourceGroup[] mergedItems;
+                        int oldItemsLength =
                             groups == null ? 0 : groups.Length;
                         // Example: 1 existing group and 1 read gives an array of 2.
-                        int newLen = oldLen + items.Count;
-                        array = new CraftingSourceGroup[newLen];
-                        if (oldLen != 0)
-                            groups.CopyTo(array, 0);
-                        items.CopyTo(array, oldLen);
-                        if (array != null)
-                            obj.groups = array;
+                        int newItemsLength = oldItemsLength + items.Count;
+                        mergedItems = new CraftingSourceGroup[newItemsLength];
+                        if (oldItemsLength != 0)
+                            groups.CopyTo(mergedItems, 0);
+                        items.CopyTo(mergedItems, oldItemsLength);
+                        if (mergedItems != null)
+                            obj.groups = mergedItems;
                         break;
                     default:
                         if (obj == null)
