@@ -78,9 +78,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	static MiniGameData Read(MiniGameData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int header;
+		while((header = source.ReadFieldHeader()) > 0)
+			switch(header)
 			{
 				case 1:
 					if(obj == null) { obj = new MiniGameData(); ProtoReader.NoteObject(obj, source); }
@@ -389,9 +389,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	static GlobalSettingsData Read(GlobalSettingsData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int header;
+		while((header = source.ReadFieldHeader()) > 0)
+			switch(header)
 			{
 				case 2:
 					if(obj == null) { obj = new GlobalSettingsData(); ProtoReader.NoteObject(obj, source); }
@@ -567,9 +567,9 @@ public sealed partial class ProtoSerializer : ProtoBuf.Meta.TypeModel
 	/// </summary>
 	static SecurityData Read(SecurityData obj, ProtoReader source)
 	{
-		int num;
-		while((num = source.ReadFieldHeader()) > 0)
-			switch(num)
+		int header;
+		while((header = source.ReadFieldHeader()) > 0)
+			switch(header)
 			{
 				case 1:
 					if(obj == null) { obj = new SecurityData(); ProtoReader.NoteObject(obj, source); }

@@ -732,9 +732,9 @@ public sealed partial class ProtoSerializer : TypeModel
 			float[] scale = obj.scale;
 			for (int i = 0; i < scale.Length; i++)
 			{
-				float value2 = scale[i];
+				float axisScale = scale[i];
 				ProtoWriter.WriteFieldHeader(5, WireType.Fixed32, writer);
-				ProtoWriter.WriteSingle(value2, writer);
+				ProtoWriter.WriteSingle(axisScale, writer);
 			}
 		}
 	}
