@@ -860,12 +860,12 @@ public sealed partial class ProtoSerializer : TypeModel
         float[] position = value.Position;
         if(position != null)
         {
-            foreach(float obj in position)
+            foreach(float coordinate in position)
             {
                 ProtoWriter.WriteFieldHeader(2, WireType.Fixed32, dest);
                 // Every float gets its own field-2 header: one tag byte plus 4 data bytes. A
                 // 3-element Position therefore costs 15 bytes.
-                ProtoWriter.WriteSingle(obj, dest);
+                ProtoWriter.WriteSingle(coordinate, dest);
             }
         }
     }
